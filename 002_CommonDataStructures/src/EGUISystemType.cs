@@ -1,0 +1,12 @@
+namespace CommonDataStructures
+{
+    /// <summary>
+    /// Kind of system the user interface is configured for.
+    /// </summary>
+    public enum EGUISystemType
+    { 
+        eConfocal,
+        eWidefield,
+        eConfocalQuasar
+    }
+}

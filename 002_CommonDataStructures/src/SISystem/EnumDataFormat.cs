@@ -1,0 +1,10 @@
+namespace CommonDataStructures.SISystem
+{
+    // defines for printing out SIDouble methods
+    public enum EnumDataFormat
+    { 
+        eNice,
+        eSI,
+        eScientific
+    }
+}

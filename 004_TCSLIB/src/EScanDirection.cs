@@ -1,0 +1,13 @@
+namespace TCSLIB
+{
+	// TCSLIB.EScanDirection
+	public enum EScanDirection
+	{
+		/// <summary>
+		/// Zero means unknown direction.
+		/// </summary>
+		eUnknownDirection,
+		eUnidirectional,
+		eBidirectional
+	}
+}

@@ -1,0 +1,13 @@
+namespace TCSLIB
+{
+	// TCSLIB.EWideFieldStackFlowMode
+	public enum EWideFieldStackFlowMode
+	{
+		/// <summary>
+		/// Zero means unknown flow order.
+		/// </summary>
+		eWFStackFlowChannelUnknown,
+		eWFStackFlowChannelBeforeZ,
+		eWFStackFlowZBeforeChannel
+	}
+}

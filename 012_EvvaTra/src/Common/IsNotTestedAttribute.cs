@@ -1,0 +1,16 @@
+using System;
+
+namespace EvvaTra.Common
+{
+    /// <summary>
+    /// Marker attribute; carries no data, ToString only gives readable text.
+    /// </summary>
+    public class IsNotTestedAttribute:Attribute
+    {
+        public override string ToString()
+        {
+            return "Code Sequence Is NOT Tested";
+        }
+
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace EvvaTra
+{
+    /// <summary>
+    /// Class Param etc.
+    /// </summary>
+    public class ParamList<K, V> : Dictionary<K, V>
+    {
+    }
+}

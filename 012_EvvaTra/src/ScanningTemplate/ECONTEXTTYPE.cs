@@ -1,0 +1,11 @@
+namespace EvvaTra.ScanningTemplate
+{
+    public enum ECONTEXTTYPE
+    {
+        /// <summary>
+        /// Matrix is 0, so it is the default value.
+        /// </summary>
+        eMatrixContextStripe = 0,
+        eMosaicContextStripe,
+    };
+}

@@ -1,0 +1,27 @@
+using System;
+
+namespace EvvaTra.ScanningTemplate
+{
+    #region ESCANTYPE Enum definition
+    /// <summary> 
+    /// TemplateType 
+    /// </summary> 
+    public enum ESCANTYPE
+    {
+        /// <summary>
+        /// Unknown is -1 and matrix is the default value 0.
+        /// </summary>
+        eIsUnknownTemplate = -1,
+        eIsMatrixTemplate = 0,
+        /// <summary>
+        /// The zebrafish and FCS variants follow at 2 to 4, so keep this order.
+        /// </summary>
+        eIsMosaicTemplate,
+        eIsZebrafishMatrixTemplate,
+        eIsZebrafishMosaicTemplate,
+        eIsFCSTemplate
+    };
+
+
+    #endregion //  ESCANTYPE Enum definition
+}

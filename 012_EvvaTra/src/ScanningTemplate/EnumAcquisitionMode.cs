@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+
+namespace EvvaTra.ScanningTemplate
+{
+    public enum ScanWellIndicator
+    {
+        IsStandardScanWell,
+        IsUnknown
+    };
+    #region AcquisitionMode  Enum definition
+    /// <summary> 
+    /// Scan field shape 
+    /// </summary> 
+    public enum ScanFieldShape
+    {
+        IsRectangle,
+        IsCircle
+    };
+
+    /// <summary>
+    /// IsCurrent is an alias of IsActive, so both names compare equal and a switch cannot have a
+    /// case for each.
+    /// </summary>
+    public enum ScanFieldState
+    {
+        IsUnKnown = -1,
+        IsActive = 0,
+        IsInActive,
+        IsCurrent = IsActive
+    }
+
+    /// <summary> 
+    /// Scan field color indicator 
+    /// </summary> 
+    public enum ScanFieldIndicator
+    {
+        /// <summary>
+        /// match for standard scanning
+        /// </summary>
+        IsStandardScanField,
+        IsCamField,
+        IsTrackField,
+        IsAutofocusField,
+        IsAgendaField,
+        /// <summary>
+        /// Explicit 6 leaves the value 5 unused, and the members above it run from 0 to 4.
+        /// </summary>
+        IsUnknown = 6,
+    };
+    /// <summary>
+    /// The acquisition Mode for a Stack
+    /// </summary>
+    public enum EAQUISITIONMODE
+    {
+        /// <summary>
+        /// The value -1 marks an unknown mode. The real modes count up from 0, so the numeric order
+        /// matches the declaration order.
+        /// </summary>
+        eIsUnknown = -1,
+        eIsXYZ = 0,
+        eIsXZY,
+        eIsXYT,
+        eIsXZT,
+        eIsXT,
+        eIsXYZT,
+        eIsXZYT,
+        eIsXYTZ,
+        eIsXYLambda,
+        eIsXZLambda,
+        eIsXYLambdaT,
+        eIsXZLambdaT
+    }
+    #endregion // AcquisitionMode Enum definition
+
+}

@@ -1,0 +1,62 @@
+using System;
+using EvvaTra.Common;
+
+namespace EvvaTra.ScanningTemplate
+{
+    #region  Enum definition
+    [IsTested()]
+    [Author("Sam Example", Version = 1, Date = "01.09.2009")]
+    /// <summary> 
+    /// Application Typ of the scan program
+    /// </summary> 
+    public enum EMATRIXMAINAPPTYPE
+    {
+        /// <summary>
+        /// Unknown is -1, so the default value 0 is the matrix type and not the unknown one.
+        /// </summary>
+        eIsUnknownType = -1,
+        eIsMatrixApplicationType = 0,
+        eIsMosaicApplicationType,
+        eIsFCSApplicationType,
+        eIsDeveloperApplicationType,
+        eIsKITApplicationType,
+    };
+
+    [IsTested()]
+    [Author("Sam Example", Version = 1, Date = "14.06.2009")]
+    /// <summary> 
+    /// Application Typ of the scan program
+    /// </summary> 
+    public enum EAPPLICATIONTYPE
+    {
+        eUnknownApp = -1,
+        eMatrixApp0 = 0,
+        eMatrixApp1,
+        eMatrixApp2,
+        eMatrixApp3,
+        eMatrixApp4,
+        eMatrixApp5,
+        /// <summary>
+        /// The explicit 6 pins the mosaic block right after the six matrix slots 0 to 5. Adding a
+        /// matrix slot would collide with it.
+        /// </summary>
+        eMosaicApp0 = 6,
+        eMosaicApp1,
+        eMosaicApp2,
+        eMosaicApp3,
+        eMosaicApp4,
+        eMosaicApp5,
+    };
+    public enum ECAMAPPLICATION
+    {
+        /// <summary>
+        /// The default value 0 is the matrix application, not the unknown one.
+        /// </summary>
+        eIsUnknown = -1,
+        eIsMatrixApplication = 0,
+        eIsFCSApplication,
+        eIsFRAPApplication,
+        eIsFLIMApplication,
+    };
+    #endregion
+}

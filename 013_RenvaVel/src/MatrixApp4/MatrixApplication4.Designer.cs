@@ -1,0 +1,1058 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.IO.Ports;
+using System.Threading;
+using System.Drawing.Imaging;
+using System.Drawing.Drawing2D;
+
+
+using EvvaTra.Button;
+using EvvaTra.Monitor;
+using EvvaTra.TabsControl;
+using EvvaTra.ScanningTemplate;
+
+namespace RenvaVel.MatrixApp4
+{
+    public partial class MatrixApplication4
+    {
+        void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.toolTip = new System.Windows.Forms.ToolTip(this.components);
+            this.numWellDistanceX = new System.Windows.Forms.NumericUpDown();
+            this.numWellHeight = new System.Windows.Forms.NumericUpDown();
+            this.numWellWidth = new System.Windows.Forms.NumericUpDown();
+            this.numWellDistanceY = new System.Windows.Forms.NumericUpDown();
+            this.numFieldDistanceX = new System.Windows.Forms.NumericUpDown();
+            this.numFieldDistanceY = new System.Windows.Forms.NumericUpDown();
+            this.numCountWellsY = new System.Windows.Forms.NumericUpDown();
+            this.numCountWellsX = new System.Windows.Forms.NumericUpDown();
+            this.btnSaveScreenShot = new EvvaTra.Button.Button();
+            this.roundPanel11 = new EvvaTra.RoundPanel.RoundPanel();
+            this.label43 = new System.Windows.Forms.Label();
+            this.btnLoadTemplate = new EvvaTra.Button.Button();
+            this.btnPrintTemplate = new EvvaTra.Button.Button();
+            this.numCountFieldsY = new System.Windows.Forms.NumericUpDown();
+            this.numCountFieldsX = new System.Windows.Forms.NumericUpDown();
+            this.chkEnableIndividualFieldCount = new System.Windows.Forms.CheckBox();
+            this.btnDrawStyle = new EvvaTra.Button.Button();
+            this.roundPanel5 = new EvvaTra.RoundPanel.RoundPanel();
+            this.btnEnableAF = new EvvaTra.Button.Button();
+            this.label42 = new System.Windows.Forms.Label();
+            this.btnFlipWellText = new EvvaTra.Button.Button();
+            this.btnEnableRubberBand = new EvvaTra.Button.Button();
+            this.btnWellPlate1 = new EvvaTra.Button.Button();
+            this.templateSelectPanel = new EvvaTra.RoundPanel.RoundPanel();
+            this.label29 = new System.Windows.Forms.Label();
+            this.btnWellPlate96 = new EvvaTra.Button.Button();
+            this.btnWellPlate384 = new EvvaTra.Button.Button();
+            this.btnWellPlate24 = new EvvaTra.Button.Button();
+            this.label2 = new System.Windows.Forms.Label();
+            this.btnLabTEK2 = new EvvaTra.Button.Button();
+            this.btnLabTEK4 = new EvvaTra.Button.Button();
+            this.btnLabTEK1 = new EvvaTra.Button.Button();
+            this.btnLabTEK8 = new EvvaTra.Button.Button();
+            this.label1 = new System.Windows.Forms.Label();
+            this.btnLive = new EvvaTra.Button.Button();
+            this.experimentPanel1 = new EvvaTra.RoundPanel.RoundPanel();
+            this.countOfLoopsPanel = new EvvaTra.RoundPanel.RoundPanel();
+            this.tabsControl4 = new EvvaTra.TabsControl.TabsControl();
+            this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.numTotalRunTimeH = new System.Windows.Forms.NumericUpDown();
+            this.numTimeRepeatH = new System.Windows.Forms.NumericUpDown();
+            this.label62 = new System.Windows.Forms.Label();
+            this.numTotalRunTimeM = new System.Windows.Forms.NumericUpDown();
+            this.numTotalRunTimeS = new System.Windows.Forms.NumericUpDown();
+            this.label44 = new System.Windows.Forms.Label();
+            this.numCountLoops = new System.Windows.Forms.NumericUpDown();
+            this.label64 = new System.Windows.Forms.Label();
+            this.label37 = new System.Windows.Forms.Label();
+            this.numTimeRepeatS = new System.Windows.Forms.NumericUpDown();
+            this.label18 = new System.Windows.Forms.Label();
+            this.label63 = new System.Windows.Forms.Label();
+            this.label65 = new System.Windows.Forms.Label();
+            this.numTimeRepeatM = new System.Windows.Forms.NumericUpDown();
+            this.label20 = new System.Windows.Forms.Label();
+            this.label17 = new System.Windows.Forms.Label();
+            this.tabTrigger = new System.Windows.Forms.TabPage();
+            this.label77 = new System.Windows.Forms.Label();
+            this.label76 = new System.Windows.Forms.Label();
+            this.label16 = new System.Windows.Forms.Label();
+            this.numTriggerRepeatCycles = new System.Windows.Forms.NumericUpDown();
+            this.cboTriggerINBox = new System.Windows.Forms.ComboBox();
+            this.cboTriggerOUTBox = new System.Windows.Forms.ComboBox();
+            this.roundPanel4 = new EvvaTra.RoundPanel.RoundPanel();
+            this.numStartPtX = new System.Windows.Forms.NumericUpDown();
+            this.numStartPtY = new System.Windows.Forms.NumericUpDown();
+            this.numDistanceWellX = new System.Windows.Forms.NumericUpDown();
+            this.numDistanceWellY = new System.Windows.Forms.NumericUpDown();
+            this.numDistanceFieldX = new System.Windows.Forms.NumericUpDown();
+            this.numDistanceFieldY = new System.Windows.Forms.NumericUpDown();
+            this.btnLearnStartPtXY = new EvvaTra.Button.Button();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.btnMoveToStartPtXY = new EvvaTra.Button.Button();
+            this.label9 = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.btnLearnDistanceWellsXY = new EvvaTra.Button.Button();
+            this.btnMoveToWellXY = new EvvaTra.Button.Button();
+            this.label15 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.label12 = new System.Windows.Forms.Label();
+            this.btnMoveToFieldXY = new EvvaTra.Button.Button();
+            this.btnLearnDistanceFieldsXY = new EvvaTra.Button.Button();
+            this.label14 = new System.Windows.Forms.Label();
+            this.btnHelp = new EvvaTra.Button.Button();
+            this.scanningTemplate = new EvvaTra.ScanningTemplate.ScanningTemplate();
+            this.btnWellPlate1536 = new EvvaTra.Button.Button();
+            this.scanningTemplatePanel1 = new EvvaTra.RoundPanel.RoundPanel();
+            this.label4 = new System.Windows.Forms.Label();
+            this.numCurrentZPos = new System.Windows.Forms.NumericUpDown();
+            this.numCurrentXPos = new System.Windows.Forms.NumericUpDown();
+            this.numCurrentYPos = new System.Windows.Forms.NumericUpDown();
+            this.btnSetZCurrentToWell = new EvvaTra.Button.Button();
+            this.roundPanel1 = new EvvaTra.RoundPanel.RoundPanel();
+            this.label61 = new System.Windows.Forms.Label();
+            this.label46 = new System.Windows.Forms.Label();
+            this.label50 = new System.Windows.Forms.Label();
+            this.btnLearnCurrentXYZ = new EvvaTra.Button.Button();
+            this.btnSetZCurrentToAll = new EvvaTra.Button.Button();
+            this.btnSetAllZZero = new EvvaTra.Button.Button();
+            this.label45 = new System.Windows.Forms.Label();
+            this.chkTriggerEnabled = new System.Windows.Forms.CheckBox();
+            this.chkCAMEnabled = new System.Windows.Forms.CheckBox();
+            this.chkDzOffset = new System.Windows.Forms.CheckBox();
+            this.chkPumpEnabled = new System.Windows.Forms.CheckBox();
+            this.chkEnableTracking = new System.Windows.Forms.CheckBox();
+            this.chkAutoStartAfterAF = new System.Windows.Forms.CheckBox();
+            this.chkShowFocusMap = new System.Windows.Forms.CheckBox();
+            this.chkEnableDriftCompensation = new System.Windows.Forms.CheckBox();
+            this.lblStartCoordinateForWell = new System.Windows.Forms.Label();
+            this.chkEnableIndividualStartCoordinates = new System.Windows.Forms.CheckBox();
+            this.numStartPtX2 = new System.Windows.Forms.NumericUpDown();
+            this.numStartPtY2 = new System.Windows.Forms.NumericUpDown();
+            this.btnLearnStartPtXY2 = new EvvaTra.Button.Button();
+            this.roundPanel15 = new EvvaTra.RoundPanel.RoundPanel();
+            this.label51 = new System.Windows.Forms.Label();
+            this.label52 = new System.Windows.Forms.Label();
+            this.label53 = new System.Windows.Forms.Label();
+            this.btnMoveToStartPtXY2 = new EvvaTra.Button.Button();
+            this.btnLoadTemplate2 = new EvvaTra.Button.Button();
+            this.roundPanel16 = new EvvaTra.RoundPanel.RoundPanel();
+            this.btnSaveScreenShot2 = new EvvaTra.Button.Button();
+            this.btnDrawStyle2 = new EvvaTra.Button.Button();
+            this.btnPrintTemplate2 = new EvvaTra.Button.Button();
+            this.btnEnableAF2 = new EvvaTra.Button.Button();
+            this.btnFlipWellText2 = new EvvaTra.Button.Button();
+            this.btnSaveTemplate = new EvvaTra.Button.Button();
+            this.btnEnableRubberBand2 = new EvvaTra.Button.Button();
+            this.btnIndividualAFScanFieldPattern = new EvvaTra.Button.Button();
+            this.tabPattern = new System.Windows.Forms.TabPage();
+            this.btnStandardAFWellPattern = new EvvaTra.Button.Button();
+            this.btnStandardAFScanFieldPattern = new EvvaTra.Button.Button();
+            this.btnCornerPointAFWellPattern = new EvvaTra.Button.Button();
+            this.btnCornerPointAFScanFieldPattern = new EvvaTra.Button.Button();
+            this.btnSetAutofocusPoint = new EvvaTra.Button.Button();
+            this.tabPage11 = new System.Windows.Forms.TabPage();
+            this.comboBoxAFJob = new System.Windows.Forms.ComboBox();
+            this.label58 = new System.Windows.Forms.Label();
+            this.numAFScanRange = new System.Windows.Forms.NumericUpDown();
+            this.numAFPointDesity = new System.Windows.Forms.NumericUpDown();
+            this.btnTestAutoFocus = new EvvaTra.Button.Button();
+            this.tabPage12 = new System.Windows.Forms.TabPage();
+            this.label54 = new System.Windows.Forms.Label();
+            this.lbldz = new System.Windows.Forms.Label();
+            this.numAFCountSlices = new System.Windows.Forms.NumericUpDown();
+            this.label56 = new System.Windows.Forms.Label();
+            this.label57 = new System.Windows.Forms.Label();
+            this.numAFOffset = new System.Windows.Forms.NumericUpDown();
+            this.btnMoveToFocusPlane = new EvvaTra.Button.Button();
+            this.tabPage13 = new System.Windows.Forms.TabPage();
+            this.label32 = new System.Windows.Forms.Label();
+            this.btnMoveToImagePlane = new EvvaTra.Button.Button();
+            this.btnSetImagePlane = new EvvaTra.Button.Button();
+            this.btnSetFocusPlane = new EvvaTra.Button.Button();
+            this.numDriftScanRange = new System.Windows.Forms.NumericUpDown();
+            this.numDriftCountSlices = new System.Windows.Forms.NumericUpDown();
+            this.numDriftCompensationRepeatInterval = new System.Windows.Forms.NumericUpDown();
+            this.btnSetDriftCompensationPoint = new EvvaTra.Button.Button();
+            this.tabDrift = new System.Windows.Forms.TabPage();
+            this.lbldzDrift = new System.Windows.Forms.Label();
+            this.label72 = new System.Windows.Forms.Label();
+            this.label73 = new System.Windows.Forms.Label();
+            this.label49 = new System.Windows.Forms.Label();
+            this.numTrackRepeatInterval = new System.Windows.Forms.NumericUpDown();
+            this.btnSetTrackingPoint = new EvvaTra.Button.Button();
+            this.tabTrack = new System.Windows.Forms.TabPage();
+            this.label71 = new System.Windows.Forms.Label();
+            this.chkTrackRemoveBoundaryObjects = new System.Windows.Forms.CheckBox();
+            this.chkTrackRemoveSmallObjects = new System.Windows.Forms.CheckBox();
+            this.numTrackSmallObjects = new System.Windows.Forms.NumericUpDown();
+            this.numTrackAdaptiveThreshold = new System.Windows.Forms.NumericUpDown();
+            this.comboBoxTrackingJob = new System.Windows.Forms.ComboBox();
+            this.label48 = new System.Windows.Forms.Label();
+            this.label55 = new System.Windows.Forms.Label();
+            this.label59 = new System.Windows.Forms.Label();
+            this.numPumpTime = new System.Windows.Forms.NumericUpDown();
+            this.btnSetPumpPoint = new EvvaTra.Button.Button();
+            this.tabPump = new System.Windows.Forms.TabPage();
+            this.numPumpDelay = new System.Windows.Forms.NumericUpDown();
+            this.numPumpRepeatInterval = new System.Windows.Forms.NumericUpDown();
+            this.label35 = new System.Windows.Forms.Label();
+            this.label75 = new System.Windows.Forms.Label();
+            this.label74 = new System.Windows.Forms.Label();
+            this.chkShowLiveJob = new System.Windows.Forms.CheckBox();
+            this.monitor = new EvvaTra.Monitor.Monitor();
+            this.btnAssignAllPositions = new EvvaTra.Button.Button();
+            this.tabPage3 = new System.Windows.Forms.TabPage();
+            this.chkAssignToAllWells = new System.Windows.Forms.CheckBox();
+            this.label90 = new System.Windows.Forms.Label();
+            this.btnAssignAllSelectedPositions = new EvvaTra.Button.Button();
+            this.btnAssignOnlyRandomizedPositions = new EvvaTra.Button.Button();
+            this.chkOverrideSelected = new System.Windows.Forms.CheckBox();
+            this.chkMoveToPosition = new System.Windows.Forms.CheckBox();
+            this.btnDeleteAllPositionsInList = new EvvaTra.Button.Button();
+            this.tabPage4 = new System.Windows.Forms.TabPage();
+            this.label83 = new System.Windows.Forms.Label();
+            this.label82 = new System.Windows.Forms.Label();
+            this.btnDeletePositionInList = new EvvaTra.Button.Button();
+            this.btnLoadMarkAndFind = new EvvaTra.Button.Button();
+            this.tabPage5 = new System.Windows.Forms.TabPage();
+            this.btnSaveMarkAndFind = new EvvaTra.Button.Button();
+            this.tabsControl5 = new EvvaTra.TabsControl.TabsControl();
+            this.tabPage10 = new System.Windows.Forms.TabPage();
+            this.btnAssignRandomPointsToWell = new EvvaTra.Button.Button();
+            this.rdoClippingAreaIsSquare = new System.Windows.Forms.RadioButton();
+            this.btnCreateRandomizedScanPoints = new EvvaTra.Button.Button();
+            this.rdoClippingAreaIsCircle = new System.Windows.Forms.RadioButton();
+            this.btnDeleteSelectedListPositions = new EvvaTra.Button.Button();
+            this.label78 = new System.Windows.Forms.Label();
+            this.numClippingAreaScanFieldCount = new System.Windows.Forms.NumericUpDown();
+            this.label81 = new System.Windows.Forms.Label();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.btnMergeCircleToWell = new EvvaTra.Button.Button();
+            this.lblClippingAreaNotValid = new System.Windows.Forms.Label();
+            this.label89 = new System.Windows.Forms.Label();
+            this.label88 = new System.Windows.Forms.Label();
+            this.lblClippingCircleArea = new System.Windows.Forms.Label();
+            this.lblClippingCenterCircleY = new System.Windows.Forms.Label();
+            this.label85 = new System.Windows.Forms.Label();
+            this.lblClippingCenterCircleX = new System.Windows.Forms.Label();
+            this.label86 = new System.Windows.Forms.Label();
+            this.label87 = new System.Windows.Forms.Label();
+            this.label84 = new System.Windows.Forms.Label();
+            this.btnCalculateCircle = new EvvaTra.Button.Button();
+            this.numClippingAreaCircleRadius = new System.Windows.Forms.NumericUpDown();
+            this.appImg1 = new EvvaTra.Button.Button();
+            this.label80 = new System.Windows.Forms.Label();
+            this.label79 = new System.Windows.Forms.Label();
+            this.tabPage9 = new System.Windows.Forms.TabPage();
+            this.btnMergeRectToWell = new EvvaTra.Button.Button();
+            this.lblClippingAreaNotValid2 = new System.Windows.Forms.Label();
+            this.label100 = new System.Windows.Forms.Label();
+            this.label101 = new System.Windows.Forms.Label();
+            this.lblClippingRectArea = new System.Windows.Forms.Label();
+            this.numClippingAreaRectHeight = new System.Windows.Forms.NumericUpDown();
+            this.label98 = new System.Windows.Forms.Label();
+            this.label99 = new System.Windows.Forms.Label();
+            this.btnCalculateRectangle = new EvvaTra.Button.Button();
+            this.lblClippingCenterRectY = new System.Windows.Forms.Label();
+            this.label91 = new System.Windows.Forms.Label();
+            this.lblClippingCenterRectX = new System.Windows.Forms.Label();
+            this.label93 = new System.Windows.Forms.Label();
+            this.label94 = new System.Windows.Forms.Label();
+            this.label95 = new System.Windows.Forms.Label();
+            this.numClippingAreaRectWidth = new System.Windows.Forms.NumericUpDown();
+            this.label96 = new System.Windows.Forms.Label();
+            this.label97 = new System.Windows.Forms.Label();
+            this.appImg2 = new EvvaTra.Button.Button();
+            this.listOfScanPoints = new System.Windows.Forms.ListView();
+            this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader5 = new System.Windows.Forms.ColumnHeader();
+            this.btnLive2 = new EvvaTra.Button.Button();
+            this.experimentPanel2 = new EvvaTra.RoundPanel.RoundPanel();
+            this.roundPanel8 = new EvvaTra.RoundPanel.RoundPanel();
+            this.tabsControl2 = new EvvaTra.TabsControl.TabsControl();
+            this.tabMonitor = new System.Windows.Forms.TabPage();
+            this.tabSingleScanFieldAdj = new System.Windows.Forms.TabPage();
+            this.tabsControl3 = new EvvaTra.TabsControl.TabsControl();
+            this.tabPage6 = new System.Windows.Forms.TabPage();
+            this.lblCurrentStatus = new System.Windows.Forms.Label();
+            this.lblCoutOfFramesAcquired = new System.Windows.Forms.Label();
+            this.lblTotalCountOfFrames = new System.Windows.Forms.Label();
+            this.lblCurrentYPosition = new System.Windows.Forms.Label();
+            this.lblCurrentXPosition = new System.Windows.Forms.Label();
+            this.lblCurrentLoop = new System.Windows.Forms.Label();
+            this.lblCurrentJob = new System.Windows.Forms.Label();
+            this.lblCurrentWell = new System.Windows.Forms.Label();
+            this.lblCurrentField = new System.Windows.Forms.Label();
+            this.lblStatus = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.label28 = new System.Windows.Forms.Label();
+            this.label21 = new System.Windows.Forms.Label();
+            this.label22 = new System.Windows.Forms.Label();
+            this.label23 = new System.Windows.Forms.Label();
+            this.label24 = new System.Windows.Forms.Label();
+            this.label26 = new System.Windows.Forms.Label();
+            this.label27 = new System.Windows.Forms.Label();
+            this.label34 = new System.Windows.Forms.Label();
+            this.label36 = new System.Windows.Forms.Label();
+            this.roundPanel12 = new EvvaTra.RoundPanel.RoundPanel();
+            this.btnDeleteJobsFromSelection = new EvvaTra.Button.Button();
+            this.jobListBox = new System.Windows.Forms.ListBox();
+            this.btnAssignScanJob = new EvvaTra.Button.Button();
+            this.btnStop = new EvvaTra.Button.Button();
+            this.btnPause = new EvvaTra.Button.Button();
+            this.btnStart = new EvvaTra.Button.Button();
+            this.label47 = new System.Windows.Forms.Label();
+            this.btnCreateFocusMap = new EvvaTra.Button.Button();
+            this.timer = new System.Windows.Forms.Timer(this.components);
+            this.tabsControl = new EvvaTra.TabsControl.TabsControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.roundPanel3 = new EvvaTra.RoundPanel.RoundPanel();
+            this.roundPanel2 = new EvvaTra.RoundPanel.RoundPanel();
+            this.label66 = new System.Windows.Forms.Label();
+            this.label68 = new System.Windows.Forms.Label();
+            this.label38 = new System.Windows.Forms.Label();
+            this.label41 = new System.Windows.Forms.Label();
+            this.label25 = new System.Windows.Forms.Label();
+            this.label33 = new System.Windows.Forms.Label();
+            this.label40 = new System.Windows.Forms.Label();
+            this.label67 = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
+            this.label39 = new System.Windows.Forms.Label();
+            this.roundPanel10 = new EvvaTra.RoundPanel.RoundPanel();
+            this.label69 = new System.Windows.Forms.Label();
+            this.label70 = new System.Windows.Forms.Label();
+            this.label31 = new System.Windows.Forms.Label();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.scanningTemplatePanel2 = new EvvaTra.RoundPanel.RoundPanel();
+            this.label60 = new System.Windows.Forms.Label();
+            this.roundPanel13 = new EvvaTra.RoundPanel.RoundPanel();
+            this.roundPanel14 = new EvvaTra.RoundPanel.RoundPanel();
+            this.roundPanel17 = new EvvaTra.RoundPanel.RoundPanel();
+            this.tabsControl1 = new EvvaTra.TabsControl.TabsControl();
+            this.tabAF = new System.Windows.Forms.TabPage();
+            this.tabsControl6 = new EvvaTra.TabsControl.TabsControl();
+            ((System.ComponentModel.ISupportInitialize)(this.numWellDistanceX)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numWellHeight)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numWellWidth)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numWellDistanceY)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numFieldDistanceX)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numFieldDistanceY)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numCountWellsY)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numCountWellsX)).BeginInit();
+            this.roundPanel11.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numCountFieldsY)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numCountFieldsX)).BeginInit();
+            this.roundPanel5.SuspendLayout();
+            this.templateSelectPanel.SuspendLayout();
+            this.experimentPanel1.SuspendLayout();
+            this.countOfLoopsPanel.SuspendLayout();
+            this.tabsControl4.SuspendLayout();
+            this.tabPage7.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numTotalRunTimeH)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numTimeRepeatH)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numTotalRunTimeM)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numTotalRunTimeS)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numCountLoops)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numTimeRepeatS)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numTimeRepeatM)).BeginInit();
+            this.tabTrigger.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numTriggerRepeatCycles)).BeginInit();
+            this.roundPanel4.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numStartPtX)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numStartPtY)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numDistanceWellX)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numDistanceWellY)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numDistanceFieldX)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numDistanceFieldY)).BeginInit();
+            this.scanningTemplate.SuspendLayout();
+            this.scanningTemplatePanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numCurrentZPos)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numCurrentXPos)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numCurrentYPos)).BeginInit();
+            this.roundPanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numStartPtX2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numStartPtY2)).BeginInit();
+            this.roundPanel15.SuspendLayout();
+            this.roundPanel16.SuspendLayout();
+            this.tabPattern.SuspendLayout();
+            this.tabPage11.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numAFScanRange)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numAFPointDesity)).BeginInit();
+            this.tabPage12.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numAFCountSlices)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numAFOffset)).BeginInit();
+            this.tabPage13.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numDriftScanRange)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numDriftCountSlices)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numDriftCompensationRepeatInterval)).BeginInit();
+            this.tabDrift.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numTrackRepeatInterval)).BeginInit();
+            this.tabTrack.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numTrackSmallObjects)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numTrackAdaptiveThreshold)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numPumpTime)).BeginInit();
+            this.tabPump.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numPumpDelay)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numPumpRepeatInterval)).BeginInit();
+            this.tabPage3.SuspendLayout();
+            this.tabPage4.SuspendLayout();
+            this.tabPage5.SuspendLayout();
+            this.tabsControl5.SuspendLayout();
+            this.tabPage10.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numClippingAreaScanFieldCount)).BeginInit();
+            this.tabPage8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numClippingAreaCircleRadius)).BeginInit();
+            this.tabPage9.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numClippingAreaRectHeight)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numClippingAreaRectWidth)).BeginInit();
+            this.experimentPanel2.SuspendLayout();
+            this.roundPanel8.SuspendLayout();
+            this.tabsControl2.SuspendLayout();
+            this.tabMonitor.SuspendLayout();
+            this.tabSingleScanFieldAdj.SuspendLayout();
+            this.tabsControl3.SuspendLayout();
+            this.tabPage6.SuspendLayout();
+            this.roundPanel12.SuspendLayout();
+            this.tabsControl.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.roundPanel3.SuspendLayout();
+            this.roundPanel2.SuspendLayout();
+            this.roundPanel10.SuspendLayout();
+            this.tabPage2.SuspendLayout();
+            this.scanningTemplatePanel2.SuspendLayout();
+            this.roundPanel13.SuspendLayout();
+            this.roundPanel14.SuspendLayout();
+            this.roundPanel17.SuspendLayout();
+            this.tabsControl1.SuspendLayout();
+            this.tabAF.SuspendLayout();
+            this.tabsControl6.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // toolTip
+            // 
+            this.toolTip.AutoPopDelay = 7000;
+            this.toolTip.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
+            this.toolTip.ForeColor = System.Drawing.Color.Black;
+            this.toolTip.InitialDelay = 1000;
+            this.toolTip.IsBalloon = true;
+            this.toolTip.ReshowDelay = 100;
+            this.toolTip.ShowAlways = true;
+            this.toolTip.ToolTipIcon = System.Windows.Forms.ToolTipIcon.Info;
+            this.toolTip.ToolTipTitle = "MatrixScreener User Information";
+            // 
+            // numWellDistanceX
+            // 
+            this.numWellDistanceX.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
+            this.numWellDistanceX.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.numWellDistanceX.ForeColor = System.Drawing.Color.White;
+            this.numWellDistanceX.Location = new System.Drawing.Point(116, 54);
+            this.numWellDistanceX.Maximum = new decimal(new int[] {
+            10000,
+            0,
+            0,
+            0});
+            this.numWellDistanceX.Minimum = new decimal(new int[] {
+            2,
+            0,
+            0,
+            0});
+            this.numWellDistanceX.Name = "numWellDistanceX";
+            this.numWellDistanceX.Size = new System.Drawing.Size(52, 20);
+            this.numWellDistanceX.TabIndex = 45;
+            this.numWellDistanceX.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numWellDistanceX, "Design. This is X distance of the wells within the GUI representation (in Pixel)." +
+        "");
+            this.numWellDistanceX.Value = new decimal(new int[] {
+            42,
+            0,
+            0,
+            0});
+            this.numWellDistanceX.ValueChanged += new System.EventHandler(this.OnWellDesignValueChanged);
+            // 
+            // numWellHeight
+            // 
+            this.numWellHeight.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
+            this.numWellHeight.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.numWellHeight.ForeColor = System.Drawing.Color.White;
+            this.numWellHeight.Location = new System.Drawing.Point(174, 115);
+            this.numWellHeight.Maximum = new decimal(new int[] {
+            1000,
+            0,
+            0,
+            0});
+            this.numWellHeight.Minimum = new decimal(new int[] {
+            10,
+            0,
+            0,
+            0});
+            this.numWellHeight.Name = "numWellHeight";
+            this.numWellHeight.Size = new System.Drawing.Size(52, 20);
+            this.numWellHeight.TabIndex = 73;
+            this.numWellHeight.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numWellHeight, "Design. This is Y distance of the wells within the GUI representation (in Pixel)." +
+        "");
+            this.numWellHeight.Value = new decimal(new int[] {
+            400,
+            0,
+            0,
+            0});
+            this.numWellHeight.ValueChanged += new System.EventHandler(this.OnWellDesignValueChanged);
+            // 
+            // numWellWidth
+            // 
+            this.numWellWidth.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
+            this.numWellWidth.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.numWellWidth.ForeColor = System.Drawing.Color.White;
+            this.numWellWidth.Location = new System.Drawing.Point(116, 115);
+            this.numWellWidth.Maximum = new decimal(new int[] {
+            1000,
+            0,
+            0,
+            0});
+            this.numWellWidth.Minimum = new decimal(new int[] {
+            10,
+            0,
+            0,
+            0});
+            this.numWellWidth.Name = "numWellWidth";
+            this.numWellWidth.Size = new System.Drawing.Size(52, 20);
+            this.numWellWidth.TabIndex = 72;
+            this.numWellWidth.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numWellWidth, "Design. This is X distance of the wells within the GUI representation (in Pixel)." +
+        "");
+            this.numWellWidth.Value = new decimal(new int[] {
+            600,
+            0,
+            0,
+            0});
+            this.numWellWidth.ValueChanged += new System.EventHandler(this.OnWellDesignValueChanged);
+            // 
+            // numWellDistanceY
+            // 
+            this.numWellDistanceY.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
+            this.numWellDistanceY.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.numWellDistanceY.ForeColor = System.Drawing.Color.White;
+            this.numWellDistanceY.Location = new System.Drawing.Point(174, 54);
+            this.numWellDistanceY.Maximum = new decimal(new int[] {
+            10000,
+            0,
+            0,
+            0});
+            this.numWellDistanceY.Minimum = new decimal(new int[] {
+            2,
+            0,
+            0,
+            0});
+            this.numWellDistanceY.Name = "numWellDistanceY";
+            this.numWellDistanceY.Size = new System.Drawing.Size(52, 20);
+            this.numWellDistanceY.TabIndex = 46;
+            this.numWellDistanceY.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numWellDistanceY, "Design. This is Y distance of the wells within the GUI representation (in Pixel)." +
+        "");
+            this.numWellDistanceY.Value = new decimal(new int[] {
+            42,
+            0,
+            0,
+            0});
+            this.numWellDistanceY.ValueChanged += new System.EventHandler(this.OnWellDesignValueChanged);
+            // 
+            // numFieldDistanceX
+            // 
+            this.numFieldDistanceX.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
+            this.numFieldDistanceX.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.numFieldDistanceX.ForeColor = System.Drawing.Color.White;
+            this.numFieldDistanceX.Location = new System.Drawing.Point(116, 77);
+            this.numFieldDistanceX.Maximum = new decimal(new int[] {
+            10000,
+            0,
+            0,
+            0});
+            this.numFieldDistanceX.Name = "numFieldDistanceX";
+            this.numFieldDistanceX.Size = new System.Drawing.Size(52, 20);
+            this.numFieldDistanceX.TabIndex = 47;
+            this.numFieldDistanceX.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numFieldDistanceX, "Design. This is X distance of the fields within the GUI representation (in Pixel)" +
+        ".");
+            this.numFieldDistanceX.Value = new decimal(new int[] {
+            2,
+            0,
+            0,
+            0});
+            this.numFieldDistanceX.ValueChanged += new System.EventHandler(this.OnWellDesignValueChanged);
+            // 
+            // numFieldDistanceY
+            // 
+            this.numFieldDistanceY.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
+            this.numFieldDistanceY.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.numFieldDistanceY.ForeColor = System.Drawing.Color.White;
+            this.numFieldDistanceY.Location = new System.Drawing.Point(174, 77);
+            this.numFieldDistanceY.Maximum = new decimal(new int[] {
+            10000,
+            0,
+            0,
+            0});
+            this.numFieldDistanceY.Name = "numFieldDistanceY";
+            this.numFieldDistanceY.Size = new System.Drawing.Size(52, 20);
+            this.numFieldDistanceY.TabIndex = 48;
+            this.numFieldDistanceY.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numFieldDistanceY, "Design. This is Y distance of the fields within the GUI representation (in Pixel)" +
+        ".");
+            this.numFieldDistanceY.Value = new decimal(new int[] {
+            2,
+            0,
+            0,
+            0});
+            this.numFieldDistanceY.ValueChanged += new System.EventHandler(this.OnWellDesignValueChanged);
+            // 
+            // numCountWellsY
+            // 
+            this.numCountWellsY.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
+            this.numCountWellsY.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.numCountWellsY.ForeColor = System.Drawing.Color.White;
+            this.numCountWellsY.Location = new System.Drawing.Point(174, 17);
+            this.numCountWellsY.Maximum = new decimal(new int[] {
+            10000,
+            0,
+            0,
+            0});
+            this.numCountWellsY.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.numCountWellsY.Name = "numCountWellsY";
+            this.numCountWellsY.Size = new System.Drawing.Size(52, 20);
+            this.numCountWellsY.TabIndex = 42;
+            this.numCountWellsY.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numCountWellsY, "Design. This is the count of wells in Y direction of your wellplate! If you chang" +
+        "e it all co-ordinates will reset!");
+            this.numCountWellsY.Value = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.numCountWellsY.ValueChanged += new System.EventHandler(this.OnWellDesignValueChanged);
+            // 
+            // numCountWellsX
+            // 
+            this.numCountWellsX.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
+            this.numCountWellsX.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.numCountWellsX.ForeColor = System.Drawing.Color.White;
+            this.numCountWellsX.Location = new System.Drawing.Point(116, 17);
+            this.numCountWellsX.Maximum = new decimal(new int[] {
+            10000,
+            0,
+            0,
+            0});
+            this.numCountWellsX.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.numCountWellsX.Name = "numCountWellsX";
+            this.numCountWellsX.Size = new System.Drawing.Size(52, 20);
+            this.numCountWellsX.TabIndex = 41;
+            this.numCountWellsX.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numCountWellsX, "Design. This is the count of wells in X direction of your wellplate! If you chang" +
+        "e it all co-ordinates will reset!");
+            this.numCountWellsX.Value = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.numCountWellsX.ValueChanged += new System.EventHandler(this.OnWellDesignValueChanged);
+            // 
+            // btnSaveScreenShot
+            // 
+            this.btnSaveScreenShot.AutoScrollMargin = new System.Drawing.Size(0, 0);
+            this.btnSaveScreenShot.AutoScrollMinSize = new System.Drawing.Size(0, 0);
+            this.btnSaveScreenShot.BackColor = System.Drawing.Color.Transparent;
+            this.btnSaveScreenShot.BorderColorDown = System.Drawing.Color.White;
+            this.btnSaveScreenShot.BorderColorUp = System.Drawing.Color.White;
+            this.btnSaveScreenShot.ButtonColor = EvvaTra.Button.Button.BUTTON_COLOR.BUTTON_RED;
+            this.btnSaveScreenShot.ButtonColorDown = System.Drawing.Color.Black;
+            this.btnSaveScreenShot.ButtonColorUp = System.Drawing.Color.Black;
+            this.btnSaveScreenShot.ButtonGradient = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
+            this.btnSaveScreenShot.ButtonGradientColorDown = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(54)))), ((int)(((byte)(43)))));
+            this.btnSaveScreenShot.ButtonGradientColorUp = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
+            this.btnSaveScreenShot.ButtonImageOff = global::RenvaVel.Properties.Resources._253_Tube_Camera_BG2;
+            this.btnSaveScreenShot.ButtonImageOn = global::RenvaVel.Properties.Resources._253_Tube_Camera_BG2;
+            this.btnSaveScreenShot.ButtonOn = false;
+            this.btnSaveScreenShot.ButtonShape = EvvaTra.Button.Button.BUTTON_SHAPE.BUTTON_RECTANGLE;
+            this.btnSaveScreenShot.ButtonToggleMode = false;
+            this.btnSaveScreenShot.DrawIndividualCorners = false;
+            this.btnSaveScreenShot.EnableImage = true;
+            this.btnSaveScreenShot.EnableShadow = true;
+            this.btnSaveScreenShot.EnableText = false;
+            this.btnSaveScreenShot.ImageCentered = true;
+            this.btnSaveScreenShot.ImageOffsetX = -1;
+            this.btnSaveScreenShot.Location = new System.Drawing.Point(127, 35);
+            this.btnSaveScreenShot.Name = "btnSaveScreenShot";
+            this.btnSaveScreenShot.SetParent = this.roundPanel11;
+            this.btnSaveScreenShot.ShadowColor = System.Drawing.Color.Black;
+            this.btnSaveScreenShot.ShadowThickness = 3;
+            this.btnSaveScreenShot.Size = new System.Drawing.Size(52, 52);
+            this.btnSaveScreenShot.TabIndex = 18;
+            this.btnSaveScreenShot.TextColorDown = System.Drawing.Color.White;
+            this.btnSaveScreenShot.TextColorUp = System.Drawing.Color.White;
+            this.btnSaveScreenShot.TextDown = "Button On";
+            this.btnSaveScreenShot.TextFont = new System.Drawing.Font("Arial", 10F);
+            this.btnSaveScreenShot.TextOffsetX = 0;
+            this.btnSaveScreenShot.TextUp = "Button Off";
+            this.toolTip.SetToolTip(this.btnSaveScreenShot, "Will make a screen shot of the current scanning template for documentation");
+            this.btnSaveScreenShot.TransparentColor = System.Drawing.Color.Magenta;
+            this.btnSaveScreenShot.Click += new System.EventHandler(this.OnLoadSaveClick);
+            // 
+            // roundPanel11
+            // 
+            this.roundPanel11.BackColor = System.Drawing.Color.Gray;
+            this.roundPanel11.BorderColor = System.Drawing.Color.Black;
+            this.roundPanel11.Controls.Add(this.btnSaveScreenShot);
+            this.roundPanel11.Controls.Add(this.label43);
+            this.roundPanel11.Controls.Add(this.btnLoadTemplate);
+            this.roundPanel11.Controls.Add(this.btnPrintTemplate);
+            this.roundPanel11.CornerRadius = 5;
+            this.roundPanel11.CornerRadiusLowerLeft = 11;
+            this.roundPanel11.CornerRadiusLowerRight = 11;
+            this.roundPanel11.CornerRadiusUpperLeft = 11;
+            this.roundPanel11.CornerRadiusUpperRight = 11;
+            this.roundPanel11.DrawIndividualCorners = false;
+            this.roundPanel11.EnableShadow = true;
+            this.roundPanel11.Location = new System.Drawing.Point(559, 115);
+            this.roundPanel11.Name = "roundPanel11";
+            this.roundPanel11.PanelColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(211)))), ((int)(((byte)(204)))));
+            this.roundPanel11.PanelGradient = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
+            this.roundPanel11.PanelGradientColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(211)))), ((int)(((byte)(204)))));
+            this.roundPanel11.ShadowColor = System.Drawing.Color.Black;
+            this.roundPanel11.ShadowThickness = 3;
+            this.roundPanel11.Size = new System.Drawing.Size(302, 100);
+            this.roundPanel11.TabIndex = 59;
+            // 
+            // label43
+            // 
+            this.label43.AutoSize = true;
+            this.label43.BackColor = System.Drawing.Color.Transparent;
+            this.label43.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label43.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
+            this.label43.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.label43.Location = new System.Drawing.Point(12, 8);
+            this.label43.Name = "label43";
+            this.label43.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.label43.Size = new System.Drawing.Size(76, 13);
+            this.label43.TabIndex = 48;
+            this.label43.Text = "Load and Print";
+            // 
+            // btnLoadTemplate
+            // 
+            this.btnLoadTemplate.AutoScrollMargin = new System.Drawing.Size(0, 0);
+            this.btnLoadTemplate.AutoScrollMinSize = new System.Drawing.Size(0, 0);
+            this.btnLoadTemplate.BackColor = System.Drawing.Color.Transparent;
+            this.btnLoadTemplate.BorderColorDown = System.Drawing.Color.White;
+            this.btnLoadTemplate.BorderColorUp = System.Drawing.Color.White;
+            this.btnLoadTemplate.ButtonColor = EvvaTra.Button.Button.BUTTON_COLOR.BUTTON_RED;
+            this.btnLoadTemplate.ButtonColorDown = System.Drawing.Color.Black;
+            this.btnLoadTemplate.ButtonColorUp = System.Drawing.Color.Black;
+            this.btnLoadTemplate.ButtonGradient = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
+            this.btnLoadTemplate.ButtonGradientColorDown = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(54)))), ((int)(((byte)(43)))));
+            this.btnLoadTemplate.ButtonGradientColorUp = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
+            this.btnLoadTemplate.ButtonImageOff = global::RenvaVel.Properties.Resources.RenvaVel_18;
+            this.btnLoadTemplate.ButtonImageOn = global::RenvaVel.Properties.Resources.RenvaVel_18;
+            this.btnLoadTemplate.ButtonOn = false;
+            this.btnLoadTemplate.ButtonShape = EvvaTra.Button.Button.BUTTON_SHAPE.BUTTON_RECTANGLE;
+            this.btnLoadTemplate.ButtonToggleMode = false;
+            this.btnLoadTemplate.DrawIndividualCorners = false;
+            this.btnLoadTemplate.EnableImage = true;
+            this.btnLoadTemplate.EnableShadow = true;
+            this.btnLoadTemplate.EnableText = false;
+            this.btnLoadTemplate.ImageCentered = true;
+            this.btnLoadTemplate.ImageOffsetX = -1;
+            this.btnLoadTemplate.Location = new System.Drawing.Point(76, 35);
+            this.btnLoadTemplate.Name = "btnLoadTemplate";
+            this.btnLoadTemplate.SetParent = this.roundPanel11;
+            this.btnLoadTemplate.ShadowColor = System.Drawing.Color.Black;
+            this.btnLoadTemplate.ShadowThickness = 3;
+            this.btnLoadTemplate.Size = new System.Drawing.Size(52, 52);
+            this.btnLoadTemplate.TabIndex = 12;
+            this.btnLoadTemplate.TextColorDown = System.Drawing.Color.White;
+            this.btnLoadTemplate.TextColorUp = System.Drawing.Color.White;
+            this.btnLoadTemplate.TextDown = "Button On";
+            this.btnLoadTemplate.TextFont = new System.Drawing.Font("Arial", 10F);
+            this.btnLoadTemplate.TextOffsetX = 0;
+            this.btnLoadTemplate.TextUp = "Button Off";
+            this.toolTip.SetToolTip(this.btnLoadTemplate, "Will load an existing scanning template");
+            this.btnLoadTemplate.TransparentColor = System.Drawing.Color.Magenta;
+            this.btnLoadTemplate.Click += new System.EventHandler(this.OnLoadSaveClick);
+            // 
+            // btnPrintTemplate
+            // 
+            this.btnPrintTemplate.AutoScrollMargin = new System.Drawing.Size(0, 0);
+            this.btnPrintTemplate.AutoScrollMinSize = new System.Drawing.Size(0, 0);
+            this.btnPrintTemplate.BackColor = System.Drawing.Color.Transparent;
+            this.btnPrintTemplate.BorderColorDown = System.Drawing.Color.White;
+            this.btnPrintTemplate.BorderColorUp = System.Drawing.Color.White;
+            this.btnPrintTemplate.ButtonColor = EvvaTra.Button.Button.BUTTON_COLOR.BUTTON_RED;
+            this.btnPrintTemplate.ButtonColorDown = System.Drawing.Color.Black;
+            this.btnPrintTemplate.ButtonColorUp = System.Drawing.Color.Black;
+            this.btnPrintTemplate.ButtonGradient = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
+            this.btnPrintTemplate.ButtonGradientColorDown = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(54)))), ((int)(((byte)(43)))));
+            this.btnPrintTemplate.ButtonGradientColorUp = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
+            this.btnPrintTemplate.ButtonImageOff = global::RenvaVel.Properties.Resources.RenvaVel_19;
+            this.btnPrintTemplate.ButtonImageOn = global::RenvaVel.Properties.Resources.RenvaVel_19;
+            this.btnPrintTemplate.ButtonOn = false;
+            this.btnPrintTemplate.ButtonShape = EvvaTra.Button.Button.BUTTON_SHAPE.BUTTON_RIGHT_CORNER_ROUNDED;
+            this.btnPrintTemplate.ButtonToggleMode = false;
+            this.btnPrintTemplate.CornerRadius = 11;
+            this.btnPrintTemplate.CornerRadiusLowerRight = 3;
+            this.btnPrintTemplate.CornerRadiusUpperRight = 3;
+            this.btnPrintTemplate.DrawIndividualCorners = true;
+            this.btnPrintTemplate.EnableImage = true;
+            this.btnPrintTemplate.EnableShadow = true;
+            this.btnPrintTemplate.EnableText = false;
+            this.btnPrintTemplate.ImageCentered = true;
+            this.btnPrintTemplate.ImageOffsetX = -1;
+            this.btnPrintTemplate.Location = new System.Drawing.Point(178, 35);
+            this.btnPrintTemplate.Name = "btnPrintTemplate";
+            this.btnPrintTemplate.SetParent = this.roundPanel11;
+            this.btnPrintTemplate.ShadowColor = System.Drawing.Color.Black;
+            this.btnPrintTemplate.ShadowThickness = 3;
+            this.btnPrintTemplate.Size = new System.Drawing.Size(52, 52);
+            this.btnPrintTemplate.TabIndex = 16;
+            this.btnPrintTemplate.TextColorDown = System.Drawing.Color.White;
+            this.btnPrintTemplate.TextColorUp = System.Drawing.Color.White;
+            this.btnPrintTemplate.TextDown = "Button On";
+            this.btnPrintTemplate.TextFont = new System.Drawing.Font("Arial", 10F);
+            this.btnPrintTemplate.TextOffsetX = 0;
+            this.btnPrintTemplate.TextUp = "Button Off";
+            this.toolTip.SetToolTip(this.btnPrintTemplate, "Will print the current scanning template for documentation");
+            this.btnPrintTemplate.TransparentColor = System.Drawing.Color.Magenta;
+            this.btnPrintTemplate.Click += new System.EventHandler(this.OnLoadSaveClick);
+            // 
+            // numCountFieldsY
+            // 
+            this.numCountFieldsY.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
+            this.numCountFieldsY.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.numCountFieldsY.ForeColor = System.Drawing.Color.White;
+            this.numCountFieldsY.Location = new System.Drawing.Point(174, 22);
+            this.numCountFieldsY.Maximum = new decimal(new int[] {
+            10000,
+            0,
+            0,
+            0});
+            this.numCountFieldsY.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.numCountFieldsY.Name = "numCountFieldsY";
+            this.numCountFieldsY.Size = new System.Drawing.Size(52, 20);
+            this.numCountFieldsY.TabIndex = 44;
+            this.numCountFieldsY.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numCountFieldsY, "Design. This is the count of scanfield in Y direction of each well of your wellpl" +
+        "ate! If you change it all co-ordinates will reset!");
+            this.numCountFieldsY.Value = new decimal(new int[] {
+            8,
+            0,
+            0,
+            0});
+            this.numCountFieldsY.ValueChanged += new System.EventHandler(this.OnWellDesignValueChanged);
+            // 
+            // numCountFieldsX
+            // 
+            this.numCountFieldsX.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
+            this.numCountFieldsX.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.numCountFieldsX.ForeColor = System.Drawing.Color.White;
+            this.numCountFieldsX.Location = new System.Drawing.Point(116, 22);
+            this.numCountFieldsX.Maximum = new decimal(new int[] {
+            10000,
+            0,
+            0,
+            0});
+            this.numCountFieldsX.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.numCountFieldsX.Name = "numCountFieldsX";
+            this.numCountFieldsX.Size = new System.Drawing.Size(52, 20);
+            this.numCountFieldsX.TabIndex = 43;
+            this.numCountFieldsX.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numCountFieldsX, "Design. This is the count of scanfield in X direction of each well of your wellpl" +
+        "ate! If you change it all co-ordinates will reset!");
+            this.numCountFieldsX.Value = new decimal(new int[] {
+            12,
+            0,
+            0,
+            0});
+            this.numCountFieldsX.ValueChanged += new System.EventHandler(this.OnWellDesignValueChanged);
+            // 
+            // chkEnableIndividualFieldCount
+            // 
+            this.chkEnableIndividualFieldCount.AutoSize = true;
+            this.chkEnableIndividualFieldCount.BackColor = System.Drawing.Color.Transparent;
+            this.chkEnableIndividualFieldCount.ForeColor = System.Drawing.Color.Black;
+            this.chkEnableIndividualFieldCount.Location = new System.Drawing.Point(18, 7);
+            this.chkEnableIndividualFieldCount.Name = "chkEnableIndividualFieldCount";
+            this.chkEnableIndividualFieldCount.Size = new System.Drawing.Size(71, 17);
+            this.chkEnableIndividualFieldCount.TabIndex = 76;
+            this.chkEnableIndividualFieldCount.Text = "Individual";
+            this.toolTip.SetToolTip(this.chkEnableIndividualFieldCount, "Activate individual count of fields for each scan well");
+            this.chkEnableIndividualFieldCount.UseVisualStyleBackColor = false;
+            this.chkEnableIndividualFieldCount.Visible = false;
+            this.chkEnableIndividualFieldCount.Click += new System.EventHandler(this.OnIndividualCountOfFields);
+            // 
+            // btnDrawStyle
+            // 
+            this.btnDrawStyle.AutoScrollMargin = new System.Drawing.Size(0, 0);
+            this.btnDrawStyle.AutoScrollMinSize = new System.Drawing.Size(0, 0);
+            this.btnDrawStyle.BackColor = System.Drawing.Color.Transparent;
+            this.btnDrawStyle.BorderColorDown = System.Drawing.Color.White;
+            this.btnDrawStyle.BorderColorUp = System.Drawing.Color.White;
+            this.btnDrawStyle.ButtonColor = EvvaTra.Button.Button.BUTTON_COLOR.BUTTON_RED;
+            this.btnDrawStyle.ButtonColorDown = System.Drawing.Color.Black;
+            this.btnDrawStyle.ButtonColorUp = System.Drawing.Color.Black;
+            this.btnDrawStyle.ButtonGradient = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
+            this.btnDrawStyle.ButtonGradientColorDown = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(54)))), ((int)(((byte)(43)))));
+            this.btnDrawStyle.ButtonGradientColorUp = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
+            this.btnDrawStyle.ButtonImageOff = global::RenvaVel.Properties.Resources.IsRectangle;
+            this.btnDrawStyle.ButtonImageOn = global::RenvaVel.Properties.Resources.IsCircle;
+            this.btnDrawStyle.ButtonOn = false;
+            this.btnDrawStyle.ButtonShape = EvvaTra.Button.Button.BUTTON_SHAPE.BUTTON_RECTANGLE;
+            this.btnDrawStyle.ButtonToggleMode = true;
+            this.btnDrawStyle.DrawIndividualCorners = false;
+            this.btnDrawStyle.EnableImage = true;
+            this.btnDrawStyle.EnableShadow = true;
+            this.btnDrawStyle.EnableText = false;
+            this.btnDrawStyle.ImageCentered = true;
+            this.btnDrawStyle.ImageOffsetX = -1;
+            this.btnDrawStyle.Location = new System.Drawing.Point(151, 33);
+            this.btnDrawStyle.Name = "btnDrawStyle";
+            this.btnDrawStyle.SetParent = this.roundPanel5;
+            this.btnDrawStyle.ShadowColor = System.Drawing.Color.Black;
+            this.btnDrawStyle.ShadowThickness = 3;
+            this.btnDrawStyle.Size = new System.Drawing.Size(52, 52);
+            this.btnDrawStyle.TabIndex = 18;
+            this.btnDrawStyle.TextColorDown = System.Drawing.Color.White;
+            this.btnDrawStyle.TextColorUp = System.Drawing.Color.White;
+            this.btnDrawStyle.TextDown = "Button On";
+            this.btnDrawStyle.TextFont = new System.Drawing.Font("Arial", 10F);
+            this.btnDrawStyle.TextOffsetX = 0;
+            this.btnDrawStyle.TextUp = "Button Off";
+            this.toolTip.SetToolTip(this.btnDrawStyle, "Will toggle the shape of the single scan fields shown in the GUI. Rectangle or Ci" +
+        "rcle");
+            this.btnDrawStyle.TransparentColor = System.Drawing.Color.Magenta;
+            this.btnDrawStyle.Click += new System.EventHandler(this.OnDesignMode);
+            // 
+            // roundPanel5
+            // 
+            this.roundPanel5.BackColor = System.Drawing.Color.Gray;
+            this.roundPanel5.BorderColor = System.Drawing.Color.Black;
+            this.roundPanel5.Controls.Add(this.btnDrawStyle);
+            this.roundPanel5.Controls.Add(this.btnEnableAF);
+            this.roundPanel5.Controls.Add(this.label42);
+            this.roundPanel5.Controls.Add(this.btnFlipWellText);
+            this.roundPanel5.Controls.Add(this.btnEnableRubberBand);
+            this.roundPanel5.CornerRadius = 5;
+            this.roundPanel5.CornerRadiusLowerLeft = 11;
+            this.roundPanel5.CornerRadiusLowerRight = 11;
+            this.roundPanel5.CornerRadiusUpperLeft = 11;
+            this.roundPanel5.CornerRadiusUpperRight = 11;
+            this.roundPanel5.DrawIndividualCorners = false;
+            this.roundPanel5.EnableShadow = true;
+            this.roundPanel5.Location = new System.Drawing.Point(559, 9);
+            this.roundPanel5.Name = "roundPanel5";
+            this.roundPanel5.PanelColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(211)))), ((int)(((byte)(204)))));
+            this.roundPanel5.PanelGradient = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
+            this.roundPanel5.PanelGradientColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(211)))), ((int)(((byte)(204)))));
+            this.roundPanel5.ShadowColor = System.Drawing.Color.Black;
+            this.roundPanel5.ShadowThickness = 3;
+            this.roundPanel5.Size = new System.Drawing.Size(302, 101);
+            this.roundPanel5.TabIndex = 56;
+            // 
+            // btnEnableAF
+            // 
+            this.btnEnableAF.AutoScrollMargin = new System.Drawing.Size(0, 0);
+            this.btnEnableAF.AutoScrollMinSize = new System.Drawing.Size(0, 0);
+            this.btnEnableAF.BackColor = System.Drawing.Color.Transparent;
+            this.btnEnableAF.BorderColorDown = System.Drawing.Color.White;
+            this.btnEnableAF.BorderColorUp = System.Drawing.Color.White;
+            this.btnEnableAF.ButtonColor = EvvaTra.Button.Button.BUTTON_COLOR.BUTTON_RED;
+            this.btnEnableAF.ButtonColorDown = System.Drawing.Color.Black;
+            this.btnEnableAF.ButtonColorUp = System.Drawing.Color.Black;
+            this.btnEnableAF.ButtonGradient = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
+            this.btnEnableAF.ButtonGradientColorDown = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(54)))), ((int)(((byte)(43)))));
+            this.btnEnableAF.ButtonGradientColorUp = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
+            this.btnEnableAF.ButtonImageOff = global::RenvaVel.Properties.Resources.RenvaVel_22AFOff;
+            this.btnEnableAF.ButtonImageOn = global::RenvaVel.Properties.Resources.RenvaVel_22AFOn;
+            this.btnEnableAF.ButtonOn = false;
+            this.btnEnableAF.ButtonShape = EvvaTra.Button.Button.BUTTON_SHAPE.BUTTON_RECTANGLE;
+            this.btnEnableAF.ButtonToggleMode = true;
+            this.btnEnableAF.DrawIndividualCorners = false;
+            this.btnEnableAF.EnableImage = true;
+            this.btnEnableAF.EnableShadow = true;
+            this.btnEnableAF.EnableText = false;
+            this.btnEnableAF.ImageCentered = true;
+            this.btnEnableAF.ImageOffsetX = -1;
+            this.btnEnableAF.Location = new System.Drawing.Point(100, 33);
+            this.btnEnableAF.Name = "btnEnableAF";
+            this.btnEnableAF.SetParent = this.roundPanel5;
+            this.btnEnableAF.ShadowColor = System.Drawing.Color.Black;
+            this.btnEnableAF.ShadowThickness = 3;
+            this.btnEnableAF.Size = new System.Drawing.Size(52, 52);
+            this.btnEnableAF.TabIndex = 18;
+            this.btnEnableAF.TextColorDown = System.Drawing.Color.White;
+            this.btnEnableAF.TextColorUp = System.Drawing.Color.White;
+            this.btnEnableAF.TextDown = "Button On";
+            this.btnEnableAF.TextFont = new System.Drawing.Font("Arial", 10F);
+            this.btnEnableAF.TextOffsetX = 0;
+            this.btnEnableAF.TextUp = "Button Off";
+            this.toolTip.SetToolTip(this.btnEnableAF, "Will activate the autofocus measurement point mask");
+            this.btnEnableAF.TransparentColor = System.Drawing.Color.Magenta;
+            this.btnEnableAF.Click += new System.EventHandler(this.OnDesignMode);
+            // 
+            // label42
+            // 
+            this.label42.AutoSize = true;
+            this.label42.BackColor = System.Drawing.Color.Transparent;
+            this.label42.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label42.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
+            this.label42.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.label42.Location = new System.Drawing.Point(12, 8);
+            this.label42.Name = "label42";
+            this.label42.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.label42.Size = new System.Drawing.Size(70, 13);
+            this.label42.TabIndex = 48;
+            this.label42.Text = "Design Mode";
+            // 
+            // btnFlipWellText
+            // 
+            this.btnFlipWellText.AutoScrollMargin = new System.Drawing.Size(0, 0);
+            this.btnFlipWellText.AutoScrollMinSize = new System.Drawing.Size(0, 0);
+            this.btnFlipWellText.BackColor = System.Drawing.Color.Transparent;
+            this.btnFlipWellText.BorderColorDown = System.Drawing.Color.White;
+            this.btnFlipWellText.BorderColorUp = System.Drawing.Color.White;
+            this.btnFlipWellText.ButtonColor = EvvaTra.Button.Button.BUTTON_COLOR.BUTTON_RED;
+            this.btnFlipWellText.ButtonColorDown = System.Drawing.Color.Black;
+            this.btnFlipWellText.ButtonColorUp = System.Drawing.Color.Black;
+            this.btnFlipWellText.ButtonGradient = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
+            this.InitializeComponentPart2();
+            this.InitializeComponentPart3();
+            this.InitializeComponentPart4();
+            this.InitializeComponentPart5();
+            this.InitializeComponentPart6();
+            this.InitializeComponentPart7();
+            this.InitializeComponentPart8();
+            this.InitializeComponentPart9();
+        }
+    }
+}

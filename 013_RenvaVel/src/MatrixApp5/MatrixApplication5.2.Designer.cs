@@ -1,0 +1,894 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace RenvaVel.MatrixApp5
+{
+    public partial class MatrixApplication5 : UserControl
+    {
+        private void InitializeComponentPart2()
+        {
+            // templateSelectPanel
+            this.templateSelectPanel.BackColor = Color.Gray;
+            this.templateSelectPanel.BorderColor = Color.Black;
+            this.templateSelectPanel.Controls.Add(this.btnWellPlate1);
+            this.templateSelectPanel.Controls.Add(this.label29);
+            this.templateSelectPanel.Controls.Add(this.btnWellPlate96);
+            this.templateSelectPanel.Controls.Add(this.btnWellPlate384);
+            this.templateSelectPanel.Controls.Add(this.btnWellPlate24);
+            this.templateSelectPanel.Controls.Add(this.btnWellPlate1536);
+            this.templateSelectPanel.Controls.Add(this.label2);
+            this.templateSelectPanel.Controls.Add(this.btnLabTEK2);
+            this.templateSelectPanel.Controls.Add(this.btnLabTEK4);
+            this.templateSelectPanel.Controls.Add(this.btnLabTEK1);
+            this.templateSelectPanel.Controls.Add(this.btnLabTEK8);
+            this.templateSelectPanel.Controls.Add(this.label1);
+            this.templateSelectPanel.CornerRadius = 5;
+            this.templateSelectPanel.CornerRadiusLowerLeft = 11;
+            this.templateSelectPanel.CornerRadiusLowerRight = 11;
+            this.templateSelectPanel.CornerRadiusUpperLeft = 11;
+            this.templateSelectPanel.CornerRadiusUpperRight = 11;
+            this.templateSelectPanel.DrawIndividualCorners = false;
+            this.templateSelectPanel.EnableShadow = true;
+            this.templateSelectPanel.Location = new Point(11, 9);
+            this.templateSelectPanel.Name = "templateSelectPanel";
+            this.templateSelectPanel.PanelColor = Color.FromArgb(212, 211, 204);
+            this.templateSelectPanel.PanelGradient = LinearGradientMode.ForwardDiagonal;
+            this.templateSelectPanel.PanelGradientColor = Color.FromArgb(212, 211, 204);
+            this.templateSelectPanel.ShadowColor = Color.Black;
+            this.templateSelectPanel.ShadowThickness = 3;
+            this.templateSelectPanel.Size = new Size(291, 206);
+            this.templateSelectPanel.TabIndex = 57;
+
+            // label29
+            this.label29.AutoSize = true;
+            this.label29.BackColor = Color.Transparent;
+            this.label29.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.label29.ForeColor = Color.FromArgb(35, 39, 46);
+            this.label29.ImeMode = ImeMode.NoControl;
+            this.label29.Location = new Point(9, 8);
+            this.label29.Name = "label29";
+            this.label29.RightToLeft = RightToLeft.Yes;
+            this.label29.Size = new Size(113, 13);
+            this.label29.TabIndex = 47;
+            this.label29.Text = "Pre-defined Templates";
+
+            // btnWellPlate96
+            this.btnWellPlate96.AutoScrollMargin = new Size(0, 0);
+            this.btnWellPlate96.AutoScrollMinSize = new Size(0, 0);
+            this.btnWellPlate96.BackColor = Color.Transparent;
+            this.btnWellPlate96.BorderColorDown = Color.White;
+            this.btnWellPlate96.BorderColorUp = Color.White;
+            this.btnWellPlate96.ButtonColor = (EvvaTra.Button.Button.BUTTON_COLOR)2;
+            this.btnWellPlate96.ButtonColorDown = Color.Black;
+            this.btnWellPlate96.ButtonColorUp = Color.Black;
+            this.btnWellPlate96.ButtonGradient = LinearGradientMode.Vertical;
+            this.btnWellPlate96.ButtonGradientColorDown = Color.FromArgb(101, 54, 43);
+            this.btnWellPlate96.ButtonGradientColorUp = Color.FromArgb(35, 39, 46);
+            this.btnWellPlate96.ButtonImageOff = Properties.Resources.Wellplate96;
+            this.btnWellPlate96.ButtonImageOn = Properties.Resources.Wellplate96;
+            this.btnWellPlate96.ButtonOn = false;
+            this.btnWellPlate96.ButtonShape = (EvvaTra.Button.Button.BUTTON_SHAPE)0;
+            this.btnWellPlate96.ButtonToggleMode = true;
+            this.btnWellPlate96.DrawIndividualCorners = false;
+            this.btnWellPlate96.EnableImage = true;
+            this.btnWellPlate96.EnableShadow = true;
+            this.btnWellPlate96.EnableText = false;
+            this.btnWellPlate96.ImageCentered = true;
+            this.btnWellPlate96.ImageOffsetX = -1;
+            this.btnWellPlate96.Location = new Point(121, 31);
+            this.btnWellPlate96.Name = "btnWellPlate96";
+            this.btnWellPlate96.SetParent = this.templateSelectPanel;
+            this.btnWellPlate96.ShadowColor = Color.Black;
+            this.btnWellPlate96.ShadowThickness = 3;
+            this.btnWellPlate96.Size = new Size(52, 52);
+            this.btnWellPlate96.TabIndex = 18;
+            this.btnWellPlate96.TextColorDown = Color.White;
+            this.btnWellPlate96.TextColorUp = Color.White;
+            this.btnWellPlate96.TextDown = "Button On";
+            this.btnWellPlate96.TextFont = new Font("Arial", 10F);
+            this.btnWellPlate96.TextOffsetX = 0;
+            this.btnWellPlate96.TextUp = "Button Off";
+            this.toolTip.SetToolTip(this.btnWellPlate96, "A pre-defined scanning template for (Alrinor released(!)) wellplates with 96 wells.");
+            this.btnWellPlate96.TransparentColor = Color.Magenta;
+            this.btnWellPlate96.Click += new EventHandler(this.OnWellPlateSelect);
+
+            // btnWellPlate384
+            this.btnWellPlate384.AutoScrollMargin = new Size(0, 0);
+            this.btnWellPlate384.AutoScrollMinSize = new Size(0, 0);
+            this.btnWellPlate384.BackColor = Color.Transparent;
+            this.btnWellPlate384.BorderColorDown = Color.White;
+            this.btnWellPlate384.BorderColorUp = Color.White;
+            this.btnWellPlate384.ButtonColor = (EvvaTra.Button.Button.BUTTON_COLOR)2;
+            this.btnWellPlate384.ButtonColorDown = Color.Black;
+            this.btnWellPlate384.ButtonColorUp = Color.Black;
+            this.btnWellPlate384.ButtonGradient = LinearGradientMode.Vertical;
+            this.btnWellPlate384.ButtonGradientColorDown = Color.FromArgb(101, 54, 43);
+            this.btnWellPlate384.ButtonGradientColorUp = Color.FromArgb(35, 39, 46);
+            this.btnWellPlate384.ButtonImageOff = Properties.Resources.Wellplate384;
+            this.btnWellPlate384.ButtonImageOn = Properties.Resources.Wellplate384;
+            this.btnWellPlate384.ButtonOn = false;
+            this.btnWellPlate384.ButtonShape = (EvvaTra.Button.Button.BUTTON_SHAPE)0;
+            this.btnWellPlate384.ButtonToggleMode = true;
+            this.btnWellPlate384.DrawIndividualCorners = false;
+            this.btnWellPlate384.EnableImage = true;
+            this.btnWellPlate384.EnableShadow = true;
+            this.btnWellPlate384.EnableText = false;
+            this.btnWellPlate384.ImageCentered = true;
+            this.btnWellPlate384.ImageOffsetX = -1;
+            this.btnWellPlate384.Location = new Point(70, 31);
+            this.btnWellPlate384.Name = "btnWellPlate384";
+            this.btnWellPlate384.SetParent = this.templateSelectPanel;
+            this.btnWellPlate384.ShadowColor = Color.Black;
+            this.btnWellPlate384.ShadowThickness = 3;
+            this.btnWellPlate384.Size = new Size(52, 52);
+            this.btnWellPlate384.TabIndex = 12;
+            this.btnWellPlate384.TextColorDown = Color.White;
+            this.btnWellPlate384.TextColorUp = Color.White;
+            this.btnWellPlate384.TextDown = "Button On";
+            this.btnWellPlate384.TextFont = new Font("Arial", 10F);
+            this.btnWellPlate384.TextOffsetX = 0;
+            this.btnWellPlate384.TextUp = "Button Off";
+            this.toolTip.SetToolTip(this.btnWellPlate384, "A pre-defined scanning template for (Alrinor released(!)) wellplates with 384 wells.");
+            this.btnWellPlate384.TransparentColor = Color.Magenta;
+            this.btnWellPlate384.Click += new EventHandler(this.OnWellPlateSelect);
+
+            // btnWellPlate24
+            this.btnWellPlate24.AutoScrollMargin = new Size(0, 0);
+            this.btnWellPlate24.AutoScrollMinSize = new Size(0, 0);
+            this.btnWellPlate24.BackColor = Color.Transparent;
+            this.btnWellPlate24.BorderColorDown = Color.White;
+            this.btnWellPlate24.BorderColorUp = Color.White;
+            this.btnWellPlate24.ButtonColor = (EvvaTra.Button.Button.BUTTON_COLOR)2;
+            this.btnWellPlate24.ButtonColorDown = Color.Black;
+            this.btnWellPlate24.ButtonColorUp = Color.Black;
+            this.btnWellPlate24.ButtonGradient = LinearGradientMode.Vertical;
+            this.btnWellPlate24.ButtonGradientColorDown = Color.FromArgb(101, 54, 43);
+            this.btnWellPlate24.ButtonGradientColorUp = Color.FromArgb(35, 39, 46);
+            this.btnWellPlate24.ButtonImageOff = Properties.Resources.Wellplate24;
+            this.btnWellPlate24.ButtonImageOn = Properties.Resources.Wellplate24;
+            this.btnWellPlate24.ButtonOn = false;
+            this.btnWellPlate24.ButtonShape = (EvvaTra.Button.Button.BUTTON_SHAPE)8;
+            this.btnWellPlate24.ButtonToggleMode = true;
+            this.btnWellPlate24.CornerRadius = 11;
+            this.btnWellPlate24.CornerRadiusLowerRight = 3;
+            this.btnWellPlate24.CornerRadiusUpperRight = 3;
+            this.btnWellPlate24.DrawIndividualCorners = true;
+            this.btnWellPlate24.EnableImage = true;
+            this.btnWellPlate24.EnableShadow = true;
+            this.btnWellPlate24.EnableText = false;
+            this.btnWellPlate24.ImageCentered = true;
+            this.btnWellPlate24.ImageOffsetX = -1;
+            this.btnWellPlate24.Location = new Point(172, 31);
+            this.btnWellPlate24.Name = "btnWellPlate24";
+            this.btnWellPlate24.SetParent = this.templateSelectPanel;
+            this.btnWellPlate24.ShadowColor = Color.Black;
+            this.btnWellPlate24.ShadowThickness = 3;
+            this.btnWellPlate24.Size = new Size(52, 52);
+            this.btnWellPlate24.TabIndex = 16;
+            this.btnWellPlate24.TextColorDown = Color.White;
+            this.btnWellPlate24.TextColorUp = Color.White;
+            this.btnWellPlate24.TextDown = "Button On";
+            this.btnWellPlate24.TextFont = new Font("Arial", 10F);
+            this.btnWellPlate24.TextOffsetX = 0;
+            this.btnWellPlate24.TextUp = "Button Off";
+            this.toolTip.SetToolTip(this.btnWellPlate24, "A pre-defined scanning template for (Alrinor released(!)) wellplates with 24 wells.");
+            this.btnWellPlate24.TransparentColor = Color.Magenta;
+            this.btnWellPlate24.Click += new EventHandler(this.OnWellPlateSelect);
+
+            // btnWellPlate1536
+            this.btnWellPlate1536.AutoScrollMargin = new Size(0, 0);
+            this.btnWellPlate1536.AutoScrollMinSize = new Size(0, 0);
+            this.btnWellPlate1536.BackColor = Color.Transparent;
+            this.btnWellPlate1536.BorderColorDown = Color.White;
+            this.btnWellPlate1536.BorderColorUp = Color.White;
+            this.btnWellPlate1536.ButtonColor = (EvvaTra.Button.Button.BUTTON_COLOR)2;
+            this.btnWellPlate1536.ButtonColorDown = Color.Black;
+            this.btnWellPlate1536.ButtonColorUp = Color.Black;
+            this.btnWellPlate1536.ButtonGradient = LinearGradientMode.Vertical;
+            this.btnWellPlate1536.ButtonGradientColorDown = Color.FromArgb(101, 54, 43);
+            this.btnWellPlate1536.ButtonGradientColorUp = Color.FromArgb(35, 39, 46);
+            this.btnWellPlate1536.ButtonImageOff = Properties.Resources.Wellplate1536;
+            this.btnWellPlate1536.ButtonImageOn = Properties.Resources.Wellplate1536;
+            this.btnWellPlate1536.ButtonOn = false;
+            this.btnWellPlate1536.ButtonShape = (EvvaTra.Button.Button.BUTTON_SHAPE)7;
+            this.btnWellPlate1536.ButtonToggleMode = true;
+            this.btnWellPlate1536.CornerRadius = 11;
+            this.btnWellPlate1536.CornerRadiusLowerLeft = 3;
+            this.btnWellPlate1536.CornerRadiusUpperLeft = 3;
+            this.btnWellPlate1536.DrawIndividualCorners = true;
+            this.btnWellPlate1536.EnableImage = true;
+            this.btnWellPlate1536.EnableShadow = true;
+            this.btnWellPlate1536.EnableText = false;
+            this.btnWellPlate1536.ImageCentered = true;
+            this.btnWellPlate1536.ImageOffsetX = -1;
+            this.btnWellPlate1536.Location = new Point(19, 31);
+            this.btnWellPlate1536.Name = "btnWellPlate1536";
+            this.btnWellPlate1536.SetParent = this.templateSelectPanel;
+            this.btnWellPlate1536.ShadowColor = Color.Black;
+            this.btnWellPlate1536.ShadowThickness = 3;
+            this.btnWellPlate1536.Size = new Size(52, 52);
+            this.btnWellPlate1536.TabIndex = 13;
+            this.btnWellPlate1536.TextColorDown = Color.White;
+            this.btnWellPlate1536.TextColorUp = Color.White;
+            this.btnWellPlate1536.TextDown = "Button On";
+            this.btnWellPlate1536.TextFont = new Font("Arial", 10F);
+            this.btnWellPlate1536.TextOffsetX = 0;
+            this.btnWellPlate1536.TextUp = "Button Off";
+            this.toolTip.SetToolTip(this.btnWellPlate1536, "A pre-defined scanning template for (Alrinor released(!)) wellplates with 1536 wells.");
+            this.btnWellPlate1536.TransparentColor = Color.Magenta;
+            this.btnWellPlate1536.Click += new EventHandler(this.OnWellPlateSelect);
+
+            // label2
+            this.label2.AutoSize = true;
+            this.label2.BackColor = Color.Transparent;
+            this.label2.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.label2.ForeColor = Color.FromArgb(35, 39, 46);
+            this.label2.Location = new Point(72, 124);
+            this.label2.Name = "label2";
+            this.label2.Size = new Size(146, 13);
+            this.label2.TabIndex = 20;
+            this.label2.Text = "------- LabTEK Templates -------";
+
+            // btnLabTEK2
+            this.btnLabTEK2.AutoScrollMargin = new Size(0, 0);
+            this.btnLabTEK2.AutoScrollMinSize = new Size(0, 0);
+            this.btnLabTEK2.BackColor = Color.Transparent;
+            this.btnLabTEK2.BorderColorDown = Color.White;
+            this.btnLabTEK2.BorderColorUp = Color.White;
+            this.btnLabTEK2.ButtonColor = (EvvaTra.Button.Button.BUTTON_COLOR)2;
+            this.btnLabTEK2.ButtonColorDown = Color.Black;
+            this.btnLabTEK2.ButtonColorUp = Color.Black;
+            this.btnLabTEK2.ButtonGradient = LinearGradientMode.Vertical;
+            this.btnLabTEK2.ButtonGradientColorDown = Color.FromArgb(101, 54, 43);
+            this.btnLabTEK2.ButtonGradientColorUp = Color.FromArgb(35, 39, 46);
+            this.btnLabTEK2.ButtonImageOff = Properties.Resources.LabTEK2;
+            this.btnLabTEK2.ButtonImageOn = Properties.Resources.LabTEK2;
+            this.btnLabTEK2.ButtonOn = false;
+            this.btnLabTEK2.ButtonShape = (EvvaTra.Button.Button.BUTTON_SHAPE)0;
+            this.btnLabTEK2.ButtonToggleMode = true;
+            this.btnLabTEK2.DrawIndividualCorners = false;
+            this.btnLabTEK2.EnableImage = true;
+            this.btnLabTEK2.EnableShadow = true;
+            this.btnLabTEK2.EnableText = false;
+            this.btnLabTEK2.ImageCentered = true;
+            this.btnLabTEK2.ImageOffsetX = -1;
+            this.btnLabTEK2.Location = new Point(142, 141);
+            this.btnLabTEK2.Name = "btnLabTEK2";
+            this.btnLabTEK2.SetParent = this.templateSelectPanel;
+            this.btnLabTEK2.ShadowColor = Color.Black;
+            this.btnLabTEK2.ShadowThickness = 3;
+            this.btnLabTEK2.Size = new Size(52, 52);
+            this.btnLabTEK2.TabIndex = 17;
+            this.btnLabTEK2.TextColorDown = Color.White;
+            this.btnLabTEK2.TextColorUp = Color.White;
+            this.btnLabTEK2.TextDown = "Button On";
+            this.btnLabTEK2.TextFont = new Font("Arial", 10F);
+            this.btnLabTEK2.TextOffsetX = 0;
+            this.btnLabTEK2.TextUp = "Button Off";
+            this.toolTip.SetToolTip(this.btnLabTEK2, "A pre-defined scanning template for LabTEK slides with 2 chambers.");
+            this.btnLabTEK2.TransparentColor = Color.Magenta;
+            this.btnLabTEK2.Click += new EventHandler(this.OnWellPlateSelect);
+
+            // btnLabTEK4
+            this.btnLabTEK4.AutoScrollMargin = new Size(0, 0);
+            this.btnLabTEK4.AutoScrollMinSize = new Size(0, 0);
+            this.btnLabTEK4.BackColor = Color.Transparent;
+            this.btnLabTEK4.BorderColorDown = Color.White;
+            this.btnLabTEK4.BorderColorUp = Color.White;
+            this.btnLabTEK4.ButtonColor = (EvvaTra.Button.Button.BUTTON_COLOR)2;
+            this.btnLabTEK4.ButtonColorDown = Color.Black;
+            this.btnLabTEK4.ButtonColorUp = Color.Black;
+            this.btnLabTEK4.ButtonGradient = LinearGradientMode.Vertical;
+            this.btnLabTEK4.ButtonGradientColorDown = Color.FromArgb(101, 54, 43);
+            this.btnLabTEK4.ButtonGradientColorUp = Color.FromArgb(35, 39, 46);
+            this.btnLabTEK4.ButtonImageOff = Properties.Resources.LabTEK4;
+            this.btnLabTEK4.ButtonImageOn = Properties.Resources.LabTEK4;
+            this.btnLabTEK4.ButtonOn = false;
+            this.btnLabTEK4.ButtonShape = (EvvaTra.Button.Button.BUTTON_SHAPE)0;
+            this.btnLabTEK4.ButtonToggleMode = true;
+            this.btnLabTEK4.DrawIndividualCorners = false;
+            this.btnLabTEK4.EnableImage = true;
+            this.btnLabTEK4.EnableShadow = true;
+            this.btnLabTEK4.EnableText = false;
+            this.btnLabTEK4.ImageCentered = true;
+            this.btnLabTEK4.ImageOffsetX = -1;
+            this.btnLabTEK4.Location = new Point(91, 141);
+            this.btnLabTEK4.Name = "btnLabTEK4";
+            this.btnLabTEK4.SetParent = this.templateSelectPanel;
+            this.btnLabTEK4.ShadowColor = Color.Black;
+            this.btnLabTEK4.ShadowThickness = 3;
+            this.btnLabTEK4.Size = new Size(52, 52);
+            this.btnLabTEK4.TabIndex = 11;
+            this.btnLabTEK4.TextColorDown = Color.White;
+            this.btnLabTEK4.TextColorUp = Color.White;
+            this.btnLabTEK4.TextDown = "Button On";
+            this.btnLabTEK4.TextFont = new Font("Arial", 10F);
+            this.btnLabTEK4.TextOffsetX = 0;
+            this.btnLabTEK4.TextUp = "Button Off";
+            this.toolTip.SetToolTip(this.btnLabTEK4, "A pre-defined scanning template for LabTEK slides with 4 chambers.");
+            this.btnLabTEK4.TransparentColor = Color.Magenta;
+            this.btnLabTEK4.Click += new EventHandler(this.OnWellPlateSelect);
+
+            // btnLabTEK1
+            this.btnLabTEK1.AutoScrollMargin = new Size(0, 0);
+            this.btnLabTEK1.AutoScrollMinSize = new Size(0, 0);
+            this.btnLabTEK1.BackColor = Color.Transparent;
+            this.btnLabTEK1.BorderColorDown = Color.White;
+            this.btnLabTEK1.BorderColorUp = Color.White;
+            this.btnLabTEK1.ButtonColor = (EvvaTra.Button.Button.BUTTON_COLOR)2;
+            this.btnLabTEK1.ButtonColorDown = Color.Black;
+            this.btnLabTEK1.ButtonColorUp = Color.Black;
+            this.btnLabTEK1.ButtonGradient = LinearGradientMode.Vertical;
+            this.btnLabTEK1.ButtonGradientColorDown = Color.FromArgb(101, 54, 43);
+            this.btnLabTEK1.ButtonGradientColorUp = Color.FromArgb(35, 39, 46);
+            this.btnLabTEK1.ButtonImageOff = Properties.Resources.LabTEK1;
+            this.btnLabTEK1.ButtonImageOn = Properties.Resources.LabTEK1;
+            this.btnLabTEK1.ButtonOn = false;
+            this.btnLabTEK1.ButtonShape = (EvvaTra.Button.Button.BUTTON_SHAPE)8;
+            this.btnLabTEK1.ButtonToggleMode = true;
+            this.btnLabTEK1.CornerRadius = 11;
+            this.btnLabTEK1.CornerRadiusLowerRight = 3;
+            this.btnLabTEK1.CornerRadiusUpperRight = 3;
+            this.btnLabTEK1.DrawIndividualCorners = true;
+            this.btnLabTEK1.EnableImage = true;
+            this.btnLabTEK1.EnableShadow = true;
+            this.btnLabTEK1.EnableText = false;
+            this.btnLabTEK1.ImageCentered = true;
+            this.btnLabTEK1.ImageOffsetX = -1;
+            this.btnLabTEK1.Location = new Point(193, 141);
+            this.btnLabTEK1.Name = "btnLabTEK1";
+            this.btnLabTEK1.SetParent = this.templateSelectPanel;
+            this.btnLabTEK1.ShadowColor = Color.Black;
+            this.btnLabTEK1.ShadowThickness = 3;
+            this.btnLabTEK1.Size = new Size(52, 52);
+            this.btnLabTEK1.TabIndex = 15;
+            this.btnLabTEK1.TextColorDown = Color.White;
+            this.btnLabTEK1.TextColorUp = Color.White;
+            this.btnLabTEK1.TextDown = "Button On";
+            this.btnLabTEK1.TextFont = new Font("Arial", 10F);
+            this.btnLabTEK1.TextOffsetX = 0;
+            this.btnLabTEK1.TextUp = "Button Off";
+            this.toolTip.SetToolTip(this.btnLabTEK1, "A pre-defined scanning template for LabTEK slides with 1 chamber");
+            this.btnLabTEK1.TransparentColor = Color.Magenta;
+            this.btnLabTEK1.Click += new EventHandler(this.OnWellPlateSelect);
+
+            // btnLabTEK8
+            this.btnLabTEK8.AutoScrollMargin = new Size(0, 0);
+            this.btnLabTEK8.AutoScrollMinSize = new Size(0, 0);
+            this.btnLabTEK8.BackColor = Color.Transparent;
+            this.btnLabTEK8.BorderColorDown = Color.White;
+            this.btnLabTEK8.BorderColorUp = Color.White;
+            this.btnLabTEK8.ButtonColor = (EvvaTra.Button.Button.BUTTON_COLOR)2;
+            this.btnLabTEK8.ButtonColorDown = Color.Black;
+            this.btnLabTEK8.ButtonColorUp = Color.Black;
+            this.btnLabTEK8.ButtonGradient = LinearGradientMode.Vertical;
+            this.btnLabTEK8.ButtonGradientColorDown = Color.FromArgb(101, 54, 43);
+            this.btnLabTEK8.ButtonGradientColorUp = Color.FromArgb(35, 39, 46);
+            this.btnLabTEK8.ButtonImageOff = Properties.Resources.LabTEK8;
+            this.btnLabTEK8.ButtonImageOn = Properties.Resources.LabTEK8;
+            this.btnLabTEK8.ButtonOn = false;
+            this.btnLabTEK8.ButtonShape = (EvvaTra.Button.Button.BUTTON_SHAPE)7;
+            this.btnLabTEK8.ButtonToggleMode = true;
+            this.btnLabTEK8.CornerRadius = 11;
+            this.btnLabTEK8.CornerRadiusLowerLeft = 3;
+            this.btnLabTEK8.CornerRadiusUpperLeft = 3;
+            this.btnLabTEK8.DrawIndividualCorners = true;
+            this.btnLabTEK8.EnableImage = true;
+            this.btnLabTEK8.EnableShadow = true;
+            this.btnLabTEK8.EnableText = false;
+            this.btnLabTEK8.ImageCentered = true;
+            this.btnLabTEK8.ImageOffsetX = -1;
+            this.btnLabTEK8.Location = new Point(40, 141);
+            this.btnLabTEK8.Name = "btnLabTEK8";
+            this.btnLabTEK8.SetParent = this.templateSelectPanel;
+            this.btnLabTEK8.ShadowColor = Color.Black;
+            this.btnLabTEK8.ShadowThickness = 3;
+            this.btnLabTEK8.Size = new Size(52, 52);
+            this.btnLabTEK8.TabIndex = 14;
+            this.btnLabTEK8.TextColorDown = Color.White;
+            this.btnLabTEK8.TextColorUp = Color.White;
+            this.btnLabTEK8.TextDown = "Button On";
+            this.btnLabTEK8.TextFont = new Font("Arial", 10F);
+            this.btnLabTEK8.TextOffsetX = 0;
+            this.btnLabTEK8.TextUp = "Button Off";
+            this.toolTip.SetToolTip(this.btnLabTEK8, "A pre-defined scanning template for LabTEK slides with 8 chambers.");
+            this.btnLabTEK8.TransparentColor = Color.Magenta;
+            this.btnLabTEK8.Click += new EventHandler(this.OnWellPlateSelect);
+
+            // label1
+            this.label1.AutoSize = true;
+            this.label1.BackColor = Color.Transparent;
+            this.label1.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.label1.ForeColor = Color.FromArgb(35, 39, 46);
+            this.label1.Location = new Point(63, 86);
+            this.label1.Name = "label1";
+            this.label1.Size = new Size(156, 13);
+            this.label1.TabIndex = 19;
+            this.label1.Text = "------- Wellplates Templates -------";
+
+            // btnLive
+            this.btnLive.AutoScrollMargin = new Size(0, 0);
+            this.btnLive.AutoScrollMinSize = new Size(0, 0);
+            this.btnLive.BackColor = Color.Transparent;
+            this.btnLive.BorderColorDown = Color.White;
+            this.btnLive.BorderColorUp = Color.White;
+            this.btnLive.ButtonColor = (EvvaTra.Button.Button.BUTTON_COLOR)2;
+            this.btnLive.ButtonColorDown = Color.Black;
+            this.btnLive.ButtonColorUp = Color.Black;
+            this.btnLive.ButtonGradient = LinearGradientMode.Vertical;
+            this.btnLive.ButtonGradientColorDown = Color.FromArgb(101, 54, 43);
+            this.btnLive.ButtonGradientColorUp = Color.FromArgb(35, 39, 46);
+            this.btnLive.ButtonImageOff = Properties.Resources.StepCenterX;
+            this.btnLive.ButtonImageOn = Properties.Resources.StepCenterX5;
+            this.btnLive.ButtonOn = false;
+            this.btnLive.ButtonShape = (EvvaTra.Button.Button.BUTTON_SHAPE)1;
+            this.btnLive.ButtonToggleMode = true;
+            this.btnLive.CornerRadius = 3;
+            this.btnLive.CornerRadiusLowerLeft = 11;
+            this.btnLive.CornerRadiusLowerRight = 11;
+            this.btnLive.CornerRadiusUpperLeft = 11;
+            this.btnLive.CornerRadiusUpperRight = 11;
+            this.btnLive.DrawIndividualCorners = false;
+            this.btnLive.EnableImage = true;
+            this.btnLive.EnableShadow = true;
+            this.btnLive.EnableText = false;
+            this.btnLive.ImageCentered = true;
+            this.btnLive.ImageOffsetX = -1;
+            this.btnLive.Location = new Point(92, 732);
+            this.btnLive.Name = "btnLive";
+            this.btnLive.SetParent = this.experimentPanel1;
+            this.btnLive.ShadowColor = Color.Black;
+            this.btnLive.ShadowThickness = 3;
+            this.btnLive.Size = new Size(128, 32);
+            this.btnLive.TabIndex = 16;
+            this.btnLive.TextColorDown = Color.White;
+            this.btnLive.TextColorUp = Color.White;
+            this.btnLive.TextDown = "Button On";
+            this.btnLive.TextFont = new Font("Arial", 10F);
+            this.btnLive.TextOffsetX = 0;
+            this.btnLive.TextUp = "Button Off";
+            this.toolTip.SetToolTip(this.btnLive, "Start the Live Scan Mode");
+            this.btnLive.TransparentColor = Color.Magenta;
+            this.btnLive.Click += new EventHandler(this.OnBtnLive);
+
+            // experimentPanel1
+            this.experimentPanel1.BackColor = Color.FromArgb(212, 211, 204);
+            this.experimentPanel1.BorderColor = Color.Black;
+            this.experimentPanel1.Controls.Add(this.btnLive);
+            this.experimentPanel1.Controls.Add(this.countOfLoopsPanel);
+            this.experimentPanel1.Controls.Add(this.roundPanel4);
+            this.experimentPanel1.Controls.Add(this.label14);
+            this.experimentPanel1.CornerRadius = 11;
+            this.experimentPanel1.CornerRadiusLowerLeft = 11;
+            this.experimentPanel1.CornerRadiusLowerRight = 11;
+            this.experimentPanel1.CornerRadiusUpperLeft = 11;
+            this.experimentPanel1.CornerRadiusUpperRight = 11;
+            this.experimentPanel1.DrawIndividualCorners = false;
+            this.experimentPanel1.EnableShadow = true;
+            this.experimentPanel1.Location = new Point(886, 5);
+            this.experimentPanel1.Name = "experimentPanel1";
+            this.experimentPanel1.PanelColor = Color.FromArgb(127, 128, 128);
+            this.experimentPanel1.PanelGradient = LinearGradientMode.ForwardDiagonal;
+            this.experimentPanel1.PanelGradientColor = Color.FromArgb(127, 128, 128);
+            this.experimentPanel1.ShadowColor = Color.Black;
+            this.experimentPanel1.ShadowThickness = 2;
+            this.experimentPanel1.Size = new Size(310, 792);
+            this.experimentPanel1.TabIndex = 2;
+
+            // countOfLoopsPanel
+            this.countOfLoopsPanel.BackColor = Color.Gray;
+            this.countOfLoopsPanel.BorderColor = Color.Black;
+            this.countOfLoopsPanel.Controls.Add(this.label62);
+            this.countOfLoopsPanel.Controls.Add(this.label44);
+            this.countOfLoopsPanel.Controls.Add(this.label37);
+            this.countOfLoopsPanel.Controls.Add(this.label63);
+            this.countOfLoopsPanel.Controls.Add(this.numTimeRepeatM);
+            this.countOfLoopsPanel.Controls.Add(this.numTimeRepeatH);
+            this.countOfLoopsPanel.Controls.Add(this.numTotalRunTimeM);
+            this.countOfLoopsPanel.Controls.Add(this.numTotalRunTimeH);
+            this.countOfLoopsPanel.Controls.Add(this.numTimeRepeatS);
+            this.countOfLoopsPanel.Controls.Add(this.numCountLoops);
+            this.countOfLoopsPanel.Controls.Add(this.numTotalRunTimeS);
+            this.countOfLoopsPanel.Controls.Add(this.label16);
+            this.countOfLoopsPanel.Controls.Add(this.label17);
+            this.countOfLoopsPanel.Controls.Add(this.label64);
+            this.countOfLoopsPanel.Controls.Add(this.label18);
+            this.countOfLoopsPanel.Controls.Add(this.label65);
+            this.countOfLoopsPanel.Controls.Add(this.label20);
+            this.countOfLoopsPanel.CornerRadius = 5;
+            this.countOfLoopsPanel.CornerRadiusLowerLeft = 11;
+            this.countOfLoopsPanel.CornerRadiusLowerRight = 11;
+            this.countOfLoopsPanel.CornerRadiusUpperLeft = 11;
+            this.countOfLoopsPanel.CornerRadiusUpperRight = 11;
+            this.countOfLoopsPanel.DrawIndividualCorners = false;
+            this.countOfLoopsPanel.EnableShadow = true;
+            this.countOfLoopsPanel.Location = new Point(4, 219);
+            this.countOfLoopsPanel.Name = "countOfLoopsPanel";
+            this.countOfLoopsPanel.PanelColor = Color.FromArgb(212, 211, 204);
+            this.countOfLoopsPanel.PanelGradient = LinearGradientMode.ForwardDiagonal;
+            this.countOfLoopsPanel.PanelGradientColor = Color.FromArgb(212, 211, 204);
+            this.countOfLoopsPanel.ShadowColor = Color.Black;
+            this.countOfLoopsPanel.ShadowThickness = 3;
+            this.countOfLoopsPanel.Size = new Size(300, 97);
+            this.countOfLoopsPanel.TabIndex = 57;
+
+            // label62
+            this.label62.AutoSize = true;
+            this.label62.BackColor = Color.Transparent;
+            this.label62.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.label62.ForeColor = Color.FromArgb(35, 39, 46);
+            this.label62.Location = new Point(205, 40);
+            this.label62.Name = "label62";
+            this.label62.Size = new Size(15, 13);
+            this.label62.TabIndex = 54;
+            this.label62.Text = "m";
+
+            // label44
+            this.label44.AutoSize = true;
+            this.label44.BackColor = Color.Transparent;
+            this.label44.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.label44.ForeColor = Color.FromArgb(35, 39, 46);
+            this.label44.Location = new Point(205, 66);
+            this.label44.Name = "label44";
+            this.label44.Size = new Size(15, 13);
+            this.label44.TabIndex = 47;
+            this.label44.Text = "m";
+
+            // label37
+            this.label37.AutoSize = true;
+            this.label37.BackColor = Color.Transparent;
+            this.label37.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.label37.ForeColor = Color.FromArgb(35, 39, 46);
+            this.label37.Location = new Point(133, 67);
+            this.label37.Name = "label37";
+            this.label37.Size = new Size(13, 13);
+            this.label37.TabIndex = 46;
+            this.label37.Text = "h";
+
+            // label63
+            this.label63.AutoSize = true;
+            this.label63.BackColor = Color.Transparent;
+            this.label63.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.label63.ForeColor = Color.FromArgb(35, 39, 46);
+            this.label63.Location = new Point(133, 41);
+            this.label63.Name = "label63";
+            this.label63.Size = new Size(13, 13);
+            this.label63.TabIndex = 53;
+            this.label63.Text = "h";
+
+            // numTimeRepeatM
+            this.numTimeRepeatM.AllowDrop = true;
+            this.numTimeRepeatM.BackColor = Color.FromArgb(35, 39, 46);
+            this.numTimeRepeatM.BorderStyle = BorderStyle.FixedSingle;
+            this.numTimeRepeatM.ForeColor = Color.White;
+            this.numTimeRepeatM.Location = new Point(153, 64);
+            this.numTimeRepeatM.Maximum = new decimal(new int[] { 59, 0, 0, 0 });
+            this.numTimeRepeatM.Name = "numTimeRepeatM";
+            this.numTimeRepeatM.Size = new Size(53, 20);
+            this.numTimeRepeatM.TabIndex = 45;
+            this.numTimeRepeatM.TextAlign = HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numTimeRepeatM, "The minutes the scan cycles shall repeat");
+            this.numTimeRepeatM.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+
+            // numTimeRepeatH
+            this.numTimeRepeatH.BackColor = Color.FromArgb(35, 39, 46);
+            this.numTimeRepeatH.BorderStyle = BorderStyle.FixedSingle;
+            this.numTimeRepeatH.ForeColor = Color.White;
+            this.numTimeRepeatH.Location = new Point(81, 64);
+            this.numTimeRepeatH.Maximum = new decimal(new int[] { 96, 0, 0, 0 });
+            this.numTimeRepeatH.Name = "numTimeRepeatH";
+            this.numTimeRepeatH.Size = new Size(53, 20);
+            this.numTimeRepeatH.TabIndex = 44;
+            this.numTimeRepeatH.TextAlign = HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numTimeRepeatH, "The hours the scan cycles shall repeat");
+            this.numTimeRepeatH.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+
+            // numTotalRunTimeM
+            this.numTotalRunTimeM.BackColor = Color.FromArgb(35, 39, 46);
+            this.numTotalRunTimeM.BorderStyle = BorderStyle.FixedSingle;
+            this.numTotalRunTimeM.ForeColor = Color.White;
+            this.numTotalRunTimeM.Location = new Point(153, 38);
+            this.numTotalRunTimeM.Maximum = new decimal(new int[] { 59, 0, 0, 0 });
+            this.numTotalRunTimeM.Name = "numTotalRunTimeM";
+            this.numTotalRunTimeM.Size = new Size(53, 20);
+            this.numTotalRunTimeM.TabIndex = 52;
+            this.numTotalRunTimeM.TextAlign = HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numTotalRunTimeM, "The minutes of the whole run time of this experiment");
+            this.numTotalRunTimeM.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+
+            // numTotalRunTimeH
+            this.numTotalRunTimeH.BackColor = Color.FromArgb(35, 39, 46);
+            this.numTotalRunTimeH.BorderStyle = BorderStyle.FixedSingle;
+            this.numTotalRunTimeH.ForeColor = Color.White;
+            this.numTotalRunTimeH.Location = new Point(81, 38);
+            this.numTotalRunTimeH.Maximum = new decimal(new int[] { 336, 0, 0, 0 });
+            this.numTotalRunTimeH.Name = "numTotalRunTimeH";
+            this.numTotalRunTimeH.Size = new Size(53, 20);
+            this.numTotalRunTimeH.TabIndex = 51;
+            this.numTotalRunTimeH.TextAlign = HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numTotalRunTimeH, "The hours of the whole run time of this experiment");
+            this.numTotalRunTimeH.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+
+            // numTimeRepeatS
+            this.numTimeRepeatS.BackColor = Color.FromArgb(35, 39, 46);
+            this.numTimeRepeatS.BorderStyle = BorderStyle.FixedSingle;
+            this.numTimeRepeatS.ForeColor = Color.White;
+            this.numTimeRepeatS.Location = new Point(227, 64);
+            this.numTimeRepeatS.Maximum = new decimal(new int[] { 59, 0, 0, 0 });
+            this.numTimeRepeatS.Name = "numTimeRepeatS";
+            this.numTimeRepeatS.Size = new Size(53, 20);
+            this.numTimeRepeatS.TabIndex = 40;
+            this.numTimeRepeatS.TextAlign = HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numTimeRepeatS, "The seconds the scan cycles shall repeat");
+            this.numTimeRepeatS.Value = new decimal(new int[] { 15, 0, 0, 0 });
+            this.numTimeRepeatS.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+
+            // numCountLoops
+            this.numCountLoops.BackColor = Color.FromArgb(35, 39, 46);
+            this.numCountLoops.BorderStyle = BorderStyle.FixedSingle;
+            this.numCountLoops.ForeColor = Color.White;
+            this.numCountLoops.Location = new Point(227, 11);
+            this.numCountLoops.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
+            this.numCountLoops.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numCountLoops.Name = "numCountLoops";
+            this.numCountLoops.Size = new Size(53, 20);
+            this.numCountLoops.TabIndex = 37;
+            this.numCountLoops.TextAlign = HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numCountLoops, "The count of cycles the scan will repeat. A loop value of 10 means the scan will repeated 10 times with the adjusted repeat time");
+            this.numCountLoops.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numCountLoops.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numCountLoops.Click += new EventHandler(this.OnLoopCountClick);
+            this.numCountLoops.KeyPress += new KeyPressEventHandler(this.OnLoopCountKeyPress);
+
+            // numTotalRunTimeS
+            this.numTotalRunTimeS.BackColor = Color.FromArgb(35, 39, 46);
+            this.numTotalRunTimeS.BorderStyle = BorderStyle.FixedSingle;
+            this.numTotalRunTimeS.ForeColor = Color.White;
+            this.numTotalRunTimeS.Location = new Point(227, 38);
+            this.numTotalRunTimeS.Maximum = new decimal(new int[] { 59, 0, 0, 0 });
+            this.numTotalRunTimeS.Name = "numTotalRunTimeS";
+            this.numTotalRunTimeS.Size = new Size(53, 20);
+            this.numTotalRunTimeS.TabIndex = 48;
+            this.numTotalRunTimeS.TextAlign = HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numTotalRunTimeS, "The seconds of the whole run time of this experiment");
+            this.numTotalRunTimeS.Value = new decimal(new int[] { 15, 0, 0, 0 });
+            this.numTotalRunTimeS.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+
+            // label16
+            this.label16.AutoSize = true;
+            this.label16.BackColor = Color.Transparent;
+            this.label16.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.label16.ForeColor = Color.FromArgb(35, 39, 46);
+            this.label16.ImeMode = ImeMode.NoControl;
+            this.label16.Location = new Point(3, 6);
+            this.label16.Name = "label16";
+            this.label16.Size = new Size(71, 13);
+            this.label16.TabIndex = 38;
+            this.label16.Text = "Time Settings";
+
+            // label17
+            this.label17.AutoSize = true;
+            this.label17.BackColor = Color.Transparent;
+            this.label17.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.label17.ForeColor = Color.FromArgb(35, 39, 46);
+            this.label17.Location = new Point(153, 13);
+            this.label17.Name = "label17";
+            this.label17.Size = new Size(68, 13);
+            this.label17.TabIndex = 39;
+            this.label17.Text = "Loop Count :";
+
+            // label64
+            this.label64.AutoSize = true;
+            this.label64.BackColor = Color.Transparent;
+            this.label64.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.label64.ForeColor = Color.FromArgb(35, 39, 46);
+            this.label64.Location = new Point(4, 41);
+            this.label64.Name = "label64";
+            this.label64.Size = new Size(77, 13);
+            this.label64.TabIndex = 49;
+            this.label64.Text = "Total run time :";
+
+            // label18
+            this.label18.AutoSize = true;
+            this.label18.BackColor = Color.Transparent;
+            this.label18.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.label18.ForeColor = Color.FromArgb(35, 39, 46);
+            this.label18.Location = new Point(20, 66);
+            this.label18.Name = "label18";
+            this.label18.Size = new Size(61, 13);
+            this.label18.TabIndex = 42;
+            this.label18.Text = "Repeat all :";
+
+            // label65
+            this.label65.AutoSize = true;
+            this.label65.BackColor = Color.Transparent;
+            this.label65.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.label65.ForeColor = Color.FromArgb(35, 39, 46);
+            this.label65.Location = new Point(280, 40);
+            this.label65.Name = "label65";
+            this.label65.Size = new Size(12, 13);
+            this.label65.TabIndex = 50;
+            this.label65.Text = "s";
+
+            // label20
+            this.label20.AutoSize = true;
+            this.label20.BackColor = Color.Transparent;
+            this.label20.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.label20.ForeColor = Color.FromArgb(35, 39, 46);
+            this.label20.Location = new Point(280, 66);
+            this.label20.Name = "label20";
+            this.label20.Size = new Size(12, 13);
+            this.label20.TabIndex = 43;
+            this.label20.Text = "s";
+
+            // roundPanel4
+            this.roundPanel4.BackColor = Color.Gray;
+            this.roundPanel4.BorderColor = Color.Black;
+            this.roundPanel4.Controls.Add(this.numStartPtX);
+            this.roundPanel4.Controls.Add(this.numStartPtY);
+            this.roundPanel4.Controls.Add(this.numDistanceWellX);
+            this.roundPanel4.Controls.Add(this.numDistanceWellY);
+            this.roundPanel4.Controls.Add(this.numDistanceFieldX);
+            this.roundPanel4.Controls.Add(this.numDistanceFieldY);
+            this.roundPanel4.Controls.Add(this.btnLearnStartPtXY);
+            this.roundPanel4.Controls.Add(this.label7);
+            this.roundPanel4.Controls.Add(this.label5);
+            this.roundPanel4.Controls.Add(this.label8);
+            this.roundPanel4.Controls.Add(this.btnMoveToStartPtXY);
+            this.roundPanel4.Controls.Add(this.label9);
+            this.roundPanel4.Controls.Add(this.label11);
+            this.roundPanel4.Controls.Add(this.label10);
+            this.roundPanel4.Controls.Add(this.btnLearnDistanceWellsXY);
+            this.roundPanel4.Controls.Add(this.btnMoveToWellXY);
+            this.roundPanel4.Controls.Add(this.label15);
+            this.roundPanel4.Controls.Add(this.label13);
+            this.roundPanel4.Controls.Add(this.label12);
+            this.roundPanel4.Controls.Add(this.btnMoveToFieldXY);
+            this.roundPanel4.Controls.Add(this.btnLearnDistanceFieldsXY);
+            this.roundPanel4.CornerRadius = 5;
+            this.roundPanel4.CornerRadiusLowerLeft = 11;
+            this.roundPanel4.CornerRadiusLowerRight = 11;
+            this.roundPanel4.CornerRadiusUpperLeft = 11;
+            this.roundPanel4.CornerRadiusUpperRight = 11;
+            this.roundPanel4.DrawIndividualCorners = false;
+            this.roundPanel4.EnableShadow = true;
+            this.roundPanel4.Location = new Point(4, 38);
+            this.roundPanel4.Name = "roundPanel4";
+            this.roundPanel4.PanelColor = Color.FromArgb(212, 211, 204);
+            this.roundPanel4.PanelGradient = LinearGradientMode.ForwardDiagonal;
+            this.roundPanel4.PanelGradientColor = Color.FromArgb(212, 211, 204);
+            this.roundPanel4.ShadowColor = Color.Black;
+            this.roundPanel4.ShadowThickness = 3;
+            this.roundPanel4.Size = new Size(300, 176);
+            this.roundPanel4.TabIndex = 55;
+
+            // numStartPtX
+            this.numStartPtX.BackColor = Color.FromArgb(35, 39, 46);
+            this.numStartPtX.BorderStyle = BorderStyle.FixedSingle;
+            this.numStartPtX.DecimalPlaces = 1;
+            this.numStartPtX.ForeColor = Color.White;
+            this.numStartPtX.Location = new Point(141, 30);
+            this.numStartPtX.Maximum = new decimal(new int[] { 10000000, 0, 0, 0 });
+            this.numStartPtX.Minimum = new decimal(new int[] { 10000000, 0, 0, int.MinValue });
+            this.numStartPtX.Name = "numStartPtX";
+            this.numStartPtX.Size = new Size(75, 20);
+            this.numStartPtX.TabIndex = 25;
+            this.numStartPtX.TextAlign = HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numStartPtX, "The current X stage co-ordinates of the start position.");
+            this.numStartPtX.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+
+            // numStartPtY
+            this.numStartPtY.BackColor = Color.FromArgb(35, 39, 46);
+            this.numStartPtY.BorderStyle = BorderStyle.FixedSingle;
+            this.numStartPtY.DecimalPlaces = 1;
+            this.numStartPtY.ForeColor = Color.White;
+            this.numStartPtY.Location = new Point(218, 30);
+            this.numStartPtY.Maximum = new decimal(new int[] { 10000000, 0, 0, 0 });
+            this.numStartPtY.Minimum = new decimal(new int[] { 10000000, 0, 0, int.MinValue });
+            this.numStartPtY.Name = "numStartPtY";
+            this.numStartPtY.Size = new Size(75, 20);
+            this.numStartPtY.TabIndex = 26;
+            this.numStartPtY.TextAlign = HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numStartPtY, "The current Y stage co-ordinates of the start position.");
+            this.numStartPtY.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+
+            // numDistanceWellX
+            this.numDistanceWellX.BackColor = Color.FromArgb(35, 39, 46);
+            this.numDistanceWellX.BorderStyle = BorderStyle.FixedSingle;
+            this.numDistanceWellX.DecimalPlaces = 1;
+            this.numDistanceWellX.ForeColor = Color.White;
+            this.numDistanceWellX.Location = new Point(141, 86);
+            this.numDistanceWellX.Maximum = new decimal(new int[] { 10000000, 0, 0, 0 });
+            this.numDistanceWellX.Minimum = new decimal(new int[] { 10000000, 0, 0, int.MinValue });
+            this.numDistanceWellX.Name = "numDistanceWellX";
+            this.numDistanceWellX.Size = new Size(75, 20);
+            this.numDistanceWellX.TabIndex = 30;
+            this.numDistanceWellX.TextAlign = HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numDistanceWellX, "X distance between the corresponding scan fields in neightborhood wells");
+            this.numDistanceWellX.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+
+            // numDistanceWellY
+            this.numDistanceWellY.BackColor = Color.FromArgb(35, 39, 46);
+            this.numDistanceWellY.BorderStyle = BorderStyle.FixedSingle;
+            this.numDistanceWellY.DecimalPlaces = 1;
+            this.numDistanceWellY.ForeColor = Color.White;
+            this.numDistanceWellY.Location = new Point(218, 86);
+            this.numDistanceWellY.Maximum = new decimal(new int[] { 10000000, 0, 0, 0 });
+            this.numDistanceWellY.Minimum = new decimal(new int[] { 10000000, 0, 0, int.MinValue });
+            this.numDistanceWellY.Name = "numDistanceWellY";
+            this.numDistanceWellY.Size = new Size(75, 20);
+            this.numDistanceWellY.TabIndex = 31;
+            this.numDistanceWellY.TextAlign = HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numDistanceWellY, "Y distance between the corresponding scan fields in neightborhood wells");
+            this.numDistanceWellY.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+
+            // numDistanceFieldX
+            this.numDistanceFieldX.BackColor = Color.FromArgb(35, 39, 46);
+            this.numDistanceFieldX.BorderStyle = BorderStyle.FixedSingle;
+            this.numDistanceFieldX.DecimalPlaces = 1;
+            this.numDistanceFieldX.ForeColor = Color.White;
+            this.numDistanceFieldX.Location = new Point(141, 140);
+            this.numDistanceFieldX.Maximum = new decimal(new int[] { 10000000, 0, 0, 0 });
+            this.numDistanceFieldX.Minimum = new decimal(new int[] { 10000000, 0, 0, int.MinValue });
+            this.numDistanceFieldX.Name = "numDistanceFieldX";
+            this.numDistanceFieldX.Size = new Size(75, 20);
+            this.numDistanceFieldX.TabIndex = 35;
+            this.numDistanceFieldX.TextAlign = HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numDistanceFieldX, "X distance between the neightborhood scan fields in the same well");
+            this.numDistanceFieldX.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+
+            // numDistanceFieldY
+            this.numDistanceFieldY.BackColor = Color.FromArgb(35, 39, 46);
+            this.numDistanceFieldY.BorderStyle = BorderStyle.FixedSingle;
+            this.numDistanceFieldY.DecimalPlaces = 1;
+            this.numDistanceFieldY.ForeColor = Color.White;
+            this.numDistanceFieldY.Location = new Point(218, 140);
+            this.numDistanceFieldY.Maximum = new decimal(new int[] { 10000000, 0, 0, 0 });
+            this.numDistanceFieldY.Minimum = new decimal(new int[] { 10000000, 0, 0, int.MinValue });
+            this.numDistanceFieldY.Name = "numDistanceFieldY";
+            this.numDistanceFieldY.Size = new Size(75, 20);
+            this.numDistanceFieldY.TabIndex = 36;
+            this.numDistanceFieldY.TextAlign = HorizontalAlignment.Center;
+            this.toolTip.SetToolTip(this.numDistanceFieldY, "Y distance between the neightborhood scan fields in the same well");
+            this.numDistanceFieldY.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+
+            // btnLearnStartPtXY
+            this.btnLearnStartPtXY.AutoScrollMargin = new Size(0, 0);
+            this.btnLearnStartPtXY.AutoScrollMinSize = new Size(0, 0);
+            this.btnLearnStartPtXY.BackColor = Color.Transparent;
+            this.btnLearnStartPtXY.BorderColorDown = Color.White;
+            this.btnLearnStartPtXY.BorderColorUp = Color.White;
+            this.btnLearnStartPtXY.ButtonColor = (EvvaTra.Button.Button.BUTTON_COLOR)2;
+            this.btnLearnStartPtXY.ButtonColorDown = Color.Black;
+            this.btnLearnStartPtXY.ButtonColorUp = Color.Black;
+            this.btnLearnStartPtXY.ButtonGradient = LinearGradientMode.Vertical;
+            this.btnLearnStartPtXY.ButtonGradientColorDown = Color.FromArgb(101, 54, 43);
+            this.btnLearnStartPtXY.ButtonGradientColorUp = Color.FromArgb(35, 39, 46);
+            this.btnLearnStartPtXY.ButtonImageOff = null;
+            this.btnLearnStartPtXY.ButtonImageOn = null;
+            this.btnLearnStartPtXY.ButtonOn = false;
+            this.btnLearnStartPtXY.ButtonShape = (EvvaTra.Button.Button.BUTTON_SHAPE)7;
+            this.btnLearnStartPtXY.ButtonToggleMode = false;
+            this.btnLearnStartPtXY.CornerRadius = 11;
+            this.btnLearnStartPtXY.CornerRadiusLowerLeft = 3;
+            this.btnLearnStartPtXY.CornerRadiusUpperLeft = 3;
+            this.btnLearnStartPtXY.DrawIndividualCorners = true;
+            this.btnLearnStartPtXY.EnableImage = false;
+            this.btnLearnStartPtXY.EnableShadow = true;
+            this.btnLearnStartPtXY.EnableText = true;
+            this.btnLearnStartPtXY.ImageCentered = true;
+            this.btnLearnStartPtXY.ImageOffsetX = -1;
+            this.btnLearnStartPtXY.Location = new Point(8, 26);
+            this.btnLearnStartPtXY.Name = "btnLearnStartPtXY";
+            this.btnLearnStartPtXY.SetParent = this.roundPanel4;
+            this.btnLearnStartPtXY.ShadowColor = Color.Black;
+            this.btnLearnStartPtXY.ShadowThickness = 3;
+            this.btnLearnStartPtXY.Size = new Size(63, 28);
+            this.btnLearnStartPtXY.TabIndex = 17;
+            this.btnLearnStartPtXY.TextColorDown = Color.White;
+            this.btnLearnStartPtXY.TextColorUp = Color.White;
+        }
+    }
+}

@@ -1,0 +1,197 @@
+using System;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Drawing.Design;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using Solvafen.InsightAutomation;
+using Solvafen.InsightAutomation.ScanningTemplates;
+using EvvaTra.ScanningTemplate;
+using RenvaVel.Calibration;
+using GUILibrary;
+using GUILibrary.ScreenElements;
+using GUILibrary.ScreenElements.Links;
+using EvvaTra.ScreenElements.Links;
+using GUILibrary.Threads;
+using GUILibrary.Optics;
+using EvvaTra;
+using EvvaTra.Optics;
+using EvvaTra.Threads;
+using RenvaVel.Common;
+using RenvaVel.LoadandSave;
+using RenvaVel.Common.Calibration;
+using RenvaVel.ScanningTemplate;
+using RenvaVel.Data;
+using RenvaVel.WellDetectionProcedures;
+using RenvaVel.Optics;
+using RenvaVel.Screen.FloatingWindows;
+using EvvaTra.GUIStringSupport;
+using EvvaTra.Data.JobsProcessing;
+
+
+namespace RenvaVel.MosaicApp1
+{
+	public partial class MosaicApplication1 : System.Windows.Forms.UserControl
+	{
+
+        #region Delegates
+
+        /// <summary>
+        /// Listing the events hooked in this listbox
+        /// </summary>
+        public delegate void EventHandler(object sender, System.EventArgs e);
+        /// <summary>
+        /// Subscribers to log events must match this signature and receive a LogEventArgs.
+        /// </summary>
+        public delegate void LogEventHandler(object sender, LogEventArgs e);
+        /// <summary>
+        /// Matrix actions carry their details in MatrixActionArgs rather than plain EventArgs.
+        /// </summary>
+        public delegate void ActionEventHandler(object sender, MatrixActionArgs e);
+
+
+
+        #endregion Delegates
+        #region Events
+
+        /// <summary>
+        /// Browsable and Category list this event in the designer's property grid under the given
+        /// group, so handlers can be wired from the designer.
+        /// </summary>
+        [
+        Browsable(true),
+        Category("(Calibration Events)"),
+        Description("This will delegate a mouse click onto the start co-ordinates (or moveto)"),
+        IsTested,
+        Author("Alex Morgan", Version = 1, Date = "29.06.2009")
+        ]
+        public event EventHandler ButtonLearnMosaicImgStartPointClick
+        {
+            // Synchronized locks the whole instance, so adding and removing handlers is serialized
+            // with every other synchronized member of this control.
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { kk += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { kk -= value; }
+        }
+        /// <summary>
+        /// Raises the learn-start event with the caller's sender and arguments. With no subscribers
+        /// it does nothing.
+        /// </summary>
+        public void OnButtonLearnMosaicImgStartPointClick(object sender, System.EventArgs e)
+        {
+            if (kk != null)
+            {
+                kk(sender, e);
+            }
+        }
+
+        [
+        Browsable(true),
+        Category("(Calibration Events)"),
+        Description("This will delegate a mouse click onto the End co-ordinates (or moveto)"),
+        IsTested,
+        Author("Alex Morgan", Version = 1, Date = "29.06.2009")
+        ]
+        public event EventHandler ButtonLearnMosaicImgEndPointClick
+        {
+            // Same instance-wide lock as the other accessors in this region.
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { kl += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { kl -= value; }
+        }
+        /// <summary>
+        /// Raises the learn-end event. With no subscribers it does nothing.
+        /// </summary>
+        public void OnButtonLearnMosaicImgEndPointClick(object sender, System.EventArgs e)
+        {
+            if (kl != null)
+            {
+                kl(sender, e);
+            }
+        }
+
+
+        [
+        Browsable(true),
+        Category("(Calibration Events)"),
+        Description("This will delegate a mouse click onto the Start co-ordinates (or moveto)"),
+        IsTested,
+        Author("Alex Morgan", Version = 1, Date = "29.06.2009")
+        ]
+        public event EventHandler ButtonMoveToMosaicImgStartPointClick
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { km += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { km -= value; }
+        }
+        /// <summary>
+        /// Raises the move-to-start event. With no subscribers it does nothing.
+        /// </summary>
+        public void OnButtonMoveToMosaicImgStartPointClick(object sender, System.EventArgs e)
+        {
+            if (km != null)
+            {
+                km(sender, e);
+            }
+        }
+
+        [
+        Browsable(true),
+        Category("(Calibration Events)"),
+        Description("This will delegate a mouse click onto the End co-ordinates (or moveto)"),
+        IsTested,
+        Author("Alex Morgan", Version = 1, Date = "29.06.2009")
+        ]
+        public event EventHandler ButtonMoveToMosaicImgEndPointClick
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { kn += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { kn -= value; }
+        }
+        /// <summary>
+        /// Raises the move-to-end event. With no subscribers it does nothing.
+        /// </summary>
+        public void OnButtonMoveToMosaicImgEndPointClick(object sender, System.EventArgs e)
+        {
+            if (kn != null)
+            {
+                kn(sender, e);
+            }
+        }
+
+        [
+        Browsable(true),
+        Category("(Application Events)"),
+        Description("This will delegate a mouse click event as soon a job within the listbox has been selected"),
+        IsTested,
+        Author("Alex Morgan", Version = 1, Date = "25.08.2009")
+        ]
+        public event EventHandler ScanJobSelected
+        {
+            // Same instance-wide lock as the other accessors in this region.
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { ko += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { ko -= value; }
+        }
+        /// <summary>
+        /// Raises the scan-job event with the caller's sender and arguments. With no subscribers it
+        /// does nothing.
+        /// </summary>
+        public void OnScanJobSelected(object sender, System.EventArgs e)
+        {
+            if (ko != null)
+            {
+                ko(sender, e);
+            }
+        }
+
+        #endregion Events
+	}
+}

@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+using Interop.Shell32;
+
+namespace VelmeTro.General
+{
+	internal class DirectoryTreeView : TreeView
+	{		
+		public DirectoryTreeView(  Form parentForm )
+		{
+			// The width is doubled from whatever default the control has before it is given a
+			// parent.
+			this.Width *= 2;
+			this.Parent = parentForm;
+		}
+	}
+}

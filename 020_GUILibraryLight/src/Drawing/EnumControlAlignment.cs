@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+
+
+namespace GUILibraryLight.Drawing
+{
+    #region EnumDef
+    /// <summary>
+    /// Alignment of Control: Top, Left, Bottom, Right, Center, None
+    /// </summary>
+    public enum EnumControlAlignment
+    {
+        /// <summary>
+        /// None means no alignment is applied.
+        /// </summary>
+        Top, Left, Bottom, Right, Center, None
+    }
+    #endregion
+}

@@ -1,0 +1,78 @@
+using System;
+
+namespace GUILibraryLight.GUI
+{
+    /// <summary>
+    /// Visual style used when a control draws itself.
+    /// </summary>
+    public enum VisualStyles
+    {
+        BaseStyle,
+        XPStyle,
+        Win98Style,
+        DoubleDotsStyle,
+        LinesStyle
+    }
+
+
+    public enum RoundedCorner
+    {
+        TopLeft,
+        TopRight,
+        BottomLeft,
+        BottomRight,
+        Top,
+        Bottom,
+        Left,
+        Right,
+        Round,
+        Rectangle
+    }
+
+    /// <summary>
+    /// Flags enum: eSingle combines both single sides, and eDouble is a separate bit.
+    /// </summary>
+    [Flags]
+    public enum EnumDisplayMode
+    {
+        /// <summary>
+        /// no display mode
+        /// </summary>
+        None = 0,
+        eSingleLeft = 1,
+        eSingleRight = 2,
+        /// <summary>
+        /// Equals 3, so testing it with HasFlag needs both the left and right bits set.
+        /// </summary>
+        eSingle = eSingleLeft | eSingleRight,
+        eDouble = 4
+    }
+
+    public enum ButtonSize
+    {
+        Small,
+        Standard,
+        Large,
+        Mini
+
+    }
+
+
+    /// <summary>
+    /// Includes the in-between states used while a splitter animates.
+    /// </summary>
+    public enum SplitterState
+    {
+        Collapsed,
+        Expanding,
+        Expanded,
+        Collapsing
+    }
+
+    public enum EnumAppearance
+    {
+        Horizontal,
+        Vertical
+    }
+
+}

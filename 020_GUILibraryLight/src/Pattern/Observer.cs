@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace GUILibraryLight.Pattern
+{
+    /// <summary>
+    /// Signature for observer notifications; source is the object that changed.
+    /// </summary>
+    public delegate void ObserverUpdateHandler(object source, ObserverUpdateArgs e);
+}

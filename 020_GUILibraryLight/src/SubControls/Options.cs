@@ -1,0 +1,58 @@
+using System.Drawing;
+using System.Windows.Forms;
+using GUILibraryLight.BaseControls;
+using GUILibraryLight.GUI;
+
+
+namespace GUILibraryLight.SubControls
+{
+    /// <summary>
+    /// Defines Glyph Animation type
+    /// </summary>
+    public enum GlyphFading
+    {
+        /// <summary>
+        /// Effect used for a glyph when it fades, for example when disabled.
+        /// </summary>
+        None,
+        Default,
+        Grayscale,
+        DecreaseColorDepth,
+        Enlighten
+    }
+
+    public enum ToolBarBtnBorder
+    {
+        Round,
+        TopRound,
+        LeftRound,
+        BottomRound,
+        RightRound,
+        TopLeftRound,
+        TopRightRound,
+        BottomLeftRound,
+        BottomRightRound,
+        /// <summary>
+        /// Rectangle means no rounded corners.
+        /// </summary>
+        Rectangle
+    }
+
+    public enum ToolBarBtnSize
+    {
+        Regular,
+        Small,
+        Middle,
+        Mini,
+    }
+
+    public enum ToolBarBtnStyle
+    {
+        /// <summary>
+        /// Toggle stays pressed, push releases, and tri-state cycles through three states.
+        /// </summary>
+        ToggleButton,
+        PushButton,
+        TriStateButton
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Empty helper class; it holds no members.
+/// </summary>
+class DMCollectionHelper
+{
+}

@@ -1,0 +1,8 @@
+using MileRo;
+
+/// <summary>
+/// Empty helper class; it holds no members.
+/// </summary>
+class DMGISTEventListHelper
+{
+}

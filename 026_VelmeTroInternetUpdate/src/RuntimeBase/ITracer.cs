@@ -1,0 +1,10 @@
+namespace VelmeTro.InternetUpdate.RuntimeBase
+{
+	/// <summary>
+	/// Receives trace text lines.
+	/// </summary>
+	interface ITracer
+	{
+		void Add(string text);
+	}
+}
