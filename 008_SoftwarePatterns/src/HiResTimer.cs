@@ -3,18 +3,24 @@ using System.Runtime.InteropServices;
 namespace SoftwarePatterns
 {
 	/// <summary>
-	/// Stopwatch over the Windows performance counter; the counter values are in ticks and are
+	/// Stopwatch over the high-resolution performance counter; the counter values are in ticks and are
 	/// turned into seconds by dividing by the counter frequency.
 	/// </summary>
 	public class HiResTimer
 	{
 		private long m_nStartTime;
 		private long m_nStopTime;
-		[DllImport("Kernel32.dll", CharSet = CharSet.Auto)]
-		public static extern int QueryPerformanceCounter(out long PerformanceCount);
+		public static int QueryPerformanceCounter(out long PerformanceCount)
+		{
+			PerformanceCount = System.Diagnostics.Stopwatch.GetTimestamp();
+			return 1;
+		}
 		
-		[DllImport("Kernel32.dll", CharSet = CharSet.Auto)]
-		public static extern int QueryPerformanceFrequency(out long PerformanceCount);
+		public static int QueryPerformanceFrequency(out long PerformanceCount)
+		{
+			PerformanceCount = System.Diagnostics.Stopwatch.Frequency;
+			return 1;
+		}
 		
 		public HiResTimer()
 		{

@@ -43,7 +43,8 @@ namespace SoftwarePatterns
 
 		public bool PostMessage(int wParam, int lParam)
 		{
-            return PostMessage(m_DummyHandle, WM_MyPostMessage, wParam, lParam);
+            BeginInvoke(m_PostMessageCallback, (IntPtr)wParam, (IntPtr)lParam);
+            return true;
 		}
 
 		protected override void WndProc(ref System.Windows.Forms.Message msg)
