@@ -11,6 +11,8 @@ namespace ImageProcessing
 		eOff,
 		eColocOnly,
 		eColocOnlyBlackWhite,
-		eOverlay
+		eOverlay,
+		eAdd = eOverlay,
+		InIntensityNotInCluster = eOverlay
 	}
 }

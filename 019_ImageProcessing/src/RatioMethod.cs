@@ -6,6 +6,8 @@ namespace ImageProcessing
 	public enum RatioMethod
 	{
 		eStandard,
-		eGrynkiewiz
+		eGrynkiewiz,
+		None = eStandard,
+		Grynkiewicz1985 = eGrynkiewiz
 	}
 }
