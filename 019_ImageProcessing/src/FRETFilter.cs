@@ -35,6 +35,73 @@ public class FRETFilter : ImageToImageFilter, System.IDisposable
         return;
     }
 
+    /// <summary>
+    /// Aligns the channels with the PixelShiftFilter and writes the FRET ratio of every frame
+    /// into the output.
+    /// </summary>
+    public override void UpdateOutputData()
+    {
+        PixelShiftFilter pixelShift;
+        IImage shifted;
+        FrameFilter inputFrames;
+        FrameFilter outputFrames;
+        IImage pInputFrame;
+        IImage pOutputFrame;
+        MemoryAccess pInputAccess;
+        MemoryAccess pOutputAccess;
+        uint resolution;
+        long frameCount;
+        long f;
+
+        if (m_pInputImage == null)
+        {
+            return;
+        }
+
+        pixelShift = new PixelShiftFilter();
+        pixelShift.InputImage = m_pInputImage;
+        pixelShift.GenerateOutputData();
+        shifted = pixelShift.OutputImage;
+        resolution = shifted.GetImageDescription().GetChannelDescription(0).Resolution;
+
+        if (m_pOutputImage == null || !m_pOutputImage.GetImageDescription().Equals(OutputImageDescription))
+        {
+            m_pOutputImage = CreateOutputImage(GetType().ToString());
+        }
+
+        inputFrames = new FrameFilter();
+        inputFrames.InputImage = shifted;
+        outputFrames = new FrameFilter();
+        outputFrames.InputImage = m_pOutputImage;
+        frameCount = inputFrames.GetFrameCount();
+
+        for (f = 0; f < frameCount; f++)
+        {
+            PerformAdditionalCancelTest();
+            if (StopExecution)
+            {
+                break;
+            }
+            pInputFrame = inputFrames.GetFrame(f);
+            pOutputFrame = outputFrames.GetFrame(f);
+            pInputAccess = pInputFrame.GetMemory(false);
+            pOutputAccess = pOutputFrame.GetMemory(true);
+            if (pInputAccess == null || pOutputAccess == null)
+            {
+                throw new System.Exception("Error accessing image memory.");
+            }
+            unsafe
+            {
+                byte* pDest = (byte*)pOutputAccess.GetMemoryPtr() + (long)pOutputFrame.GetImageDescription().GetChannelDescription(0).MemoryOffset.BytesInc;
+                ProcessFrame((byte*)pInputAccess.GetMemoryPtr(), pDest, resolution, pInputFrame.GetImageDescription(), m_Parameters);
+            }
+            pInputAccess.Dispose();
+            pOutputAccess.Dispose();
+            ProgressInterface.SetProgress((double)(f + 1) / frameCount);
+        }
+        ProgressInterface.FinalizeProgress();
+    }
+
     public override void UpdateOutputDataRegion(Rectangle region)
     {
         return;

@@ -69,6 +69,68 @@ public class FastMaxProjectionFilter : ImageToImageFilter, System.IDisposable
         UpdateOutputData();
     }
 
+    /// <summary>
+    /// Runs through every frame of the input. The planes of dimension 2 of one stack fold into one
+    /// output frame, which is cleared before its first plane. Raises frameEvent before each frame
+    /// and stops early when StopExecution is set.
+    /// </summary>
+    public override void UpdateOutputData()
+    {
+        FrameFilter inputFrames;
+        FrameFilter outputFrames;
+        IImage pInputFrame;
+        IImage pOutputFrame;
+        long frameCount;
+        long planeCount;
+        long f;
+
+        if (m_pInputImage == null)
+        {
+            return;
+        }
+        if (m_pOutputImage == null)
+        {
+            m_pOutputImage = CreateOutputImage(this.GetType().ToString());
+        }
+
+        StopExecution = false;
+
+        inputFrames = new FrameFilter();
+        inputFrames.InputImage = m_pInputImage;
+        outputFrames = new FrameFilter();
+        outputFrames.InputImage = m_pOutputImage;
+
+        // Dimension 2 is the first dimension after the frame, so its planes are the neighbouring
+        // frame indices of one stack.
+        planeCount = 1;
+        if (m_pInputImage.GetImageDescription().NumberOfDimensions > 2)
+        {
+            planeCount = (long)m_pInputImage.GetImageDescription().GetDimDescription(2).NumberOfElements;
+        }
+
+        frameCount = inputFrames.GetFrameCount();
+        for (f = 0; f < frameCount; f++)
+        {
+            raise_frameEvent();
+            PerformAdditionalCancelTest();
+            if (StopExecution)
+            {
+                break;
+            }
+
+            pInputFrame = inputFrames.GetFrame(f);
+            pOutputFrame = outputFrames.GetFrame(f / planeCount);
+            if (f % planeCount == 0)
+            {
+                ClearFrame(pOutputFrame);
+            }
+            ProcessFrame(pInputFrame, pOutputFrame);
+
+            ProgressInterface.SetProgress((double)(f + 1) / frameCount);
+        }
+        ProgressInterface.FinalizeProgress();
+    }
+
     protected override DMImageDescription CreateOutputImageDescription()
     {
         int i;

@@ -123,6 +123,29 @@ namespace ImageProcessing
 			}
 			return result;
 		}
+		/// <summary>
+		/// Hands the progress of the native filter to the handler that monitoring was started with.
+		/// </summary>
+		protected unsafe void InvokeUnmanagedProgress() {
+			if (m_pUnmanagedProgressHandler != null && m_pUnmanagedFilter != null) {
+				m_pUnmanagedProgressHandler.SetProgress(Module1.GetProgress(m_pUnmanagedFilter));
+			}
+		}
+		/// <summary>
+		/// Asks the user whether the native filter shall go on; a refusal stops the filter. Returns
+		/// 1 to go on and 0 to stop; with no notificator it goes on.
+		/// </summary>
+		protected uint InvokeMessageBox() {
+			uint result = 1u;
+			if (m_pMessageNotificator != null) {
+				CommonDataStructures.MessageNotification.MessageResult answer = m_pMessageNotificator.ShowMessage(InfoString(), CommonDataStructures.MessageNotification.MessageConfirmationAction.OKCancel);
+				if (answer != CommonDataStructures.MessageNotification.MessageResult.OK) {
+					result = 0u;
+					StopExecution = true;
+				}
+			}
+			return result;
+		}
 		protected void StartUnmanagedProgressMonitoring(ProgressHandler pUnmanagedProgressHandler) {
 			m_pCurrentlyActiveFilter = this;
 			m_pUnmanagedProgressHandler = pUnmanagedProgressHandler;
@@ -233,6 +256,52 @@ namespace ImageProcessing
 				return m_pInputImage.GetImageDescription().Clone() as TaldeVel.DMImageDescription;
 			}
 			return null;
+		}
+		/// <summary>
+		/// Creates a new image in the data container with the output description of this filter.
+		/// </summary>
+		protected TaldeVel.IImage CreateOutputImage(string name) {
+			TaldeVel.DMImageDescription pDesc = OutputImageDescription;
+			if (pDesc == null) {
+				return null;
+			}
+			return TaldeVel.DMImage.CreateNewImage(name, "", pDesc);
+		}
+		/// <summary>
+		/// Sets every sample of every channel of the frame to 0.
+		/// </summary>
+		protected static unsafe void ClearFrame(TaldeVel.IImage pFrame)
+		{
+			TaldeVel.DMImageDescription pDesc = pFrame.GetImageDescription();
+			TaldeVel.DMDimensionDescription xDesc = pDesc.GetDimDescription(0);
+			TaldeVel.DMDimensionDescription yDesc = pDesc.GetDimDescription(1);
+			TaldeVel.MemoryAccess pAccess = pFrame.GetMemory(true);
+
+			if (pAccess == null)
+			{
+				throw new System.Exception("Error accessing image memory.");
+			}
+			for (int c = 0; c < pDesc.NumberOfChannels; c++)
+			{
+				TaldeVel.DMChannelDescription pChanDesc = pDesc.GetChannelDescription(c);
+				int bytes = ((int)pChanDesc.Resolution + 7) / 8;
+				byte* pRow = (byte*)pAccess.GetMemoryPtr() + (long)pChanDesc.MemoryOffset.BytesInc;
+
+				for (ulong y = 0; y < yDesc.NumberOfElements; y++)
+				{
+					byte* pValue = pRow;
+					for (ulong x = 0; x < xDesc.NumberOfElements; x++)
+					{
+						for (int b = 0; b < bytes; b++)
+						{
+							pValue[b] = 0;
+						}
+						pValue = pValue + (long)xDesc.MemoryIncrement.BytesInc;
+					}
+					pRow = pRow + (long)yDesc.MemoryIncrement.BytesInc;
+				}
+			}
+			pAccess.Dispose();
 		}
 		protected TaldeVel.IImage m_pOutputImage;
 		protected TaldeVel.DMImageDescription m_pOutputImageDescription;

@@ -168,7 +168,7 @@ namespace ImageProcessing
         {
             // The original sender is passed on, so listeners can tell which filter in the chain
             // changed.
-            raise_ParametersChanged(sender);
+            InvokeParametersChanged(sender);
         }
 
         #region Disposal

@@ -72,6 +72,79 @@ namespace ImageProcessing
 		{
 			UpdateOutputData();
 		}
+		/// <summary>
+		/// Aligns the channels with the PixelShiftFilter and writes the ratio of channel1 over
+		/// channel2 of every frame into the output. With rescale set, the range of the first frame
+		/// becomes the scaling range first.
+		/// </summary>
+		public override void UpdateOutputData()
+		{
+			PixelShiftFilter		filter = null;
+			IImage					shifted = null;
+			FrameFilter				inputFrames, outputFrames;
+			IImage					pInputFrame, pOutputFrame;
+			MemoryAccess			pInputAccess, pOutputAccess;
+			DMImageDescription		pFrameDesc;
+			uint					resolution;
+			long					frameCount, f;
+
+			if(m_pInputImage == null)
+				return;
+
+			filter = new PixelShiftFilter();
+			filter.InputImage = m_pInputImage;
+			filter.GenerateOutputData();
+			shifted = filter.OutputImage;
+
+			inputFrames = new FrameFilter();
+			inputFrames.InputImage = shifted;
+			frameCount = inputFrames.GetFrameCount();
+			resolution = shifted.GetImageDescription().GetChannelDescription(0).Resolution;
+
+			if(m_Parameters.rescale && frameCount > 0)
+			{
+				pInputFrame = inputFrames.GetFrame(0);
+				pInputAccess = pInputFrame.GetMemory(false);
+				if(pInputAccess == null)
+					throw new System.Exception("Error accessing image memory.");
+				unsafe
+				{
+					ScaleFrame((byte*)pInputAccess.GetMemoryPtr(), resolution, pInputFrame.GetImageDescription(), m_Parameters);
+				}
+				pInputAccess.Dispose();
+				// The display range of the output follows the new scaling range.
+				m_pOutputImageDescription = null;
+			}
+
+			// A new output is made when there is none yet or when its description no longer fits.
+			if(m_pOutputImage == null || !m_pOutputImage.GetImageDescription().Equals(OutputImageDescription))
+				m_pOutputImage = CreateOutputImage(GetType().ToString());
+
+			outputFrames = new FrameFilter();
+			outputFrames.InputImage = m_pOutputImage;
+			for(f = 0; f < frameCount; f++)
+			{
+				PerformAdditionalCancelTest();
+				if(StopExecution)
+					break;
+				pInputFrame = inputFrames.GetFrame(f);
+				pOutputFrame = outputFrames.GetFrame(f);
+				pFrameDesc = pInputFrame.GetImageDescription();
+				pInputAccess = pInputFrame.GetMemory(false);
+				pOutputAccess = pOutputFrame.GetMemory(true);
+				if(pInputAccess == null || pOutputAccess == null)
+					throw new System.Exception("Error accessing image memory.");
+				unsafe
+				{
+					byte* pDest = (byte*)pOutputAccess.GetMemoryPtr() + (long)pOutputFrame.GetImageDescription().GetChannelDescription(0).MemoryOffset.BytesInc;
+					ProcessFrame((byte*)pInputAccess.GetMemoryPtr(), pDest, resolution, pFrameDesc, m_Parameters);
+				}
+				pInputAccess.Dispose();
+				pOutputAccess.Dispose();
+				ProgressInterface.SetProgress((double)(f + 1) / frameCount);
+			}
+			ProgressInterface.FinalizeProgress();
+		}
 		public override void UpdateOutputDataRegion(Rectangle region)
 		{
 		}
