@@ -1,6 +1,6 @@
 namespace TaldeVel
 {
-    public class DMCollection : DMObject
+    public partial class DMCollection : DMObject
     {
         #region Constructor
 

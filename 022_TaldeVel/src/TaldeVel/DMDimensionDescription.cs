@@ -6,7 +6,7 @@ namespace TaldeVel
     /// <summary>
     /// Description of a physical dimension, i.e. of some kind of quantity on which measurements depend
     /// </summary>
-    public class DMDimensionDescription : ICloneable
+    public partial class DMDimensionDescription : ICloneable
     {
         #region Data Members
         

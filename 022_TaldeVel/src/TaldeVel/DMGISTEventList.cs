@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace TaldeVel
 {
-    public class DMGISTEventList : DMObject, IGISTEventList
+    public partial class DMGISTEventList : DMObject, IGISTEventList
     {
         public DMGISTEventList(CPPDCObjectRef pElementRef)
             : base(pElementRef)

@@ -560,7 +560,7 @@ namespace TaldeVel
    /// <summary>
    /// Helpers for passing managed values to the native container.
    /// </summary>
-   public class WrapperTools
+   public partial class WrapperTools
    {
        [return: MarshalAs(UnmanagedType.U1)]
        public unsafe static bool StringToDCString(string ManagedString, MileRo.CDCString* DCString)

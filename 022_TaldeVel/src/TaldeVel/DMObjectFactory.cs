@@ -3,7 +3,7 @@ using static MileRo.GlobalModule;
 
 namespace TaldeVel
 {
-    public class DMObjectFactory
+    public partial class DMObjectFactory
     {
         #region class members
 

@@ -1,0 +1,583 @@
+// Stand-in for the data-container server: the element store that every client of this
+// machine shares (one store per socket port). It holds the element tree (IDs, types, names,
+// comments, parents and children), XML attachments, the type data of each element, image
+// memory, change flags, and the change queue of each connected client; it saves and loads
+// elements as XML (root MileRoHeader, one Element per element).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Xml;
+
+namespace MileRo
+{
+    /// <summary>
+    /// One element of the store.
+    /// </summary>
+    public class DCElement
+    {
+        public int ID;
+        public string Type = "";
+        public string Name = "";
+        public string Comment = "";
+        public int ParentID;
+        public List<int> Children = new List<int>();
+        /// <summary>
+        /// The element's own data: one XML element whose name is the element's type.
+        /// </summary>
+        public string DataXML = "";
+        /// <summary>
+        /// The attachments, each an XML element "Attachment" with the attributes Name and Application.
+        /// </summary>
+        public List<string> Attachments = new List<string>();
+        public IntPtr Memory = IntPtr.Zero;
+        public ulong MemorySize;
+        public int LockCount;
+        public bool ChangeFlag;
+        public string OwnerApplication = "";
+        /// <summary>
+        /// Counters that grow with each change: of anything, of the data (name, comment, data,
+        /// attachments), of the memory, of the list of children.
+        /// </summary>
+        public uint ElementStatus, DataStatus, MemoryStatus, ChildrenStatus, ResourcesStatus;
+    }
+
+    /// <summary>
+    /// What changed on an element.
+    /// </summary>
+    public enum DCChange
+    {
+        Data,
+        Memory,
+        Children
+    }
+
+    /// <summary>
+    /// The store. All calls are thread safe.
+    /// </summary>
+    public class DCServer
+    {
+        public const int DefaultPort = 6669;
+
+        private static Dictionary<int, DCServer> s_Servers = new Dictionary<int, DCServer>();
+
+        private readonly object m_Lock = new object();
+        private Dictionary<int, DCElement> m_Elements = new Dictionary<int, DCElement>();
+        private List<CPPDC> m_Clients = new List<CPPDC>();
+        private int m_NextID = 1;
+
+        /// <summary>
+        /// The ID of the root element, the list of experiments.
+        /// </summary>
+        public const int RootElementID = 1;
+
+        private DCServer()
+        {
+            CreateElement("<ExperimentList />", "Experiments", 0, "");
+        }
+
+        /// <summary>
+        /// The server listening on the given port of this machine; started on first use.
+        /// </summary>
+        public static DCServer Find(int Port)
+        {
+            lock (s_Servers)
+            {
+                DCServer Server;
+                if (!s_Servers.TryGetValue(Port, out Server))
+                {
+                    Server = new DCServer();
+                    s_Servers[Port] = Server;
+                }
+                return Server;
+            }
+        }
+
+        #region Clients and change notification
+
+        internal void Connect(CPPDC Client)
+        {
+            lock (m_Lock)
+            {
+                if (!m_Clients.Contains(Client))
+                    m_Clients.Add(Client);
+            }
+        }
+
+        internal void Disconnect(CPPDC Client)
+        {
+            lock (m_Lock)
+            {
+                m_Clients.Remove(Client);
+            }
+        }
+
+        /// <summary>
+        /// Marks the element and its ancestors as changed and queues the element ID for every
+        /// connected client, whose update handler is then called on a worker thread.
+        /// </summary>
+        private void Changed(int ID, DCChange Change)
+        {
+            List<CPPDC> Clients;
+            lock (m_Lock)
+            {
+                int Current = ID;
+                DCElement Element;
+                if (m_Elements.TryGetValue(ID, out Element))
+                {
+                    Element.ElementStatus++;
+                    if (Change == DCChange.Data)
+                        Element.DataStatus++;
+                    else if (Change == DCChange.Memory)
+                        Element.MemoryStatus++;
+                    else
+                        Element.ChildrenStatus++;
+                }
+                while (Current != 0 && m_Elements.TryGetValue(Current, out Element))
+                {
+                    Element.ChangeFlag = true;
+                    Current = Element.ParentID;
+                }
+                Clients = new List<CPPDC>(m_Clients);
+            }
+            foreach (CPPDC Client in Clients)
+                Client.QueueChange(ID);
+        }
+
+        #endregion
+
+        #region Elements
+
+        private DCElement Get(int ID)
+        {
+            DCElement Element;
+            if (!m_Elements.TryGetValue(ID, out Element))
+                throw new DCException(DCException.DM_ELEMENT_NOT_FOUND);
+            return Element;
+        }
+
+        public int CreateElement(string DataXML, string Name, int ParentID, string OwnerApplication)
+        {
+            int ID;
+            lock (m_Lock)
+            {
+                if (ParentID != 0)
+                    Get(ParentID);
+                DCElement Element = new DCElement();
+                ID = Element.ID = m_NextID++;
+                Element.DataXML = DataXML;
+                Element.Type = TypeOf(DataXML);
+                Element.Name = Name ?? "";
+                Element.OwnerApplication = OwnerApplication ?? "";
+                m_Elements[ID] = Element;
+                if (ParentID != 0)
+                {
+                    Element.ParentID = ParentID;
+                    Get(ParentID).Children.Add(ID);
+                }
+            }
+            Changed(ID, DCChange.Data);
+            if (ParentID != 0)
+                Changed(ParentID, DCChange.Children);
+            return ID;
+        }
+
+        private static string TypeOf(string DataXML)
+        {
+            XmlDocument Doc = new XmlDocument();
+            Doc.LoadXml(DataXML);
+            return Doc.DocumentElement.Name;
+        }
+
+        public bool Exists(int ID)
+        {
+            lock (m_Lock)
+                return m_Elements.ContainsKey(ID);
+        }
+
+        /// <summary>
+        /// Removes the element, its children and their memory.
+        /// </summary>
+        public void DeleteElement(int ID)
+        {
+            int ParentID;
+            lock (m_Lock)
+            {
+                DCElement Element = Get(ID);
+                ParentID = Element.ParentID;
+                DCElement Parent;
+                if (ParentID != 0 && m_Elements.TryGetValue(ParentID, out Parent))
+                    Parent.Children.Remove(ID);
+                Remove(Element);
+            }
+            if (ParentID != 0)
+                Changed(ParentID, DCChange.Children);
+        }
+
+        private void Remove(DCElement Element)
+        {
+            foreach (int Child in Element.Children.ToArray())
+            {
+                DCElement ChildElement;
+                if (m_Elements.TryGetValue(Child, out ChildElement))
+                    Remove(ChildElement);
+            }
+            if (Element.Memory != IntPtr.Zero)
+                Marshal.FreeHGlobal(Element.Memory);
+            Element.Memory = IntPtr.Zero;
+            m_Elements.Remove(Element.ID);
+        }
+
+        /// <summary>
+        /// Moves the element under another parent (0: top level).
+        /// </summary>
+        public void MoveElement(int ID, int NewParentID)
+        {
+            int OldParentID;
+            lock (m_Lock)
+            {
+                DCElement Element = Get(ID);
+                if (NewParentID != 0)
+                {
+                    // an element cannot become a child of itself or of its own descendant
+                    int Current = NewParentID;
+                    while (Current != 0)
+                    {
+                        if (Current == ID)
+                            throw new DCException(DCException.DM_FUNCTION_PARAMETER_NOT_VALID);
+                        Current = Get(Current).ParentID;
+                    }
+                }
+                OldParentID = Element.ParentID;
+                DCElement OldParent;
+                if (Element.ParentID != 0 && m_Elements.TryGetValue(Element.ParentID, out OldParent))
+                    OldParent.Children.Remove(ID);
+                Element.ParentID = NewParentID;
+                if (NewParentID != 0)
+                    Get(NewParentID).Children.Add(ID);
+            }
+            if (OldParentID != 0)
+                Changed(OldParentID, DCChange.Children);
+            if (NewParentID != 0)
+                Changed(NewParentID, DCChange.Children);
+        }
+
+        public string GetType(int ID) { lock (m_Lock) return Get(ID).Type; }
+        public string GetName(int ID) { lock (m_Lock) return Get(ID).Name; }
+        public string GetComment(int ID) { lock (m_Lock) return Get(ID).Comment; }
+        public int GetParent(int ID) { lock (m_Lock) return Get(ID).ParentID; }
+        public string GetOwnerApplication(int ID) { lock (m_Lock) return Get(ID).OwnerApplication; }
+        public int[] GetChildren(int ID) { lock (m_Lock) return Get(ID).Children.ToArray(); }
+        public string GetData(int ID) { lock (m_Lock) return Get(ID).DataXML; }
+
+        /// <summary>
+        /// The IDs of all elements without a parent.
+        /// </summary>
+        public int[] GetTopLevelElements()
+        {
+            lock (m_Lock)
+            {
+                List<int> Result = new List<int>();
+                foreach (DCElement Element in m_Elements.Values)
+                    if (Element.ParentID == 0)
+                        Result.Add(Element.ID);
+                Result.Sort();
+                return Result.ToArray();
+            }
+        }
+
+        public void SetName(int ID, string Name)
+        {
+            lock (m_Lock) Get(ID).Name = Name ?? "";
+            Changed(ID, DCChange.Data);
+        }
+
+        public void SetComment(int ID, string Comment)
+        {
+            lock (m_Lock) Get(ID).Comment = Comment ?? "";
+            Changed(ID, DCChange.Data);
+        }
+
+        /// <summary>
+        /// Replaces the element's data; its type stays.
+        /// </summary>
+        public void SetData(int ID, string DataXML)
+        {
+            lock (m_Lock) Get(ID).DataXML = DataXML;
+            Changed(ID, DCChange.Data);
+        }
+
+        public bool GetChangeFlag(int ID) { lock (m_Lock) return Get(ID).ChangeFlag; }
+
+        /// <summary>
+        /// The element's change counters: element, data, memory, children, resources.
+        /// </summary>
+        public uint[] GetStatus(int ID)
+        {
+            lock (m_Lock)
+            {
+                DCElement E = Get(ID);
+                return new uint[] { E.ElementStatus, E.DataStatus, E.MemoryStatus, E.ChildrenStatus, E.ResourcesStatus };
+            }
+        }
+
+        /// <summary>
+        /// Clears the change flag of the element and all its descendants.
+        /// </summary>
+        public void ResetChangeFlagRecursive(int ID)
+        {
+            lock (m_Lock)
+            {
+                DCElement Element = Get(ID);
+                Element.ChangeFlag = false;
+                foreach (int Child in Element.Children)
+                    ResetChangeFlagRecursive(Child);
+            }
+        }
+
+        #endregion
+
+        #region Attachments
+
+        public string[] GetAttachments(int ID) { lock (m_Lock) return Get(ID).Attachments.ToArray(); }
+
+        /// <summary>
+        /// Adds the attachment or replaces the one of the same name and application.
+        /// </summary>
+        public void SetAttachment(int ID, string AttachmentXML)
+        {
+            XmlDocument Doc = new XmlDocument();
+            Doc.LoadXml(AttachmentXML);
+            string Name = Doc.DocumentElement.GetAttribute("Name");
+            string Application = Doc.DocumentElement.GetAttribute("Application");
+            lock (m_Lock)
+            {
+                DCElement Element = Get(ID);
+                int Index = FindAttachment(Element, Name, Application);
+                if (Index >= 0)
+                    Element.Attachments[Index] = AttachmentXML;
+                else
+                    Element.Attachments.Add(AttachmentXML);
+            }
+            Changed(ID, DCChange.Data);
+        }
+
+        public bool RemoveAttachment(int ID, string Name, string Application)
+        {
+            bool bRemoved = false;
+            lock (m_Lock)
+            {
+                DCElement Element = Get(ID);
+                int Index = FindAttachment(Element, Name, Application);
+                if (Index >= 0)
+                {
+                    Element.Attachments.RemoveAt(Index);
+                    bRemoved = true;
+                }
+            }
+            if (bRemoved)
+                Changed(ID, DCChange.Data);
+            return bRemoved;
+        }
+
+        private static int FindAttachment(DCElement Element, string Name, string Application)
+        {
+            for (int i = 0; i < Element.Attachments.Count; i++)
+            {
+                XmlDocument Doc = new XmlDocument();
+                Doc.LoadXml(Element.Attachments[i]);
+                if (Doc.DocumentElement.GetAttribute("Name") == Name && Doc.DocumentElement.GetAttribute("Application") == Application)
+                    return i;
+            }
+            return -1;
+        }
+
+        #endregion
+
+        #region Memory
+
+        /// <summary>
+        /// Gives the element a zeroed memory block of the given size (replacing an older one).
+        /// </summary>
+        public void AllocMemory(int ID, ulong Size)
+        {
+            lock (m_Lock)
+            {
+                DCElement Element = Get(ID);
+                if (Element.LockCount > 0)
+                    throw new DCException(DCException.DM_MEMORY_LOCKED);
+                if (Element.Memory != IntPtr.Zero)
+                    Marshal.FreeHGlobal(Element.Memory);
+                Element.Memory = Marshal.AllocHGlobal((IntPtr)(long)Math.Max(Size, 1UL));
+                Element.MemorySize = Size;
+                byte[] Zero = new byte[65536];
+                for (ulong Done = 0; Done < Size; Done += (ulong)Zero.Length)
+                    Marshal.Copy(Zero, 0, (IntPtr)((long)Element.Memory + (long)Done), (int)Math.Min((ulong)Zero.Length, Size - Done));
+            }
+        }
+
+        public IntPtr GetMemory(int ID) { lock (m_Lock) return Get(ID).Memory; }
+        public ulong GetMemorySize(int ID) { lock (m_Lock) return Get(ID).MemorySize; }
+
+        /// <summary>
+        /// Called when a client ends a write access: the element counts as changed.
+        /// </summary>
+        public void MemoryWritten(int ID)
+        {
+            Changed(ID, DCChange.Memory);
+        }
+
+        public void LockMemory(int ID) { lock (m_Lock) Get(ID).LockCount++; }
+
+        public void UnlockMemory(int ID)
+        {
+            lock (m_Lock)
+            {
+                DCElement Element;
+                if (m_Elements.TryGetValue(ID, out Element) && Element.LockCount > 0)
+                    Element.LockCount--;
+            }
+        }
+
+        #endregion
+
+        #region Save and load
+
+        /// <summary>
+        /// The element (and, if bRecursive, its descendants) as XML: root MileRoHeader, then one
+        /// Element holding the element's data, its attachments, its memory (bWithMemory) and
+        /// its children.
+        /// </summary>
+        public string SaveElementToXML(int ID, bool bRecursive, bool bWithMemory)
+        {
+            XmlDocument Doc = new XmlDocument();
+            XmlElement Root = Doc.CreateElement("MileRoHeader");
+            Root.SetAttribute("Version", "1");
+            Doc.AppendChild(Root);
+            lock (m_Lock)
+                Root.AppendChild(WriteElement(Doc, Get(ID), bRecursive, bWithMemory));
+            return Doc.OuterXml;
+        }
+
+        private XmlElement WriteElement(XmlDocument Doc, DCElement Element, bool bRecursive, bool bWithMemory)
+        {
+            XmlElement Node = Doc.CreateElement("Element");
+            Node.SetAttribute("Name", Element.Name);
+            Node.SetAttribute("Comment", Element.Comment);
+            Node.SetAttribute("ElementID", Element.ID.ToString(CultureInfo.InvariantCulture));
+            Node.SetAttribute("OwnerApplication", Element.OwnerApplication);
+            Node.AppendChild(Import(Doc, Element.DataXML));
+            foreach (string Attachment in Element.Attachments)
+                Node.AppendChild(Import(Doc, Attachment));
+            if (bWithMemory && Element.Memory != IntPtr.Zero)
+            {
+                XmlElement Memory = Doc.CreateElement("Memory");
+                Memory.SetAttribute("Size", Element.MemorySize.ToString(CultureInfo.InvariantCulture));
+                byte[] Bytes = new byte[Element.MemorySize];
+                Marshal.Copy(Element.Memory, Bytes, 0, Bytes.Length);
+                Memory.InnerText = Convert.ToBase64String(Bytes);
+                Node.AppendChild(Memory);
+            }
+            if (bRecursive && Element.Children.Count > 0)
+            {
+                XmlElement Children = Doc.CreateElement("Children");
+                foreach (int Child in Element.Children)
+                    Children.AppendChild(WriteElement(Doc, Get(Child), true, bWithMemory));
+                Node.AppendChild(Children);
+            }
+            return Node;
+        }
+
+        private static XmlNode Import(XmlDocument Doc, string XML)
+        {
+            XmlDocument Part = new XmlDocument();
+            Part.LoadXml(XML);
+            return Doc.ImportNode(Part.DocumentElement, true);
+        }
+
+        /// <summary>
+        /// Creates the elements an XML from SaveElementToXML describes, under the given parent
+        /// (0: top level), with new IDs. Returns the ID of the top element.
+        /// </summary>
+        public int LoadElementFromXML(string XML, int ParentID, string OwnerApplication)
+        {
+            XmlDocument Doc = new XmlDocument();
+            Doc.XmlResolver = null;
+            Doc.LoadXml(XML);
+            if (Doc.DocumentElement.Name != "MileRoHeader")
+                throw new DCException(DCException.DM_WRONG_FILE_FORMAT);
+            XmlElement Top = Doc.DocumentElement["Element"];
+            if (Top == null)
+                throw new DCException(DCException.DM_WRONG_FILE_FORMAT);
+            return ReadElement(Top, ParentID, OwnerApplication);
+        }
+
+        private int ReadElement(XmlElement Node, int ParentID, string OwnerApplication)
+        {
+            XmlElement Data = null;
+            foreach (XmlNode Child in Node.ChildNodes)
+            {
+                if (Child is XmlElement && Child.Name != "Attachment" && Child.Name != "Memory" && Child.Name != "Children")
+                {
+                    Data = (XmlElement)Child;
+                    break;
+                }
+            }
+            if (Data == null)
+                throw new DCException(DCException.DM_WRONG_FILE_FORMAT);
+            int ID = CreateElement(Data.OuterXml, Node.GetAttribute("Name"), ParentID, OwnerApplication);
+            SetComment(ID, Node.GetAttribute("Comment"));
+            foreach (XmlNode Child in Node.ChildNodes)
+            {
+                if (Child.Name == "Attachment")
+                    SetAttachment(ID, Child.OuterXml);
+                else if (Child.Name == "Memory")
+                {
+                    byte[] Bytes = Convert.FromBase64String(Child.InnerText);
+                    AllocMemory(ID, (ulong)Bytes.Length);
+                    Marshal.Copy(Bytes, 0, GetMemory(ID), Bytes.Length);
+                }
+            }
+            XmlElement Children = Node["Children"];
+            if (Children != null)
+            {
+                foreach (XmlNode Child in Children.ChildNodes)
+                    if (Child.Name == "Element")
+                        ReadElement((XmlElement)Child, ID, OwnerApplication);
+            }
+            lock (m_Lock)
+                Get(ID).ChangeFlag = false;
+            return ID;
+        }
+
+        #endregion
+    }
+
+    /// <summary>
+    /// An error of the data container; the code is one of the DM_ constants.
+    /// </summary>
+    public class DCException : Exception
+    {
+        public const int DM_ELEMENT_NOT_FOUND = 1;
+        public const int DM_FUNCTION_PARAMETER_NOT_VALID = 2;
+        public const int DM_NOT_AN_EVEN_NUMBER_OF_POWERLIMITS = 3;
+        public const int DM_MEMORY_LOCKED = 4;
+        public const int DM_WRONG_FILE_FORMAT = 5;
+        public const int DM_NOT_CONNECTED = 6;
+        public const int DM_FILE_ERROR = 7;
+
+        private int m_ErrorCode;
+
+        public DCException(int ErrorCode)
+        {
+            m_ErrorCode = ErrorCode;
+        }
+
+        public int ErrorCode
+        {
+            get { return m_ErrorCode; }
+        }
+    }
+}
