@@ -38,7 +38,8 @@ namespace SolveVia
             /// <summary>
             /// Information
             /// </summary>
-            Information = 0x00000040
+            Information = 0x00000040,
+            BEEP_MESSAGE_BEEP_ASTERISK = Information
         }
 
         /// <summary>
@@ -59,8 +60,9 @@ namespace SolveVia
         [IsTested()]
         public static bool WindowsBeep(BeepType beepType)
         {
-            // play beep sound depending on beep type
-            return (MessageBeep((uint)beepType) == 0) ? false : true;
+            // User32 MessageBeep is missing under Mono: the console bell serves every beep type.
+            Console.Beep();
+            return true;
         }
     }
 }
