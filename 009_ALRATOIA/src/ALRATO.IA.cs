@@ -4,16 +4,20 @@ using System.Runtime.InteropServices;
 namespace ALRATO.IA
 {
     /// <summary>
-    /// Direct P/Invoke to the C runtime copy and fill routines; counts are in bytes and no bounds
-    /// are checked.
+    /// The C runtime copy and fill routines; counts are in bytes and no bounds are checked. The
+    /// IntPtr copy, the one the library uses, runs on Buffer.MemoryCopy, so it works where there is
+    /// no ntdll.dll (Mono).
     /// </summary>
     class Win32API
     {
         /// <summary>
 	    /// memcopy | kopiert einen bereich von RAM mit der angegebenen Anzahl von Bytes von einer Adresse an eine andere
 	    /// </summary>
-	    [DllImport("ntdll.dll", EntryPoint = "memcpy")]
-	    public static extern IntPtr memcpy(IntPtr dst, IntPtr src, int count);
+	    public static unsafe IntPtr memcpy(IntPtr dst, IntPtr src, int count)
+	    {
+	        Buffer.MemoryCopy(src.ToPointer(), dst.ToPointer(), count, count);
+	        return dst;
+	    }
 
         /// <summary>
 	    /// memcopy | kopiert einen bereich von RAM mit der angegebenen Anzahl von Bytes von einer Adresse an eine andere

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using ALRATO.IA.MSG;
 
 namespace ALRATO.IA.LUT
 {

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using ALRATO.IA.Convert;
-using ALRATO.IA.Functions.Arithmetric;
+using ALRATO.IA.Arithmetric;
 
 namespace ALRATO.IA.Morphology
 {

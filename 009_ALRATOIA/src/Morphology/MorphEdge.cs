@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
-using ALRATO.IA.Functions.Arithmetric;
+using ALRATO.IA.Arithmetric;
 using ALRATO.IA.Convert;
 
 namespace ALRATO.IA.Morphology

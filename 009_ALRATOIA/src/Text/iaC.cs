@@ -308,7 +308,7 @@ namespace ALRATO.IA.Morphology {
                 new Rectangle( 0, 0, width, height ),
                 ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed );
             Bitmap destImg = null;
-            destImg = Image.GetGrayscaleImage( width,height );
+            destImg = ALRATO.IA.Image.GetGrayscaleImage( width,height );
             // The result takes the source palette, so grey level n maps to the same colour in both
             // images.
             destImg.Palette = srcImg.Palette;
@@ -427,7 +427,7 @@ namespace ALRATO.IA.Convert {
                 ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb );
 
             Bitmap destImg = null;
-            destImg = Image.GetGrayscaleImage( width, height );
+            destImg = ALRATO.IA.Image.GetGrayscaleImage( width, height );
             
             BitmapData destData = destImg.LockBits(
                 new Rectangle( 0, 0, width, height ),
@@ -688,7 +688,7 @@ namespace ALRATO.IA.Arithmetric {
             int width = imgLeft.Width;
             int height = imgLeft.Height;
 
-            Bitmap destImg = Image.GetGrayscaleImage( width,height );
+            Bitmap destImg = ALRATO.IA.Image.GetGrayscaleImage( width,height );
             // The result takes the left image's palette, so grey levels mean the same in both.
             destImg.Palette = imgLeft.Palette;
 
