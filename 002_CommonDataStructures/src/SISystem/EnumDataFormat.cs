@@ -5,6 +5,7 @@ namespace CommonDataStructures.SISystem
     { 
         eNice,
         eSI,
-        eScientific
+        eScientific,
+        eTimeFormat
     }
 }
