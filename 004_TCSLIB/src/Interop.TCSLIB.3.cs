@@ -301,6 +301,16 @@ namespace TCSLIB
         [MethodImpl(MethodImplOptions.InternalCall)]
         [TypeLibFunc(((short)(64)))]
         public virtual extern void GetCalibrationDataPath([MarshalAs(UnmanagedType.BStr)] out string sPath);
+
+        public virtual extern string Path { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        public virtual extern string Version { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        public virtual extern string LastError { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        public virtual extern int Visible { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        public virtual extern ServerNodes ServerNodes { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     /// <summary>
