@@ -52,10 +52,10 @@ namespace CommonDataStructures
 		/// <returns>Directory of the running executable.</returns>
 		public static string GetExePath()
 		{
-			// MainModule is the process executable, so this is the host exe's folder even when
-			// this assembly is loaded from elsewhere.
-			string str = Process.GetCurrentProcess().MainModule.FileName;
-			str = Path.GetDirectoryName(str);
+			// The application base is the folder of the host exe even when this assembly is loaded
+			// from elsewhere; MainModule would give the mono binary under Mono.
+			string str = AppDomain.CurrentDomain.BaseDirectory;
+			str = str.TrimEnd('\\', '/');
 			return str;
 		}
 
@@ -755,29 +755,29 @@ namespace CommonDataStructures
 			string sLanguageName;
 			switch (nLanguage)
 			{
-				case (int)LanguageID.English:
+				case (int)eHelpLanguage.EnglishHelp:
 					sLanguageName = ResLibrary.ResObj.Instance.GetString("ID_AppEnvironment_HelpEnglish");
 					break;
-				case (int)LanguageID.French:
+				case (int)eHelpLanguage.FrenchHelp:
 					sLanguageName = ResLibrary.ResObj.Instance.GetString("ID_AppEnvironment_HelpFrench");
 					break;
-				case (int)LanguageID.German:
+				case (int)eHelpLanguage.GermanHelp:
 					sLanguageName = ResLibrary.ResObj.Instance.GetString("ID_AppEnvironment_HelpGerman");
 					break;
-				case (int)LanguageID.Italian:
+				case (int)eHelpLanguage.ItalianHelp:
 					sLanguageName = ResLibrary.ResObj.Instance.GetString("ID_AppEnvironment_HelpItalian");
 					break;
-				case (int)LanguageID.Spanish:
+				case (int)eHelpLanguage.SpanishHelp:
 					sLanguageName = ResLibrary.ResObj.Instance.GetString("ID_AppEnvironment_HelpSpanish");
 					break;
-                case (int)LanguageID.Danish:
+                case (int)eHelpLanguage.DanishHelp:
 					sLanguageName = ResLibrary.ResObj.Instance.GetString("ID_AppEnvironment_HelpDanish");
 					break;
-                case (int)LanguageID.Chinese:
+                case (int)eHelpLanguage.ChineseHelp:
 					sLanguageName = ResLibrary.ResObj.Instance.GetString("ID_AppEnvironment_HelpChinese");
 					break;
                 
-                case (int)LanguageID.Japan:
+                case (int)eHelpLanguage.JapanHelp:
 					sLanguageName = ResLibrary.ResObj.Instance.GetString("ID_AppEnvironment_HelpJapan");
 					break;
 				default:
@@ -793,28 +793,28 @@ namespace CommonDataStructures
 			// example, English gives "UserHelp" + its localized name + ".chm".
 			switch (nLanguage)
 			{
-				case (int)LanguageID.English:
+				case (int)eHelpLanguage.EnglishHelp:
 					Language = GetLanguageName(nLanguage);
 					break;
-				case (int)LanguageID.French:
+				case (int)eHelpLanguage.FrenchHelp:
 					Language = GetLanguageName(nLanguage);
 					break;
-				case (int)LanguageID.German:
+				case (int)eHelpLanguage.GermanHelp:
 					Language = GetLanguageName(nLanguage);
 					break;
-				case (int)LanguageID.Italian:
+				case (int)eHelpLanguage.ItalianHelp:
 					Language = GetLanguageName(nLanguage);
 					break;
-				case (int)LanguageID.Spanish:
+				case (int)eHelpLanguage.SpanishHelp:
 					Language = GetLanguageName(nLanguage);
 					break;
-                case (int)LanguageID.Danish:
+                case (int)eHelpLanguage.DanishHelp:
 					Language = GetLanguageName(nLanguage);
 					break;
-                case (int)LanguageID.Chinese:
+                case (int)eHelpLanguage.ChineseHelp:
 					Language = GetLanguageName(nLanguage);
 					break;
-                case (int)LanguageID.Japan:
+                case (int)eHelpLanguage.JapanHelp:
 					Language = GetLanguageName(nLanguage);
 					break;
 				default:

@@ -267,7 +267,7 @@ namespace CommonDataStructures.License
                else
                {
                   bFunctionLicenseInvalid = false;
-                  System.UInt32 nError = m_License.GetLastError();
+                  String sError = m_License.GetLastError();
                }
             }
 

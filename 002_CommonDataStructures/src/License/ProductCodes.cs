@@ -12,6 +12,10 @@ namespace CommonDataStructures.License
 	public enum ProductCodes : uint
 	{
 		LASAFBaseLicense			= 10000,
+		/// <summary>
+		/// Other name of LASAFBaseLicense used by callers.
+		/// </summary>
+		BaseLicense					= LASAFBaseLicense,
 
 		LASAFAcquisition			= 10010,
 		LASAFLiveDataMode			= 10020,
@@ -31,6 +35,10 @@ namespace CommonDataStructures.License
 		LASAFAF6000EUpgrade			= 10210,
         LASAFWellPlateScreening     = 10220,
         LASAFCameraConfocalSwitch   = 10230,
+        /// <summary>
+        /// Other name of LASAFCameraConfocalSwitch used by callers.
+        /// </summary>
+        GeneralLicense_Camera_Confocal_Option = LASAFCameraConfocalSwitch,
         LASAF_SMD_FCS               = 10240,
         LASAF_SMD_FLIM              = 10250,
         LASAFGIST                   = 10260,

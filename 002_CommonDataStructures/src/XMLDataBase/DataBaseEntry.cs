@@ -112,9 +112,12 @@ namespace CommonDataStructures.XMLDataBase
 		}
 		#endregion
 		#region external manipulation access
+		/// <summary>
+		/// null when the entry has no such attribute, as for entries read from file in DataBase.Query.
+		/// </summary>
 		public string GetAttribute( string AttName )
 		{
-			return m_Root.GetAttribute( AttName );
+			return m_Root.HasAttribute( AttName ) ? m_Root.GetAttribute( AttName ) : null;
 		}
 		public void SetAttribute( string AttName, string Value )
 		{

@@ -1,0 +1,35 @@
+using System.Globalization;
+using System.Threading;
+using CommonDataStructures.SISystem;
+using Xunit;
+
+namespace Tests.CommonDataStructuresTests
+{
+	public class LMSQuantityTests
+	{
+		[Fact]
+		public void ValueGetsTheSIPrefixOfItsPowerOfTen()
+		{
+			Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+			LMSQuantity q = new LMSQuantity(0.0000025, "m");
+			Assert.Equal("2.5 \u00b5m", q.ToString(EnumDataFormat.eSI));
+			Assert.Equal(-6, q.MagExponent);
+		}
+
+		[Fact]
+		public void TimeFormatFoldsDaysIntoHoursAndPadsTheSmallerUnits()
+		{
+			Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+			LMSQuantity q = new LMSQuantity(90061.5, "s");
+			Assert.Equal("25h01m1.500s", q.ToString(EnumDataFormat.eTimeFormat));
+		}
+
+		[Fact]
+		public void UnitlessValuesOutsideTheNiceRangeGetAScientificSuffix()
+		{
+			Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+			LMSQuantity q = new LMSQuantity(2500000.0, "");
+			Assert.Equal("2.5 10E6", q.ToString(EnumDataFormat.eSI));
+		}
+	}
+}
