@@ -42,5 +42,14 @@ namespace CyteZo
             set { m_Subject.SetEntry("CurrentResultID", value); } 
             get { Int32 ReturnValue = 0; m_Subject.GetEntry("CurrentResultID", out ReturnValue); return ReturnValue; }
         }
+
+        /// <summary>
+        /// Publishes the values set since the last call, so the programs that watch the subject
+        /// see them.
+        /// </summary>
+        public void SubmitChanges()
+        {
+            m_Subject.Submit();
+        }
     }
 }
