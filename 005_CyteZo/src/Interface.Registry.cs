@@ -15,7 +15,9 @@ namespace CyteZo
         public static int GetRegisteredInterfacesElementID()
         {
             int ElementID = Router.RegistryElementID;
-            DMSubject Registry = ElementID != 0 ? DataContainerClient.Instance().GetFactory().GetElement(ElementID) as DMSubject : null;
+            DMObjectFactory Factory = DataContainerClient.Instance().GetFactory();
+            // The ID the router keeps may stem from a data container that has ended since.
+            DMSubject Registry = ElementID != 0 && Factory.ExistElement(ElementID) ? Factory.GetElement(ElementID) as DMSubject : null;
             if (Registry == null || Registry.Name != m_RegistryName)
             {
                 Registry = DMSubject.CreateNewSubject(m_RegistryName);
