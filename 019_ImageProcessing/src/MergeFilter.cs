@@ -18,7 +18,7 @@ namespace ImageProcessing
             /// <summary>
             /// Determines which dimension has to be merged.
             /// </summary>
-            public EDimIdentifier MergeDimension = EDimIdentifier.Dim0;
+            public EDimIdentifier MergeDimension = EDimIdentifier.eDim_x;
 
             /// <summary>
             /// Specifies if the input images should be merged to each other as different

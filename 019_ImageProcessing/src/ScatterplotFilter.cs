@@ -120,7 +120,7 @@ namespace ImageProcessing
 
 			// create the dimension descriptions for the scatterplot image
 			dimDesc1 = new DMDimensionDescription();
-			dimDesc1.DimID = EDimIdentifier.DI_X;
+			dimDesc1.DimID = EDimIdentifier.eDim_x;
 			dimDesc1.NumberOfElements = 256;
 			dimDesc1.Origin = 0;
 			dimDesc1.Length = 255;
@@ -132,7 +132,7 @@ namespace ImageProcessing
 			pOutputImageDesc.AddDimDescription(dimDesc1, true);
 
 			dimDesc2 = new DMDimensionDescription();
-			dimDesc2.DimID = EDimIdentifier.DI_Y;
+			dimDesc2.DimID = EDimIdentifier.eDim_y;
 			dimDesc2.NumberOfElements = 256;
 			dimDesc2.Origin = 0;
 			dimDesc2.Length = 255;
