@@ -164,7 +164,7 @@ namespace ImageProcessing
                 for (int x = 0; x < width; x++)
                 {
                     uint value = ReadSample(pSrc + (long)((ulong)x * xDim.MemoryIncrement.BytesInc + (ulong)py * yDim.MemoryIncrement.BytesInc), pChan.Resolution);
-                    int level = (int)((ulong)value * (ulong)profile / (maxValue + 1));
+                    int level = (int)(((ulong)value * (ulong)profile + maxValue / 2) / maxValue);
                     for (int row = 0; row < profile; row++)
                     {
                         WriteSection(pXZ, pXZDesc, c, x, row, (profile - 1 - row) < level ? value : 0);
@@ -173,7 +173,7 @@ namespace ImageProcessing
                 for (int y = 0; y < height; y++)
                 {
                     uint value = ReadSample(pSrc + (long)((ulong)px * xDim.MemoryIncrement.BytesInc + (ulong)y * yDim.MemoryIncrement.BytesInc), pChan.Resolution);
-                    int level = (int)((ulong)value * (ulong)profile / (maxValue + 1));
+                    int level = (int)(((ulong)value * (ulong)profile + maxValue / 2) / maxValue);
                     for (int col = 0; col < profile; col++)
                     {
                         WriteSection(pZY, pZYDesc, c, col, y, col < level ? value : 0);

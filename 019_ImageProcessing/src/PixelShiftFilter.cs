@@ -96,7 +96,7 @@ namespace ImageProcessing
 
 		/// <summary>
 		/// Frame of the input minus the largest spread of the shifts in x and in y. Channel c reads
-		/// output pixel (x, y) at (x - dx + maxdx, y - dy + maxdy).
+		/// output pixel (x, y) at (x + dx - mindx, y + dy - mindy).
 		/// </summary>
 		protected override DMImageDescription CreateOutputImageDescription()
 		{
@@ -129,8 +129,8 @@ namespace ImageProcessing
 			for (int c = 0; c < pDesc.NumberOfChannels; c++)
 			{
 				DMChannelDescription pChan = pDesc.GetChannelDescription(c);
-				pChan.MemoryOffset.BytesInc += (ulong)(maxX - shifts[c].X) * xDim.MemoryIncrement.BytesInc
-					+ (ulong)(maxY - shifts[c].Y) * yDim.MemoryIncrement.BytesInc;
+				pChan.MemoryOffset.BytesInc += (ulong)(shifts[c].X - minX) * xDim.MemoryIncrement.BytesInc
+					+ (ulong)(shifts[c].Y - minY) * yDim.MemoryIncrement.BytesInc;
 			}
 
 			if (xDim.NumberOfElements > 1)
