@@ -53,9 +53,9 @@ namespace ALRATO.IA.Morphology
             IArithmetric ar = new ALRATO.IA.Arithmetric.Subtraction();
             Bitmap b = srcImg;
             Bitmap b1 = ClsCycl.Set(b);
-            // The grey source is the left operand and the closed image the right operand of the
-            // subtraction.
-            return ar.Calc(srcImg, b1);
+            // The closed image is the left operand and the grey source the right operand of the
+            // subtraction, so the dark details the closing filled in remain.
+            return ar.Calc(b1, srcImg);
         }
     }
 }

@@ -20,9 +20,8 @@ namespace ALRATO.IA.Morphology
         public Bitmap Set(Bitmap srcImg)
         {
             Bitmap tmp = srcImg;
-            // The loop starts at 1, so it runs cycle-1 passes. With cycle at 1 or below, srcImg
-            // itself is returned unchanged.
-            for (int i = 1; i < cycle; i++)
+            // cycle passes; with cycle at 0 or below, srcImg itself is returned unchanged.
+            for (int i = 0; i < cycle; i++)
             {
                 tmp = Ero.Set(tmp);
             }

@@ -26,10 +26,8 @@ namespace ALRATO.IA.Morphology
         /// </summary>
         public MorphEdge()
         {
-            // Both operators are built as ErosionCycle, so the "dilation" result equals the
-            // erosion result.
             ero = new ErosionCycle(se,cycle);
-            dil = new ErosionCycle(se,cycle);
+            dil = new DilatationCycle(se,cycle);
         }
 
         /// <summary>
@@ -41,7 +39,7 @@ namespace ALRATO.IA.Morphology
             this.se = se;
             this.cycle = cycle;
             ero = new ErosionCycle(se, cycle);
-            dil = new ErosionCycle(se, cycle);
+            dil = new DilatationCycle(se, cycle);
         }
 
         /// <summary>
@@ -71,7 +69,7 @@ namespace ALRATO.IA.Morphology
             Bitmap dil_bmp = dil.Set((Bitmap)ClBit.Clone());
             // subtract & normalize dilation and erosion
             Bitmap res1 = sub.Calc((Bitmap)ClBit.Clone(), ero_bmp);
-            Bitmap res2 = sub.Calc((Bitmap)ClBit.Clone(), dil_bmp);
+            Bitmap res2 = sub.Calc(dil_bmp, (Bitmap)ClBit.Clone());
             // Takes the pixelwise intersection of the two differences, which is then normalized to
             // full range.
             Bitmap mask = min.Calc(res1, res2);
