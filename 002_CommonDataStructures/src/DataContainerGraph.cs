@@ -94,14 +94,14 @@ namespace CommonDataStructures
 			DMImageDescription pParent = new DMImageDescription();
 			DMChannelDescription pChannel = new DMChannelDescription();
 		
-			pChannel.DataType = EDataType.DM_DAT_TYP_REAL;
+			pChannel.DataType = EDataType.eFloat;
 			pChannel.Min = pChannel.Max = 0;
 			pChannel.MemoryOffset.BitInc = 0;
 			pChannel.MemoryOffset.BytesInc = 0;
 			// 64-bit real values, so each channel takes 8 bytes. Two channels give the 16-byte
 			// element stride set below.
 			pChannel.Resolution = 64;
-			pChannel.ChannelTag = EChannelTag.DM_CHAN_TAG_NONE;
+			pChannel.ChannelTag = EChannelTag.eChan_none;
 			pChannel.NameOfMeasuredQuantity = Other.Label;
 			pParent.AddChannelDescription( pChannel, false );
 			// The same description object is reused for the axis channel. Only its byte offset
@@ -126,7 +126,7 @@ namespace CommonDataStructures
 				pDim.Length = Other.GetPhysValAt( Other.Count - 1 ).AxisValue - pDim.Origin;
 			}
 			pDim.Unit = Other.Axis.Unit;
-			pDim.DimID = EDimIdentifier.DM_DIM_X;
+			pDim.DimID = EDimIdentifier.eDim_x;
 			pParent.AddDimDescription( pDim, false );
 			img = DMImage.CreateNewImage( "Graph", "DCGraph", pParent );
 			// set x, f(x) values
@@ -217,7 +217,7 @@ namespace CommonDataStructures
 			{
 				byte* pMem = (byte*)m_Pointer.ToPointer();
 				pMem += Offset - m_LocalOffset;
-				if( m_Chan0.DataType == EDataType.DM_DAT_TYP_REAL )
+				if( m_Chan0.DataType == EDataType.eFloat )
 				{
 					switch( m_Chan0.Resolution )
 					{
@@ -240,7 +240,7 @@ namespace CommonDataStructures
 					}
 					return;
 				}
-				if( m_Chan0.DataType == EDataType.DM_DAT_TYP_UINT )
+				if( m_Chan0.DataType == EDataType.eInteger )
 				{
 					switch( m_Chan0.Resolution )
 					{
@@ -278,7 +278,7 @@ namespace CommonDataStructures
 				m_MA = null;
 			}
 			m_MA = m_Image.GetMemory( m_LocalOffset, size, true );
-			m_Pointer = new IntPtr( m_MA.GetMemoryPtr() );
+			unsafe { m_Pointer = new IntPtr( m_MA.GetMemoryPtr() ); }
 		}
 		#region IGraph Members
 		public bool GetBounds(out double xmin,out double ymin,out double xmax,out double ymax)
@@ -369,7 +369,7 @@ namespace CommonDataStructures
 						pMem += Offset - m_LocalOffset;
 						double Value = 0;
 						double AxisValue = m_Dim0.Origin + ( iStartOrgIndex + j ) * inc;
-						if( m_Chan0.DataType == EDataType.DM_DAT_TYP_REAL )
+						if( m_Chan0.DataType == EDataType.eFloat )
 						{
 							switch( m_Chan0.Resolution )
 							{
@@ -381,7 +381,7 @@ namespace CommonDataStructures
 									break;
 							}
 						}
-						else if( m_Chan0.DataType == EDataType.DM_DAT_TYP_UINT )
+						else if( m_Chan0.DataType == EDataType.eInteger )
 						{
 							switch( m_Chan0.Resolution )
 							{

@@ -29,13 +29,13 @@ namespace CommonDataStructures.LUTs
             // other tag keeps chanDesc.LUTName.
             switch (chanDesc.ChannelTag)
             {
-                case TaldeVel.EChannelTag.ECT_CHANNEL_RED:
+                case TaldeVel.EChannelTag.eChan_R:
                     ImageLUT = "Red";
                     break;
-                case TaldeVel.EChannelTag.ECT_CHANNEL_GREEN:
+                case TaldeVel.EChannelTag.eChan_G:
                     ImageLUT = "Green";
                     break;
-                case TaldeVel.EChannelTag.ECT_CHANNEL_BLUE:
+                case TaldeVel.EChannelTag.eChan_B:
                     ImageLUT = "Blue";
                     break;
             }
