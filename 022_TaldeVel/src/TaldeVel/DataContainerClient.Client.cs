@@ -225,21 +225,33 @@ namespace TaldeVel
             string Name = Call(() => Client.Server.GetName(ElementID));
             if (Callback != null)
                 Callback(Name, 1, 1, 0.0);
+            // An experiment remembers the file it is saved to.
+            DMExperiment Experiment = m_Factory.GetElement(ElementID) as DMExperiment;
+            string OldPath = Experiment != null ? Experiment.GetPath() : null;
+            if (Experiment != null)
+                Experiment.SetPath(FileName);
             try
             {
                 Client.SaveElement(ElementID, FileName);
             }
             catch (DCException e)
             {
+                if (Experiment != null)
+                    Experiment.SetPath(OldPath);
                 throw new DMException(e.ErrorCode);
             }
-            catch (System.IO.IOException)
+            catch (Exception e)
             {
-                return false;
+                if (Experiment != null)
+                    Experiment.SetPath(OldPath);
+                if (e is System.IO.IOException || e is UnauthorizedAccessException)
+                    return false;
+                throw;
             }
-            catch (UnauthorizedAccessException)
+            if (Experiment != null)
             {
-                return false;
+                Experiment.SetIsSavedFlag(true);
+                Experiment.ResetChangeFlagRecursive();
             }
             if (Callback != null)
                 Callback(Name, 1, 1, 100.0);
@@ -258,6 +270,14 @@ namespace TaldeVel
                 if (Callback != null)
                     Callback(System.IO.Path.GetFileName(FileName), 1, 1, 0.0);
                 ResultID = Client.LoadElement(FileName, ParentID);
+                // A loaded experiment points at its file and counts as saved and unchanged.
+                DMExperiment Experiment = m_Factory.GetElement(ResultID) as DMExperiment;
+                if (Experiment != null)
+                {
+                    Experiment.SetPath(FileName);
+                    Experiment.SetIsSavedFlag(true);
+                    Experiment.ResetChangeFlagRecursive();
+                }
             }
             catch (DCException)
             {
