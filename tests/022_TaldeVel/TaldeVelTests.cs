@@ -154,6 +154,39 @@ namespace Tests.TaldeVelTests
 		}
 
 		[Fact]
+		public void RoiSetCopiedAsXMLComesBackWithItsRois()
+		{
+			Start();
+			DataContainerClient dc = DataManager.Instance.DataContainer;
+			DMROISetDescription setDesc = new DMROISetDescription(false);
+			setDesc.PossibleChildROITypes = EROIType.Polygon | EROIType.Ellipse;
+			setDesc.ROISetType = EROISetType.Multiple;
+			DMROISet set = DMROISet.CreateNewROISet("Save", setDesc);
+			DMROISingleDescription roiDesc = new DMROISingleDescription();
+			roiDesc.RoiType = EROIType.Polygon;
+			roiDesc.Vertices = new System.Drawing.PointF[] { new System.Drawing.PointF(1.5f, 2), new System.Drawing.PointF(3, -4) };
+			roiDesc.Transformation.Translation = new System.Drawing.PointF(10, 20);
+			Assert.True(set.AddChild(DMROISingle.CreateNewROISingle("Poly", roiDesc)));
+
+			string xml = dc.SaveElementToXML(set.ElementID);
+			XmlDocument doc = new XmlDocument();
+			doc.LoadXml(xml);
+			Assert.Equal("MileRoHeader", doc.DocumentElement.Name);
+			Assert.NotNull(doc.DocumentElement["Element"]["ROISet"]);
+
+			int copyID;
+			Assert.True(dc.LoadElementFromXML(doc.InnerXml, out copyID));
+			DMROISet copy = DataManager.GetElement(copyID) as DMROISet;
+			Assert.Equal(EROIType.Polygon | EROIType.Ellipse, copy.ROISetDescription.PossibleChildROITypes);
+			DMROISingle roi = copy.GetChildren()[0] as DMROISingle;
+			Assert.Equal("Poly", roi.Name);
+			Assert.Equal(roiDesc.Vertices, roi.ROISingleDescription.Vertices);
+			Assert.Equal(20f, roi.ROISingleDescription.Transformation.Translation.Y);
+			int badID;
+			Assert.False(dc.LoadElementFromXML("<Other />", out badID));
+		}
+
+		[Fact]
 		public void SecondClientSeesTheElementAndTheStoreOutlivesTheClient()
 		{
 			Start();

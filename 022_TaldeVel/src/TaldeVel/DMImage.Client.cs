@@ -258,6 +258,59 @@ namespace TaldeVel
             return Result;
         }
 
+        /// <summary>
+        /// The time stamps of one channel along one dimension. Frames are numbered over the
+        /// dimensions after x and y, in the order of the description (the first fastest); the
+        /// stamp list holds one stamp per frame, or one per frame and channel. Positions gives
+        /// the index of each other dimension (EDimIdentifier to index, 0 if missing). For
+        /// eDim_void the whole list of the channel is returned.
+        /// </summary>
+        public ArrayList GetTimeStampList(int Channel, Hashtable Positions, EDimIdentifier Dimension)
+        {
+            ArrayList All = GetTimeStampList();
+            DMImageDescription Description = GetImageDescription();
+            int Channels = Math.Max(Description.NumberOfChannels, 1);
+            ulong Frames = 1;
+            for (int i = 2; i < Description.NumberOfDimensions; i++)
+                Frames *= Math.Max(Description.GetDimDescription(i).NumberOfElements, 1UL);
+            bool bPerChannel = (ulong)All.Count == Frames * (ulong)Channels && Channels > 1;
+            ArrayList Result = new ArrayList();
+            if (Dimension == EDimIdentifier.eDim_void)
+            {
+                for (ulong f = 0; f < Frames; f++)
+                {
+                    ulong Index = bPerChannel ? f * (ulong)Channels + (ulong)Channel : f;
+                    if (Index < (ulong)All.Count)
+                        Result.Add(All[(int)Index]);
+                }
+                return Result;
+            }
+            if (!Description.HasDimension(Dimension))
+                return Result;
+            // frame index of the given positions, and the step along the asked dimension
+            ulong Start = 0, Step = 0, Count = 0, Stride = 1;
+            for (int i = 2; i < Description.NumberOfDimensions; i++)
+            {
+                DMDimensionDescription Dim = Description.GetDimDescription(i);
+                if (Dim.DimID == Dimension)
+                {
+                    Step = Stride;
+                    Count = Dim.NumberOfElements;
+                }
+                else if (Positions != null && Positions.ContainsKey(Dim.DimID))
+                    Start += Convert.ToUInt64(Positions[Dim.DimID]) * Stride;
+                Stride *= Math.Max(Dim.NumberOfElements, 1UL);
+            }
+            for (ulong n = 0; n < Count; n++)
+            {
+                ulong f = Start + n * Step;
+                ulong Index = bPerChannel ? f * (ulong)Channels + (ulong)Channel : f;
+                if (Index < (ulong)All.Count)
+                    Result.Add(All[(int)Index]);
+            }
+            return Result;
+        }
+
         public void SetTimeStampList(ArrayList TimeStamps)
         {
             XmlDocument Doc = GetDataDocument();

@@ -17,7 +17,9 @@ namespace TaldeVel
             eDMCTTNoChildren=0,       // Object has no children
             eDMCTTAcceptAll=1,        // Object accepts all kind of children, treeview creates a plus
             eDMCTTPositiveList=2,     // Object only accepts objects of the same type, treeview creates a plus 
-            eDMCTTNegativeList=3      // Object only accepts objects of a different type
+            eDMCTTNegativeList=3,     // Object only accepts objects of a different type
+            Sort=eDMCTTAcceptAll,
+            OnlySameContainerManager=eDMCTTPositiveList
         };
 		//////////////////////////////////////////////////////////////////////////////////////        		
 		public DMObject(CPPDCObjectRef pElementRef) 

@@ -45,6 +45,9 @@ namespace TaldeVel
             AddTypeDescription(new DMTypeDescriptionOf(DMCollection.XMLTagName, r => new DMCollection(r)));
             AddTypeDescription(new DMTypeDescriptionOf(DMSubject.XMLTagName, r => new DMSubject(r)));
             AddTypeDescription(new DMTypeDescriptionOf(DMGISTEventList.XMLTagName, r => new DMGISTEventList(r)));
+            AddTypeDescription(new DMTypeDescriptionOf(DMROISet.XMLTagName, r => new DMROISet(r)));
+            AddTypeDescription(new DMTypeDescriptionOf(DMROISingle.XMLTagName, r => new DMROISingle(r)));
+            AddTypeDescription(new DMTypeDescriptionOf(DMROIComposite.XMLTagName, r => new DMROIComposite(r)));
         }
 
         private void AddTypeDescription(DMTypeDescription Description)
