@@ -49,14 +49,14 @@ namespace CommonDataStructures.ROIs
 			{
 				if (value != null)
 				{
-					DMDimensionDescription newXDim = value.GetImageDescription().GetDimDescription((int)eDimIndex.X_DIM_IDX);
-					DMDimensionDescription newYDim = value.GetImageDescription().GetDimDescription((int)eDimIndex.Y_DIM_IDX);
+					DMDimensionDescription newXDim = value.GetImageDescription().GetDimDescription((int)DMDimensionDescription.eImageDimIndex.eXDim);
+					DMDimensionDescription newYDim = value.GetImageDescription().GetDimDescription((int)DMDimensionDescription.eImageDimIndex.eYDim);
 
 					// The transform is rebuilt only when the X or Y dimension description changes;
 					// an image with equal dimensions keeps the cached table.
 					if ( m_Image == null
-						|| !newXDim.Equals(m_Image.GetImageDescription().GetDimDescription((int)eDimIndex.X_DIM_IDX))
-						|| !newYDim.Equals(m_Image.GetImageDescription().GetDimDescription((int)eDimIndex.Y_DIM_IDX)) )
+						|| !newXDim.Equals(m_Image.GetImageDescription().GetDimDescription((int)DMDimensionDescription.eImageDimIndex.eXDim))
+						|| !newYDim.Equals(m_Image.GetImageDescription().GetDimDescription((int)DMDimensionDescription.eImageDimIndex.eYDim)) )
 					{
 						// set up real world to image transformation
 						m_RealWorldToImageTransformation.DrawingArea = new RectangleF(0.0f, 0.0f, (float)newXDim.NumberOfElements, (float)newYDim.NumberOfElements);
@@ -210,10 +210,10 @@ namespace CommonDataStructures.ROIs
 			if( m_Image != null )
 			{
 				// Max index, not count: a 512-wide image gives 511.
-				imageXMax = (float)(m_Image.GetImageDescription().GetDimDescription((int)eDimIndex.X_DIM_IDX).NumberOfElements - 1);
-				imageYMax = (float)(m_Image.GetImageDescription().GetDimDescription((int)eDimIndex.Y_DIM_IDX).NumberOfElements - 1);
-				memIncrements[(int)eDimIndex.X_DIM_IDX] = m_Image.GetImageDescription().GetDimDescription((int)eDimIndex.X_DIM_IDX).MemoryIncrement.BytesInc;
-				memIncrements[(int)eDimIndex.Y_DIM_IDX] = m_Image.GetImageDescription().GetDimDescription((int)eDimIndex.Y_DIM_IDX).MemoryIncrement.BytesInc;
+				imageXMax = (float)(m_Image.GetImageDescription().GetDimDescription((int)DMDimensionDescription.eImageDimIndex.eXDim).NumberOfElements - 1);
+				imageYMax = (float)(m_Image.GetImageDescription().GetDimDescription((int)DMDimensionDescription.eImageDimIndex.eYDim).NumberOfElements - 1);
+				memIncrements[(int)DMDimensionDescription.eImageDimIndex.eXDim] = m_Image.GetImageDescription().GetDimDescription((int)DMDimensionDescription.eImageDimIndex.eXDim).MemoryIncrement.BytesInc;
+				memIncrements[(int)DMDimensionDescription.eImageDimIndex.eYDim] = m_Image.GetImageDescription().GetDimDescription((int)DMDimensionDescription.eImageDimIndex.eYDim).MemoryIncrement.BytesInc;
 			}
 			// NULL VALIDATION CHECK
 			if (m_Image != null && m_ROI != null)
@@ -238,11 +238,11 @@ namespace CommonDataStructures.ROIs
 						// (7)  CHECK THE ROI TYPE FOR FILLING
 						if ( ! pROI.IsClosed || m_bOutline )
 						{
-							newTable = CreateRunTableOutline(roiVertices, scanArea, memIncrements[(int)eDimIndex.X_DIM_IDX], memIncrements[(int)eDimIndex.Y_DIM_IDX], pROI.IsClosed);
+							newTable = CreateRunTableOutline(roiVertices, scanArea, memIncrements[(int)DMDimensionDescription.eImageDimIndex.eXDim], memIncrements[(int)DMDimensionDescription.eImageDimIndex.eYDim], pROI.IsClosed);
 						}
 						else
 						{
-							newTable = CreateRunTableAreaFill(roiVertices, scanArea, memIncrements[(int)eDimIndex.X_DIM_IDX], memIncrements[(int)eDimIndex.Y_DIM_IDX]);
+							newTable = CreateRunTableAreaFill(roiVertices, scanArea, memIncrements[(int)DMDimensionDescription.eImageDimIndex.eXDim], memIncrements[(int)DMDimensionDescription.eImageDimIndex.eYDim]);
 						}
 					}
 				}
@@ -271,11 +271,11 @@ namespace CommonDataStructures.ROIs
 							// (7)  CHECK THE ROI TYPE FOR FILLING
 							if ( ! pROI.IsClosed || m_bOutline )
 							{
-								newTable = CreateRunTableOutline(roiVertices, scanArea, memIncrements[(int)eDimIndex.X_DIM_IDX], memIncrements[(int)eDimIndex.Y_DIM_IDX], pROI.IsClosed);
+								newTable = CreateRunTableOutline(roiVertices, scanArea, memIncrements[(int)DMDimensionDescription.eImageDimIndex.eXDim], memIncrements[(int)DMDimensionDescription.eImageDimIndex.eYDim], pROI.IsClosed);
 							}
 							else
 							{
-								newTable = CreateRunTableAreaFill(roiVertices, scanArea, memIncrements[(int)eDimIndex.X_DIM_IDX], memIncrements[(int)eDimIndex.Y_DIM_IDX]);
+								newTable = CreateRunTableAreaFill(roiVertices, scanArea, memIncrements[(int)DMDimensionDescription.eImageDimIndex.eXDim], memIncrements[(int)DMDimensionDescription.eImageDimIndex.eYDim]);
 							}
 						}
 
@@ -295,7 +295,7 @@ namespace CommonDataStructures.ROIs
 			{
 				// For 512 by 512 this gives 512 runs of length 512, MemOffset advancing by the Y
 				// increment per row.
-				newTable = CreateRunTableAreaFillForWholeFrame((uint)imageXMax, (uint)imageYMax, memIncrements[(int)eDimIndex.X_DIM_IDX], memIncrements[(int)eDimIndex.Y_DIM_IDX]);
+				newTable = CreateRunTableAreaFillForWholeFrame((uint)imageXMax, (uint)imageYMax, memIncrements[(int)DMDimensionDescription.eImageDimIndex.eXDim], memIncrements[(int)DMDimensionDescription.eImageDimIndex.eYDim]);
 			}
 
 			m_RunTable = newTable;

@@ -168,7 +168,7 @@ namespace CommonDataStructures.ROIs
 
                 if (singleROI != null)
                 {
-                    rm.ROIColor = Color.FromArgb(singleROI.ROISingleDescription.Color);
+                    rm.ROIColor = Color.FromArgb((int)singleROI.ROISingleDescription.Color);
                 }
                 else
                 {

@@ -207,7 +207,7 @@ namespace CommonDataStructures.ROIs
 
 		private void InitObserver ()
 		{
-			m_Observer = SubjectManager.CreateObserver ("ROItoDCControler",EObserverUpdate.OncePerCycle);
+			m_Observer = SubjectManager.CreateObserver ("ROItoDCControler",EObserverUpdate.ePostponed);
 			m_Observer.UpdateEvent += new ObserverUpdateHandler (m_Observer_UpdateEvent);
 			m_Observer.Register (m_Roi.SubjectEntry);
 			if (m_Roi is ROISet)
