@@ -1,0 +1,71 @@
+using System.Collections;
+using System.Drawing;
+using System.IO;
+using CommonDataStructures.Attachments;
+using CommonDataStructures.ROIs;
+using CommonlLifeToolStuctures;
+using TaldeVel;
+using Xunit;
+
+namespace Tests.CommonDataStructuresTests
+{
+	public class ROIRepositoryTests
+	{
+		private static DMImageDescription GrayImage()
+		{
+			DMImageDescription desc = new DMImageDescription();
+			DMDimensionDescription x = new DMDimensionDescription();
+			x.DimID = EDimIdentifier.eDim_x;
+			x.NumberOfElements = 8;
+			x.Length = 8.0;
+			x.MemoryIncrement = new DMMemoryIncrement(1, 0);
+			desc.AddDimDescription(x, false);
+			DMDimensionDescription y = new DMDimensionDescription();
+			y.DimID = EDimIdentifier.eDim_y;
+			y.NumberOfElements = 4;
+			y.Length = 4.0;
+			y.MemoryIncrement = new DMMemoryIncrement(8, 0);
+			desc.AddDimDescription(y, false);
+			desc.AddChannelDescription(new DMChannelDescription(), false);
+			return desc;
+		}
+
+		[Fact]
+		public void SingleROIOfASetComesBackOutOfAnImageAsAnAttachment()
+		{
+			UiThread.Run(() =>
+			{
+				DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
+				DataManager.AllocVirtualMemoryForStartUp();
+				DataManager.Instance.Init();
+
+				ROISet set = ROIRepository.Instance.CreateROISet(EROIType.Polygon, EROIAction.All, EROITransformationType.None, EROISetType.Single);
+				Assert.Same(set, ROIRepository.Instance.GetROISet(set.ID));
+
+				SingleROI roi = new SingleROI(EROIType.Polygon, EROIAction.All, EROITransformationType.None);
+				roi.Vertices = new PointF[] { new PointF(1, 1), new PointF(5, 1), new PointF(5, 3) };
+				set.Add(roi);
+				// a single-ROI set takes no second ROI
+				set.Add(new SingleROI(EROIType.Polygon, EROIAction.All, EROITransformationType.None));
+				Assert.Single(set);
+				Assert.True(roi.IsClosed);
+
+				DMImage image = DMImage.CreateNewImage("ROI image", "", GrayImage());
+				AnnotationsAttachment attachment = new AnnotationsAttachment();
+				attachment.AnnotationArray = new ArrayList(ROIRepository.Instance.GetROISet(set.ID));
+				Assert.True(image.SetAttachment(attachment, true));
+
+				AnnotationsAttachment back = new AnnotationsAttachment();
+				// its result is not looked at by the callers; the list tells
+				DataManager.RetrieveImage(image.ElementID).GetAttachment(back);
+				Assert.Single(back.AnnotationArray);
+				SingleROI loaded = (SingleROI)back.AnnotationArray[0];
+				Assert.Equal(roi.Name, loaded.Name);
+				Assert.Equal(EROIType.Polygon, loaded.ROIType);
+				Assert.Equal(roi.ROIColor.ToArgb(), loaded.ROIColor.ToArgb());
+				Assert.Equal(new RectangleF(1, 1, 4, 2), loaded.TransformedBounds.BoundingRect);
+				Assert.Equal(roi.TransformedVertices, loaded.TransformedVertices);
+			});
+		}
+	}
+}
