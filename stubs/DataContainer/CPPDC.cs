@@ -1,7 +1,8 @@
 // Stand-in for the native data-container client (CPPDC): it finds the data-container server of
 // this machine on a socket port (default DCServer.DefaultPort), logs on and off, owns the
 // handles it gives out (freed when the session ends), keeps the queue of changed elements the
-// server reports and calls the registered update handler, and manages the temp folder.
+// server reports and calls the registered update handler, and manages the temp folder. When the
+// server runs in another process, the client maps the image memory files itself.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,7 +11,7 @@ using System.Threading;
 
 namespace MileRo
 {
-    public unsafe class CPPDC : IDisposable
+    public unsafe class CPPDC : MarshalByRefObject, IDisposable
     {
         private static CPPDC s_Current;
 
@@ -24,6 +25,9 @@ namespace MileRo
         private Action m_UpdateHandler;
         private Queue<int> m_ChangedElements = new Queue<int>();
         private List<IntPtr> m_Handles = new List<IntPtr>();
+        private bool m_bRemote;
+        // the memory of elements of a server in another process, mapped into this one
+        private Dictionary<int, DCMemory> m_RemoteMemory = new Dictionary<int, DCMemory>();
 
         /// <summary>
         /// The first client created in this process (the one TaldeVel's DataContainerClient uses).
@@ -47,8 +51,21 @@ namespace MileRo
         public bool InitSearchForDataContainer()
         {
             m_Server = DCServer.Find(m_Port);
+            if (m_Server == null)
+                m_Server = DCServer.Connect(m_Port);
+            if (m_Server == null)
+                m_Server = DCServer.Host(m_Port);
+            m_bRemote = System.Runtime.Remoting.RemotingServices.IsTransparentProxy(m_Server);
             m_Server.Connect(this);
             return true;
+        }
+
+        /// <summary>
+        /// The client lives until its session ends.
+        /// </summary>
+        public override object InitializeLifetimeService()
+        {
+            return null;
         }
 
         public bool SetSocketPort(int PortNumber)
@@ -102,8 +119,23 @@ namespace MileRo
         public void Dispose()
         {
             if (m_Server != null)
-                m_Server.Disconnect(this);
+            {
+                try
+                {
+                    m_Server.Disconnect(this);
+                }
+                catch (Exception)
+                {
+                    // the server's process has gone
+                }
+            }
             m_Server = null;
+            lock (m_RemoteMemory)
+            {
+                foreach (DCMemory Memory in m_RemoteMemory.Values)
+                    Memory.Dispose();
+                m_RemoteMemory.Clear();
+            }
             lock (m_Handles)
             {
                 foreach (IntPtr Handle in m_Handles)
@@ -173,7 +205,7 @@ namespace MileRo
         /// <summary>
         /// Called by the server: queues the element and calls the update handler on a worker thread.
         /// </summary>
-        internal void QueueChange(int ElementID)
+        public void QueueChange(int ElementID)
         {
             lock (m_ChangedElements)
                 m_ChangedElements.Enqueue(ElementID);
@@ -256,17 +288,45 @@ namespace MileRo
         public CDCMemoryAccess* GetMemoryAccess(int ElementID, ulong Offset, ulong Size, bool bWrite)
         {
             DCServer S = Server;
-            if (S.GetMemory(ElementID) == IntPtr.Zero)
+            IntPtr Memory = GetMemory(ElementID);
+            if (Memory == IntPtr.Zero)
             {
                 if (!bWrite)
                     return null;
                 S.AllocMemory(ElementID, Size);
+                Memory = GetMemory(ElementID);
             }
             CDCMemoryAccess* p = Alloc<CDCMemoryAccess>();
             p->m_ElementID = bWrite ? ElementID : -ElementID;
-            p->m_pData = (IntPtr)((long)S.GetMemory(ElementID) + (long)Offset);
+            p->m_pData = (IntPtr)((long)Memory + (long)Offset);
             p->m_Size = S.GetMemorySize(ElementID) - Offset;
             return p;
+        }
+
+        // The element's memory in this process: the server's own, or its file mapped here.
+        private IntPtr GetMemory(int ElementID)
+        {
+            if (!m_bRemote)
+                return Server.GetMemory(ElementID);
+            string File = Server.GetMemoryFile(ElementID);
+            lock (m_RemoteMemory)
+            {
+                DCMemory Memory;
+                if (m_RemoteMemory.TryGetValue(ElementID, out Memory) && Memory.Path != File)
+                {
+                    Memory.Dispose();
+                    m_RemoteMemory.Remove(ElementID);
+                    Memory = null;
+                }
+                if (File == null)
+                    return IntPtr.Zero;
+                if (Memory == null)
+                {
+                    Memory = DCMemory.Open(File, Server.GetMemorySize(ElementID));
+                    m_RemoteMemory[ElementID] = Memory;
+                }
+                return Memory.Pointer;
+            }
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 // Stand-in for the data-container server: the element store that every client of this
-// machine shares (one store per socket port). It holds the element tree (IDs, types, names,
+// machine shares (one store per socket port). The first client on a port hosts it and serves it
+// to the clients of other processes on 127.0.0.1 at that port. It holds the element tree (IDs, types, names,
 // comments, parents and children), XML attachments, the type data of each element, image
 // memory, change flags, and the change queue of each connected client; it saves and loads
 // elements as XML (root MileRoHeader, one Element per element).
@@ -7,7 +8,13 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Collections;
 using System.Runtime.InteropServices;
+using System.Runtime.Remoting;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters;
 using System.Threading;
 using System.Xml;
 
@@ -32,7 +39,7 @@ namespace MileRo
         /// The attachments, each an XML element "Attachment" with the attributes Name and Application.
         /// </summary>
         public List<string> Attachments = new List<string>();
-        public IntPtr Memory = IntPtr.Zero;
+        public DCMemory Memory;
         public ulong MemorySize;
         public int LockCount;
         public bool ChangeFlag;
@@ -57,8 +64,9 @@ namespace MileRo
     /// <summary>
     /// The store. All calls are thread safe.
     /// </summary>
-    public class DCServer
+    public class DCServer : MarshalByRefObject
     {
+        private const string ObjectName = "DCServer";
         public const int DefaultPort = 6669;
 
         private static Dictionary<int, DCServer> s_Servers = new Dictionary<int, DCServer>();
@@ -67,37 +75,111 @@ namespace MileRo
         private Dictionary<int, DCElement> m_Elements = new Dictionary<int, DCElement>();
         private List<CPPDC> m_Clients = new List<CPPDC>();
         private int m_NextID = 1;
+        private int m_NextMemory = 1;
+
+        /// <summary>
+        /// The folder of the memory files.
+        /// </summary>
+        private string m_Folder;
 
         /// <summary>
         /// The ID of the root element, the list of experiments.
         /// </summary>
         public const int RootElementID = 1;
 
-        private DCServer()
+        private DCServer(int Port)
         {
+            m_Folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "DataContainer_" + Port.ToString(CultureInfo.InvariantCulture) + "_" + System.Diagnostics.Process.GetCurrentProcess().Id.ToString(CultureInfo.InvariantCulture));
+            Directory.CreateDirectory(m_Folder);
             CreateElement("<ExperimentList />", "Experiments", 0, "");
         }
 
         /// <summary>
-        /// The server listening on the given port of this machine; started on first use.
+        /// The server of the given port in this process, null if this process hosts none.
         /// </summary>
         public static DCServer Find(int Port)
         {
             lock (s_Servers)
             {
                 DCServer Server;
+                s_Servers.TryGetValue(Port, out Server);
+                return Server;
+            }
+        }
+
+        /// <summary>
+        /// The server another process hosts at the given port of this machine, null if none answers.
+        /// </summary>
+        public static DCServer Connect(int Port)
+        {
+            RegisterChannel(0);
+            try
+            {
+                DCServer Server = (DCServer)Activator.GetObject(typeof(DCServer), "tcp://127.0.0.1:" + Port.ToString(CultureInfo.InvariantCulture) + "/" + ObjectName);
+                Server.Exists(RootElementID);
+                return Server;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Starts a server in this process and serves it on 127.0.0.1 at the given port.
+        /// </summary>
+        public static DCServer Host(int Port)
+        {
+            lock (s_Servers)
+            {
+                DCServer Server;
                 if (!s_Servers.TryGetValue(Port, out Server))
                 {
-                    Server = new DCServer();
+                    Server = new DCServer(Port);
+                    RegisterChannel(Port);
+                    RemotingServices.Marshal(Server, ObjectName);
                     s_Servers[Port] = Server;
                 }
                 return Server;
             }
         }
 
+        private static Dictionary<int, TcpChannel> s_Channels = new Dictionary<int, TcpChannel>();
+
+        /// <summary>
+        /// A channel on 127.0.0.1 that listens at the port (0: any free port, for the calls the
+        /// server makes back to a client).
+        /// </summary>
+        private static void RegisterChannel(int Port)
+        {
+            lock (s_Channels)
+            {
+                if (s_Channels.ContainsKey(Port) || (Port == 0 && s_Channels.Count > 0))
+                    return;
+                IDictionary Properties = new Hashtable();
+                Properties["name"] = "DataContainer" + Port.ToString(CultureInfo.InvariantCulture);
+                Properties["port"] = Port;
+                Properties["bindTo"] = "127.0.0.1";
+                Properties["machineName"] = "127.0.0.1";
+                BinaryServerFormatterSinkProvider ServerProvider = new BinaryServerFormatterSinkProvider();
+                ServerProvider.TypeFilterLevel = TypeFilterLevel.Full;
+                TcpChannel Channel = new TcpChannel(Properties, new BinaryClientFormatterSinkProvider(), ServerProvider);
+                ChannelServices.RegisterChannel(Channel, false);
+                s_Channels[Port] = Channel;
+            }
+        }
+
+        /// <summary>
+        /// The server lives as long as its process.
+        /// </summary>
+        public override object InitializeLifetimeService()
+        {
+            return null;
+        }
+
         #region Clients and change notification
 
-        internal void Connect(CPPDC Client)
+        public void Connect(CPPDC Client)
         {
             lock (m_Lock)
             {
@@ -106,7 +188,7 @@ namespace MileRo
             }
         }
 
-        internal void Disconnect(CPPDC Client)
+        public void Disconnect(CPPDC Client)
         {
             lock (m_Lock)
             {
@@ -143,7 +225,17 @@ namespace MileRo
                 Clients = new List<CPPDC>(m_Clients);
             }
             foreach (CPPDC Client in Clients)
-                Client.QueueChange(ID);
+            {
+                try
+                {
+                    Client.QueueChange(ID);
+                }
+                catch (Exception)
+                {
+                    // the client's process has gone
+                    Disconnect(Client);
+                }
+            }
         }
 
         #endregion
@@ -224,9 +316,9 @@ namespace MileRo
                 if (m_Elements.TryGetValue(Child, out ChildElement))
                     Remove(ChildElement);
             }
-            if (Element.Memory != IntPtr.Zero)
-                Marshal.FreeHGlobal(Element.Memory);
-            Element.Memory = IntPtr.Zero;
+            if (Element.Memory != null)
+                Element.Memory.Dispose();
+            Element.Memory = null;
             m_Elements.Remove(Element.ID);
         }
 
@@ -408,17 +500,36 @@ namespace MileRo
                 DCElement Element = Get(ID);
                 if (Element.LockCount > 0)
                     throw new DCException(DCException.DM_MEMORY_LOCKED);
-                if (Element.Memory != IntPtr.Zero)
-                    Marshal.FreeHGlobal(Element.Memory);
-                Element.Memory = Marshal.AllocHGlobal((IntPtr)(long)Math.Max(Size, 1UL));
+                if (Element.Memory != null)
+                    Element.Memory.Dispose();
+                Element.Memory = DCMemory.Create(System.IO.Path.Combine(m_Folder, ID.ToString(CultureInfo.InvariantCulture) + "_" + (m_NextMemory++).ToString(CultureInfo.InvariantCulture) + ".mem"), Size);
                 Element.MemorySize = Size;
-                byte[] Zero = new byte[65536];
-                for (ulong Done = 0; Done < Size; Done += (ulong)Zero.Length)
-                    Marshal.Copy(Zero, 0, (IntPtr)((long)Element.Memory + (long)Done), (int)Math.Min((ulong)Zero.Length, Size - Done));
             }
         }
 
-        public IntPtr GetMemory(int ID) { lock (m_Lock) return Get(ID).Memory; }
+        /// <summary>
+        /// The element's memory in the server's process; IntPtr.Zero if it has none.
+        /// </summary>
+        public IntPtr GetMemory(int ID)
+        {
+            lock (m_Lock)
+            {
+                DCElement Element = Get(ID);
+                return Element.Memory == null ? IntPtr.Zero : Element.Memory.Pointer;
+            }
+        }
+
+        /// <summary>
+        /// The file that holds the element's memory (for clients in other processes); null if it has none.
+        /// </summary>
+        public string GetMemoryFile(int ID)
+        {
+            lock (m_Lock)
+            {
+                DCElement Element = Get(ID);
+                return Element.Memory == null ? null : Element.Memory.Path;
+            }
+        }
         public ulong GetMemorySize(int ID) { lock (m_Lock) return Get(ID).MemorySize; }
 
         /// <summary>
@@ -471,12 +582,12 @@ namespace MileRo
             Node.AppendChild(Import(Doc, Element.DataXML));
             foreach (string Attachment in Element.Attachments)
                 Node.AppendChild(Import(Doc, Attachment));
-            if (bWithMemory && Element.Memory != IntPtr.Zero)
+            if (bWithMemory && Element.Memory != null)
             {
                 XmlElement Memory = Doc.CreateElement("Memory");
                 Memory.SetAttribute("Size", Element.MemorySize.ToString(CultureInfo.InvariantCulture));
                 byte[] Bytes = new byte[Element.MemorySize];
-                Marshal.Copy(Element.Memory, Bytes, 0, Bytes.Length);
+                Marshal.Copy(Element.Memory.Pointer, Bytes, 0, Bytes.Length);
                 Memory.InnerText = Convert.ToBase64String(Bytes);
                 Node.AppendChild(Memory);
             }
@@ -558,6 +669,7 @@ namespace MileRo
     /// <summary>
     /// An error of the data container; the code is one of the DM_ constants.
     /// </summary>
+    [Serializable]
     public class DCException : Exception
     {
         public const int DM_ELEMENT_NOT_FOUND = 1;
@@ -573,6 +685,18 @@ namespace MileRo
         public DCException(int ErrorCode)
         {
             m_ErrorCode = ErrorCode;
+        }
+
+        protected DCException(SerializationInfo Info, StreamingContext Context)
+            : base(Info, Context)
+        {
+            m_ErrorCode = Info.GetInt32("ErrorCode");
+        }
+
+        public override void GetObjectData(SerializationInfo Info, StreamingContext Context)
+        {
+            base.GetObjectData(Info, Context);
+            Info.AddValue("ErrorCode", m_ErrorCode);
         }
 
         public int ErrorCode
