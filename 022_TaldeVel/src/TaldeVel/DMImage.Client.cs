@@ -212,6 +212,17 @@ namespace TaldeVel
             return MemoryAccess.Create(GetElementID(), 0, GetImageDescription().RequiredMemorySize, bWriteAccess);
         }
 
+        /// <summary>
+        /// Access to a part of the image memory, from Offset on; Size bytes are asked for, the
+        /// access reaches to the end of the memory.
+        /// </summary>
+        public MemoryAccess GetMemory(UInt64 Offset, UInt64 Size, bool bWriteAccess)
+        {
+            if (Offset + Size > GetMemorySize())
+                throw new DMException(DMExceptionIDs.DM_FUNCTION_PARAMETER_NOT_VALID);
+            return MemoryAccess.Create(GetElementID(), Offset, Offset + Size, bWriteAccess);
+        }
+
         public UInt64 GetMemorySize()
         {
             int ID = GetElementID();

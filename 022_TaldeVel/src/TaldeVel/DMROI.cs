@@ -165,6 +165,62 @@ namespace TaldeVel
 
     #endregion
 
+    #region ROIBounds
+
+    /// <summary>
+    /// Axis-aligned extent of a ROI, with X and Y handled separately.
+    /// </summary>
+    public struct ROIBounds
+    {
+        public Bounds XBounds;
+        public Bounds YBounds;
+
+        /// <summary>
+        /// Widens the extent to take in the point.
+        /// </summary>
+        public void CheckBounds(PointF p)
+        {
+            XBounds.CheckBounds(p.X);
+            YBounds.CheckBounds(p.Y);
+        }
+
+        /// <summary>
+        /// Widens the extent to take in another one.
+        /// </summary>
+        public void CheckBounds(ROIBounds A)
+        {
+            XBounds.CheckBounds(A.XBounds);
+            YBounds.CheckBounds(A.YBounds);
+        }
+
+        public PointF Center
+        {
+            get { return new PointF(XBounds.Center, YBounds.Center); }
+        }
+
+        /// <summary>
+        /// The corners Min/Min, Max/Min, Max/Max, Min/Max.
+        /// </summary>
+        public PointF[] BoundsRectPointArray
+        {
+            get
+            {
+                return new PointF[] {
+                    new PointF(XBounds.Min, YBounds.Min),
+                    new PointF(XBounds.Max, YBounds.Min),
+                    new PointF(XBounds.Max, YBounds.Max),
+                    new PointF(XBounds.Min, YBounds.Max) };
+            }
+        }
+
+        public RectangleF BoundingRect
+        {
+            get { return new RectangleF(XBounds.Min, YBounds.Min, XBounds.Max - XBounds.Min, YBounds.Max - YBounds.Min); }
+        }
+    }
+
+    #endregion
+
     #region Descriptions
 
     /// <summary>
