@@ -17,7 +17,8 @@ namespace Quantification
         private readonly Hashtable m_SelectorMap;
         private readonly Hashtable m_SelectorColors = new Hashtable();
         private readonly string m_CalculatorName;
-        private readonly ITSubjectEntry<object> m_SubjectEntry;
+        private readonly ITSubjectEntry<int> m_SubjectEntry;
+        private object m_Object = null;
         private bool m_bDisposed = false;
 
         internal ResultObject(QuantificationResults owner, ISubject subject, Hashtable selectorMap, string calculatorName)
@@ -25,7 +26,8 @@ namespace Quantification
             m_Owner = owner;
             m_SelectorMap = (Hashtable)selectorMap.Clone();
             m_CalculatorName = calculatorName;
-            m_SubjectEntry = subject.CreateEntry<object>(calculatorName, null);
+            // The entry counts the changes of Object.
+            m_SubjectEntry = subject.CreateEntry<int>(calculatorName, 0);
         }
 
         /// <summary>
@@ -48,10 +50,11 @@ namespace Quantification
 
         public object Object
         {
-            get { return m_SubjectEntry.Value; }
+            get { return m_Object; }
             set
             {
-                m_SubjectEntry.Set(value);
+                m_Object = value;
+                m_SubjectEntry.Set(m_SubjectEntry.Value + 1);
                 m_Owner.OnResultChanged();
             }
         }
