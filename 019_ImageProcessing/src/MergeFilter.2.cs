@@ -37,16 +37,15 @@ namespace ImageProcessing
 			}
 
 			int mergeDim = GetMergeDimIndex(m_pInputImage.GetImageDescription());
-			DMImageDescription pOutDesc = m_pOutputImage.GetImageDescription();
-			CopyInto(m_pInputImage, pOutDesc, 0, -1, 0);
+			CopyInto(m_pInputImage, m_pOutputImage, 0, -1, 0);
 			ProgressInterface.SetProgress(0.5);
 			if (m_Parameters.ChannelMerge)
 			{
-				CopyInto(m_pInputImage2, pOutDesc, m_pInputImage.GetImageDescription().NumberOfChannels, -1, 0);
+				CopyInto(m_pInputImage2, m_pOutputImage, m_pInputImage.GetImageDescription().NumberOfChannels, -1, 0);
 			}
 			else
 			{
-				CopyInto(m_pInputImage2, pOutDesc, 0, mergeDim, m_pInputImage.GetImageDescription().GetDimDescription(mergeDim).NumberOfElements);
+				CopyInto(m_pInputImage2, m_pOutputImage, 0, mergeDim, m_pInputImage.GetImageDescription().GetDimDescription(mergeDim).NumberOfElements);
 			}
 			ProgressInterface.FinalizeProgress();
 		}
@@ -134,16 +133,17 @@ namespace ImageProcessing
 		}
 
 		/// <summary>
-		/// Copies every sample of pSource into the output, its channels from firstChannel on, and
+		/// Copies every sample of pSource into pTarget, its channels from firstChannel on, and
 		/// along dimension shiftDim (if not -1) from element shift on.
 		/// </summary>
-		private unsafe void CopyInto(IImage pSource, DMImageDescription pOutDesc, int firstChannel, int shiftDim, ulong shift)
+		internal static unsafe void CopyInto(IImage pSource, IImage pTarget, int firstChannel, int shiftDim, ulong shift)
 		{
 			DMImageDescription pSrcDesc = pSource.GetImageDescription();
+			DMImageDescription pOutDesc = pTarget.GetImageDescription();
 			int dims = pSrcDesc.NumberOfDimensions;
 			ulong[] coord = new ulong[dims];
 			MemoryAccess pSrcAccess = pSource.GetMemory(false);
-			MemoryAccess pDstAccess = m_pOutputImage.GetMemory(true);
+			MemoryAccess pDstAccess = pTarget.GetMemory(true);
 			if (pSrcAccess == null || pDstAccess == null)
 			{
 				throw new Exception("Error accessing image memory.");
