@@ -326,5 +326,66 @@ namespace Tests.ImageProcessingTests
 			Assert.Equal(128, Read(xz, 0, 1, 2));
 			Assert.Equal(128, Read(xz, 0, 1, 3));
 		}
+
+		[Fact]
+		public void BitmapFilterAddsTheLUTColoursOfTheMaskedChannels()
+		{
+			DMImage image = MakeImage(2, 1, 1, 2, new byte[] { 100, 0, 50, 200 });
+			CommonDataStructures.LUTs.RGBColor[] gray = CommonDataStructures.LUTs.LUTRepository.Instance.GetLUT("Gray").GetRGBArray(8);
+			BitmapFilter filter = new BitmapFilter();
+			filter.InputImage = image;
+			Bitmap bitmap = filter.GetBitmap();
+			// Both channels are gray: gray(100) + gray(50), and gray(0) + gray(200).
+			Assert.Equal(gray[100].R + gray[50].R, bitmap.GetPixel(0, 0).R);
+			Assert.Equal(gray[100].G + gray[50].G, bitmap.GetPixel(0, 0).G);
+			Assert.Equal(gray[0].B + gray[200].B, bitmap.GetPixel(1, 0).B);
+
+			BitmapFilter.ParameterSet p = filter.Parameters;
+			p.ChannelBitMask = 1;
+			filter.Parameters = p;
+			Assert.Equal(gray[100].R, filter.GetBitmap().GetPixel(0, 0).R);
+		}
+
+		[Fact]
+		public void ShadingCorrectionDividesByTheShareOfLight()
+		{
+			DMImage image = MakeImage(2, 1, 2, 1, new byte[] { 40, 40, 60, 200 });
+			DMImage shading = MakeImage(2, 1, 1, 1, new byte[] { 100, 50 });
+			ShadingCorrectionFilter filter = new ShadingCorrectionFilter();
+			filter.ShadingMatrix = shading;
+			filter.InputImage = image;
+			filter.GenerateOutputData();
+			FrameFilter frames = new FrameFilter();
+			frames.InputImage = filter.OutputImage;
+			Assert.Equal(40, Read(frames.GetFrame(0), 0, 0, 0));
+			Assert.Equal(80, Read(frames.GetFrame(0), 0, 1, 0));
+			// 200 * 2 is cut at the full scale.
+			Assert.Equal(255, Read(frames.GetFrame(1), 0, 1, 0));
+		}
+
+		[Fact]
+		public void ShadingMatrixIsTheMeanOfTheFrames()
+		{
+			DMImage image = MakeImage(2, 1, 2, 1, new byte[] { 10, 20, 30, 41 });
+			ShadingMatrixGenerator gen = new ShadingMatrixGenerator();
+			gen.InputImage = image;
+			gen.GenerateOutputData();
+			Assert.Equal(2, gen.OutputImage.GetImageDescription().NumberOfDimensions);
+			Assert.Equal(20, Read(gen.OutputImage, 0, 0, 0));
+			Assert.Equal(31, Read(gen.OutputImage, 0, 1, 0));
+		}
+
+		[Fact]
+		public void ChannelMergeOfThreeImagesKeepsTheirOrder()
+		{
+			ChannelMergeFilter filter = new ChannelMergeFilter();
+			filter.AddInputImage(MakeImage(1, 1, 1, 1, new byte[] { 1 }));
+			filter.AddInputImage(MakeImage(1, 1, 1, 2, new byte[] { 2, 3 }));
+			filter.AddInputImage(MakeImage(1, 1, 1, 1, new byte[] { 4 }));
+			filter.GenerateOutputData();
+			IImage output = filter.OutputImage;
+			Assert.Equal(4, output.GetImageDescription().NumberOfChannels);
+			Assert.Equal(new byte[] { 1, 2, 3, 4 }, new byte[] { Read(output, 0, 0, 0), Read(output, 1, 0, 0), Read(output, 2, 0, 0), Read(output, 3, 0, 0) });
+		}
 	}
 }
