@@ -387,5 +387,25 @@ namespace Tests.ImageProcessingTests
 			Assert.Equal(4, output.GetImageDescription().NumberOfChannels);
 			Assert.Equal(new byte[] { 1, 2, 3, 4 }, new byte[] { Read(output, 0, 0, 0), Read(output, 1, 0, 0), Read(output, 2, 0, 0), Read(output, 3, 0, 0) });
 		}
+
+		[Fact]
+		public void SectionsRunThroughTheCrosshairOverAllPlanes()
+		{
+			// 2x2 pixels, three planes; value 10 * plane + 2 * y + x.
+			DMImage image = MakeImage(2, 2, 3, 1, new byte[] { 0, 1, 2, 3, 10, 11, 12, 13, 20, 21, 22, 23 });
+			SectioningFilter filter = new SectioningFilter();
+			filter.InputImage = image;
+			SectioningFilter.ParameterSet p = filter.Parameters;
+			p.XYPosition = new Point(1, 1);
+			p.AspectRatio = 2.0;
+			filter.Parameters = p;
+			IImage xz = filter.XZSection;
+			IImage zy = filter.ZYSection;
+			// Six rows, two per plane.
+			Assert.Equal(6ul, xz.GetImageDescription().GetDimDescription(1).NumberOfElements);
+			Assert.Equal(12, Read(xz, 0, 0, 3));
+			Assert.Equal(23, Read(xz, 0, 1, 5));
+			Assert.Equal(21, Read(zy, 0, 4, 0));
+		}
 	}
 }
