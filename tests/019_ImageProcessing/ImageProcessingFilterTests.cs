@@ -407,5 +407,45 @@ namespace Tests.ImageProcessingTests
 			Assert.Equal(23, Read(xz, 0, 1, 5));
 			Assert.Equal(21, Read(zy, 0, 4, 0));
 		}
+
+		[Fact]
+		public void TileScanMergePlacesTheTilesOfTheGrid()
+		{
+			TileScanMergeFilter filter = new TileScanMergeFilter();
+			filter.SetParameters(2, 2, false, false, false, false, false, false, false, true);
+			// Four 1x1 tiles, row after row.
+			filter.AddInputImage(MakeImage(1, 1, 1, 1, new byte[] { 1 }));
+			filter.AddInputImage(MakeImage(1, 1, 1, 1, new byte[] { 2 }));
+			filter.AddInputImage(MakeImage(1, 1, 1, 1, new byte[] { 3 }));
+			filter.AddInputImage(MakeImage(1, 1, 1, 1, new byte[] { 4 }));
+			filter.GenerateOutputData();
+			IImage output = filter.OutputImage;
+			Assert.Equal(new byte[] { 1, 2, 3, 4 }, new byte[] { Read(output, 0, 0, 0), Read(output, 0, 1, 0), Read(output, 0, 0, 1), Read(output, 0, 1, 1) });
+
+			// Flipped in x the columns change places.
+			filter.Reset(false);
+			filter.SetParameters(2, 2, true, false, false, false, false, false, false, true);
+			filter.GenerateOutputData();
+			Assert.Equal(2, Read(filter.OutputImage, 0, 0, 0));
+			Assert.Equal(new Point(1, 0), filter.GetRelativeOffsets()[0]);
+		}
+
+		[Fact]
+		public void TileScanMergeFindsTheOverlapOfNeighbours()
+		{
+			// Two 8x1 tiles; the last two samples of the first are the first two of the second.
+			DMImage left = MakeImage(8, 1, 1, 1, new byte[] { 10, 20, 30, 40, 50, 60, 70, 80 });
+			DMImage right = MakeImage(8, 1, 1, 1, new byte[] { 70, 80, 90, 100, 110, 120, 130, 140 });
+			TileScanMergeFilter filter = new TileScanMergeFilter();
+			filter.SetParameters(2, 1, false, false, false, true, false, false, false, true);
+			filter.AddInputImage(left);
+			filter.AddInputImage(right);
+			filter.GenerateOutputData();
+			IImage output = filter.OutputImage;
+			Assert.Equal(14ul, output.GetImageDescription().GetDimDescription(0).NumberOfElements);
+			Assert.Equal(80, Read(output, 0, 7, 0));
+			Assert.Equal(90, Read(output, 0, 8, 0));
+			Assert.Equal(new Point(6, 0), filter.GetRelativeOffsets()[1]);
+		}
 	}
 }
