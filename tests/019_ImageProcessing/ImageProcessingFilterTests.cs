@@ -447,5 +447,30 @@ namespace Tests.ImageProcessingTests
 			Assert.Equal(90, Read(output, 0, 8, 0));
 			Assert.Equal(new Point(6, 0), filter.GetRelativeOffsets()[1]);
 		}
+
+		[Fact]
+		public void TiffExportWritesTheSamplesOfTheChannel()
+		{
+			DMImage image = MakeImage(3, 2, 1, 2, new byte[] { 0, 0, 0, 0, 0, 0, 10, 20, 30, 40, 50, 60 });
+			DMImageDescription desc = (DMImageDescription)image.GetImageDescription().Clone();
+			DMChannelDescription chan = (DMChannelDescription)desc.GetChannelDescription(1).Clone();
+			ulong offset = chan.MemoryOffset.BytesInc;
+			chan.MemoryOffset.BytesInc = 0;
+			desc.RemoveAllChannelDescriptions();
+			desc.AddChannelDescription(chan, false);
+			SubImage sub = image.GetSubImage(offset, desc);
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "BrimetraTiffExporterTest.tif");
+			BrimetraTiffExporter.WriteImage(file, sub, 0, false);
+
+			CommonDataStructures.LUTs.RGBColor[] gray = CommonDataStructures.LUTs.LUTRepository.Instance.GetLUT("Gray").GetRGBArray(8);
+			using (Bitmap bitmap = new Bitmap(file))
+			{
+				Assert.Equal(3, bitmap.Width);
+				Assert.Equal(2, bitmap.Height);
+				Assert.Equal(gray[20].R, bitmap.GetPixel(1, 0).R);
+				Assert.Equal(gray[60].R, bitmap.GetPixel(2, 1).R);
+			}
+			System.IO.File.Delete(file);
+		}
 	}
 }
