@@ -19,3 +19,26 @@ namespace UnmanagedImageProcessing
 		public double m_Progress;
 	}
 }
+
+namespace LCSImagingWrapper
+{
+	/// <summary>
+	/// Stand-in for the native acceptor-photobleaching calculator: a native filter (its first
+	/// member, so Filter reaches the stop flag) that holds the calculation's settings.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential)]
+	public struct CFRET_AB_CalcWrapper
+	{
+		public UnmanagedImageProcessing.CUnmanagedFilter m_Filter;
+		public double m_Threshold;
+		public byte m_bFilter;
+		public int m_FilterMaskSize;
+
+		public void SetParameters(double Threshold, bool bFilter, int FilterMaskSize)
+		{
+			m_Threshold = Threshold;
+			m_bFilter = (byte)(bFilter ? 1 : 0);
+			m_FilterMaskSize = FilterMaskSize;
+		}
+	}
+}

@@ -472,5 +472,23 @@ namespace Tests.ImageProcessingTests
 			}
 			System.IO.File.Delete(file);
 		}
+
+		[Fact]
+		public void AcceptorBleachingEfficiencyComesFromTheDonorGain()
+		{
+			// Donor (channel 0) before and after bleaching; the last pixel stays under the threshold.
+			DMImage pre = MakeImage(3, 1, 1, 2, new byte[] { 50, 100, 2, 9, 9, 9 });
+			DMImage post = MakeImage(3, 1, 1, 2, new byte[] { 100, 100, 4, 9, 9, 9 });
+			FRET_AB_Calc calc = new FRET_AB_Calc();
+			calc.InputImage = pre;
+			calc.InputImage_Post = post;
+			calc.SetParameters(0.02, false, 5);
+			calc.GenerateOutputData();
+			IImage output = calc.OutputImage;
+			Assert.Equal(1, output.GetImageDescription().NumberOfChannels);
+			Assert.Equal(128, Read(output, 0, 0, 0));
+			Assert.Equal(0, Read(output, 0, 1, 0));
+			Assert.Equal(0, Read(output, 0, 2, 0));
+		}
 	}
 }
