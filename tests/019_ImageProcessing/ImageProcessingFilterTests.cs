@@ -490,5 +490,21 @@ namespace Tests.ImageProcessingTests
 			Assert.Equal(0, Read(output, 0, 1, 0));
 			Assert.Equal(0, Read(output, 0, 2, 0));
 		}
+
+		[Fact]
+		public void ExperimentLoaderLoadsASavedFileAndRefusesAMissingOne()
+		{
+			DMImage image = MakeImage(2, 1, 1, 1, new byte[] { 5, 6 });
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "LCSExperimentLoaderTest.lif");
+			DataContainerClient.Instance().SaveElement(image.GetElementID(), file, null);
+			LCSExperimentLoader loader = new LCSExperimentLoader();
+			int id = loader.Load(file);
+			DMImage loaded = DataContainerClient.Instance().GetFactory().GetElement(id) as DMImage;
+			Assert.NotNull(loaded);
+			Assert.Equal(6, Read(loaded, 0, 1, 0));
+			System.IO.File.Delete(file);
+
+			Assert.Throws<Exception>(() => loader.Load(file));
+		}
 	}
 }
