@@ -18,8 +18,8 @@ namespace VelmeTro.ApplicationWizard
 		protected RALVONOPanel panel2;
 		protected RALVONOPanel m_PanelBottom;
 		protected RALVONOPanel m_PanelMain;
-		protected RALVONOLabel m_Title;
-		protected RALVONOLabel m_Description;
+		protected LMSLabel m_Title;
+		protected LMSLabel m_Description;
 
 		bool _disposed;
 
@@ -164,8 +164,8 @@ namespace VelmeTro.ApplicationWizard
 		/// the contents of this method with the code editor.
 		/// </summary>
 		private void InitializeComponent() {
-			this.m_Title = new RALVONOLabel();
-			this.m_Description = new RALVONOLabel();
+			this.m_Title = new LMSLabel();
+			this.m_Description = new LMSLabel();
 			this.panel1 = new RALVONOPanel(true);
 			this.m_PanelLeft = new RALVONOPanel(true);
 			this.m_PanelBottom = new RALVONOPanel(true);

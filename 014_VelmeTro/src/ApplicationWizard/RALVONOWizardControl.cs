@@ -15,7 +15,7 @@ namespace VelmeTro.ApplicationWizard
 	/// Wizard panel: the overview page is held apart, while numbered step pages are kept in m_pages
 	/// by StepTitle and shown as flow bar items by step number.
 	/// </summary>
-	public class RALVONOWizardControl : RALVONOControlPanel, IOverviewPageData
+	public class RALVONOWizardControl : LMSControlPanel, IOverviewPageData
 	{
 		/// <summary>
 		/// StepAdded event is fired if a new step is added
@@ -55,7 +55,7 @@ namespace VelmeTro.ApplicationWizard
 		/// </summary>
 		protected OverviewPage m_OverviewPage = new OverviewPage();
 		protected RALVONOWizardFlowBar	m_stepIndicatorBar;
-		protected RALVONOLabel		m_wizardTitle;
+		protected LMSLabel		m_wizardTitle;
 		protected RALVONOPanel		m_stepPanel;
 
 		public RALVONOWizardControl()
@@ -358,7 +358,7 @@ namespace VelmeTro.ApplicationWizard
 		private void InitializeComponent()
 		{
 			this.m_stepIndicatorBar = new RALVONOWizardFlowBar();
-			this.m_wizardTitle = new RALVONOLabel();
+			this.m_wizardTitle = new LMSLabel();
 			this.m_stepPanel = new RALVONOPanel();
 			this.SuspendLayout();
 			// 

@@ -16,7 +16,7 @@ namespace VelmeTro.ApplicationWizard
 		private VelmeTro.GUI.RALVONOPanel StepIntroductionPanel;
 		private System.Windows.Forms.Label m_Title;
         private VelmeTro.GUI.RALVONOFrameLabel m_ImageFrame;
-		private VelmeTro.GUI.RALVONOPictureBox m_Image;
+		private VelmeTro.GUI.LMSPictureBox m_Image;
 		private System.Windows.Forms.Label m_Description;
 
 		/// <summary> 
@@ -149,7 +149,7 @@ namespace VelmeTro.ApplicationWizard
             this.m_Description = new Label();
             this.m_Title = new Label();
             this.m_ImageFrame = new RALVONOFrameLabel();
-            this.m_Image = new VelmeTro.GUI.RALVONOPictureBox();
+            this.m_Image = new VelmeTro.GUI.LMSPictureBox();
             this.StepIntroductionPanel.SuspendLayout();
             this.m_ImageFrame.SuspendLayout();
             this.SuspendLayout();

@@ -167,7 +167,7 @@ namespace VelmeTro.BaseControls
 					if(GUIRender.NewStyle)
 					{
 						GUIRender.FillRect(g, GUIRender.Inflate(bounds, 1, 1), RALVONOColor.MainPanel		);
-						GUIRender.RALVONOPaintTreeItem(g, bounds, Enabled, false, false, selected);
+						GUIRender.LMSPaintTreeItem(g, bounds, Enabled, false, false, selected);
 					}
 					else
 					{
@@ -184,7 +184,7 @@ namespace VelmeTro.BaseControls
 					if(GUIRender.NewStyle)
 					{
 						GUIRender.FillRect(g, GUIRender.Inflate(bounds, 1, 1), RALVONOColor.MainPanel		);
-						GUIRender.RALVONOPaintTreeItem(g, bounds, Enabled, false, false, selected);
+						GUIRender.LMSPaintTreeItem(g, bounds, Enabled, false, false, selected);
 					}
 					else
 					{

@@ -39,10 +39,10 @@ namespace VelmeTro.BaseControls
 
             // OwnerDrawFixed gives every item the same height, which ItemHeight then sets to 18.
             DrawMode = DrawMode.OwnerDrawFixed;
-            BackColor = LMSColor.GrayWhite;
-            ForeColor = LMSColor.Black;
-            SelectionColor = LMSColor.CoralRed;
-            SelectionTextColor = LMSColor.White;
+            BackColor = RALVONOColor.GrayWhite;
+            ForeColor = RALVONOColor.Black;
+            SelectionColor = RALVONOColor.CoralRed;
+            SelectionTextColor = RALVONOColor.White;
             BorderStyle = BorderStyle.None;
             ItemHeight = 18;
 
@@ -131,7 +131,7 @@ namespace VelmeTro.BaseControls
             {
                 Rectangle pb = bounds;
 
-                using (SolidBrush br = new SolidBrush(LMSColor.Black))
+                using (SolidBrush br = new SolidBrush(RALVONOColor.Black))
                     g.FillRectangle(br, pb);
 
                 if (ParentIsComboBox)
@@ -148,7 +148,7 @@ namespace VelmeTro.BaseControls
            
 
             //Zeichne Item
-            LMSColor lmsColor = new LMSColor(Enabled);
+            RALVONOColor lmsColor = new RALVONOColor(Enabled);
             // Index is -1 when the list is empty or has no current item; only the background is
             // drawn then.
             if (Index != -1)
@@ -166,8 +166,8 @@ namespace VelmeTro.BaseControls
                     {
                         textColor = SelectionTextColor;
                         g.FillRectangle(new SolidBrush(lmsColor.GetCoralRed()), bounds);
-                        g.DrawLine(new Pen(lmsColor.GetColor(LMSColor.RedBrown)), bounds.X, bounds.Top, bounds.Right, bounds.Top);
-                        g.DrawLine(new Pen(lmsColor.GetColor(LMSColor.RedBrown)), bounds.X, bounds.Bottom, bounds.Right, bounds.Bottom);
+                        g.DrawLine(new Pen(lmsColor.GetColor(RALVONOColor.RedBrown)), bounds.X, bounds.Top, bounds.Right, bounds.Top);
+                        g.DrawLine(new Pen(lmsColor.GetColor(RALVONOColor.RedBrown)), bounds.X, bounds.Bottom, bounds.Right, bounds.Bottom);
                     }
                 }
                 else
@@ -223,7 +223,7 @@ namespace VelmeTro.BaseControls
                     return;
                 }
 
-                Brush textBrush = new SolidBrush((GUIRender.NewStyle) ? LMSColor.TextColor : textColor);
+                Brush textBrush = new SolidBrush((GUIRender.NewStyle) ? RALVONOColor.TextColor : textColor);
                 StringFormat sf = new StringFormat();
                 sf.LineAlignment = StringAlignment.Center;
                 sf.Alignment = StringAlignment.Near;

@@ -917,7 +917,7 @@ namespace VelmeTro.BaseControls
 				rect = node.Bounds;
 				rect.Y = 0;
 				rect.Width = (int)graphics.MeasureString( node.Text, GUIRender.GetFont( null ) ).Width;
-				GUIRender.RALVONOPaintTreeItem( graphics, rect, BackColor, this.Enabled, GrayBackground, GrayFrame, Selected );
+				GUIRender.LMSPaintTreeItem( graphics, rect, BackColor, this.Enabled, GrayBackground, GrayFrame, Selected );
 			} else
             {
 				// Background

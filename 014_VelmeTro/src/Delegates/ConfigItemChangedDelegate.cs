@@ -1,4 +1,3 @@
-using VelmeTro.UICommon;
 
 namespace VelmeTro.Delegates
 {

@@ -69,7 +69,7 @@ namespace VelmeTro.GUI
                Style = RenderStyle.Old;
             else
                Style = RenderStyle.New;
-            LMSColor color = new VelmeTro.General.LMSColor();
+            RALVONOColor color = new VelmeTro.General.RALVONOColor();
             color.InitUIColors();
             color.LightenUIColors(-10);
         }
@@ -135,8 +135,8 @@ namespace VelmeTro.GUI
         {
             // The background is filled first because the other overload only draws the selection,
             // separator and hot state on top.
-            FillRect(g, r, NewStyle ? LMSColor.AgateGray : LMSColor.MainPanel);
-            LMSPaintTreeItem(g, r, NewStyle ? LMSColor.AgateGray : LMSColor.MainPanel, Enabled, MouseDown, MouseHover, Selected);
+            FillRect(g, r, NewStyle ? RALVONOColor.AgateGray : RALVONOColor.MainPanel);
+            LMSPaintTreeItem(g, r, NewStyle ? RALVONOColor.AgateGray : RALVONOColor.MainPanel, Enabled, MouseDown, MouseHover, Selected);
         }
 
         public static void LMSPaintTreeItem(Graphics g, Rectangle r, Color BackColor, bool Enabled, bool MouseDown, bool MouseHover, bool Selected)
@@ -160,7 +160,7 @@ namespace VelmeTro.GUI
                 }
             }
 
-            using (Pen pen = new Pen(LMSColorRange.Lighten(BackColor, 15)))
+            using (Pen pen = new Pen(RALVONOColorRange.Lighten(BackColor, 15)))
             {
                g.DrawLine(pen, r.Left, r.Top, r.Right, r.Top);
             }
@@ -229,7 +229,7 @@ namespace VelmeTro.GUI
             {
                 // Two rows are added so the caption band also covers its separator line.
                 CaptionHeight += 2;
-                using (SolidBrush brush = new SolidBrush(Color.FromArgb(180, LMSColor.MainPanel)))
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(180, RALVONOColor.MainPanel)))
                 {
                     // FillRectangle takes width and height, so r.Right - 2 and r.Y + CaptionHeight
                     // are used as sizes here; they match only when r starts at the origin.
@@ -299,7 +299,7 @@ namespace VelmeTro.GUI
 
         public static void LMSPaintHot(Graphics g, Rectangle r)
         {
-            using (SolidBrush brush = new SolidBrush(LMSColor.Hot))
+            using (SolidBrush brush = new SolidBrush(RALVONOColor.Hot))
             {
                // The hot fill is inset by one pixel so the frame stays visible.
                g.FillRectangle(brush, GUIRender.Inflate(r, -1, -1));
@@ -368,15 +368,15 @@ namespace VelmeTro.GUI
            Pen pn;
            // Highlight lines are drawn without anti-aliasing so each stays one crisp pixel wide.
            g.SmoothingMode = SmoothingMode.None;
-           pn = new Pen(LMSColorRange.Lighten(LMSColor.GrayWhite, IntensityTop));
+           pn = new Pen(RALVONOColorRange.Lighten(RALVONOColor.GrayWhite, IntensityTop));
            g.DrawLine(pn, r.X, r.Y, r.Right - 1, r.Y);
-           pn = new Pen(Color.FromArgb(128, LMSColorRange.Lighten(LMSColor.GrayWhite, IntensityLeft)));
+           pn = new Pen(Color.FromArgb(128, RALVONOColorRange.Lighten(RALVONOColor.GrayWhite, IntensityLeft)));
            g.DrawLine(pn, r.X, r.Y, r.X, r.Bottom - 1);
-           pn = new Pen(LMSColorRange.Lighten(LMSColor.AgateGray, IntensityBottom));
+           pn = new Pen(RALVONOColorRange.Lighten(RALVONOColor.AgateGray, IntensityBottom));
            // The bottom and right lines fall one pixel outside the rectangle, so the caller must
            // leave room for them or they get clipped.
            g.DrawLine(pn, r.X, r.Bottom + 1, r.Right, r.Bottom + 1);
-           pn = new Pen(LMSColorRange.Lighten(LMSColor.AgateGray, IntensityRight));
+           pn = new Pen(RALVONOColorRange.Lighten(RALVONOColor.AgateGray, IntensityRight));
            g.DrawLine(pn, r.Right + 1, r.Y, r.Right + 1, r.Bottom + 1);
         }
 
@@ -415,7 +415,7 @@ namespace VelmeTro.GUI
             {
                 // Both brushes span the whole rectangle rather than their own band, so the
                 // gradient runs over the full height and each band shows only its slice of it.
-                using (LinearGradientBrush brush = new LinearGradientBrush(rect, LMSColorRange.Lighten(clr, LightenFactorUpperStart), LMSColorRange.Lighten(clr, LightenFactorUpperEnd), LinearGradientMode.Vertical))
+                using (LinearGradientBrush brush = new LinearGradientBrush(rect, RALVONOColorRange.Lighten(clr, LightenFactorUpperStart), RALVONOColorRange.Lighten(clr, LightenFactorUpperEnd), LinearGradientMode.Vertical))
                 {
                    g.FillRectangle(brush, rectUpper);
                 }
@@ -427,7 +427,7 @@ namespace VelmeTro.GUI
             {
                // The lower end factor is negated, so a positive LightenFactorLowerEnd darkens the
                // bottom edge.
-               using (LinearGradientBrush brush = new LinearGradientBrush(rect, LMSColorRange.Lighten(clr, LightenFactorLowerStart), LMSColorRange.Lighten(clr, -LightenFactorLowerEnd), LinearGradientMode.Vertical))
+               using (LinearGradientBrush brush = new LinearGradientBrush(rect, RALVONOColorRange.Lighten(clr, LightenFactorLowerStart), RALVONOColorRange.Lighten(clr, -LightenFactorLowerEnd), LinearGradientMode.Vertical))
                {
                    g.FillRectangle(brush, rectLower);
                }
@@ -448,7 +448,7 @@ namespace VelmeTro.GUI
         public static void DrawText(Graphics g, Rectangle bounds, string text, Point Location, bool Selected)
         {
            g.SmoothingMode = SmoothingMode.AntiAlias;
-           using (SolidBrush brush = new SolidBrush(Selected ? Color.Black : LMSColor.TextColor))
+           using (SolidBrush brush = new SolidBrush(Selected ? Color.Black : RALVONOColor.TextColor))
            {
               StringFormat format = new StringFormat();
               g.TextRenderingHint = ResourceObjects.Instance.TextRenderingHint;
@@ -488,7 +488,7 @@ namespace VelmeTro.GUI
             Pen pn = new Pen(Color.Black, 1);
             pn.Alignment = PenAlignment.Left;
             Color clr = GetControlPanelColor(Enabled, false, false);
-            g.FillPath(new SolidBrush(LMSColorRange.Lighten(clr, 30)), gpOut);
+            g.FillPath(new SolidBrush(RALVONOColorRange.Lighten(clr, 30)), gpOut);
             // Painting after this is limited to the inner rounded path, so the caption cannot
             // spill past the corners.
             g.SetClip(gpIn);
@@ -497,7 +497,7 @@ namespace VelmeTro.GUI
             if (Expanded)
             {
                 CaptionHeight += 1;
-                using (SolidBrush br = new SolidBrush(LMSColorRange.Lighten(LMSColor.GrayWhite, -30)))
+                using (SolidBrush br = new SolidBrush(RALVONOColorRange.Lighten(RALVONOColor.GrayWhite, -30)))
                 {
                     g.FillRectangle(br, r.X, r.Y, r.Right, r.Y + CaptionHeight);
                 }
@@ -527,13 +527,13 @@ namespace VelmeTro.GUI
             r.Height += 1;
             SetClipRect(g, ref r);
 
-            DualGradientFill(g, r, LMSColorRange.Lighten(LMSColor.GrayWhite, -20),100);
+            DualGradientFill(g, r, RALVONOColorRange.Lighten(RALVONOColor.GrayWhite, -20),100);
 
             Rectangle rr = r;
             // Below the top 12 pixels the tab is filled flat, so the gradient only shows as a 12
             // pixel top band.
             rr.Y += 12;
-            FillRect(g, rr, LMSColor.GrayWhite);
+            FillRect(g, rr, RALVONOColor.GrayWhite);
             g.ResetClip();
             g.SmoothingMode = smOld;
         }
@@ -557,14 +557,14 @@ namespace VelmeTro.GUI
             {
             }
             
-            Color clrPen= LMSColorRange.Lighten(LMSColor.GrayWhite, 10);
+            Color clrPen= RALVONOColorRange.Lighten(RALVONOColor.GrayWhite, 10);
             Pen pn = new Pen(clrPen,3);
             pn.Alignment = PenAlignment.Inset;
             Color clr = GetControlPanelColor(Enabled, MouseHover, MouseDown);
-            g.FillPath(new SolidBrush(LMSColorRange.Lighten(clrPen, 20)), gpOut);
+            g.FillPath(new SolidBrush(RALVONOColorRange.Lighten(clrPen, 20)), gpOut);
             // 120 percent skips the lower gradient, leaving a single light gradient over the
             // panel.
-            DualGradientFill(g, r, LMSColorRange.Lighten(clrPen,20), 120);
+            DualGradientFill(g, r, RALVONOColorRange.Lighten(clrPen,20), 120);
             
             g.SetClip(gpIn);
             // With the clip set to the inner path, the 3 pixel inset pen on the outer path shows
@@ -581,7 +581,7 @@ namespace VelmeTro.GUI
                 }
                 using(LinearGradientBrush brush = new LinearGradientBrush(  
                       new Rectangle( r.X, r.Y, r.Right, r.Y+CaptionHeight),
-                      clrPen,LMSColorRange.Lighten(clrPen,-10), LinearGradientMode.Vertical ))
+                      clrPen,RALVONOColorRange.Lighten(clrPen,-10), LinearGradientMode.Vertical ))
                 {
                    g.FillRectangle(brush, new Rectangle(r.X, r.Y, r.Right, r.Y + CaptionHeight));
                 }
@@ -625,7 +625,7 @@ namespace VelmeTro.GUI
                 r.Height -= CaptionHeight;
                 r.Inflate(-6, -4);
                 SetClipRect(g, ref r);
-                FillRect(g, r, Color.FromArgb(32, LMSColor.White));
+                FillRect(g, r, Color.FromArgb(32, RALVONOColor.White));
                 g.ResetClip();
                 DrawRect(g, r, Color.Black);
                 // After the black outline, the area is shrunk by one pixel and then grown one
@@ -699,7 +699,7 @@ namespace VelmeTro.GUI
                 // Setting NewStyle rebuilds the UI colors and raises GUIChanged with a null
                 // sender; SwitchStyle changes Style directly and raises nothing.
                 Style = (value) ? RenderStyle.New : RenderStyle.Old;
-                LMSColor color = new VelmeTro.General.LMSColor();
+                RALVONOColor color = new VelmeTro.General.RALVONOColor();
                 color.InitUIColors();
                 color.LightenUIColors(-10);
                 // The event is raised only when at least one handler is attached.
@@ -713,43 +713,43 @@ namespace VelmeTro.GUI
         {
             // Both branches give the same gray, so Enabled has no effect on the base color.
             Color clr = Enabled ? Color.FromArgb(220, 220, 220) : Color.FromArgb(220, 220, 220);
-            if (MouseHover) clr = LMSColorRange.Lighten(clr, 15);
-            if (MouseDown) clr = LMSColorRange.Lighten(clr, 15);
+            if (MouseHover) clr = RALVONOColorRange.Lighten(clr, 15);
+            if (MouseDown) clr = RALVONOColorRange.Lighten(clr, 15);
             return clr;
         }
 
         private static Color GetTabColor(bool Enabled, bool MouseHover, bool MouseDown)
         {
-            Color clr = Enabled ? LMSColor.MainPanel : LMSColor.AgateGray;
+            Color clr = Enabled ? RALVONOColor.MainPanel : RALVONOColor.AgateGray;
             // Hover and press each lighten by 15 and add up, so a hovered and pressed tab is
             // lightened twice.
-            if (MouseHover) clr = LMSColorRange.Lighten(clr, 15);
-            if (MouseDown) clr = LMSColorRange.Lighten(clr, 15);
+            if (MouseHover) clr = RALVONOColorRange.Lighten(clr, 15);
+            if (MouseDown) clr = RALVONOColorRange.Lighten(clr, 15);
             return clr;
         }
 
         private static Color GetPanelColor(bool Enabled, bool MouseHover, bool MouseDown)
         {
-            Color clr = Enabled ? StyleEx == ExtendedRenderStyle.Light ? LMSColor.GrayWhite : LMSColor.GrayWhite : StyleEx == ExtendedRenderStyle.Light ? LMSColor.White : LMSColor.GrayWhite;
+            Color clr = Enabled ? StyleEx == ExtendedRenderStyle.Light ? RALVONOColor.GrayWhite : RALVONOColor.GrayWhite : StyleEx == ExtendedRenderStyle.Light ? RALVONOColor.White : RALVONOColor.GrayWhite;
             // Panel colors get darker on hover and press, unlike tabs, which get lighter.
-            if (MouseHover) clr = LMSColorRange.Lighten(clr, -15);
-            if (MouseDown) clr = LMSColorRange.Lighten(clr, -15);
+            if (MouseHover) clr = RALVONOColorRange.Lighten(clr, -15);
+            if (MouseDown) clr = RALVONOColorRange.Lighten(clr, -15);
             return clr;
         }
 
         private static Color GetControlPanelColor(bool Enabled, bool MouseHover, bool MouseDown)
         {
-            Color clr = Enabled ? StyleEx == ExtendedRenderStyle.Light ? LMSColor.AgateGray : LMSColor.AgateGray : StyleEx == ExtendedRenderStyle.Light ? LMSColor.White : LMSColor.GrayWhite;
-            if (MouseHover) clr = LMSColorRange.Lighten(clr, -15);
-            if (MouseDown) clr = LMSColorRange.Lighten(clr, -15);
+            Color clr = Enabled ? StyleEx == ExtendedRenderStyle.Light ? RALVONOColor.AgateGray : RALVONOColor.AgateGray : StyleEx == ExtendedRenderStyle.Light ? RALVONOColor.White : RALVONOColor.GrayWhite;
+            if (MouseHover) clr = RALVONOColorRange.Lighten(clr, -15);
+            if (MouseDown) clr = RALVONOColorRange.Lighten(clr, -15);
             return clr;
         }
 
         private static Color GetColor(bool Enabled, bool MouseHover, bool MouseDown)
         {
-            Color clr = Enabled ? LMSColor.GrayWhite : LMSColor.White;
-            if (MouseHover) clr = LMSColorRange.Lighten(clr, -15);
-            if (MouseDown) clr = LMSColorRange.Lighten(clr, -15);
+            Color clr = Enabled ? RALVONOColor.GrayWhite : RALVONOColor.White;
+            if (MouseHover) clr = RALVONOColorRange.Lighten(clr, -15);
+            if (MouseDown) clr = RALVONOColorRange.Lighten(clr, -15);
             return clr;
         }
 

@@ -9,7 +9,7 @@ namespace VelmeTro.GUI
 	/// handler casts it without a check.
 	/// </summary>
 	[ToolboxItem(false)]
-	public class GalleryPanel : RALVONOControlPanel
+	public class GalleryPanel : LMSControlPanel
 	{
 		public GalleryPanel() : base()
 		{

@@ -39,7 +39,7 @@ namespace VelmeTro.GUI
 		private RoundedCorner m_CornerType = RoundedCorner.Round;
 		#endregion
 
-		private LMSContextMenu m_ContextMenu;
+		private RALVONOContextMenu m_ContextMenu;
 
 		#region constructor/destructor
 
@@ -55,7 +55,7 @@ namespace VelmeTro.GUI
 			InitializeComponent();
 
 			BackColor						= Color.Transparent;
-			ForeColor						= LMSColor.White;
+			ForeColor						= RALVONOColor.White;
 			
 			// Setting this runs SetStyleSettings, which fills the size, radius and font before the
 			// first paint.
@@ -150,11 +150,11 @@ namespace VelmeTro.GUI
 
 
 		/// <summary>
-		/// The getter always returns LMSColor.TextColor, whatever value is assigned.
+		/// The getter always returns RALVONOColor.TextColor, whatever value is assigned.
 		/// </summary>
 		public override Color ForeColor
 		{
-			get{return LMSColor.TextColor;}
+			get{return RALVONOColor.TextColor;}
 		}
 
 
@@ -242,13 +242,13 @@ namespace VelmeTro.GUI
 		}
 
 		/// <summary>
-		/// Gets or sets the LMSContextMenu associated with the control.
+		/// Gets or sets the RALVONOContextMenu associated with the control.
 		/// </summary>
 		[Category("Behavior"),
-		Description("Gets or sets the LMSContextMenu associated with the control."),
+		Description("Gets or sets the RALVONOContextMenu associated with the control."),
 		Browsable(false),
 		DefaultValue("")]
-		public LMSContextMenu LMSContextMenu
+		public RALVONOContextMenu RALVONOContextMenu
 		{
 			get{return m_ContextMenu;}
 			set
@@ -270,7 +270,7 @@ namespace VelmeTro.GUI
 			// show the parent.
 			base.OnPaintBackground(e);
 
-			LMSColor lmsColor	= new LMSColor(Enabled);
+			RALVONOColor lmsColor	= new RALVONOColor(Enabled);
 			System.Drawing.Graphics gr = e.Graphics;
 
 			// The face is inset 2 px at the top and left and 3 px at the right and bottom. A
@@ -278,9 +278,9 @@ namespace VelmeTro.GUI
 			// the shadow and the focus outline.
 			Rectangle rButton	= new Rectangle(ClientRectangle.X+2, ClientRectangle.Y+2, 
 													 ClientRectangle.Width-5, ClientRectangle.Height-5);
-			Color borderColor	= LMSColor.B05;
-			Color fillColor	= LMSColor.L_02;
-			Color textColor	= LMSColor.T_02;
+			Color borderColor	= RALVONOColor.B05;
+			Color fillColor	= RALVONOColor.L_02;
+			Color textColor	= RALVONOColor.T_02;
 
 			if(GUIRender.NewStyle){GUIRender.LMSPaint(gr, rButton, Enabled, m_bMouseOver, m_bMouseButtonDown);}
 			else
@@ -308,16 +308,16 @@ namespace VelmeTro.GUI
 					// face.
 					Rectangle rR1	= rButton;
 					rR1.Inflate(2, 2);
-					Draw.SpecialFillRoundedRect(gr, LMSColor.CoralRed, rR1, 
+					Draw.SpecialFillRoundedRect(gr, RALVONOColor.CoralRed, rR1, 
 														 new Size(m_nButtonRadius+2, m_nButtonRadius+2), 
 														 CornerType);
 				}
 
 				if(Enabled == false)
 				{
-					borderColor = LMSColor.B13;
-					fillColor	= LMSColor.L_13;
-					textColor	= LMSColor.T_12;
+					borderColor = RALVONOColor.B13;
+					fillColor	= RALVONOColor.L_13;
+					textColor	= RALVONOColor.T_12;
 				}
 
 				float nThickness = 1F;
@@ -327,15 +327,15 @@ namespace VelmeTro.GUI
 				// enabled.
 				if(Valid && Enabled)
 				{
-					borderColor = LMSColor.B15;
+					borderColor = RALVONOColor.B15;
 				}
 				if(m_bMouseOver)
 				{
-					borderColor = LMSColor.B06;
+					borderColor = RALVONOColor.B06;
 				}
 				if(m_bMouseButtonDown)
 				{
-					borderColor = LMSColor.B06;
+					borderColor = RALVONOColor.B06;
 					nThickness  = 2F;
 				}
 
@@ -358,7 +358,7 @@ namespace VelmeTro.GUI
 				}
 
 				// The new style ignores the enabled and disabled text colours chosen above.
-				if(GUIRender.NewStyle){textColor = LMSColor.TextColor;}
+				if(GUIRender.NewStyle){textColor = RALVONOColor.TextColor;}
 				gr.SmoothingMode = SmoothingMode.None; //this must be done or else errors due to SmoothingMode usage in Draw.OutlinedSpecialRoundedRect
 				//Draw Text
 				if((m_ButtonSize == ButtonSize.Small || m_ButtonSize == ButtonSize.Mini) && Image != null)

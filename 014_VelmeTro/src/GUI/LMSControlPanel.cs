@@ -37,7 +37,7 @@ namespace VelmeTro.GUI
 			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
 			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 
-			m_PictureBox = new LMSTextBox.uPictureBox();
+			m_PictureBox = new RALVONOTextBox.uPictureBox();
 			m_PictureBox.Visible = false;
 			m_PictureBox.Image = null;
 			this.Controls.Add(m_PictureBox);
@@ -48,7 +48,7 @@ namespace VelmeTro.GUI
 
 			m_HelpImage = ResourceObjects.Instance.GetBitmap("Help");
 
-			BackColor = LMSColor.GrayWhite;
+			BackColor = RALVONOColor.GrayWhite;
 
 			m_CaptionHeight = 20;
 			// The collapsed height leaves 4 pixels below the caption; with caption height 20 that
@@ -112,7 +112,7 @@ namespace VelmeTro.GUI
 		private void CloseBtnBox_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			Graphics g = e.Graphics;
-			LMSColor col = new LMSColor(Enabled);
+			RALVONOColor col = new RALVONOColor(Enabled);
 			GraphicsPath path = new GraphicsPath();
 			Rectangle m, k;
 
@@ -133,7 +133,7 @@ namespace VelmeTro.GUI
 
 		private void CloseBtnBox_MouseMove(Object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			LMSColor col = new LMSColor(Enabled);
+			RALVONOColor col = new RALVONOColor(Enabled);
 			Rectangle rect = CloseBtnBox.Bounds;
 			rect.Location = new Point(rect.Location.X - 2, rect.Location.Y - 2);
 			rect.Size = new Size(rect.Size.Width + 3, rect.Size.Height + 3);
@@ -214,13 +214,13 @@ namespace VelmeTro.GUI
 				if(Parent != null)
 					return Parent.BackColor;
 				
-				return LMSColor.MainPanel;
+				return RALVONOColor.MainPanel;
 			}
 		}
 		
 		public override Color ForeColor
 		{
-			get	{return LMSColor.TextColor;}
+			get	{return RALVONOColor.TextColor;}
 		}
 
 		public override Font Font
@@ -232,7 +232,7 @@ namespace VelmeTro.GUI
 		{
 			try
 			{		
-				LMSColor col = new LMSColor(Enabled);
+				RALVONOColor col = new RALVONOColor(Enabled);
 				Graphics gr = e.Graphics;
 
 				// During a collapsed or expanded snapshot state, the caption is drawn onto the
@@ -891,7 +891,7 @@ namespace VelmeTro.GUI
 
 		private FloatingPanelForm	m_floatingForm;
 
-		private LMSTextBox.uPictureBox		m_PictureBox;
+		private RALVONOTextBox.uPictureBox		m_PictureBox;
 		
 		private Bitmap				m_Bitmap = null;
 
@@ -912,7 +912,7 @@ namespace VelmeTro.GUI
 		private LMSLinkLabel		m_LinkLabel = null;
 		private LMSHelp				m_Help;
 
-		protected LMSContextMenu	m_ContextMenu;
+		protected RALVONOContextMenu	m_ContextMenu;
 		protected System.ComponentModel.Container components = null;
 
 		private static bool			s_allowAnnimation = true;
@@ -1039,7 +1039,7 @@ namespace VelmeTro.GUI
 
 		private void DrawToggleCircle(Graphics g)
 		{
-			LMSColor col = new LMSColor(Enabled);
+			RALVONOColor col = new RALVONOColor(Enabled);
 			RectangleF rect = m_CaptionRegion.GetBounds(g);
 			int firstCircle = !GUIRender.NewStyle ? 20 : 14;
 
@@ -1123,7 +1123,7 @@ namespace VelmeTro.GUI
 			if(m_HelpImage == null || m_bHelpIcon == false)
 				return;
 			
-			LMSColor col = new LMSColor(Enabled);
+			RALVONOColor col = new RALVONOColor(Enabled);
 
 			RectangleF rect = m_CaptionRegion.GetBounds(g);
 
@@ -1188,7 +1188,7 @@ namespace VelmeTro.GUI
 			if(m_bIsFloating == false)
 				return;
 
-			LMSColor col = new LMSColor(Enabled);
+			RALVONOColor col = new RALVONOColor(Enabled);
 
 			RectangleF rect = m_CaptionRegion.GetBounds(g);
 
@@ -1698,9 +1698,9 @@ namespace VelmeTro.GUI
 
 		[Browsable(false)]
 		[DefaultValue("")]
-		[Description("Gets or sets the LMSContextMenu associated with the control.")]
+		[Description("Gets or sets the RALVONOContextMenu associated with the control.")]
 		[Category("Behavior")]
-		public LMSContextMenu  LMSContextMenu 
+		public RALVONOContextMenu  RALVONOContextMenu 
 		{
 			get{return m_ContextMenu;}
 			set{m_ContextMenu = value;}

@@ -138,7 +138,7 @@ namespace VelmeTro.GUI
         /// <summary>
         /// Our ContextMenu
         /// </summary>
-        private LMSContextMenu m_ContextMenu = null;
+        private RALVONOContextMenu m_ContextMenu = null;
 
         /// <summary>
         /// Determines wether a horizontal caption line is drawn or not.
@@ -192,7 +192,7 @@ namespace VelmeTro.GUI
             this.CloseButton = true;
             this.MaximizeButton = true;
             this.MinimizeButton = true;
-            this.BackColor = LMSColor.GrayWhite;
+            this.BackColor = RALVONOColor.GrayWhite;
             this.m_TransparentColor = Color.Transparent;
             this.m_CaptionHeight = 20;
             this.cxSpace = 5;
@@ -272,9 +272,9 @@ namespace VelmeTro.GUI
         /// </summary>
         public override Color BackColor
         {
-            // Always returns LMSColor.MainPanel, so assigning BackColor has no visible effect on
+            // Always returns RALVONOColor.MainPanel, so assigning BackColor has no visible effect on
             // what this getter returns. OnPaintBackground and UseBackColor both read this value.
-            get { return LMSColor.MainPanel; }
+            get { return RALVONOColor.MainPanel; }
         }
 
         /// <summary>
@@ -282,7 +282,7 @@ namespace VelmeTro.GUI
         /// </summary>
         public override Color ForeColor
         {
-            get { return LMSColor.TextColor; }
+            get { return RALVONOColor.TextColor; }
         }
 
         /// <summary>
@@ -699,7 +699,7 @@ namespace VelmeTro.GUI
             // The hover frame is drawn straight onto the form's handle, outside the paint cycle, 2
             // pixels outside the box. The MouseLeave handlers invalidate the form to erase it. The
             // next full repaint also removes it.
-            LMSColor currentColor = new LMSColor(this.Enabled);
+            RALVONOColor currentColor = new RALVONOColor(this.Enabled);
             Rectangle MinimizeBtnBox = this.MinimizeBtnBox.Bounds;
             MinimizeBtnBox.Location = new Point(MinimizeBtnBox.Location.X - 2, MinimizeBtnBox.Location.Y - 2);
             MinimizeBtnBox.Size = new Size(MinimizeBtnBox.Size.Width + 3, MinimizeBtnBox.Size.Height + 3);
@@ -712,7 +712,7 @@ namespace VelmeTro.GUI
         /// </summary>
         private void MaximizeBtnBox_MouseMove(object sender, MouseEventArgs e)
         {
-            LMSColor currentColor = new LMSColor(this.Enabled);
+            RALVONOColor currentColor = new RALVONOColor(this.Enabled);
             Rectangle MaximizeBtnBox = this.MaximizeBtnBox.Bounds;
             MaximizeBtnBox.Location = new Point(MaximizeBtnBox.Location.X - 2, MaximizeBtnBox.Location.Y - 2);
             MaximizeBtnBox.Size = new Size(MaximizeBtnBox.Size.Width + 3, MaximizeBtnBox.Size.Height + 3);
@@ -725,7 +725,7 @@ namespace VelmeTro.GUI
         /// </summary>
         private void CloseBtnBox_MouseMove(object sender, MouseEventArgs e)
         {
-            LMSColor currentColor = new LMSColor(this.Enabled);
+            RALVONOColor currentColor = new RALVONOColor(this.Enabled);
             Rectangle CloseBtnBox = this.CloseBtnBox.Bounds;
             CloseBtnBox.Location = new Point(CloseBtnBox.Location.X - 2, CloseBtnBox.Location.Y - 2);
             CloseBtnBox.Size = new Size(CloseBtnBox.Size.Width + 3, CloseBtnBox.Size.Height + 3);
@@ -902,22 +902,22 @@ namespace VelmeTro.GUI
         }
 
         /// <summary>
-        /// Gets or sets the LMSContextMenu associated with the control.
+        /// Gets or sets the RALVONOContextMenu associated with the control.
         /// </summary>
         [
         Category("Behavior"),
         DefaultValue(""),
-        Description("Gets or sets the LMSContextMenu associated with the control."),
+        Description("Gets or sets the RALVONOContextMenu associated with the control."),
         Browsable(false)
         ]
-        public LMSContextMenu LMSContextMenu
+        public RALVONOContextMenu RALVONOContextMenu
         {
             set { m_ContextMenu = value; }
             get { return m_ContextMenu; }
         }
 
         /// <summary>
-        /// Hides the standard ContextMenu; use LMSContextMenu instead.
+        /// Hides the standard ContextMenu; use RALVONOContextMenu instead.
         /// </summary>
         [
         Browsable(false),
@@ -926,7 +926,7 @@ namespace VelmeTro.GUI
         ]
         public new ContextMenu ContextMenu
         {
-            // Always returns null. Right-click menus go through LMSContextMenu instead.
+            // Always returns null. Right-click menus go through RALVONOContextMenu instead.
             get { return null; }
         }
  
@@ -944,7 +944,7 @@ namespace VelmeTro.GUI
             // drawn rather than raising an error.
             try
             {
-                LMSColor currentColor = new LMSColor(this.Enabled);
+                RALVONOColor currentColor = new RALVONOColor(this.Enabled);
                 Graphics gr = e.Graphics;
                 // GetPath returns the outline set by SetPath in CreateWindowRegion, so it matches
                 // the window region.
@@ -1079,11 +1079,11 @@ namespace VelmeTro.GUI
         private void MinimizeBtnBox_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            LMSColor currentColor = new LMSColor(this.Enabled);
+            RALVONOColor currentColor = new RALVONOColor(this.Enabled);
             Rectangle rect = new Rectangle(this.MinimizeBtnBox.ClientRectangle.X, this.MinimizeBtnBox.ClientRectangle.Y, this.MinimizeBtnBox.ClientRectangle.Width - 1,
             this.MinimizeBtnBox.ClientRectangle.Height - 1);
-            Draw.RoundedRectangle(g, GUIRender.NewStyle ? LMSColor.GrayWhite : currentColor.GetBlackBlue(), rect, new Size(4, 4));
-            g.DrawLine(new Pen(GUIRender.NewStyle ? LMSColor.GrayWhite : currentColor.GetBlackBlue(), 2), new Point(rect.Left + 2, rect.Bottom - 2), new Point(rect.Left + 8, rect.Bottom - 2));
+            Draw.RoundedRectangle(g, GUIRender.NewStyle ? RALVONOColor.GrayWhite : currentColor.GetBlackBlue(), rect, new Size(4, 4));
+            g.DrawLine(new Pen(GUIRender.NewStyle ? RALVONOColor.GrayWhite : currentColor.GetBlackBlue(), 2), new Point(rect.Left + 2, rect.Bottom - 2), new Point(rect.Left + 8, rect.Bottom - 2));
         }
         /// <summary>
         /// Draws the maximize-button.
@@ -1091,14 +1091,14 @@ namespace VelmeTro.GUI
         private void MaximizeBtnBox_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            LMSColor currentColor = new LMSColor(this.Enabled);
+            RALVONOColor currentColor = new RALVONOColor(this.Enabled);
             GraphicsPath path = new GraphicsPath();
             Rectangle rect = new Rectangle(this.MaximizeBtnBox.ClientRectangle.X, this.MaximizeBtnBox.ClientRectangle.Y, this.MaximizeBtnBox.ClientRectangle.Width - 1,
                 this.MaximizeBtnBox.ClientRectangle.Height - 1);
-            Draw.RoundedRectangle(g, GUIRender.NewStyle ? LMSColor.GrayWhite : currentColor.GetBlackBlue(), rect, new Size(4, 4));
+            Draw.RoundedRectangle(g, GUIRender.NewStyle ? RALVONOColor.GrayWhite : currentColor.GetBlackBlue(), rect, new Size(4, 4));
             Rectangle helper = new Rectangle(rect.Location, rect.Size);
             helper.Height = 3;
-            path = Draw.SpecialFillRoundedRect(g, GUIRender.NewStyle ? LMSColor.GrayWhite : currentColor.GetBlackBlue(), helper, new Size(4, 4), RoundedCorner.Top);
+            path = Draw.SpecialFillRoundedRect(g, GUIRender.NewStyle ? RALVONOColor.GrayWhite : currentColor.GetBlackBlue(), helper, new Size(4, 4), RoundedCorner.Top);
             Pen pen = new Pen(currentColor.GetBlackBlue());
             try
             {
@@ -1119,12 +1119,12 @@ namespace VelmeTro.GUI
         private void CloseBtnBox_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            LMSColor currentColor = new LMSColor(this.Enabled);
+            RALVONOColor currentColor = new RALVONOColor(this.Enabled);
             // The bounds come from the maximize box, not the close box. Both are forced to 12x12,
             // so the cross fills 0..11.
             Rectangle rect = new Rectangle(this.MaximizeBtnBox.ClientRectangle.X, this.MaximizeBtnBox.ClientRectangle.Y, this.MaximizeBtnBox.ClientRectangle.Width - 1,
                 this.MaximizeBtnBox.ClientRectangle.Height - 1);
-            Pen pen = new Pen(GUIRender.NewStyle ? LMSColor.GrayWhite : currentColor.GetBlackBlue(), 2);
+            Pen pen = new Pen(GUIRender.NewStyle ? RALVONOColor.GrayWhite : currentColor.GetBlackBlue(), 2);
             try
             {
                 g.DrawLine(pen, rect.Left, rect.Top, rect.Right, rect.Bottom);
@@ -1148,7 +1148,7 @@ namespace VelmeTro.GUI
             {
                 if (m_bHelpIcon)
                 {
-                    LMSColor currentColor = new LMSColor(this.Enabled);
+                    RALVONOColor currentColor = new RALVONOColor(this.Enabled);
                 
                     // The icon position comes from the caption region. CreateWindowRegion must
                     // have run before this, or CaptionRegion is null and OnPaint's catch swallows

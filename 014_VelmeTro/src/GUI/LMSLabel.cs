@@ -18,7 +18,7 @@ namespace VelmeTro.GUI
     {
         #region Data Members
 
-        private LMSContextMenu m_ContextMenu;
+        private RALVONOContextMenu m_ContextMenu;
 
         private Color m_ColorBorder;
         private bool m_BorderVisible;
@@ -38,7 +38,7 @@ namespace VelmeTro.GUI
             this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
             this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 
-            BorderColor = LMSColor.DustyGray;
+            BorderColor = RALVONOColor.DustyGray;
             BorderVisible = false;
 
             // Default themed font at 8 points; callers may replace it afterwards.
@@ -98,9 +98,9 @@ namespace VelmeTro.GUI
         /// </summary>
         [Category("Behavior")]
         [DefaultValue("")]
-        [Description("Gets or sets the LMSContextMenu associated with the control.")]
+        [Description("Gets or sets the RALVONOContextMenu associated with the control.")]
         [Browsable(false)]
-        public LMSContextMenu LMSContextMenu
+        public RALVONOContextMenu RALVONOContextMenu
         {
             get { return m_ContextMenu; }
             set { m_ContextMenu = value; }
@@ -132,7 +132,7 @@ namespace VelmeTro.GUI
         {
             try
             {
-                LMSColor lmsColor = new LMSColor(Enabled);
+                RALVONOColor lmsColor = new RALVONOColor(Enabled);
 
                 Graphics graphics = e.Graphics;
                 if (Image != null)
@@ -159,7 +159,7 @@ namespace VelmeTro.GUI
 
                 graphics.TextRenderingHint = ResourceObjects.Instance.TextRenderingHint;
                 // Text on these combo box parents is always drawn white whatever the ForeColor.
-                if (((GUIRender.NewStyle == false) && (Parent is LMSComboBox)) || (Parent is LMSTreeComboBox))
+                if ((GUIRender.NewStyle == false) && (Parent is RALVONOComboBox))
                 {
                     color = Color.FromArgb(255, 255, 255, 255);
                 }
@@ -289,7 +289,7 @@ namespace VelmeTro.GUI
 		[Browsable (false)]
 		public new ContextMenu ContextMenu 
 		{ 
-			// Hides the inherited ContextMenu so only LMSContextMenu is used for the right-click
+			// Hides the inherited ContextMenu so only RALVONOContextMenu is used for the right-click
 			// menu.
 			get { return null; } 
 		}

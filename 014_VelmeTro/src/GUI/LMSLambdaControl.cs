@@ -7,7 +7,7 @@ namespace VelmeTro.GUI
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;
     using VelmeTro.Drawing;
-    using VelmeTro.WeldeRix;
+    using WeldeRix;
     using VelmeTro.Win32;
 
     /// <summary>
@@ -17,8 +17,8 @@ namespace VelmeTro.GUI
     public class LMSLambdaControl : Control
     {
         #region Variables
-        public LMSRulerHorizontal HorizontalRuler = new LMSRulerHorizontal();
-        public LMSRulerVertical VerticalRuler = new LMSRulerVertical();
+        public RALVONORulerHorizontal HorizontalRuler = new RALVONORulerHorizontal();
+        public RALVONORulerVertical VerticalRuler = new RALVONORulerVertical();
         private GraphicsPath ItemPath = new GraphicsPath();
 
         protected ColorBlend _Colors = new ColorBlend()
@@ -154,7 +154,7 @@ namespace VelmeTro.GUI
         [Browsable( true )]
         [NotifyParentProperty( true )]
         [RefreshProperties( RefreshProperties.All )]
-        public LMSHorizontalSlider HorizontalSlider
+        public RALVONOHorizontalSlider HorizontalSlider
         {
             get { return _HorizontalSlider; }
             set
@@ -168,7 +168,7 @@ namespace VelmeTro.GUI
         [Browsable( true )]
         [NotifyParentProperty( true )]
         [RefreshProperties( RefreshProperties.All )]
-        public LMSVerticalSlider VerticalSlider
+        public RALVONOVerticalSlider VerticalSlider
         {
             get { return _VerticalSlider; }
             set
@@ -811,9 +811,9 @@ namespace VelmeTro.GUI
         #endregion Events
 
         #region IOCV
-        public LMSHorizontalSlider _HorizontalSlider;
+        public RALVONOHorizontalSlider _HorizontalSlider;
 
-        public LMSVerticalSlider _VerticalSlider;
+        public RALVONOVerticalSlider _VerticalSlider;
         #endregion IOCV
     }
 

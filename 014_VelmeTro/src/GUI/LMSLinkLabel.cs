@@ -68,12 +68,12 @@ namespace VelmeTro.GUI
         /// <summary>
         /// Overridden ForeColor to always be the text color.
 		/// Setter default implementation implemented.
-		/// Getter returns always the value: LMSColor TextColor.
+		/// Getter returns always the value: RALVONOColor TextColor.
         /// </summary>
         /// <value>Forecolor of the control</value>
         public override Color ForeColor
         {
-            get { return LMSColor.TextColor; }
+            get { return RALVONOColor.TextColor; }
         }
 
 
@@ -113,7 +113,7 @@ namespace VelmeTro.GUI
         {
             get
             {
-                LMSColor color = new LMSColor(Enabled);
+                RALVONOColor color = new RALVONOColor(Enabled);
                 return color.GetCoralRed();
             }
         }
@@ -126,8 +126,8 @@ namespace VelmeTro.GUI
         {
             get
             {
-                LMSColor color = new LMSColor(Enabled);
-                return color.GetColor(LMSColor.RedBrown);
+                RALVONOColor color = new RALVONOColor(Enabled);
+                return color.GetColor(RALVONOColor.RedBrown);
             }
         }
 
@@ -139,8 +139,8 @@ namespace VelmeTro.GUI
         {
             get
             {
-                LMSColor color = new LMSColor(Enabled);
-                return color.GetColor(LMSColor.Vermillion);
+                RALVONOColor color = new RALVONOColor(Enabled);
+                return color.GetColor(RALVONOColor.Vermillion);
             }
         }
 
@@ -152,7 +152,7 @@ namespace VelmeTro.GUI
         {
             get  
             { 
-                // Fixed colour; it is not passed through LMSColor like the other link colours.
+                // Fixed colour; it is not passed through RALVONOColor like the other link colours.
                 return Color.Black;
             }
         }
@@ -429,7 +429,7 @@ namespace VelmeTro.GUI
         #region Datamembers
 
         private bool               m_bMouseOver;
-		private LMSContextMenu    m_ContextMenu;
+		private RALVONOContextMenu    m_ContextMenu;
         private LinkLabel         m_LinkLabel;
 
         #endregion Datamembers

@@ -65,8 +65,8 @@ namespace VelmeTro.GUI
 		
 		bool						m_bSizableRanges = true;
 		bool						m_bAllowMouseWheel = true;
-		System.Drawing.Color		m_BackColor = LMSColor.AgateGray;
-		private LMSContextMenu		m_ContextMenu = null;
+		System.Drawing.Color		m_BackColor = RALVONOColor.AgateGray;
+		private RALVONOContextMenu		m_ContextMenu = null;
 		private double				m_MinWorldRange = 5.0f;
 		#endregion
 
@@ -90,7 +90,7 @@ namespace VelmeTro.GUI
 			m_wXminVisible		= m_wXmin;
 			m_wXmaxVisible		= m_wXmax;
 
-			BackColor = LMSColor.AgateGray;
+			BackColor = RALVONOColor.AgateGray;
 			bBackward = false;
 			bForward = true;
 			m_StepperRangeBar = null;
@@ -734,7 +734,7 @@ namespace VelmeTro.GUI
 			base.OnPaint(e);
 			System.Drawing.Graphics g = e.Graphics;
 			// Set up lighting colors depending if we are enabled or not.
-			LMSColor color = new LMSColor(Enabled);
+			RALVONOColor color = new RALVONOColor(Enabled);
 			GraphicsPath path = new GraphicsPath();
 			// Visibility of the bars is set while painting: in step mode only the stepper index
 			// stays visible, otherwise all are shown.
@@ -808,7 +808,7 @@ namespace VelmeTro.GUI
 		protected override void OnEnabledChanged(EventArgs e) 
 		{
 			base.OnEnabledChanged(e);
-            LMSColor color = new LMSColor(Enabled);	    
+            RALVONOColor color = new RALVONOColor(Enabled);	    
 			if (!Enabled)
 			{
 				// The colour chosen while enabled is saved so it can be restored when the control
@@ -1275,9 +1275,9 @@ namespace VelmeTro.GUI
 		
 		[DefaultValue(""), Browsable(false),
 		Category("Behavior"),
-		Description("Gets or sets the LMSContextMenu associated with the control.")
+		Description("Gets or sets the RALVONOContextMenu associated with the control.")
 		]
-		public LMSContextMenu LMSContextMenu    
+		public RALVONOContextMenu RALVONOContextMenu    
 		{
 			set
 			{

@@ -518,6 +518,7 @@ namespace VelmeTro.GUI
         /// <summary>
         /// Data stored for first and last selected nodes
         /// </summary>
+        private System.ComponentModel.IContainer components;
         private LMSTreeNode m_LastNodeSelected;
         private LMSTreeNode m_FirstNodeSelected;
 

@@ -15,7 +15,7 @@ namespace VelmeTro.GUI
     /// </summary>
     [ToolboxItemAttribute(true)]
     [System.Drawing.ToolboxBitmap(typeof(LMSMultipleTrackBar), "LMSMultipleTrackBar.bmp")]
-    public class LMSMultipleTrackBar : LMSTrackBar
+    public class LMSMultipleTrackBar : RALVONOTrackBar
     {
         /// <summary>
         /// Gap between the two markers, in client pixels. PositionRangeMarks and DrawRangeMarks
@@ -25,7 +25,7 @@ namespace VelmeTro.GUI
         public Rectangle LeftRightMarkerRect;
         protected Rectangle LeftMarkerRect, RightMarkerRect;
 
-        protected LMSBufferedPanel m_BetweenLeftRightMarkPanel = new LMSBufferedPanel();
+        protected RALVONOBufferedPanel m_BetweenLeftRightMarkPanel = new RALVONOBufferedPanel();
         protected bool m_bHitLeftMarker, m_bHitRightMarker;
 
         protected bool m_bShowFocus = true;
@@ -180,12 +180,12 @@ namespace VelmeTro.GUI
             // partly painted instead of throwing from the paint message.
             try
             {
-                LMSColor Color = new LMSColor(this.Enabled);
+                RALVONOColor Color = new RALVONOColor(this.Enabled);
                 Graphics g = e.Graphics;
                 Rectangle ClientRect = this.ClientRectangle;
 
                 // draw BackGround
-                SolidBrush sb = new SolidBrush(GUIRender.NewStyle ? LMSColor.AgateGray : Color.GetDustyGray());
+                SolidBrush sb = new SolidBrush(GUIRender.NewStyle ? RALVONOColor.AgateGray : Color.GetDustyGray());
                 g.FillRectangle(sb, m_RectRange);
                 sb.Dispose();
                 if (BackroundImage != null)
@@ -208,7 +208,7 @@ namespace VelmeTro.GUI
                 if (this.Focused && m_bShowFocus)
                 {
                     Rectangle FocusRect = new Rectangle(0, 0, this.Width - 1, this.Height - 1);
-                    Draw.RoundedRectangle(g, LMSColor.CoralRed, FocusRect, new Size(3, 3));
+                    Draw.RoundedRectangle(g, RALVONOColor.CoralRed, FocusRect, new Size(3, 3));
                 }
 
                 // Both branches draw the same filler; the gradient flag makes no difference here.
@@ -277,7 +277,7 @@ namespace VelmeTro.GUI
                 }
                 
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
-                LMSColor Color = new LMSColor();
+                RALVONOColor Color = new RALVONOColor();
                 using (Pen BluePen1 = new Pen(Color.GetWhite()))
 				{
 					BluePen1.Width = 1;
@@ -333,7 +333,7 @@ namespace VelmeTro.GUI
                     Shadow.Dispose();
                 }
                 
-                LMSColor Color = new LMSColor();
+                RALVONOColor Color = new RALVONOColor();
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
                 using (Pen BluePen1 = new Pen(Color.GetWhite()))
                 {
@@ -434,7 +434,7 @@ namespace VelmeTro.GUI
             p3.Y += 1;
             p4.X -= 1;
             
-            LMSColor Color = new LMSColor();
+            RALVONOColor Color = new RALVONOColor();
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
             using (Pen BluePen1 = new Pen(Color.GetWhite()))
             {
@@ -444,7 +444,7 @@ namespace VelmeTro.GUI
                     g.FillPolygon(blueBrush, Mark);
                 g.DrawPolygon(BluePen1, Mark);
 
-                using (SolidBrush RedBrush = new SolidBrush(LMSColor.RedBrown))
+                using (SolidBrush RedBrush = new SolidBrush(RALVONOColor.RedBrown))
                 {
                     if (m_bMouseOver)
                     {						
@@ -508,7 +508,7 @@ namespace VelmeTro.GUI
             p2.Y += 1;
             p3.X += 1;
             p4.Y -= 1;
-            LMSColor Color = new LMSColor();
+            RALVONOColor Color = new RALVONOColor();
             using (SolidBrush blueBrush = new SolidBrush(Color.GetBlackBlue()))
                 g.FillPolygon(blueBrush, Mark);
             using (Pen BluePen1 = new Pen(Color.GetWhite()))
@@ -516,7 +516,7 @@ namespace VelmeTro.GUI
                 g.DrawPolygon(BluePen1, Mark);
                 if (m_bMouseOver)
                 {
-                    using (SolidBrush RedBrush = new SolidBrush(LMSColor.RedBrown))
+                    using (SolidBrush RedBrush = new SolidBrush(RALVONOColor.RedBrown))
                     {
                         g.FillPolygon(RedBrush, Mark);
                     }
@@ -529,7 +529,7 @@ namespace VelmeTro.GUI
                 }
                 if (m_bMouseDown)
                 {
-                    using (SolidBrush RedBrush = new SolidBrush(LMSColor.RedBrown))
+                    using (SolidBrush RedBrush = new SolidBrush(RALVONOColor.RedBrown))
                     {
                         g.FillPolygon(RedBrush, Mark);
                     }
@@ -1172,7 +1172,7 @@ namespace VelmeTro.GUI
         /// Always returns the field; it is never reassigned, so it is never null.
         /// </summary>
         [Browsable(false)]
-        public LMSBufferedPanel MiddelRangePanel
+        public RALVONOBufferedPanel MiddelRangePanel
         {
             get
             {

@@ -6,7 +6,7 @@ namespace VelmeTro.GUI
 {
 	public class LMSSplitter : System.Windows.Forms.Splitter
 	{
-		private VelmeTro.GUI.LMSContextMenu m_ContextMenu;
+		private VelmeTro.GUI.RALVONOContextMenu m_ContextMenu;
 		/// <summary>
 		/// Default constructor
 		/// </summary>
@@ -26,13 +26,13 @@ namespace VelmeTro.GUI
 			}
 		}
 
-		#region LMSContextMenu
+		#region RALVONOContextMenu
 
 		/// <summary>
-		/// Gets or sets a pointer to the LMSContextMenu shown when right-clicking on the LMSSplitter.
+		/// Gets or sets a pointer to the RALVONOContextMenu shown when right-clicking on the LMSSplitter.
 		/// </summary>
-		[Category("Behavior"), Browsable(false), DefaultValue(""), Description("Gets or sets the LMSContextMenu associated with the control.")]
-		public VelmeTro.GUI.LMSContextMenu LMSContextMenu
+		[Category("Behavior"), Browsable(false), DefaultValue(""), Description("Gets or sets the RALVONOContextMenu associated with the control.")]
+		public VelmeTro.GUI.RALVONOContextMenu RALVONOContextMenu
 		{
 			get { return m_ContextMenu; }
 			set { m_ContextMenu = value; }
@@ -46,7 +46,7 @@ namespace VelmeTro.GUI
 		public new ContextMenu ContextMenu
 		{
 			// Always null and has no setter, so through this type a right-click menu comes only
-			// from LMSContextMenu.
+			// from RALVONOContextMenu.
 			get {return null;}
 		}
 		#endregion

@@ -15,10 +15,10 @@ namespace VelmeTro.GUI
 	/// added through this type go into an inner panel that is hidden on collapse.
 	/// </summary>
 	[ToolboxItem(true)]
-	public class LMSSubControlPanel : LMSPanel
+	public class LMSSubControlPanel : RALVONOPanel
 	{
 		protected bool _Expanded = false;
-		protected Drawing.LMSTriangle _Triangle;
+		protected Drawing.RALVONOTriangle _Triangle;
 
 		protected int _FixedHeight;
 		protected BaseControls.MouseHandler mouseHandler;
@@ -135,7 +135,7 @@ namespace VelmeTro.GUI
 			SetStyle(ControlStyles.ResizeRedraw, true );
 			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 
-			_Triangle = new Drawing.LMSTriangle(General.LMSColor.AgateGray);
+			_Triangle = new Drawing.RALVONOTriangle(General.RALVONOColor.AgateGray);
 			_Triangle.Click +=new EventHandler(_Triangle_Click);
 			_Triangle.Width = 16;
             _Triangle.Height = 14;
@@ -311,7 +311,7 @@ namespace VelmeTro.GUI
 			ClientRect.Width -= 1;
 			ClientRect.Height -= 1;
 
-			GUIRender.FillRect(e.Graphics, ClientRect, Color.FromArgb(64, GUIRender.NewStyle ? Color.White : General.LMSColor.AgateGray));
+			GUIRender.FillRect(e.Graphics, ClientRect, Color.FromArgb(64, GUIRender.NewStyle ? Color.White : General.RALVONOColor.AgateGray));
 			GUIRender.DrawRect(e.Graphics, ClientRect, GUIRender.NewStyle 
                 ? Color.FromArgb(192, 192, 192, 192)
                 :Color.FromArgb(128, 0, 0, 0));

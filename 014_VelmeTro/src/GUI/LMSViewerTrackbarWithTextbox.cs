@@ -15,8 +15,8 @@ namespace VelmeTro.GUI
 	/// </summary>
 	public class LMSViewerTrackbarWithTextbox : System.Windows.Forms.UserControl
 	{
-		private VelmeTro.GUI.LMSViewerTrackbar lmsViewerTrackbar;
-		private VelmeTro.GUI.LMSTextBox lmsTextBox;
+		private VelmeTro.GUI.RALVONOViewerTrackbar lmsViewerTrackbar;
+		private VelmeTro.GUI.RALVONOTextBox lmsTextBox;
 		private VelmeTro.GUI.LMSLabel lmsLabel;
 		
 		protected EnumAppearance m_eAppearance;
@@ -39,14 +39,14 @@ namespace VelmeTro.GUI
 			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 			
 			Name = "ViewerTrackbarObserver";
-			lmsViewerTrackbar = new VelmeTro.GUI.LMSViewerTrackbar();
-			lmsTextBox = new VelmeTro.GUI.LMSTextBox();
+			lmsViewerTrackbar = new VelmeTro.GUI.RALVONOViewerTrackbar();
+			lmsTextBox = new VelmeTro.GUI.RALVONOTextBox();
 			lmsLabel = new VelmeTro.GUI.LMSLabel();
 			// Appearance is set after the children exist and are added, since its setter sizes and
 			// places them.
 			InstallControls();
 			Appearance = EnumAppearance.Horizontal;
-			BackColor = LMSColor.B10;
+			BackColor = RALVONOColor.B10;
 		}
 
 		#region private methods
@@ -66,7 +66,7 @@ namespace VelmeTro.GUI
 			lmsViewerTrackbar.Minimum = 0;
 			lmsViewerTrackbar.AutoSize = false;
 			lmsViewerTrackbar.IsSizeable = false;
-			lmsViewerTrackbar.LMSContextMenu = null;
+			lmsViewerTrackbar.RALVONOContextMenu = null;
 			lmsViewerTrackbar.Name = "lmsViewerTrackbar";
 			lmsViewerTrackbar.Sizable = true;
 
@@ -81,14 +81,14 @@ namespace VelmeTro.GUI
 			lmsTextBox.Border = true;
 			lmsTextBox.Font = new System.Drawing.Font("Arial", 7F);
 			lmsTextBox.ForeColor = Color.Black;
-			lmsTextBox.LMSContextMenu = null;
+			lmsTextBox.RALVONOContextMenu = null;
 			lmsTextBox.Name = "lmsTextBox";
 			lmsTextBox.BorderColorBottom = Color.FromArgb(127, 128, 128);
 			lmsTextBox.BorderColorTop = Color.FromArgb(35, 39, 46);
 			
 			// Label
 			LabelText = "Label";
-			lmsLabel.LMSContextMenu = null;
+			lmsLabel.RALVONOContextMenu = null;
 			lmsLabel.ForeColor = Color.White;
 			lmsLabel.Font = new Font(FontHelper.FontName, 10f);			
 		
@@ -258,7 +258,7 @@ namespace VelmeTro.GUI
 		/// Gets the pointer to the imageslider
 		/// </summary>
 		[System.ComponentModel.Browsable(false)]
-		public LMSViewerTrackbar ImageSlider
+		public RALVONOViewerTrackbar ImageSlider
 		{		
 			get {return lmsViewerTrackbar;}
 		}

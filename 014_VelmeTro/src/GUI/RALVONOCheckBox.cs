@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using VelmeTro.General;
-using VelmeTro.ViewController;
 using VelmeTro.Drawing;
 
 namespace VelmeTro.GUI

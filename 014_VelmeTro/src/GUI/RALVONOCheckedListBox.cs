@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using VelmeTro.General;
-using VelmeTro.Kernel;
 using VelmeTro.Win32;
 using VelmeTro.Drawing;
 using VelmeTro.BaseControls;
@@ -674,8 +673,8 @@ namespace VelmeTro.GUI
 				//
 				// Draw our tabs
 				//
-				GUIRender.RALVONOPaintTab(g, rUpper, Enabled, false, false);
-				GUIRender.RALVONOPaintTab(g, rLower, Enabled, false, false);
+				GUIRender.LMSPaintTab(g, rUpper, Enabled, false, false);
+				GUIRender.LMSPaintTab(g, rLower, Enabled, false, false);
 			}
 
 			//

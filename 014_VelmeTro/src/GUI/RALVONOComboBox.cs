@@ -93,7 +93,7 @@ namespace VelmeTro.GUI
             SetStyle( ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
 			SetStyle( ControlStyles.SupportsTransparentBackColor, true );
             
-			label		= new RALVONOLabel();
+			label		= new LMSLabel();
 			InitializeComponent();
 
 			this.BackColor = Color.Transparent;
@@ -450,7 +450,7 @@ namespace VelmeTro.GUI
 
 			if (GUIRender.NewStyle)
 			{
-				GUIRender.RALVONOPaint( gr, r );
+				GUIRender.LMSPaint( gr, r );
 				gr.DrawLine( Pens.White, r.Right - 20, r.Bottom - 2, r.Right - 20, r.Bottom - Convert.ToInt32( r.Height * 0.7 ) );
 			}
 			else
@@ -603,7 +603,7 @@ namespace VelmeTro.GUI
         /// <returns>true if the message was processed by the control; otherwise, false.</returns>
         protected override bool ProcessCmdKey( ref Message msg, Keys keyData)
         {
-            if( msg.Msg == Win32.WM_KEYDOWN )
+            if( msg.Msg == (int)Win32.Win32Msg.WM_KEYDOWN )
             {
                 if (keyData == System.Windows.Forms.Keys.Down) 
                 {
@@ -689,7 +689,7 @@ namespace VelmeTro.GUI
 			}
 			// Keys that reach this point only go through the base handling when they are
 			// WM_KEYDOWN messages for the textbox; every other message is reported as handled.
-			return msg.Msg != Win32.WM_KEYDOWN || (msg.HWnd != this.textbox.Handle) || base.ProcessCmdKey(ref msg, keyData);
+			return msg.Msg != (int)Win32.Win32Msg.WM_KEYDOWN || (msg.HWnd != this.textbox.Handle) || base.ProcessCmdKey(ref msg, keyData);
 		}
         			 
 		protected override void OnHandleCreated(EventArgs e)

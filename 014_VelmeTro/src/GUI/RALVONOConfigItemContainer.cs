@@ -20,7 +20,7 @@ namespace VelmeTro.GUI
     /// </summary>
     [ToolboxItem(true)]
     [Designer(typeof(VelmeTro.SubControls.ConfigItemControlDesigner))]
-    public class RALVONOConfigItemContainer : RALVONOControlPanel
+    public class RALVONOConfigItemContainer : LMSControlPanel
     {
         #region Members //##################################################################################
 

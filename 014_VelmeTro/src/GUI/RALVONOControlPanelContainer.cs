@@ -81,8 +81,8 @@ namespace VelmeTro.GUI {
 		/// floating panel back.
 		/// </summary>
 		private void RALVONOControlPanelContainer_ControlAdded(Object sender, ControlEventArgs e) {
-			if (e.Control is RALVONOControlPanel) {
-				RALVONOControlPanel panel = (RALVONOControlPanel) e.Control;
+			if (e.Control is LMSControlPanel) {
+				LMSControlPanel panel = (LMSControlPanel) e.Control;
 				panel.AnimationChanged += new EventHandler(panel_AnimationChanged);
 				panel.ExtendedChanged += new EventHandler(panel_ExtendedChanged);
 				panel.StartFloating += new EventHandler(panel_StartFloating);
@@ -94,8 +94,8 @@ namespace VelmeTro.GUI {
 		}
 
 		private void RALVONOControlPanelContainer_ControlRemoved(Object sender, ControlEventArgs e) {
-			if (e.Control is RALVONOControlPanel) {
-				RALVONOControlPanel panel = (RALVONOControlPanel) e.Control;
+			if (e.Control is LMSControlPanel) {
+				LMSControlPanel panel = (LMSControlPanel) e.Control;
 				panel.AnimationChanged -= new EventHandler(panel_AnimationChanged);
 				panel.ExtendedChanged -= new EventHandler(panel_ExtendedChanged);
 				panel.StartFloating -= new EventHandler(panel_StartFloating);
@@ -106,12 +106,12 @@ namespace VelmeTro.GUI {
 		}
 
 		private void panel_ExtendedChanged(object sender, EventArgs e) {
-			RALVONOControlPanel panel = (RALVONOControlPanel) sender;
+			LMSControlPanel panel = (LMSControlPanel) sender;
 			// With animation running, AnimationChanged shifts the neighbours step by step. Here
 			// they are moved only in the non-animated case, by the whole change at once. With
 			// extended 200 and small 30, that is +170 on expanding and -170 on collapsing.
-			if (!RALVONOControlPanel.AllowAnnimation || !panel.Animation) {
-				RALVONOControlPanel.ExtendedChangedArgs ea = (RALVONOControlPanel.ExtendedChangedArgs) e;
+			if (!LMSControlPanel.AllowAnnimation || !panel.Animation) {
+				LMSControlPanel.ExtendedChangedArgs ea = (LMSControlPanel.ExtendedChangedArgs) e;
 				int differenceHeight = 0;
 				if (ea.IsExtended) {
 					differenceHeight = ea.ExtendedHeight - ea.SmallHeight;
@@ -123,7 +123,7 @@ namespace VelmeTro.GUI {
 		}
 
 		private void panel_AnimationChanged(object sender, EventArgs e) {
-			RALVONOControlPanel.AnimationArgs args = (RALVONOControlPanel.AnimationArgs) e;
+			LMSControlPanel.AnimationArgs args = (LMSControlPanel.AnimationArgs) e;
 			MoveControls((Control)sender, args.DifferenceHeight);
 		}
 
@@ -136,7 +136,7 @@ namespace VelmeTro.GUI {
 		/// restored afterwards by index. This relies on panel.Controls keeping the same order.
 		/// </summary>
 		private void panel_StartFloating(object sender, EventArgs e) {
-			RALVONOControlPanel panel = (RALVONOControlPanel) sender;
+			LMSControlPanel panel = (LMSControlPanel) sender;
 
 			ArrayList locations = new ArrayList();
 			ArrayList sizes = new ArrayList();
@@ -195,7 +195,7 @@ namespace VelmeTro.GUI {
 		private void form_Closing(object sender, CancelEventArgs e) {
 			if (sender is FloatingPanelForm) {
 				FloatingPanelForm form = (FloatingPanelForm) sender;
-				RALVONOControlPanel panel = form.ControlPanel;
+				LMSControlPanel panel = form.ControlPanel;
 				form.Closing -= new CancelEventHandler(form_Closing);
 				form.Move -= new EventHandler(form_Move);
 				form.MouseUp -= new MouseEventHandler(form_MouseUp);
@@ -229,7 +229,7 @@ namespace VelmeTro.GUI {
 		private void form_Move(object sender, EventArgs e) {
 			if (sender is FloatingPanelForm) {
 				FloatingPanelForm form = (FloatingPanelForm) sender;
-				RALVONOControlPanel panel = form.ControlPanel;
+				LMSControlPanel panel = form.ControlPanel;
 				foreach(Control c in Controls ) {
 					if(c is PanelPlaceHolder) {
 						PanelPlaceHolder placeHolder = (PanelPlaceHolder)c;
@@ -261,7 +261,7 @@ namespace VelmeTro.GUI {
 		private void form_MouseUp(object sender, MouseEventArgs e) {
 			if (sender is FloatingPanelForm) {
 				FloatingPanelForm form = (FloatingPanelForm) sender;
-				RALVONOControlPanel panel = form.ControlPanel;
+				LMSControlPanel panel = form.ControlPanel;
 				foreach(Control c in Controls ) {
 					if(c is PanelPlaceHolder) {
 						PanelPlaceHolder placeHolder = (PanelPlaceHolder)c;
@@ -288,7 +288,7 @@ namespace VelmeTro.GUI {
 		/// Closing the form docks the panel through form_Closing.
 		/// </summary>
 		private void panel_DoubleClick(object sender, EventArgs e) {
-			RALVONOControlPanel panel = (RALVONOControlPanel) sender;
+			LMSControlPanel panel = (LMSControlPanel) sender;
 			if (m_ListOfFloatingPanels.ContainsKey(panel.ID)){
 				FloatingPanelForm form = (FloatingPanelForm) m_ListOfFloatingPanels[panel.ID];
 				form.Close();
@@ -299,7 +299,7 @@ namespace VelmeTro.GUI {
 		/// This keeps the placeholder caption in step with the floating panel's text.
 		/// </summary>
 		private void panel_TextChanged(object sender, EventArgs e) {
-			RALVONOControlPanel panel = (RALVONOControlPanel) sender;
+			LMSControlPanel panel = (LMSControlPanel) sender;
 			foreach (Control c in Controls) {
 				if (c is PanelPlaceHolder) {
 					PanelPlaceHolder placeHolder = (PanelPlaceHolder)c;
@@ -397,17 +397,17 @@ namespace VelmeTro.GUI {
 		private void DoAutomaticCollapsing(Control sender) {
 			ArrayList panels = new ArrayList();
 			foreach (Control c in Controls) {
-				if (c is RALVONOControlPanel && c != sender) {
-					RALVONOControlPanel p = (RALVONOControlPanel) c;
+				if (c is LMSControlPanel && c != sender) {
+					LMSControlPanel p = (LMSControlPanel) c;
 					if (p.PanelStyle == ControlPanelStyle.Normal && p.PanelState == ControlPanelState.Expanded && p.Visible) {
 						panels.Add(p);
 					}
 				}
 			}
 
-			RALVONOControlPanel lastPanel = null;
+			LMSControlPanel lastPanel = null;
 			int lastBottom = 0;
-			foreach (RALVONOControlPanel p in panels) {
+			foreach (LMSControlPanel p in panels) {
 				if (p.Bottom > lastBottom) {
 					lastBottom = p.Bottom;
 					lastPanel = p;
@@ -456,7 +456,7 @@ namespace VelmeTro.GUI {
 		/// The child index is read before Remove so the placeholder can take the panel's exact
 		/// place in the z-order.
 		/// </summary>
-		protected void AddPlaceHolder(RALVONOControlPanel panel) {
+		protected void AddPlaceHolder(LMSControlPanel panel) {
 			PanelPlaceHolder placeHolder = new PanelPlaceHolder(panel.ID);
 			placeHolder.PanelStyle = panel.PanelStyle;
 			placeHolder.ExtendedHeight = panel.ExtendedHeight;
@@ -477,7 +477,7 @@ namespace VelmeTro.GUI {
 		/// disposed, and the panel takes its index, location and size. Child layout is restored the
 		/// same way as when floating started.
 		/// </summary>
-		private void DockFloatingPanel(RALVONOControlPanel panel) {
+		private void DockFloatingPanel(LMSControlPanel panel) {
 			ArrayList locations = new ArrayList();
 			ArrayList sizes = new ArrayList();
 			foreach (Control c in panel.Controls) {

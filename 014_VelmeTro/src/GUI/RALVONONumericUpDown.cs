@@ -452,8 +452,8 @@ using VelmeTro.Drawing;
 
 			if (GUIRender.NewStyle)
 			{
-				GUIRender.RALVONOPaint(g, m_rTopButton);
-				GUIRender.RALVONOPaint(g, m_rBottomButton);
+				GUIRender.LMSPaint(g, m_rTopButton);
+				GUIRender.LMSPaint(g, m_rBottomButton);
 			}
 			else
 			{

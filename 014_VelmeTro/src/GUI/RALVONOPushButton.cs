@@ -150,10 +150,10 @@ namespace VelmeTro.GUI
             // only.
             if (GUIRender.NewStyle == true)
             {
-                GUIRender.RALVONOPaint(g, rButtonRect);
+                GUIRender.LMSPaint(g, rButtonRect);
                 if (CheckState == CheckState.Checked)
                 {
-                    GUIRender.RALVONOPaintHot(g, rButtonRect);
+                    GUIRender.LMSPaintHot(g, rButtonRect);
                 }
             }
             else
@@ -673,13 +673,5 @@ namespace VelmeTro.GUI
         }
         #endregion
     }
-
-    public enum ButtonSize
-    {
-        Small,
-        Standard,
-        Large,
-		Mini
-    };
 
 }

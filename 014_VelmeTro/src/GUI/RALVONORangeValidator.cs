@@ -196,7 +196,7 @@ namespace VelmeTro.GUI
 			Rectangle rc = GUIRender.Inflate(ClientRectangle, 0, 0, 0, -(Height - 18));
 			if (GUIRender.NewStyle)
 			{
-				GUIRender.RALVONOPaint(g, GUIRender.Inflate(rc, 1, 1));
+				GUIRender.LMSPaint(g, GUIRender.Inflate(rc, 1, 1));
 			}
 			else
 			{

@@ -130,7 +130,7 @@ namespace VelmeTro.GUI
 			
 			g.SmoothingMode = SmoothingMode.AntiAlias;
 			
-			if (GUIRender.NewStyle) GUIRender.RALVONOPaint(g,r, Enabled, m_bMouseOver, m_bMouseButtonDown);
+			if (GUIRender.NewStyle) GUIRender.LMSPaint(g,r, Enabled, m_bMouseOver, m_bMouseButtonDown);
 			else
 			{
 				if (!Focused)

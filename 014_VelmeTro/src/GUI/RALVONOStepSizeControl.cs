@@ -173,7 +173,7 @@ namespace VelmeTro.GUI
 			{
 				Console.WriteLine("Exception :" + ex.Message);
 
-				RALVONOMessageBox.Show(VelmeTro.General.ResourceObjects.Instance.GetString("ID_RALVONOStepSizeControl_MsgNoValidNumber"));
+				LMSMessageBox.Show(VelmeTro.General.ResourceObjects.Instance.GetString("ID_RALVONOStepSizeControl_MsgNoValidNumber"));
 
 				// reset value
 				m_TextBoxLeft.Text = string.Format(System.Globalization.CultureInfo.CurrentUICulture, m_TextFormat, m_dLeftPosition);
@@ -197,7 +197,7 @@ namespace VelmeTro.GUI
 			{
 				Console.WriteLine("Exception :" + ex.Message);
 
-				RALVONOMessageBox.Show(VelmeTro.General.ResourceObjects.Instance.GetString("ID_RALVONOStepSizeControl_MsgNoValidNumber"));
+				LMSMessageBox.Show(VelmeTro.General.ResourceObjects.Instance.GetString("ID_RALVONOStepSizeControl_MsgNoValidNumber"));
 
 				// reset value
 				m_TextBoxRight.Text = string.Format(System.Globalization.CultureInfo.CurrentUICulture, m_TextFormat, m_dRightPosition);
@@ -221,7 +221,7 @@ namespace VelmeTro.GUI
 			{
 				Console.WriteLine("Exception :" + ex.Message);
 
-				RALVONOMessageBox.Show(VelmeTro.General.ResourceObjects.Instance.GetString("ID_RALVONOStepSizeControl_MsgNoValidNumber"));
+				LMSMessageBox.Show(VelmeTro.General.ResourceObjects.Instance.GetString("ID_RALVONOStepSizeControl_MsgNoValidNumber"));
 
 				// reset value
 				m_TextBoxActuatorPos.Text = string.Format(System.Globalization.CultureInfo.CurrentUICulture, m_TextFormat, m_dActuatorPosition);

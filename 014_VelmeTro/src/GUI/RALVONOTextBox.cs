@@ -330,7 +330,7 @@ namespace VelmeTro.GUI
             bool oldState = m_SubmitTextOnLostFocus;
             m_SubmitTextOnLostFocus = false;
 
-            RALVONOMessageBox.Show(Text,Caption);
+            LMSMessageBox.Show(Text,Caption);
             this.Focus();
 
             // guard against recursive callings

@@ -1078,7 +1078,7 @@ namespace VelmeTro.GUI
 			else
 			    GUIRender.FillRect(g,ClientRectangle,RALVONOColor.GrayWhite);
 			if (GUIRender.NewStyle)
-                GUIRender.RALVONOPaintPanel(g, topRect, Enabled, false, false);
+                GUIRender.LMSPaintPanel(g, topRect, Enabled, false, false);
 
             int nWidth = 0;
             
@@ -1208,7 +1208,7 @@ namespace VelmeTro.GUI
 				// do not apply, and nWidth is not updated for these items.
 				if (GUIRender.NewStyle) {
 					txColor = RALVONOColor.Black;
-					GUIRender.RALVONOPaintWorkFlowItem(g,Rectangle.Round(item.m_RegionTop.GetBounds(g)),item.m_RegionTop, item.Active, item.m_MouseOver, false, false);
+					GUIRender.LMSPaintWorkFlowItem(g,Rectangle.Round(item.m_RegionTop.GetBounds(g)),item.m_RegionTop, item.Active, item.m_MouseOver, false, false);
 				}
 
 				// draw the label

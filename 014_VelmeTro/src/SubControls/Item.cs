@@ -1,5 +1,4 @@
 using System;
-using TableClasses.Items;
 using System.Windows.Forms;
 using VelmeTro.GUI;
 using System.ComponentModel;
@@ -93,7 +92,7 @@ namespace VelmeTro.SubControls
 				{
 					Rectangle rect = new Rectangle(2,2,m_PictureBox.Image.Width + 5, m_PictureBox.Image.Height + 5);
 					gr.SmoothingMode = SmoothingMode.AntiAlias;
-					if (GUIRender.NewStyle == true) GUIRender.RALVONOPaint(gr, rect);
+					if (GUIRender.NewStyle == true) GUIRender.LMSPaint(gr, rect);
 					Draw.RoundedRectangle(gr, RALVONOColor.CoralRed, 2, rect,new Size(4,4));
 					Rectangle rectX = new Rectangle(11,0,m_PictureBox.Image.Height - 13, this.Height);
 					Rectangle rectY = new Rectangle(0,11,this.Width,m_PictureBox.Image.Width - 13 );
@@ -140,13 +139,13 @@ namespace VelmeTro.SubControls
 
 		protected void CreateControls()
 		{
-			m_PictureBox				= new RALVONOPictureBox();
+			m_PictureBox				= new LMSPictureBox();
 			m_PictureBox.BackColor		= Color.White;
 			m_PictureBox.Anchor			= AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			m_PictureBox.SizeMode		= PictureBoxSizeMode.CenterImage;
 			m_PictureBox.Cursor			= Cursors.Hand;
 			m_PictureBox.Click += new EventHandler(m_PictureBox_Click);
-			m_Label						= new RALVONOLabel();
+			m_Label						= new LMSLabel();
 			m_Label.Anchor				= AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			m_Label.AutoSize			= false;
 			m_Label.Font				= FontHelper.GetUnivers57Font(8f, FontStyle.Regular);
@@ -388,8 +387,8 @@ namespace VelmeTro.SubControls
 		private bool m_Enabled;
 		private bool m_Active;
 		private string m_Text;
-		protected RALVONOPictureBox  m_PictureBox;
-		protected RALVONOLabel		m_Label;
+		protected LMSPictureBox  m_PictureBox;
+		protected LMSLabel		m_Label;
 		private Image m_ImageActive;
 		private Image m_ImageEnable;
 		private Image m_ImageDisable;

@@ -216,7 +216,7 @@ namespace VelmeTro.SubControls
 		/// <summary>
 		/// 
 		/// </summary>
-		private LMSContextMenu m_ContextMenu;
+		private RALVONOContextMenu m_ContextMenu;
 
 		#endregion Datamembers
 
@@ -377,7 +377,7 @@ namespace VelmeTro.SubControls
 
 		/// <summary>
 		/// The most important function to draw this control
-		/// First step : Get all colors from LMSColor
+		/// First step : Get all colors from RALVONOColor
 		/// Second step: Calc all needed rectangles (Left, Middle, Right)  
 		/// Third step : Draw everything
 		///		a) Draw filled rectangle
@@ -389,13 +389,13 @@ namespace VelmeTro.SubControls
 		protected override void OnPaint( PaintEventArgs  e )
 		{
 			base.OnPaint( e );
-			LMSColor _c = new LMSColor( this.Enabled );
+			RALVONOColor _c = new RALVONOColor( this.Enabled );
 			Graphics _g = e.Graphics;
 			Color cFillColor = _c.GetBlackBlue();
 			Color cDarkBorderColor = Color.FromArgb( 100, 103, 108 );
 			if( m_bMouseOver == true )
 			{
-				cFillColor = LMSColor.RedBrown;
+				cFillColor = RALVONOColor.RedBrown;
 				cDarkBorderColor = _c.GetColor( Color.FromArgb( 147, 114, 107 ) );
 			}
 			// Colour priority rises from top to bottom: hover, then active or focused, then active
@@ -407,7 +407,7 @@ namespace VelmeTro.SubControls
 			}
 			if( Active == true && m_bMouseOver == true && Focused == true )
 			{
-				cFillColor = LMSColor.Vermillion;
+				cFillColor = RALVONOColor.Vermillion;
 				cDarkBorderColor = _c.GetColor( Color.FromArgb( 214, 118, 93) );
 			}
 			cBorderColor = _c.GetWhite();
@@ -945,7 +945,7 @@ namespace VelmeTro.SubControls
 			// Only key-down messages aimed at this bar's own window are handled. Every other
 			// command key, and this branch too except for Space, ends in returning true, so the
 			// key is reported as processed and never reaches the parent form.
-			if( msg.Msg == NativeMethods.WM_KEYDOWN && Handle == msg.HWnd )
+			if( msg.Msg == (int)VelmeTro.Win32.Win32Msg.WM_KEYDOWN && Handle == msg.HWnd )
 			{
 				double deltaSmall = MultipleRangeControl.TransScreenToWorldLenght_DX( 1 );
 				double deltaLarge = MultipleRangeControl.TransScreenToWorldLenght_DX( 10 );
@@ -1306,13 +1306,13 @@ namespace VelmeTro.SubControls
 		}
 
 		/// <summary>
-		/// Gets or sets the LMSContextMenu associated with the control.
+		/// Gets or sets the RALVONOContextMenu associated with the control.
 		/// </summary>
 		[Category("Behavior")]
 		[DefaultValue("")]
-		[Description("Gets or sets the LMSContextMenu associated with the control.")]
+		[Description("Gets or sets the RALVONOContextMenu associated with the control.")]
 		[Browsable(false)]
-		public LMSContextMenu LMSContextMenu
+		public RALVONOContextMenu RALVONOContextMenu
 		{
 			get { return m_ContextMenu;	}
 			set { m_ContextMenu = value; }
@@ -1326,7 +1326,7 @@ namespace VelmeTro.SubControls
 		public System.Windows.Forms.ContextMenu ContextMenu
 		{
 			// This property hides Control.ContextMenu and always returns null. Menus are shown
-			// only through the LMSContextMenu property.
+			// only through the RALVONOContextMenu property.
 			get { return null; }
 		}
 

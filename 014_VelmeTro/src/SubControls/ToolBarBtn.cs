@@ -140,11 +140,11 @@ namespace VelmeTro.SubControls
             {
                 // The new style always clips to the plain rectangle, whatever border is set.
                 this.Region = Regions.RegionOfRectangle( ClientRectangle );
-                GUIRender.RALVONOPaint( g, ClientRectangle, Enabled, m_bMouseOver, m_bMouseButtonDown);
+                GUIRender.LMSPaint( g, ClientRectangle, Enabled, m_bMouseOver, m_bMouseButtonDown);
 
                 if (CheckState)
                 {
-                    GUIRender.RALVONOPaintHot(g, ClientRectangle);
+                    GUIRender.LMSPaintHot(g, ClientRectangle);
                 }
             }
             else

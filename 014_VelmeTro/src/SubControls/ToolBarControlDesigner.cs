@@ -20,7 +20,7 @@ namespace VelmeTro.SubControls
 		/// Set once in Initialize from the component being designed; every handler below assumes it
 		/// is non-null.
 		/// </summary>
-		private RALVONOToolBar myControl;
+		private LMSToolBar myControl;
 		#endregion //Data
 
 		#region Properties
@@ -42,8 +42,8 @@ namespace VelmeTro.SubControls
 		public override void Initialize(IComponent component)
 		{
 			base.Initialize(component);
-      // The cast throws if this designer is attached to anything other than a RALVONOToolBar.
-      myControl = (RALVONOToolBar)component;
+      // The cast throws if this designer is attached to anything other than a LMSToolBar.
+      myControl = (LMSToolBar)component;
 			//
 			// Hook up listeners
 			//

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using GUILibraryLight.SubControls;
+using VelmeTro.SubControls;
 
-namespace GUILibraryLight.Collections
+namespace VelmeTro.Collections
 {
 	/// <summary>
 	/// A strongly typed collection of <see cref="ToolBarBtn">ToolBarBtn</see> objects.

@@ -2,10 +2,10 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-using GUILibraryLight.GUI;
-using GUILibraryLight.General;
+using VelmeTro.GUI;
+using VelmeTro.General;
 
-namespace GUILibraryLight.Drawing
+namespace VelmeTro.Drawing
 {
 	/// <summary>
 	/// Static class, which contains methods to draw various stuff.

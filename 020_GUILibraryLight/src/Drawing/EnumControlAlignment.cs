@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 
 
-namespace GUILibraryLight.Drawing
+namespace VelmeTro.Drawing
 {
     #region EnumDef
     /// <summary>

@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using GUILibraryLight.General;
+using VelmeTro.General;
 
-namespace GUILibraryLight.Drawing
+namespace VelmeTro.Drawing
 {	
 	/// <summary>
 	/// Embossed shadow for a shape: a light and a dark copy of the path, each shifted by its own

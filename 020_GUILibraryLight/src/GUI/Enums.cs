@@ -1,6 +1,6 @@
 using System;
 
-namespace GUILibraryLight.GUI
+namespace VelmeTro.GUI
 {
     /// <summary>
     /// Visual style used when a control draws itself.
@@ -53,7 +53,12 @@ namespace GUILibraryLight.GUI
         Small,
         Standard,
         Large,
-        Mini
+        Mini,
+        /// <summary>
+        /// Callers' names of the standard size.
+        /// </summary>
+        Middle = Standard,
+        ColumnSize = Standard
 
     }
 

@@ -3,9 +3,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using GUILibraryLight.BaseControls;
+using VelmeTro.BaseControls;
 
-namespace GUILibraryLight.GUI
+namespace VelmeTro.GUI
 {
     [ToolboxItem( true )]
     [ToolboxBitmapAttribute( typeof( LMSHScrollBar ), "LMSHScrollBar.bmp" )]

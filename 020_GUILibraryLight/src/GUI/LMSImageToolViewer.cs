@@ -5,19 +5,18 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 
-using CommonDataStructures;
 
-using GUILibraryLight.General;
-using GUILibraryLight.Drawing;
+using VelmeTro.General;
+using VelmeTro.Drawing;
 
-namespace GUILibraryLight.GUI
+namespace VelmeTro.GUI
 {
     /// <summary>
     /// LMSImageToolViewer Class
     /// A specialized panel representing a Viewer that display different images.
     /// </summary>
     [ToolboxItem(true)]
-    public class LMSImageToolViewer : LMSPanel
+    public class LMSImageToolViewer : RALVONOPanel
     {
         //------------------------------------------------------//
         /// members
@@ -53,9 +52,9 @@ namespace GUILibraryLight.GUI
         private EnumDisplayMode m_eDisplayMode;
 
         /// <summary>
-        /// LMSBufferedPanel representing the Viewer panel.
+        /// RALVONOBufferedPanel representing the Viewer panel.
         /// </summary>
-        protected LMSBufferedPanel DisplayAreaPanel;
+        protected RALVONOBufferedPanel DisplayAreaPanel;
 
         /// <summary>
         /// Rectangle representing the toolbar bottom.
@@ -117,13 +116,13 @@ namespace GUILibraryLight.GUI
         /// </summary>
         private void Initialize()
         {
-            DisplayAreaPanel = new LMSBufferedPanel();
+            DisplayAreaPanel = new RALVONOBufferedPanel();
             ToolBarRectBottom = new Rectangle(0, 0, 0, 0);
             ToolBarRectRight = new Rectangle(0, 0, 0, 0);
             ToolBarRectLeft = new Rectangle(0, 0, 0, 0);
 
-            m_LeftView = new LMSBufferedUserControl();
-            m_RightView = new LMSBufferedUserControl();
+            m_LeftView = new RALVONOBufferedUserControl();
+            m_RightView = new RALVONOBufferedUserControl();
 
             m_LeftViewLabel = new LMSLabel();
             m_RightViewLabel = new LMSLabel();
@@ -208,7 +207,7 @@ namespace GUILibraryLight.GUI
             // The colours depend on Enabled. OnEnabledChanged applies the same set of colours, so
             // any change here must be made there too, or the look will differ between creation and
             // a later enable/disable.
-            LMSColor color = new LMSColor(this.Enabled);
+            RALVONOColor color = new RALVONOColor(this.Enabled);
 
             DisplayAreaPanel.BackColor = color.GetBlackBlue();
             m_LeftView.BackColor = color.GetBlack();
@@ -230,7 +229,7 @@ namespace GUILibraryLight.GUI
         {
             base.OnEnabledChanged(e);
 
-            LMSColor color = new LMSColor(this.Enabled);
+            RALVONOColor color = new RALVONOColor(this.Enabled);
 
             DisplayAreaPanel.BackColor = color.GetBlackBlue();
             m_LeftView.BackColor = color.GetBlack();
@@ -296,7 +295,7 @@ namespace GUILibraryLight.GUI
         {
             base.OnPaint(e);
 
-            LMSColor color = new LMSColor(this.Enabled);
+            RALVONOColor color = new RALVONOColor(this.Enabled);
             Graphics g = e.Graphics;
 
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -633,7 +632,7 @@ namespace GUILibraryLight.GUI
         /// <param name="e"></param>
         private void OnPaintLeftView(object sender, PaintEventArgs e)
         {
-            LMSColor color = new LMSColor(this.Enabled);
+            RALVONOColor color = new RALVONOColor(this.Enabled);
             Graphics g = e.Graphics;
             Rectangle r = m_LeftView.ClientRectangle;
 
@@ -651,7 +650,7 @@ namespace GUILibraryLight.GUI
         /// <param name="e"></param>
         private void OnPaintRightView(object sender, PaintEventArgs e)
         {
-            LMSColor color = new LMSColor(this.Enabled);
+            RALVONOColor color = new RALVONOColor(this.Enabled);
             Graphics g = e.Graphics;
             Rectangle r = m_RightView.ClientRectangle;
 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-namespace GUILibraryLight.GUI
+namespace VelmeTro.GUI
 {
 	/// <summary>
 	/// Summary description for LMSPictureBox.
@@ -35,13 +35,13 @@ namespace GUILibraryLight.GUI
 
 		#region Context Menu Property (New)
 
-		private LMSContextMenu m_ContextMenu;
+		private RALVONOContextMenu m_ContextMenu;
 
 		[DefaultValue("")]
 		[Category("Behavior")]
-		[Description("Gets or sets the LMSContextMenu associated with the control.")]
+		[Description("Gets or sets the RALVONOContextMenu associated with the control.")]
 		[Browsable(false)]
-		public LMSContextMenu LMSContextMenu
+		public RALVONOContextMenu RALVONOContextMenu
 		{
 			get {return m_ContextMenu;}
 			set {m_ContextMenu = value;}
@@ -50,7 +50,7 @@ namespace GUILibraryLight.GUI
 		#region Context Menu Property (Hide base class behavior)
 
 		/// <summary>
-		/// This hides the inherited menu so only LMSContextMenu is used. Code holding a PictureBox
+		/// This hides the inherited menu so only RALVONOContextMenu is used. Code holding a PictureBox
 		/// or Control reference still reaches the base property.
 		/// </summary>
 		[Browsable(false)]

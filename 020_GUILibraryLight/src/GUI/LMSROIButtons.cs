@@ -4,12 +4,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using GUILibraryLight.General;
-using GUILibraryLight.SubControls;
-using GUILibraryLight.Drawing;
+using VelmeTro.General;
+using VelmeTro.SubControls;
+using VelmeTro.Drawing;
 
 
-namespace GUILibraryLight.GUI
+namespace VelmeTro.GUI
 {
 	/// <summary>
 	/// A vertical strip of region and annotation tool buttons. Push buttons behave as a
@@ -28,7 +28,7 @@ namespace GUILibraryLight.GUI
 
 		//  Buttons ...
 
-		protected RALVONOToolBar m_ToolBar = null;
+		protected LMSToolBar m_ToolBar = null;
 
 		protected ToolBarBtn	BtnRoiEdit = null;
 		protected ToolBarBtn	BtnRoiErase = null;
@@ -107,7 +107,7 @@ namespace GUILibraryLight.GUI
 
 
 			//  Init GUI objects
-			m_ToolBar = new RALVONOToolBar();
+			m_ToolBar = new LMSToolBar();
 
 			// The toolbar is the panel's only child. Its size is set later by SetToolBarSize, once
 			// buttons exist.

@@ -1,6 +1,5 @@
-namespace GUILibraryLight.GUI
+namespace VelmeTro.GUI
 {
-	using CommonDataStructures;
 	using System;
 	using System.ComponentModel;
 	using System.ComponentModel.Design;
@@ -58,12 +57,12 @@ namespace GUILibraryLight.GUI
 
 		private SubControls.ToolBarBtn							m_SelectedButton;
 
-		private GUILibraryLight.Collections.ToolBarBtnCollection m_Buttons;
+		private VelmeTro.Collections.ToolBarBtnCollection m_Buttons;
 		private SubControls.ToolBarBtnSize						m_ButtonSize = SubControls.ToolBarBtnSize.Regular;		
 		private bool											m_bDarkShadow = false;
 
 
-		private LMSContextMenu									m_ContextMenu;
+		private RALVONOContextMenu									m_ContextMenu;
 		#endregion	
 		//===========================================================================================
 		#region Constructor and Destructor
@@ -83,16 +82,16 @@ namespace GUILibraryLight.GUI
 			this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 
 
-			m_Buttons = new GUILibraryLight.Collections.ToolBarBtnCollection();
+			m_Buttons = new VelmeTro.Collections.ToolBarBtnCollection();
 
-			m_Buttons.Inserted += new  GUILibraryLight.Collections.CollectionWithEvents.CollectionChange(OnInsertedItem);
-			m_Buttons.Removed += new GUILibraryLight.Collections.CollectionWithEvents.CollectionChange(OnRemovedItem);
-			m_Buttons.Removing += new GUILibraryLight.Collections.CollectionWithEvents.CollectionChange(OnRemovingItem);
-			m_Buttons.Cleared += new GUILibraryLight.Collections.CollectionWithEvents.CollectionClear(OnClearedItems);
+			m_Buttons.Inserted += new  VelmeTro.Collections.CollectionWithEvents.CollectionChange(OnInsertedItem);
+			m_Buttons.Removed += new VelmeTro.Collections.CollectionWithEvents.CollectionChange(OnRemovedItem);
+			m_Buttons.Removing += new VelmeTro.Collections.CollectionWithEvents.CollectionChange(OnRemovingItem);
+			m_Buttons.Cleared += new VelmeTro.Collections.CollectionWithEvents.CollectionClear(OnClearedItems);
 
 
 			this.BackColor = Color.Transparent;
-			this.ForeColor = General.LMSColor.White;
+			this.ForeColor = General.RALVONOColor.White;
 
 			// With no buttons this sizes the control to the default 2x4 Regular grid, 145 by 69.
 			CheckNewSize();
@@ -110,10 +109,10 @@ namespace GUILibraryLight.GUI
 				// Removing a freshly created delegate works because delegates compare equal by
 				// target and method. This drops the references the collection and the buttons hold
 				// to this control.
-				m_Buttons.Inserted -= new GUILibraryLight.Collections.CollectionWithEvents.CollectionChange(OnInsertedItem);
-				m_Buttons.Removed -= new GUILibraryLight.Collections.CollectionWithEvents.CollectionChange(OnRemovedItem);
-				m_Buttons.Removing -= new GUILibraryLight.Collections.CollectionWithEvents.CollectionChange(OnRemovingItem);
-				m_Buttons.Cleared -= new GUILibraryLight.Collections.CollectionWithEvents.CollectionClear(OnClearedItems);
+				m_Buttons.Inserted -= new VelmeTro.Collections.CollectionWithEvents.CollectionChange(OnInsertedItem);
+				m_Buttons.Removed -= new VelmeTro.Collections.CollectionWithEvents.CollectionChange(OnRemovedItem);
+				m_Buttons.Removing -= new VelmeTro.Collections.CollectionWithEvents.CollectionChange(OnRemovingItem);
+				m_Buttons.Cleared -= new VelmeTro.Collections.CollectionWithEvents.CollectionClear(OnClearedItems);
 
 				foreach (SubControls.ToolBarBtn btn in m_Buttons)
 				{
@@ -212,7 +211,7 @@ namespace GUILibraryLight.GUI
 		//===========================================================================================
 		protected override void OnPaint( PaintEventArgs e )
 		{
-			General.LMSColor LMSColor = new General.LMSColor(this.Enabled);
+			General.RALVONOColor RALVONOColor = new General.RALVONOColor(this.Enabled);
 			System.Drawing.Graphics g = e.Graphics;
 			// Insets the frame by 2 px at top-left and 3 px at bottom-right. A 145x69 control
 			// gives a rectangle at (2,2) that is 140x64.
@@ -228,13 +227,13 @@ namespace GUILibraryLight.GUI
 			{
 
 				// Draw the groupbar
-				using (System.Drawing.Drawing2D.GraphicsPath path = GUILibraryLight.Drawing.Draw.OutlinedRoundedRectangle(g,
+				using (System.Drawing.Drawing2D.GraphicsPath path = VelmeTro.Drawing.Draw.OutlinedRoundedRectangle(g,
 																	this.BackColor,
 																	this.BackColor,
 																	rect,
 																	new Size(m_nButtonRadius, m_nButtonRadius)))
 				{
-					using (GUILibraryLight.Drawing.Shadow s = new GUILibraryLight.Drawing.Shadow(path, GUILibraryLight.Drawing.Shadow.ShadowStyle.BottomRight))
+					using (VelmeTro.Drawing.Shadow s = new VelmeTro.Drawing.Shadow(path, VelmeTro.Drawing.Shadow.ShadowStyle.BottomRight))
 					{
 						s.Enabled = Enabled;
 						if (m_bDarkShadow)
@@ -248,11 +247,11 @@ namespace GUILibraryLight.GUI
 					}
 				}
 
-				Color LowerLeft = LMSColor.GetBlackBlue();
-				Color UpperRight = LMSColor.GetWhite();
+				Color LowerLeft = RALVONOColor.GetBlackBlue();
+				Color UpperRight = RALVONOColor.GetWhite();
 
 				g.SmoothingMode = SmoothingMode.AntiAlias;
-				GUILibraryLight.Drawing.Draw.OutlinedRoundedRectangle(g, LowerLeft, UpperRight, rect, new Size(m_nButtonRadius, m_nButtonRadius), true);
+				VelmeTro.Drawing.Draw.OutlinedRoundedRectangle(g, LowerLeft, UpperRight, rect, new Size(m_nButtonRadius, m_nButtonRadius), true);
 
 
 
@@ -264,7 +263,7 @@ namespace GUILibraryLight.GUI
 					int yLoc = 3 + m_nButtonHeight;
 
 					// Draw the colum splits
-					Pen p = new Pen(LMSColor.GetAgateGray());
+					Pen p = new Pen(RALVONOColor.GetAgateGray());
 					g.SmoothingMode = SmoothingMode.Default;
 					for (int nIndex = 1 ; nIndex < this.Columns ; nIndex++)
 					{
@@ -393,70 +392,70 @@ namespace GUILibraryLight.GUI
                     case SubControls.ToolBarBtnBorder.Rectangle:
                         {
                             Rectangle rectTemp = new Rectangle(nX, nY, (m_SelectedButton.Width + 1), (m_SelectedButton.Height + 1));
-                            g.DrawRectangle(new Pen(General.LMSColor.White), rectTemp);
+                            g.DrawRectangle(new Pen(General.RALVONOColor.White), rectTemp);
                             break;
                         }
                     case SubControls.ToolBarBtnBorder.Round:
                         {
                             Rectangle rect1 = new Rectangle(nX, nY, (m_SelectedButton.Width + 1), (m_SelectedButton.Height + 2));
                             g.SmoothingMode = SmoothingMode.Default;
-                            GUILibraryLight.Drawing.Draw.FillRoundedRectangle(g, General.LMSColor.White, rect1, new Size(m_nButtonRadius, m_nButtonRadius));
+                            VelmeTro.Drawing.Draw.FillRoundedRectangle(g, General.RALVONOColor.White, rect1, new Size(m_nButtonRadius, m_nButtonRadius));
                             break;
                         }
                     case SubControls.ToolBarBtnBorder.TopRound:
                         {
                             Rectangle rect2 = new Rectangle(nX, nY, (m_SelectedButton.Width + 1), (m_SelectedButton.Height + 2));
                             g.SmoothingMode = SmoothingMode.Default;
-                            GUILibraryLight.Drawing.Draw.SpecialFillRoundedRect(g, General.LMSColor.White, rect2, new Size(m_nButtonRadius, m_nButtonRadius), RoundedCorner.Top);
+                            VelmeTro.Drawing.Draw.SpecialFillRoundedRect(g, General.RALVONOColor.White, rect2, new Size(m_nButtonRadius, m_nButtonRadius), RoundedCorner.Top);
                             break;
                         }
                     case SubControls.ToolBarBtnBorder.BottomRound:
                         {
                             Rectangle rect3 = new Rectangle(nX, nY, (m_SelectedButton.Width + 1), (m_SelectedButton.Height + 2));
                             g.SmoothingMode = SmoothingMode.Default;
-                            GUILibraryLight.Drawing.Draw.SpecialFillRoundedRect(g, General.LMSColor.White, rect3, new Size(m_nButtonRadius, m_nButtonRadius), RoundedCorner.Bottom);
+                            VelmeTro.Drawing.Draw.SpecialFillRoundedRect(g, General.RALVONOColor.White, rect3, new Size(m_nButtonRadius, m_nButtonRadius), RoundedCorner.Bottom);
                             break;
                         }
                     case SubControls.ToolBarBtnBorder.LeftRound:
                         {
                             Rectangle rect4 = new Rectangle(nX, nY, (m_SelectedButton.Width + 1), (m_SelectedButton.Height + 2));
                             g.SmoothingMode = SmoothingMode.Default;
-                            GUILibraryLight.Drawing.Draw.SpecialFillRoundedRect(g, General.LMSColor.White, rect4, new Size(m_nButtonRadius, m_nButtonRadius), RoundedCorner.Left);
+                            VelmeTro.Drawing.Draw.SpecialFillRoundedRect(g, General.RALVONOColor.White, rect4, new Size(m_nButtonRadius, m_nButtonRadius), RoundedCorner.Left);
                             break;
                         }
                     case SubControls.ToolBarBtnBorder.RightRound:
                         {
                             Rectangle rect5 = new Rectangle(nX, nY, (m_SelectedButton.Width + 1), (m_SelectedButton.Height + 2));
                             g.SmoothingMode = SmoothingMode.Default;
-                            GUILibraryLight.Drawing.Draw.SpecialFillRoundedRect(g, General.LMSColor.White, rect5, new Size(m_nButtonRadius, m_nButtonRadius), RoundedCorner.Right);
+                            VelmeTro.Drawing.Draw.SpecialFillRoundedRect(g, General.RALVONOColor.White, rect5, new Size(m_nButtonRadius, m_nButtonRadius), RoundedCorner.Right);
                             break;
                         }
                     case SubControls.ToolBarBtnBorder.TopLeftRound:
                         {
                             Rectangle rect6 = new Rectangle(nX, nY, (m_SelectedButton.Width + 1), (m_SelectedButton.Height + 2));
                             g.SmoothingMode = SmoothingMode.Default;
-                            GUILibraryLight.Drawing.Draw.SpecialFillRoundedRect(g, General.LMSColor.White, rect6, new Size(m_nButtonRadius, m_nButtonRadius), RoundedCorner.TopLeft);
+                            VelmeTro.Drawing.Draw.SpecialFillRoundedRect(g, General.RALVONOColor.White, rect6, new Size(m_nButtonRadius, m_nButtonRadius), RoundedCorner.TopLeft);
                             break;
                         }
                     case SubControls.ToolBarBtnBorder.TopRightRound:
                         {
                             Rectangle rect7 = new Rectangle(nX, nY, (m_SelectedButton.Width + 1), (m_SelectedButton.Height + 2));
                             g.SmoothingMode = SmoothingMode.Default;
-                            GUILibraryLight.Drawing.Draw.SpecialFillRoundedRect(g, General.LMSColor.White, rect7, new Size(m_nButtonRadius, m_nButtonRadius), RoundedCorner.TopRight);
+                            VelmeTro.Drawing.Draw.SpecialFillRoundedRect(g, General.RALVONOColor.White, rect7, new Size(m_nButtonRadius, m_nButtonRadius), RoundedCorner.TopRight);
                             break;
                         }
                     case SubControls.ToolBarBtnBorder.BottomLeftRound:
                         {
                             Rectangle rect8 = new Rectangle(nX, nY, (m_SelectedButton.Width + 1), (m_SelectedButton.Height + 2));
                             g.SmoothingMode = SmoothingMode.Default;
-                            GUILibraryLight.Drawing.Draw.SpecialFillRoundedRect(g, General.LMSColor.White, rect8, new Size(m_nButtonRadius, m_nButtonRadius), RoundedCorner.BottomLeft);
+                            VelmeTro.Drawing.Draw.SpecialFillRoundedRect(g, General.RALVONOColor.White, rect8, new Size(m_nButtonRadius, m_nButtonRadius), RoundedCorner.BottomLeft);
                             break;
                         }
                     case SubControls.ToolBarBtnBorder.BottomRightRound:
                         {
                             Rectangle rect9 = new Rectangle(nX, nY, (m_SelectedButton.Width + 1), (m_SelectedButton.Height + 2));
                             g.SmoothingMode = SmoothingMode.Default;
-                            GUILibraryLight.Drawing.Draw.SpecialFillRoundedRect(g, General.LMSColor.White, rect9, new Size(m_nButtonRadius, m_nButtonRadius), RoundedCorner.BottomRight);
+                            VelmeTro.Drawing.Draw.SpecialFillRoundedRect(g, General.RALVONOColor.White, rect9, new Size(m_nButtonRadius, m_nButtonRadius), RoundedCorner.BottomRight);
                             break;
                         }
                 }
@@ -788,14 +787,14 @@ namespace GUILibraryLight.GUI
 		}
 
 		/// <summary>
-		/// Hidden, the real context menu is LMSContextMenu
+		/// Hidden, the real context menu is RALVONOContextMenu
 		/// </summary>
 		[Browsable( false )]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public new ContextMenu ContextMenu
 		{
-            // Always null through this type; the right-click menu comes from LMSContextMenu
+            // Always null through this type; the right-click menu comes from RALVONOContextMenu
             // instead.
             get { return null; }
 		}
@@ -804,7 +803,7 @@ namespace GUILibraryLight.GUI
 		[Category("Behavior")]
 		[Description("The collection of toolbar buttons that make up this toolbar.")]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-		public GUILibraryLight.Collections.ToolBarBtnCollection Buttons
+		public VelmeTro.Collections.ToolBarBtnCollection Buttons
 		{
 			get { return m_Buttons; }
 			set 
@@ -969,8 +968,8 @@ namespace GUILibraryLight.GUI
 		[Browsable(false)]
 		[DefaultValue("")]
 		[Category("Behavior")]
-		[Description("Gets or sets the LMSContextMenu associated with the control.")]
-		public LMSContextMenu LMSContextMenu
+		[Description("Gets or sets the RALVONOContextMenu associated with the control.")]
+		public RALVONOContextMenu RALVONOContextMenu
 		{
 			get { return m_ContextMenu; }
 			set { m_ContextMenu = value; }

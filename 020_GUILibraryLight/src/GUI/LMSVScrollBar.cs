@@ -4,15 +4,13 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System;
 
-using CommonDataStructures.ResourceLoader;
 
-using GUILibraryLight.BaseControls;
-using GUILibraryLight.Win32;
-using GUILibraryLight.Drawing;
-using GUILibraryLight.General;
-using CommonDataStructures.MessageNotification;
+using VelmeTro.BaseControls;
+using VelmeTro.Win32;
+using VelmeTro.Drawing;
+using VelmeTro.General;
 
-namespace GUILibraryLight.GUI
+namespace VelmeTro.GUI
 {
     /// <summary>
     /// Vertical scrollbar.

@@ -7,13 +7,13 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
 
-using GUILibraryLight.Collections;
-using GUILibraryLight.SubControls;
-using GUILibraryLight.Win32;
+using VelmeTro.Collections;
+using VelmeTro.SubControls;
+using VelmeTro.Win32;
 
 
 
-namespace GUILibraryLight.GUI  
+namespace VelmeTro.GUI  
 {		
 	[ToolboxItem(true)]
 	[ToolboxBitmap(typeof(RALVONOContextMenu),"RALVONOContextMenu.bmp")]

@@ -1,11 +1,11 @@
-namespace GUILibraryLight.GUI
+namespace VelmeTro.GUI
 {
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
 
-	using GUILibraryLight.General;
-	using GUILibraryLight.Drawing;
+	using VelmeTro.General;
+	using VelmeTro.Drawing;
 
 	[ToolboxItem(true), 
 	ToolboxBitmap(typeof(RALVONOPanel),"RALVONOPanel.bmp")] 
@@ -116,9 +116,9 @@ namespace GUILibraryLight.GUI
                     return RALVONOColor.GrayWhite;
                 if (Parent != null) 
 				{
-					if (Parent.GetType().Name == "VelmeTro.GUI.RALVONOControlPanel")
+					if (Parent.GetType().Name == "VelmeTro.GUI.LMSControlPanel")
 					{
-						MessageBox.Show("Eventually not supported by Viewer-GUILibrary!\nif (Parent.GetType().Name == \"VelmeTro.GUI.RALVONOControlPanel\")");
+						MessageBox.Show("Eventually not supported by Viewer-GUILibrary!\nif (Parent.GetType().Name == \"VelmeTro.GUI.LMSControlPanel\")");
 						return Color.Transparent;
 					}
 					else

@@ -1,11 +1,11 @@
 using System.Windows.Forms;
 using System.Drawing;
-using GUILibraryLight.Drawing;
+using VelmeTro.Drawing;
 using System.Threading;
 using CommonDataStructures.MessageNotification;
-using GUILibraryLight.General;
+using VelmeTro.General;
 
-namespace GUILibraryLight.GUI
+namespace VelmeTro.GUI
 {
     /// <summary>
     /// Speed label, player buttons and trackbar laid out in a row or column; the thickness across
@@ -15,9 +15,9 @@ namespace GUILibraryLight.GUI
     {
 
         protected RALVONOPlayerButtons ralvonoPlayerButtons;
-        private RALVONOViewerTrackbarWithTextbox ralvonoViewerTrackbarWithTextbox;
+        private LMSViewerTrackbarWithTextbox ralvonoViewerTrackbarWithTextbox;
 
-        protected RALVONOLabel mSpeedLabel = new RALVONOLabel();
+        protected LMSLabel mSpeedLabel = new LMSLabel();
 
         /// <summary>
         /// Necessary to synchronize the playning buttons
@@ -62,7 +62,7 @@ namespace GUILibraryLight.GUI
             this.messageNotificator = messageNotificator;
 
             ralvonoPlayerButtons = new RALVONOPlayerButtons(appearance);
-            ralvonoViewerTrackbarWithTextbox = new RALVONOViewerTrackbarWithTextbox(this.messageNotificator);
+            ralvonoViewerTrackbarWithTextbox = new LMSViewerTrackbarWithTextbox(this.messageNotificator);
 
             this.Name = "RALVONOPlayerWithTrackbar";
 
@@ -243,7 +243,7 @@ namespace GUILibraryLight.GUI
             }
         }
 
-        public RALVONOViewerTrackbarWithTextbox TrackbarWithTextbox
+        public LMSViewerTrackbarWithTextbox TrackbarWithTextbox
         {
             get
             {

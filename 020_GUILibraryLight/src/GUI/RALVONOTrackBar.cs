@@ -8,13 +8,13 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-using GUILibraryLight.General;
-using GUILibraryLight.Drawing;
-using GUILibraryLight.Pattern;
+using VelmeTro.General;
+using VelmeTro.Drawing;
+using VelmeTro.Pattern;
 
 #endregion
 
-namespace GUILibraryLight.GUI
+namespace VelmeTro.GUI
 {
 	#region Class RALVONOTrackBar
 	/// <summary>
@@ -27,7 +27,7 @@ namespace GUILibraryLight.GUI
 		#region Declarations
 		private const int WM_VSCROLL = 0x0115;
 		private IntPtr parentHandle;
-		private GUILibraryLight.General.DataTypes.HostType hostType;
+		private VelmeTro.General.DataTypes.HostType hostType;
 
 		private Observer observer;
 		private SubjectID valueID;
@@ -135,7 +135,7 @@ namespace GUILibraryLight.GUI
 			InitializeComponent();
 			this.AutoSize = false;
 			parentHandle = IntPtr.Zero;
-			hostType = GUILibraryLight.General.DataTypes.HostType.ManagedHost;
+			hostType = VelmeTro.General.DataTypes.HostType.ManagedHost;
 			observer = null;
 
 			m_bFill          = false;
@@ -615,10 +615,10 @@ namespace GUILibraryLight.GUI
 
 		/// <summary>type of parent window if it exist, gain 15% time</summary>
 		[Category("RALVONO Options")]
-		[DefaultValue(GUILibraryLight.General.DataTypes.HostType.ManagedHost)]
+		[DefaultValue(VelmeTro.General.DataTypes.HostType.ManagedHost)]
 		[Description("Specifies which type of host the parent window is.")]
 		[Browsable(true)]
-		public GUILibraryLight.General.DataTypes.HostType HostType
+		public VelmeTro.General.DataTypes.HostType HostType
 		{
 			get
 			{

@@ -1,4 +1,4 @@
-namespace GUILibraryLight.General
+namespace VelmeTro.General
 {
 	public class DataTypes
 	{

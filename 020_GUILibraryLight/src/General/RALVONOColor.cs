@@ -1,7 +1,7 @@
 using System.Drawing;
-using GUILibraryLight.GUI;
+using VelmeTro.GUI;
 
-namespace GUILibraryLight.General
+namespace VelmeTro.General
 {
 	/// <summary>
 	/// Shared UI palette. The six theme colours are static, so InitUIColors, LightenUIColors and

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace GUILibraryLight.Pattern
+namespace VelmeTro.Pattern
 {
     /// <summary>
     /// Signature for observer notifications; source is the object that changed.

@@ -1,4 +1,4 @@
-namespace GUILibraryLight.Pattern
+namespace VelmeTro.Pattern
 {
     public class Status
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 
-namespace GUILibraryLight.Pattern
+namespace VelmeTro.Pattern
 {
     /// <summary>
     /// Entries are kept twice: by name for lookup and in insertion order for index access.

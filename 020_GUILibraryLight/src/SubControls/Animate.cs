@@ -1,4 +1,4 @@
-namespace GUILibraryLight.SubControls
+namespace VelmeTro.SubControls
 {
     /// <summary>
     /// Animation enumeration

@@ -1,8 +1,8 @@
 using System.Windows.Forms;
-using GUILibraryLight.BaseControls;
-using GUILibraryLight.GUI;
+using VelmeTro.BaseControls;
+using VelmeTro.GUI;
 
-namespace GUILibraryLight.SubControls
+namespace VelmeTro.SubControls
 {
     /// <summary>
     /// Handler invoked with the menu command that was chosen.

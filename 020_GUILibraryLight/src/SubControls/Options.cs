@@ -1,10 +1,10 @@
 using System.Drawing;
 using System.Windows.Forms;
-using GUILibraryLight.BaseControls;
-using GUILibraryLight.GUI;
+using VelmeTro.BaseControls;
+using VelmeTro.GUI;
 
 
-namespace GUILibraryLight.SubControls
+namespace VelmeTro.SubControls
 {
     /// <summary>
     /// Defines Glyph Animation type

@@ -1,4 +1,4 @@
-namespace GUILibraryLight.Win32
+namespace VelmeTro.Win32
 {
     /// <summary>
     /// Represents AC_SRC_ALPHA| AC_SRC_OVER constants

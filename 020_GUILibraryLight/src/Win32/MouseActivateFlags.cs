@@ -1,4 +1,4 @@
-namespace GUILibraryLight.Win32
+namespace VelmeTro.Win32
 {
     public enum MouseActivateFlags
     {

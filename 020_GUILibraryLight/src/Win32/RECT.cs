@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-namespace GUILibraryLight.Win32
+namespace VelmeTro.Win32
 {
     /// <summary>
     /// Sequential layout matches the Win32 RECT struct, so it can be marshalled directly.
