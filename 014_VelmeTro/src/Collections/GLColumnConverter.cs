@@ -5,7 +5,6 @@ using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
 using System.Resources;
 using System.Drawing.Design;
-using VelmeTro.Reflection;
 using VelmeTro.General;
 using VelmeTro.GUI;
 using VelmeTro.Collections;

@@ -26,7 +26,11 @@ namespace VelmeTro.GUI
         Left,
         Right,
         Round,
-        Rectangle
+        Rectangle,
+        /// <summary>
+        /// Callers' name of Round: all corners rounded.
+        /// </summary>
+        All = Round
     }
 
     /// <summary>
@@ -71,7 +75,15 @@ namespace VelmeTro.GUI
         Collapsed,
         Expanding,
         Expanded,
-        Collapsing
+        Collapsing,
+        /// <summary>
+        /// Expanded, with the splitter between side-by-side panes.
+        /// </summary>
+        Expanded_Right,
+        /// <summary>
+        /// Expanded, with the splitter between stacked panes.
+        /// </summary>
+        Expanded_Down
     }
 
     public enum EnumAppearance

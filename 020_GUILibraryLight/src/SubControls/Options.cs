@@ -35,7 +35,11 @@ namespace VelmeTro.SubControls
         /// <summary>
         /// Rectangle means no rounded corners.
         /// </summary>
-        Rectangle
+        Rectangle,
+        /// <summary>
+        /// Callers' name of Rectangle.
+        /// </summary>
+        eRectangle = Rectangle
     }
 
     public enum ToolBarBtnSize
@@ -44,6 +48,11 @@ namespace VelmeTro.SubControls
         Small,
         Middle,
         Mini,
+        /// <summary>
+        /// Callers' names of Regular and Small.
+        /// </summary>
+        eNormal = Regular,
+        SizeSmall = Small,
     }
 
     public enum ToolBarBtnStyle
@@ -53,6 +62,13 @@ namespace VelmeTro.SubControls
         /// </summary>
         ToggleButton,
         PushButton,
-        TriStateButton
+        TriStateButton,
+        /// <summary>
+        /// Callers' names of the toggle and push buttons.
+        /// </summary>
+        CheckButton = ToggleButton,
+        ToggleBtn = ToggleButton,
+        eTwoStates = ToggleButton,
+        eOneState = PushButton
     }
 }
