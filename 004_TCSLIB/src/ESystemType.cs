@@ -15,7 +15,12 @@ namespace TCSLIB
 		eAF6000LX,
 		eAF6000,
 		/// <summary>
-		/// Simulators start at 100; real systems run from 1 to 11 and unknown is minus one.
+		/// The resonant scanner stick system; it may switch between camera and confocal without
+		/// the camera/confocal licence.
+		/// </summary>
+		ScannerSystemType_RS_STICK_S,
+		/// <summary>
+		/// Simulators start at 100; real systems run from 1 to 12 and unknown is minus one.
 		/// </summary>
 		eSIMULATOR = 100,
 		eSIMULATOR_QUASAR,

@@ -265,6 +265,10 @@ namespace TCSLIB
         eATLUIModeMatrixScreener = 100,
         
         eATLUIModeCellManipulation,
+
+        atl_UI_ATLHasNoGUI = eATLUIModeOff,
+
+        eAtlActiveMode = eATLUIModeATL,
     }
     
     public enum EATLWaitReason

@@ -1,6 +1,7 @@
 using System;
 using CommonDataStructures;
 using CommonDataStructures.License;
+using MessageNotification = CommonDataStructures.MessageNotification;
 
 namespace HWServerConnection 
 {
@@ -150,7 +151,7 @@ namespace HWServerConnection
             
             // All four conditions must hold: permission, camera capability, confocal capability,
             // and ATL not in active mode. Keep this test in step with CanDoSwitch.
-            if( allowSwitch && ServerStateNode_Root.Instance.Camera.CanDoCamera.Get() && ServerStateNode_Root.Instance.Confocal.CanDoConfocal.Get() && aAtlMode != TCSLIB.EATLUIMode.eAtlActiveMode )
+            if( allowSwitch && ServerStateNode_Root.Instance.Camera.CanDoCamera.Value && ServerStateNode_Root.Instance.Confocal.CanDoConfocal.Value && aAtlMode != TCSLIB.EATLUIMode.eAtlActiveMode )
             {
                 Set("Command", "SwitchActiveDataSource");
                 Set("DataSourceType", DataSourceType.ToString());            
@@ -181,7 +182,7 @@ namespace HWServerConnection
 
 			// Camera and confocal capability are read before the license result, but the combined
 			// outcome is the same as in DoCommand.
-			bool bIsReady = ServerStateNode_Root.Instance.Camera.CanDoCamera.Get() && ServerStateNode_Root.Instance.Confocal.CanDoConfocal.Get() && allowSwitch == true && aAtlMode != TCSLIB.EATLUIMode.eAtlActiveMode;
+			bool bIsReady = ServerStateNode_Root.Instance.Camera.CanDoCamera.Value && ServerStateNode_Root.Instance.Confocal.CanDoConfocal.Value && allowSwitch == true && aAtlMode != TCSLIB.EATLUIMode.eAtlActiveMode;
 
 			return bIsReady;
 		}

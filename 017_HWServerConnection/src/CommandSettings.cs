@@ -216,4 +216,20 @@ namespace HWServerConnection
 
         public string NewFileName;
     }
+
+    /// <summary>
+    /// Switches the pixel shift calibration on or off
+    /// </summary>
+    public class CommandSettings_EnablePixelShiftCalibration : CommandSettings
+    {
+        override protected bool DoCommand()
+        {
+            Set("Command", "EnablePixelShiftCalibration");
+            Set("Enable", Enable);
+
+            return base.DoCommand();
+        }
+
+        public bool Enable;
+    }
 }

@@ -50,7 +50,7 @@ namespace HWServerConnection
   {
     protected override bool DoCommand()
     {
-      SendATLServerCmd("ATL_Activate_ATL_Mode", (int)TCSLIB.EATLUIMode.atl_UI_Electrophysiology);
+      SendATLServerCmd("ATL_Activate_ATL_Mode", (int)TCSLIB.EATLUIMode.eATLUIModeElectroPhysiology);
       return true;
     }
   }
@@ -62,7 +62,7 @@ namespace HWServerConnection
   {
     protected override bool DoCommand()
     {
-      SendATLServerCmd("ATL_Activate_ATL_Mode", (int)TCSLIB.EATLUIMode.atl_UI_MatrixScreener);
+      SendATLServerCmd("ATL_Activate_ATL_Mode", (int)TCSLIB.EATLUIMode.eATLUIModeMatrixScreener);
       return true;
     }
   }
@@ -76,7 +76,7 @@ namespace HWServerConnection
     {
       // Deactivating sends the no-GUI mode rather than switching off only this assistant, so any
       // other active assistant is closed too.
-      EATLUIMode eMode = bActivate ? EATLUIMode.atl_UI_NonATLSequential : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
+      EATLUIMode eMode = bActivate ? EATLUIMode.eATLUIModeSequential : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
       SendATLServerCmd("ATL_Activate_ATL_Mode", (int)eMode);
       return true;
     }
@@ -90,7 +90,7 @@ namespace HWServerConnection
   {
     protected override bool DoCommand()
     {
-      EATLUIMode eMode = bActivate ? EATLUIMode.atl_UI_UVManipulation : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
+      EATLUIMode eMode = bActivate ? EATLUIMode.eATLUIModeCellManipulation : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
       SendATLServerCmd("ATL_Activate_ATL_Mode", (int)eMode);
       return true;
     }
@@ -104,7 +104,7 @@ namespace HWServerConnection
   {
     protected override bool DoCommand()
     {
-      EATLUIMode eMode = bActivate ? EATLUIMode.atl_UI_FRAP : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
+      EATLUIMode eMode = bActivate ? EATLUIMode.eATLUIModeWizardFRAP : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
       SendATLServerCmd("ATL_Activate_ATL_Mode", (int)eMode);
       return true;
     }
@@ -118,7 +118,7 @@ namespace HWServerConnection
   {
     protected override bool DoCommand()
     {
-      EATLUIMode eMode = bActivate ? EATLUIMode.atl_UI_FRAP_XT : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
+      EATLUIMode eMode = bActivate ? EATLUIMode.eATLUIModeWizardFRAP_XT : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
       SendATLServerCmd("ATL_Activate_ATL_Mode", (int)eMode);
       return true;
     }
@@ -131,7 +131,7 @@ namespace HWServerConnection
   {
     protected override bool DoCommand()
     {
-      EATLUIMode eMode = bActivate ? EATLUIMode.atl_UI_FRET_AB : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
+      EATLUIMode eMode = bActivate ? EATLUIMode.eATLUIModeWizardFRET_AB : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
       SendATLServerCmd("ATL_Activate_ATL_Mode", (int)eMode);
       return true;
     }
@@ -145,7 +145,7 @@ namespace HWServerConnection
   {
     protected override bool DoCommand()
     {
-      EATLUIMode eMode = bActivate ? EATLUIMode.atl_UI_FRET_SE : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
+      EATLUIMode eMode = bActivate ? EATLUIMode.eATLUIModeWizardFRET_SE : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
       SendATLServerCmd("ATL_Activate_ATL_Mode", (int)eMode);
       return true;
     }
@@ -159,7 +159,7 @@ namespace HWServerConnection
   {
     protected override bool DoCommand()
     {
-      EATLUIMode eMode = bActivate ? EATLUIMode.atl_UI_FCS : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
+      EATLUIMode eMode = bActivate ? EATLUIMode.eATLUIModeWizardFCS : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
       SendATLServerCmd("ATL_Activate_ATL_Mode", (int)eMode);
       return true;
     }
@@ -173,7 +173,7 @@ namespace HWServerConnection
   {
     protected override bool DoCommand()
     {
-      EATLUIMode eMode = bActivate ? EATLUIMode.atl_UI_FLIM : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
+      EATLUIMode eMode = bActivate ? EATLUIMode.eATLUIModeWizardFLIM : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
       SendATLServerCmd("ATL_Activate_ATL_Mode", (int)eMode);
       return true;
     }
@@ -187,7 +187,7 @@ namespace HWServerConnection
   {
     protected override bool DoCommand()
     {
-      EATLUIMode eMode = bActivate ? EATLUIMode.atl_UI_GIST : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
+      EATLUIMode eMode = bActivate ? EATLUIMode.eATLUIModeWizardGIST : EATLUIMode.atl_UI_ATLHasNoGUI;  // if not activated, we deactivate all wizards
       SendATLServerCmd("ATL_Activate_ATL_Mode", (int)eMode);
       return true;
     }

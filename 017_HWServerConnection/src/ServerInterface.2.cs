@@ -70,7 +70,7 @@ namespace HWServerConnection
 
       // Updates are delivered at the end of a subject transaction. OnUpdateObserver then forwards
       // all nodes changed in that transaction in one batch.
-      this.m_Observer = SoftwarePatterns.SubjectManager.CreateObserver("ServerInterface", SoftwarePatterns.EObserverUpdate.eEndOfTransaction);
+      this.m_Observer = SoftwarePatterns.SubjectManager.CreateObserver("ServerInterface", SoftwarePatterns.EObserverUpdate.ePostponed);
       this.m_Observer.UpdateEvent += new SoftwarePatterns.ObserverUpdateHandler(this.OnUpdateObserver);
 
       PostMessage_ServerMessage.GetHandler().Event += new SoftwarePatterns.PostMessageChangeHandler(this.OnDecoupledChange);
@@ -1022,10 +1022,10 @@ namespace HWServerConnection
 
               CommonDataStructures.SendMessage_ShowMessageBox message = new CommonDataStructures.SendMessage_ShowMessageBox(Hint,
                 "LAS AF - Hardware Server Error",
-                CommonDataStructures.MessageNotification.MessageConfirmationAction.eOKCancel,
-                CommonDataStructures.MessageNotification.MessageIcon.eError);
+                CommonDataStructures.MessageNotification.MessageConfirmationAction.OKCancel,
+                CommonDataStructures.MessageNotification.MessageIcon.Error);
 
-              CommonDataStructures.MessageNotification.MessageConfirmationResult Answer  = message.Result;
+              CommonDataStructures.MessageNotification.MessageResult Answer  = message.Result;
             }
           }
           catch
@@ -1073,8 +1073,8 @@ namespace HWServerConnection
       {
         CommonDataStructures.SendMessage_ShowMessageBox message = new CommonDataStructures.SendMessage_ShowMessageBox( EvaluateAndTraceCOMException(ex),
           ResLibrary.ResObj.Instance.GetString("ID_ServerInterface_MsgBox_HWServerUpdateError"),
-          CommonDataStructures.MessageNotification.MessageConfirmationAction.eOKCancel,
-          CommonDataStructures.MessageNotification.MessageIcon.eInformation);
+          CommonDataStructures.MessageNotification.MessageConfirmationAction.OKCancel,
+          CommonDataStructures.MessageNotification.MessageIcon.Information);
 
         ScanStateChecker.Instance.SendStopped();
         return false;
@@ -1100,8 +1100,8 @@ namespace HWServerConnection
       {
         CommonDataStructures.SendMessage_ShowMessageBox message = new CommonDataStructures.SendMessage_ShowMessageBox( EvaluateAndTraceCOMException(ex),
           ResLibrary.ResObj.Instance.GetString("ID_ServerInterface_MsgBox_HWServerUpdateError"),
-          CommonDataStructures.MessageNotification.MessageConfirmationAction.eOKCancel,
-          CommonDataStructures.MessageNotification.MessageIcon.eInformation);
+          CommonDataStructures.MessageNotification.MessageConfirmationAction.OKCancel,
+          CommonDataStructures.MessageNotification.MessageIcon.Information);
 
         ScanStateChecker.Instance.SendStopped();
         return false;
@@ -1488,8 +1488,8 @@ namespace HWServerConnection
 
           new CommonDataStructures.SendMessage_ShowMessageBox( EvaluateAndTraceCOMException(e),
           ResLibrary.ResObj.Instance.GetString("ID_ServerInterface_MsgBox_HWServerUpdateError"),
-          CommonDataStructures.MessageNotification.MessageConfirmationAction.eOKCancel,
-          CommonDataStructures.MessageNotification.MessageIcon.eInformation);
+          CommonDataStructures.MessageNotification.MessageConfirmationAction.OKCancel,
+          CommonDataStructures.MessageNotification.MessageIcon.Information);
           ScanStateChecker.Instance.SendStopped();
       }
     }
@@ -1572,8 +1572,9 @@ namespace HWServerConnection
 
         this.m_LCSServerNodes = null;
 
-        // help for COM cleanup, decrease ref count
-        if (m_LCS != null)
+        // help for COM cleanup, decrease ref count. A server object that is no COM object (the
+        // simulated server) has no runtime wrapper to release.
+        if (m_LCS != null && System.Runtime.InteropServices.Marshal.IsComObject(this.m_LCS))
         {
           // FinalReleaseComObject drops every runtime wrapper reference at once. A nonzero result
           // trips the assertion.

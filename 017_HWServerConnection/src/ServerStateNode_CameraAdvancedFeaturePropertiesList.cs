@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using SoftwarePatterns;
-using CDSCallers;
 
 namespace HWServerConnection
 {

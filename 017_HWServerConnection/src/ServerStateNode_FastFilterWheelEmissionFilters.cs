@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using SoftwarePatterns;
-using CDSCallers;
 
 namespace HWServerConnection
 {

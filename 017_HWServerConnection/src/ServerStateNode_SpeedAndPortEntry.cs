@@ -1,6 +1,7 @@
 using System;
 using SoftwarePatterns;
 using CommonDataStructures;
+using SISystem = CommonDataStructures.SISystem;
 
 namespace HWServerConnection
 {
