@@ -1,5 +1,4 @@
 using System;
-using CommonDataStructures;
 
 namespace HWServerConnection
 {
@@ -41,14 +40,19 @@ namespace HWServerConnection
     /// </summary>
     public static int GetCurrentExperimentID(int DCObjectID)
     {
-      if (ExperimentManager.Instance == null)
-        return 0;
-
-      DCNode Node = ExperimentManager.Instance.GetNode(DCObjectID);
-      while (Node != null && Node.Type != typeof(TaldeVel.DMExperiment))
-        Node = Node.Parent;
-
-      return Node == null ? 0 : Node.ElementID;
+      try
+      {
+        TaldeVel.DataContainerClient Client = TaldeVel.DataContainerClient.Instance();
+        int ID = DCObjectID;
+        while (ID != 0 && !(Client.GetFactory().GetElement(ID) is TaldeVel.DMExperiment))
+          ID = Client.GetParentElementID(ID);
+        return ID;
+      }
+      catch (Exception ex)
+      {
+        SoftwarePatterns.DebugSystem.Trace(ex.ToString());
+      }
+      return 0;
     }
 
     /// <summary>

@@ -48,7 +48,7 @@ namespace HWServerConnection
             tmp.Value = ReadoutSpeed.Value;
 
             return PortName.Value + "  "
-                            + tmp.CreateFullSIString(SISystem.EnumSIPotentials.MEGA, 2);
+                            + tmp.CreateFullSIString(SISystem.EnumSIPotentials.eMega, 2);
         }
     }
 }
