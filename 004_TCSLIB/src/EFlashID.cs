@@ -161,5 +161,21 @@ namespace TCSLIB
         eFlashAotfDriver_STED3 = 372,
         eFlashAotfDriver_STED4 = 373,
         eFlashAotfDriver_LaserBoard = 374,
+        // Spellings the callers use
+        eFlashId_None = eFlashUnknown,
+        eFlashId_Aotf = eFlashAotf,
+        eFlashId_ExternalDetectionFw = eFlashExternalDetectionFW,
+        eFlashId_MultiFunctionPort = eFlashMultiFunctionPort,
+        eFlashId_Fw_Main_Bsp_Mot = eFlashExitationBSFilterwheel,
+        eFlashId_Fw_Main_Exc405_Mot = eFlashExitationFilterwheel405,
+        eFlashId_Fw_Main_ExcFW_UV = eFlashExitationFilterwheelUV,
+        eFlashId_Fw_Main_FcsFw_Mot = eFlashFCSFilterwheel,
+        eFlashId_Fw_Main_PolFw_Mot = eFlashPolarisationFilterwheel,
+        eFlashId_Fw_Main_UvFw_Mot = eFlashUVLensFilterwheel,
+        eFlashId_Slider_1 = eFlashSPSlider1,
+        eFlashId_Slider_2 = eFlashSPSlider2,
+        eFlashId_Slider_3 = eFlashSPSlider3,
+        eFlashId_Slider_4 = eFlashSPSlider4,
+        eFlashId_Slider_5 = eFlashSPSlider5,
     }
 }

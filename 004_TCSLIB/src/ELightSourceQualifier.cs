@@ -25,5 +25,8 @@ namespace TCSLIB
         eLightSourcePump = 91,
         eLightSourceStokes = 92,
         eLightSourceFSOPO = 100,
+        // Spellings the callers use
+        eNone = eLightSourceUnknown,
+        Laser_ARGON = eLightSourceVisible,
     };
 }

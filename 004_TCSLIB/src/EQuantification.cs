@@ -20,6 +20,8 @@ namespace TCSLIB
         e_QUANTIFY_VOLUMECURVE = 7,
         e_QUANTIFY_SURFACEAREA = 8,
         e_QUANTIFY_AREAANALYSIS = 9,
-        e_QUANTIFY_LAST = 9
+        e_QUANTIFY_LAST = 9,
+        // Spellings the callers use
+        eProfile = e_QUANTIFY_PROFILE,
     };
 }

@@ -112,7 +112,28 @@ namespace TCSLIB
 		eDataItemVersionWLLFW,
 		eDataItemVersionWLLDispFW,
 		eDataItemVoltagesTest,
-		eDataItemVoltagesTestResult
+		eDataItemVoltagesTestResult,
+		// Spellings the callers use
+		ERCADIStatusMessage = eDataItemErrorLASAF,
+		AOTFTF_TXT = eDataItemAOTFTFCompensationTest,
+		AOTFTF_VALUE = eDataItemAOTFTFCompensationTestResult,
+		CARE_ITM_CLCS_VERSION = eDataItemVersionLCS,
+		CARE_ITM_LASAFVERSION = eDataItemVersionLASAF,
+		CARE_ITM_STARTEND_TIME = eDataItemLASAFStartup,
+		CARE_ITM_RESULT_KEY = eDataItemAOTFVoltageTest,
+		CARE_ITM_RESULT_VALUE = eDataItemAOTFVoltageTestResult,
+		DATA_ITEM_ALRINOR_RMS_AGENT_KERNEL_VERSION = eDataItemVersionLCS,
+		DATA_ITEM_ALRINOR_RMS_AGENT_VERSION = eDataItemVersionLASAF,
+		DATA_ITEM_SHUTDOWN_DATE_TIME = eDataItemLASAFShutdown,
+		DATA_ITEM_STARTUP_DATE_TIME = eDataItemLASAFStartup,
+		eRemoteCareDataItemDiagAOTFTestComments = eDataItemAOTFPowerTest,
+		eRemoteCareDataItemDiagAOTFTestResult = eDataItemAOTFPowerTestResult,
+		eRemoteCareDataItemIDdmPMTTESTRESULT = eDataItemPMTTestResult,
+		eRemoteCareDataItemIDdmPMTTESTVALUES = eDataItemPMTTest,
+		eRemoteCareDataItemIDdmPinholeTestResult = eDataItemPinholePosToHome,
+		rcdiLastShutdownTime = eDataItemLASAFShutdown,
+		rcdiMainBoardVoltagesReadOut = eDataItemVoltagesTest,
+		rcdiMainBoardVoltagesTestResult = eDataItemVoltagesTestResult,
 	}
 
 	// TCSLIB.ERemoteCareEventType
@@ -132,7 +153,19 @@ namespace TCSLIB
 		eRCEventType_Idle,
 		eRCEventType_IdleandStartup,
 		eRCEventType_IdleandShutDown,
-		eRCEventType_Always
+		eRCEventType_Always,
+		// Spellings the callers use
+		kUnknown = eRCEventType_Unknown,
+		kNever = eRCEventType_Never,
+		kStartup = eRCEventType_Startup,
+		kShutdown = eRCEventType_ShutDown,
+		kStartupShutDown = eRCEventType_StartupandShutDown,
+		kIdle = eRCEventType_Idle,
+		kIdleStartup = eRCEventType_IdleandStartup,
+		kIdleShutDown = eRCEventType_IdleandShutDown,
+		kAlways = eRCEventType_Always,
+		EVENT_ON_LASAF_STARTUP = eRCEventType_Startup,
+		EVENT_ON_LASAF_SHUTDOWN = eRCEventType_ShutDown,
 	}
 
 	// TCSLIB.ERemoteCareOccurrenceType
@@ -142,7 +175,13 @@ namespace TCSLIB
 		eRCOccurrence_Everytime,
 		eRCOccurrence_Daily,
 		eRCOccurrence_Weekly,
-		eRCOccurrence_Monthly
+		eRCOccurrence_Monthly,
+		// Spellings the callers use
+		kUnknown = eRCOccurrence_Unknown,
+		kEveryTime = eRCOccurrence_Everytime,
+		kDaily = eRCOccurrence_Daily,
+		kWeekly = eRCOccurrence_Weekly,
+		kMonthly = eRCOccurrence_Monthly,
 	}
 
 	// TCSLIB.ERemoteCareSchedulerPolicy
@@ -171,7 +210,18 @@ namespace TCSLIB
 		eRCTestID_LaserPower,
 		eRCTestID_AOBS,
 		eRCTestID_SupplyVoltages,
-		eRCTestID_PDE
+		eRCTestID_PDE,
+		// Spellings the callers use
+		kUnknown = eRCTestID_Unknown,
+		kAOTFPower = eRCTestID_AOTFPower,
+		kAOTFBoardVoltage = eRCTestID_AOTFBoardVoltage,
+		kAOTFDaughterboard = eRCTestID_AOTFDaughterboard,
+		kAOTFTFCompensation = eRCTestID_AOTFTFCompensation,
+		kPMT = eRCTestID_PMT,
+		kLaserPower = eRCTestID_LaserPower,
+		kAOBS = eRCTestID_AOBS,
+		kSupplyVoltages = eRCTestID_SupplyVoltages,
+		kPDE = eRCTestID_PDE,
 	}
 
 	// TCSLIB.ERemoteCareTestResult
@@ -189,6 +239,17 @@ namespace TCSLIB
 		eRCTestResult_NoLight,
 		eRCTestResult_MaxNrofTests,
 		eRCTestResult_Skipped,
-		eRCTestResult_OutofSpec
+		eRCTestResult_OutofSpec,
+		// Spellings the callers use
+		kUnknown = eRCTestResult_Unknown,
+		kSuccess = eRCTestResult_Success,
+		kError = eRCTestResult_Error,
+		kCanceled = eRCTestResult_Canceled,
+		kWrongFW = eRCTestResult_WrongFW,
+		kTimeout = eRCTestResult_Timeout,
+		kNoLight = eRCTestResult_NoLight,
+		kMaxNrofTests = eRCTestResult_MaxNrofTests,
+		kSkipped = eRCTestResult_Skipped,
+		kOutofSpecification = eRCTestResult_OutofSpec,
 	}
 }

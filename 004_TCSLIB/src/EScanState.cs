@@ -10,6 +10,23 @@ namespace TCSLIB
 		eScanContinuous,
 		eScanSingle,
 		eScanSeries,
-		eScanBusy
+		eScanBusy,
+		// Spellings the callers use
+		ESS_Idle = eScanIdle,
+		EScanState_ScanIdle = eScanIdle,
+		Idle = eScanIdle,
+		EIdle = eScanIdle,
+		eIDLE = eScanIdle,
+		scanstate_idle = eScanIdle,
+		ESS_Busy = eScanBusy,
+		EScanState_ScanBusy = eScanBusy,
+		eLive = eScanContinuous,
+		ELive = eScanContinuous,
+		eScanState_Live = eScanContinuous,
+		SCAN_CONTINUOUS = eScanContinuous,
+		eCapt = eScanSingle,
+		scanstate_capturing = eScanSingle,
+		Running = eScanSeries,
+		SCAN_ACQUIRING = eScanSeries,
 	}
 }

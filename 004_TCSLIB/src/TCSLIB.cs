@@ -208,6 +208,8 @@ namespace TCSLIB
         eATLBlockGIST,
         
         eATLBlockCalibrationAlignment,
+        // Spellings the callers use
+        TYPE_JOBSEQUENCE = eATLBlockSequence,
     }
     
     public enum EATLCalibrationAlignmentType
@@ -1104,6 +1106,12 @@ namespace TCSLIB
         eDataSourceConfocal,
         
         eDataSourceCamera,
+        // Spellings the callers use
+        eDataSource_Camera = eDataSourceCamera,
+        camera = eDataSourceCamera,
+        EXPERIMENT_CAMERA = eDataSourceCamera,
+        confocal = eDataSourceConfocal,
+        EXPERIMENT_OLYMPUS_CONFOCAL_SCAN = eDataSourceConfocal,
     }
     
     public enum EDetectorAcquisitionMode
