@@ -85,4 +85,33 @@ namespace HWServerConnection
             return base.DoCommand();
         }
     }
+
+    /// <summary>
+    /// Runs remote-care tests on the server: one test by its name, or the XML list of the tests
+    /// scheduled for an event.
+    /// </summary>
+    public class Command_RemoteCare : CommandsRemoteCare
+    {
+        // Parameters
+        public string sTestName = string.Empty;
+
+        public string sXMLTestList = string.Empty;
+
+        /// <summary>
+        /// Image the test scans into.
+        /// </summary>
+        public int CurrentDCObjectID;
+
+        // Command Definition
+
+        protected override bool DoCommand()
+        {
+            Set("Command", "RunTests");
+            Set("TestName", sTestName);
+            Set("TestList", sXMLTestList);
+            Set("CurrentDCObjectID", CurrentDCObjectID.ToString());
+
+            return base.DoCommand();
+        }
+    }
 }

@@ -444,6 +444,16 @@ namespace HWServerConnection
 
         public static string StaticNodeName { get { return "BlockInfo"; } }
 
+        /// <summary>
+        /// Type values of the photostimulation arena blocks, numbered after the
+        /// TCSLIB.EATLBlockType values.
+        /// </summary>
+        public enum EMirandaType
+        {
+            MIRANDA_TYPE_Arena = 16,
+            MIRANDA_TYPE_Pre_Arena
+        }
+
         void Init()
         {
             Name = CreateConnectedEntry<string>("Name", "");

@@ -19,7 +19,11 @@ namespace HWServerConnection
 			ConfocalApply = 1,
 			ConfocalLoad = 2,
 			ConfocalATL = 3,
-			ConfocalSequentialFrame = 4
+			ConfocalSequentialFrame = 4,
+			/// <summary>
+			/// All masks together; it has no mask of its own, so the indexer returns null for it.
+			/// </summary>
+			EIPS_ALL = 5
 		};
 
 		//..................................................................
