@@ -8,7 +8,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using EvvaTra.Common.Service;
 using EvvaTra.Common;
-using EvvaTra.FSTools;
 
 namespace EvvaTra.ScanningTemplate
 {
@@ -232,7 +231,7 @@ namespace EvvaTra.ScanningTemplate
                 // settings are no longer found on load. Unlike saving, loading does not create the
                 // folder.
                 string targetPath = 
-                    FSFileSystem.GetApplicationDataDirectoryName()
+                    new ALRATO.IA.FSFileSystem().GetApplicationDataDirectoryName()
                     + "\\Alrinor Microsystems\\LAS AF\\MatrixScreener\\Settings";
 
                 // Plain string concatenation, so metaTag is used verbatim and must not contain
@@ -252,7 +251,7 @@ namespace EvvaTra.ScanningTemplate
             public void SaveToXMLFile(String metaTag)
             {
                 string targetPath =
-                    FSFileSystem.GetApplicationDataDirectoryName()
+                    new ALRATO.IA.FSFileSystem().GetApplicationDataDirectoryName()
                     + "\\Alrinor Microsystems\\LAS AF\\MatrixScreener\\Settings";
 
                 // The folder is created first so that writing the file does not fail on a fresh

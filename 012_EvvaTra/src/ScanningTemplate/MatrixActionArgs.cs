@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization.Formatters.Soap;
 using EvvaTra.ScanningTemplate;
-using MelneTra.DetectorConnectors.MatrixService;
 using EvvaTra.Common;
 using System.Windows.Forms;
 
