@@ -35,7 +35,9 @@ namespace EvvaTra.Monitor
         IsUnknownCAMLevel = -1,
         IsCAMLevel0 = 0,
         IsCAMLevel1,
-        IsCAMLevel2
+        IsCAMLevel2,
+        eNONE = IsCAMLevel0,
+        eNo_CAM_available = IsUnknownCAMLevel
     };
     #endregion // CAM levels
 }
