@@ -26,6 +26,7 @@ namespace EvvaTra.Button
             RIGHT_ROUNDED,
             ELLIPSE,
             IMAGE,
+            LOWER_RIGHT_ROUNDED,
 
             BUTTON_RECTANGLE = RECTANGLE,
             BUTTON_SHAPE_RECTANGLE = RECTANGLE,
@@ -65,7 +66,9 @@ namespace EvvaTra.Button
             BUTTON_SHAPE_ROUNDCORNER_RIGHT = RIGHT_ROUNDED,
             BUTTON_RIGHT_CORNER_ROUNDED = RIGHT_ROUNDED,
             CIRCLE = ELLIPSE,
-            BUTTON_SHAPE_ELLIPSE = ELLIPSE
+            BUTTON_SHAPE_ELLIPSE = ELLIPSE,
+            LeftCornersRound = LEFT_ROUNDED,
+            OnlyLowerRightCornerRound = LOWER_RIGHT_ROUNDED
         }
 
         /// <summary>
@@ -90,7 +93,8 @@ namespace EvvaTra.Button
             BUTTON_COLOR_ORANGE = ORANGE,
             BUTTON_COLOR_DARKORANGE = DARKORANGE,
             BUTTON_RED = RED,
-            COLOR_MODERNDESIGN = MODERNDESIGN
+            COLOR_MODERNDESIGN = MODERNDESIGN,
+            AlrinorLASAF = MODERNDESIGN
         }
         #endregion
 
@@ -322,6 +326,8 @@ namespace EvvaTra.Button
                     return RoundedPath(r, ul, 0, 0, ll);
                 case BUTTON_SHAPE.RIGHT_ROUNDED:
                     return RoundedPath(r, 0, ur, lr, 0);
+                case BUTTON_SHAPE.LOWER_RIGHT_ROUNDED:
+                    return RoundedPath(r, 0, 0, lr, 0);
                 case BUTTON_SHAPE.ELLIPSE:
                     GraphicsPath ellipse = new GraphicsPath();
                     ellipse.AddEllipse(r);

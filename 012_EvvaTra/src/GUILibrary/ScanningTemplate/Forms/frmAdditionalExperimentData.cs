@@ -160,7 +160,7 @@ namespace EvvaTra.GUILibrary.ScanningTemplate.Forms
         tabsControlApplication.ShowTabPage(tabAdditionalExperimentInfos);
         Text = "Additional Experiment Informations";
       }
-      if (DialogType == EDIALOGBOXES.sIsDlgAdditionalExperimentInfos)
+      if (DialogType == EDIALOGBOXES.eIsDlgAdditionalExperimentData)
       {
         tabsControlApplication.ShowTabPage(tabAdditionalExperimentInfos);
         Text = "Additional Experiment Informations";
