@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
-using GUILibrary;
 using System.Collections.Specialized;
 using System.Text.RegularExpressions;
 using System.Globalization;

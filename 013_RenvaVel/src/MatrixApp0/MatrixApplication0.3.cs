@@ -8,9 +8,6 @@ using EvvaTra.Common;
 using EvvaTra.Data;
 using EvvaTra.Controls;
 
-using GUILibrary.Tracking;
-using GUILibrary.Tracking.Shared;
-using GUILibrary.Shared;
 
 using RenvaVel.Common;
 using RenvaVel.Common.Enumerations;

@@ -2,7 +2,6 @@ namespace RenvaVel.MatrixApp0 {
     using System;
     using System.Drawing;
     using System.Windows.Forms;
-    using GUILibrary.Utils;
     using EvvaTra.Button;
     
     public partial class MatrixApplication0 : System.Windows.Forms.UserControl {

@@ -12,7 +12,6 @@ using EvvaTra.QMonitorOperationsControl;
 using EvvaTra.ScanningTemplate;
 using EvvaTra.TabsControl;
 
-using GUILibrary;
 
 using RenvaVel.Common;
 

@@ -7,8 +7,6 @@ using EvvaTra;
 using EvvaTra.Button;
 using EvvaTra.Panels;
 using EvvaTra.Monitor;
-using GUILibrary.Controls;
-using GUILibrary.Pad;
 using EvvaTra.JoyStick;
 using RenvaVel.PlateView;
 

@@ -23,7 +23,6 @@ using EvvaTra.Track;
 using EvvaTra.TrackBar;
 using EvvaTra.UITooltip;
 using RenvaVel.Common;
-using GUILibrary.ComboBox;
 using Button = EvvaTra.Button.Button;
 using Label = EvvaTra.Label.Label;
 using ScanningTemplate = EvvaTra.ScanningTemplate;

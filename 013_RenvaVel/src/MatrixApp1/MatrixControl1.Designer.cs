@@ -4,8 +4,6 @@ namespace RenvaVel.MatrixApp1 {
 	using System.Windows.Forms;
 	using System.Drawing;
 	using EvvaTra.ScanningTemplate;
-	using GUILibrary.ScanningTemplate.FSTools;
-	using GUILibrary.ScanningTemplate.EventArgs;
 	using EvvaTra.Button;
 	using EvvaTra.Panels;
 	using EvvaTra.ScanningTemplate.FSXMLSerializer;

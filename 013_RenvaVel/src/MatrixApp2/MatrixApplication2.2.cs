@@ -7,7 +7,6 @@ using RenvaVel.Properties;
 using System.Drawing;
 using EvvaTra.Button;
 using System.Drawing.Drawing2D;
-using GUILibrary;
 #endregion
 
 namespace RenvaVel.MatrixApp2

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using EvvaTra.Extension;
 using EvvaTra.ScanningTemplate;
-using GUILibrary;
 using Button = EvvaTra.Button.Button;
 
 namespace RenvaVel.MatrixApp2

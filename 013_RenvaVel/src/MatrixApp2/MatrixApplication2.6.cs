@@ -8,7 +8,6 @@ using EvvaTra.Common;
 using EvvaTra.ScanningTemplate;
 using EvvaTra.ScanningTemplate.Enumerations;
 
-using GUILibrary;
 using RenvaVel.Common;
 
 namespace RenvaVel.MatrixApp2

@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using EvvaTra.Label;
-using GUILibrary;
 using RenvaVel.Wizard;
 
 #pragma warning disable RedundantBaseQualifier

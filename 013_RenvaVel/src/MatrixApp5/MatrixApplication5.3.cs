@@ -10,8 +10,6 @@ using EvvaTra.Button;
 using EvvaTra.Picture;
 using EvvaTra.Picture3D;
 using EvvaTra.XML;
-using GUILibrary.LED;
-using GUILibrary.NumericUpDown;
 using EvvaTra.MessageForm;
 using EvvaTra.Monitor;
 using EvvaTra.Panel;
@@ -21,7 +19,6 @@ using EvvaTra.Tab;
 using EvvaTra.TextBoxText;
 using EvvaTra.TextBoxLabel;
 using EvvaTra.TextBoxNumberControl;
-using GUILibrary.BarChart;
 namespace RenvaVel.MatrixApp5 {
 	public partial class MatrixApplication5:UserControl {
 

@@ -8,8 +8,6 @@ using EvvaTra;
 using EvvaTra.Button;
 using EvvaTra.ScanningTemplate;
 
-using GUILibrary.XYZStage;
-using GUILibrary.Checkbox;
 
 using RenvaVel.Common;
 using RenvaVel.DockControlSuite;

@@ -15,9 +15,6 @@ using EvvaTra.TrackBar;
 using EvvaTra.TextBox;
 using EvvaTra.DialogForm;
 
-using GUILibrary;
-using GUILibrary.Forms;
-using GUILibrary.GUIControl;
 using System.Xml.Serialization;
 using RenvaVel.CommonLibrary;
 using RenvaVel.CameraControl;

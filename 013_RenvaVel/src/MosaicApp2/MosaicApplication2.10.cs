@@ -11,7 +11,6 @@ using System.Net.Sockets;
 using System.Linq.Expressions;
 using System.Dynamic;
 
-using GUILibrary;
 using EvvaTra;
 
 namespace RenvaVel.MosaicApp2

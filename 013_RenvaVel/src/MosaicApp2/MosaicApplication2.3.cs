@@ -7,9 +7,6 @@ using System.Xml.Serialization;
 using RenvaVel.Common;
 using RenvaVel.Common.Enumerations;
 using EvvaTra.Button;
-using GUILibrary.Button;
-using GUILibrary.ComboBox;
-using GUILibrary.ProgressBar;
 using System.Drawing.Drawing2D;
 
 

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using GUILibrary.RoundControls;
-using GUILibrary.FlatTabControl;
 using RenvaVel.MosaicApp2.InputPanels;
 using RenvaVel.MosaicApp2.SelectionPanels;
 using GalvoscanMosaic3.Source.UI;

@@ -10,7 +10,6 @@ using RenvaVel.AdvancedForm;
 using EvvaTra.ScanningTemplate;
 using EvvaTra.Button;
 
-using GUILibrary;
 
 namespace RenvaVel.MosaicApp2
 {

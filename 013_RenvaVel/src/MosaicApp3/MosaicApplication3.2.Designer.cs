@@ -8,7 +8,6 @@ namespace RenvaVel.MosaicApp3
     using System.Drawing.Imaging;
     using EvvaTra.File;
     using EvvaTra.DirTreeView;
-    using GUILibrary;
     using EvvaTra;
 
     #endregion Using directives

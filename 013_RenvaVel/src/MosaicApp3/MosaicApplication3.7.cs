@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using GUILibrary;
-using GUILibrary.Properties;
 
 using List_ = System.Collections.ArrayList;
 using Stage = EvvaTra.ScanningTemplate.Stage;

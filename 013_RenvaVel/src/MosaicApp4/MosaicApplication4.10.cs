@@ -18,36 +18,27 @@ using EvvaTra.NumericUpDown;
 using EvvaTra;
 using EvvaTra.Thermometer;
 using EvvaTra.StageViewer;
-using GUILibrary.Communication.XMLSchema;
 using EvvaTra.DrawAction;
 using EvvaTra.AutoDialog.AutoFunctionDialog;
 using System.ComponentModel;
-using GUILibrary.Communication.General;
-using GUILibrary.Settings;
-using GUILibrary.Settings.ImagingSetting._DuplsicateImagingSettings;
-using GUILibrary.Security;
 using EvvaTra.AutoDialog.InputDialog;
-using GUILibrary.Settings.System;
 using EvvaTra.Graphics;
 using EvvaTra.MsgDialog;
 using EvvaTra.TextEditor;
 using EvvaTra.MenuDlg;
 using EvvaTra.LogTreeView;
-using GUILibrary.Settings.ImagingSetting;
 using EvvaTra.PatternViewer;
 using EvvaTra.DialogBox;
 using EvvaTra.Common.Unit;
 using EvvaTra.Graphics.OCS.Objects;
 using System.IO.Compression;
 using EvvaTra.Enhanced.Graphics.Common;
-using GUILibrary.Settings.General.Config.Wizard;
 using EvvaTra.PixelOffsetViewer;
 using EvvaTra.FittingDlg;
 using EvvaTra.MotorStatus;
 using EvvaTra.Document;
 using System.Runtime.Remoting;
 using RenvaVel.DeviceController;
-using GUILibrary.Security.Config;
 
 #endregion
 

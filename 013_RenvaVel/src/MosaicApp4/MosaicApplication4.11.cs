@@ -8,13 +8,6 @@ using EvvaTra.Panel;
 using EvvaTra.ZedGraph;
 using EvvaTra.GVP;
 using EvvaTra.XYPad;
-using GUILibrary;
-using GUILibrary.Actions.Commands;
-using GUILibrary.Settings;
-using GUILibrary.Stages;
-using GUILibrary.Stages.SmallMotorStage;
-using GUILibrary.Devices;
-using GUILibrary.Devices.LightSource;
 using RenvaVel;
 namespace RenvaVel.MosaicApp4
 {

@@ -2,10 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using GUILibrary.FormsEx;
-using GUILibrary.Common;
 
-using GUILibrary.DataXChange;
 
 namespace RenvaVel.MosaicApp4
 {

@@ -4,7 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Threading;
 using System.Windows.Forms;
 
-using GUILibrary;
 using EvvaTra;
 using EvvaTra.Button;
 using EvvaTra.ProgressBar;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 using EvvaTra.FSSpecials;
-using GUILibrary;
 
 
 namespace RenvaVel.MosaicApp4
