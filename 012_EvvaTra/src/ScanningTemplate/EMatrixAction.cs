@@ -217,6 +217,9 @@ namespace EvvaTra.ScanningTemplate
         [Description("In case the external CAM command will ask for the values will part of the action event")]
         OnGetCorrRingData,
 
+        // Spellings of the members above used by the callers.
+        NONE = OnNothing,
+
     };
     #endregion // Distribution of the action calls
 }

@@ -147,6 +147,11 @@ namespace EvvaTra.ScanningTemplate
 
         public Color[] JobColors { get; set; }
 
+        /// <summary>
+        /// The CAM protocol of this template.
+        /// </summary>
+        public CAMLogger CAMLogger { get; } = new CAMLogger();
+
         public int TotalCountOfWells
         {
             get { return matrix.Well.Length * countOfWellsX * countOfWellsY; }

@@ -7,6 +7,7 @@
  * 
  ********************************************************************/
 using System.Drawing;
+using EvvaTra.ScanningTemplate;
 
 namespace RenvaVel.Common   //Desc:  Is used at the Experiment View  
 {
