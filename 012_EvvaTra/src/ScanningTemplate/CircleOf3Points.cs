@@ -131,7 +131,7 @@ namespace EvvaTra.ScanningTemplate
 
 
     //class members to build a plate XYZ point
-    class XYZAPoint
+    public class XYZAPoint
     {
         public XYZAPoint(double x, double y, double z)
         {
@@ -155,7 +155,7 @@ namespace EvvaTra.ScanningTemplate
     }
 
     //class members to build a XY point
-    class XYPoint
+    public class XYPoint
     {
         public XYPoint(double x, double y)
         {

@@ -213,6 +213,14 @@ namespace EvvaTra.ScanningTemplate
             }
         }
 
+        public void OnLogEvent(ELogLevel logLevel, string logMessage, Exception logException)
+        {
+            if (LogEvent != null)
+            {
+                LogEvent(this, new LogEventArgs(logLevel, logMessage, logException));
+            }
+        }
+
         public void OnLogDetailsEvent(ELogLevel logLevel, string logMessage, Exception logException, StackTrace logStackTrace)
         {
             if (LogDetailsEvent != null)

@@ -21,12 +21,16 @@ namespace EvvaTra.ScanningTemplate
 
         public delegate void LogDetailsEventHandler(object sender, LogDetailsEventArgs e);
 
+        public delegate void LogEventHandler(object sender, LogEventArgs e);
+
         /// <summary>
         /// Raised for every action the template asks its host to carry out or reports to it.
         /// </summary>
         public event MatrixActionEventHandler MatrixActionEvent;
 
         public event LogDetailsEventHandler LogDetailsEvent;
+
+        public event LogEventHandler LogEvent;
         #endregion
 
         #region fields

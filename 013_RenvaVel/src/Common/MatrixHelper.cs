@@ -7,7 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
 using System.Xml;
 using VelmeTro.GUI;
-using VelmeTro.GUILibrary;
 using EvvaTra;
 using EvvaTra.Monitor;
 using EvvaTra.ScanningTemplate;

@@ -14,6 +14,7 @@ using EvvaTra.TabsControl;
 
 
 using RenvaVel.Common;
+using Enumerations = RenvaVel.Common.Enumerations;
 
 using Button = EvvaTra.Button.Button;
 

@@ -4,6 +4,7 @@ using System.Diagnostics;
 
 using EvvaTra.ScanningTemplate;
 using RenvaVel.Common;
+using Enumerations = RenvaVel.Common.Enumerations;
 using RenvaVel.Common.CustomStructures;
 
 namespace RenvaVel.MatrixApp1

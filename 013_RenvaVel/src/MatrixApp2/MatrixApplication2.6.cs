@@ -9,6 +9,7 @@ using EvvaTra.ScanningTemplate;
 using EvvaTra.ScanningTemplate.Enumerations;
 
 using RenvaVel.Common;
+using Enumerations = RenvaVel.Common.Enumerations;
 
 namespace RenvaVel.MatrixApp2
 {

@@ -16,6 +16,7 @@ using EvvaTra.GUILibrary.ScanningTemplate.EventArgs;
 using EvvaTra.CamInterface;
 
 using RenvaVel.Common;
+using Enumerations = RenvaVel.Common.Enumerations;
 
 namespace RenvaVel.MatrixApp3
 {

@@ -1,3 +1,4 @@
+using Enumerations = RenvaVel.Common.Enumerations;
 namespace RenvaVel.MatrixApp3
 {
     using System;

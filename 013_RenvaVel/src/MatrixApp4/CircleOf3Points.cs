@@ -1,4 +1,5 @@
 using System;
+using EvvaTra.ScanningTemplate;
 using System.Collections;
 
 namespace RenvaVel.MatrixApp4 {

@@ -1,3 +1,5 @@
+using EvvaTra.ScanningTemplate;
+
 namespace RenvaVel.MatrixApp4 {
 
     /// <summary>

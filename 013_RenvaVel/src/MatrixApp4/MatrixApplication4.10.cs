@@ -10,12 +10,6 @@ using System.ComponentModel.Design; 		//IDesigner
 using System.IO;							// for StreamWriter and Stream Reader
 using System.Xml.Serialization;
 using EvvaTra.Button;
-using EvvaTra.DropDownMenu;
-using EvvaTra.ComboBox;
-using EvvaTra.CheckBox;
-using EvvaTra.LamPu;
-using EvvaTra.ProgressBar;
-using EvvaTra.Settings;
 namespace RenvaVel.MatrixApp4 
 {   
 	public partial class MatrixApplication4 : System.Windows.Forms.UserControl

@@ -2,12 +2,8 @@ namespace RenvaVel.MatrixApp4 {
     using System;
     using System.Windows.Forms;
 
-    using EvvaTra.Capture;
-    using EvvaTra.Capture.Filter;
-    using EvvaTra.TreeViewExtension;
     using EvvaTra.ScanningTemplate;
 
-    using RenvaVel.MatrixApp4.SaveManager;
     public partial class MatrixApplication4 : UserControl {
         /// <summary>
         /// These nested delegates shadow System.EventHandler inside this class, so plain

@@ -1,5 +1,3 @@
-using EvvaTra.GUITheme;
-using EvvaTra.Panel;
 
 namespace RenvaVel.MatrixApp4
 {

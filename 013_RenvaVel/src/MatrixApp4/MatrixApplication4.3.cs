@@ -10,7 +10,7 @@ using RenvaVel.Common.Enumerations;
 
 using EvvaTra.ScanningTemplate;
 using EvvaTra.GUILibrary.ScanningTemplate.ValneNix;
-using EvvaTra.ScanningTemplate.FSXMLSerializer;
+using static EvvaTra.ScanningTemplate.FSXMLSerializer;
 
 using Button = EvvaTra.Button.Button;
 

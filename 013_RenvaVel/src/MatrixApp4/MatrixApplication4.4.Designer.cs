@@ -1,7 +1,6 @@
 namespace RenvaVel.MatrixApp4
 {
     using EvvaTra.Button;
-    using EvvaTra.ImageViewer;
     using RenvaVel.Properties;
     using System;
     using System.CodeDom.Compiler;

@@ -5,9 +5,9 @@ using System.Resources;
 using EvvaTra.Button;
 using EvvaTra.ScanningTemplate;
 using EvvaTra.GUILibrary.ScanningTemplate.EventArgs;
-using EvvaTra.GUILibrary.Common.Button;
 using EvvaTra.GUILibrary.ScanningTemplate;
 using RenvaVel.Common;
+using Enumerations = RenvaVel.Common.Enumerations;
 using System.Diagnostics;
 using System.Media;
 

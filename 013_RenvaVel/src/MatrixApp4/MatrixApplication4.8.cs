@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using EvvaTra.Label;
-using RenvaVel.Wizard;
 
 #pragma warning disable RedundantBaseQualifier
 

@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using RenvaVel.StagePreview;
-using FSMxCARLOSLibrary;
-using EvvaTra.Diagram;
 using System.Resources;
-using RenvaVel.Table;
 
 namespace RenvaVel.MatrixApp4
 {

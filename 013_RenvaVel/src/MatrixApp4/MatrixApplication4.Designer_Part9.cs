@@ -3,12 +3,7 @@ namespace RenvaVel.MatrixApp4
     using System; 
     using System.Windows.Forms;
     using System.Drawing;
-    using FSMxLib;
-    using FSLib;
 
-    using TabsControlLibrary;
-    using RoundPanelLibrary;
-    using ButtonTextBoxLibrary;
     
     public partial class MatrixApplication4 : UserControl
     {

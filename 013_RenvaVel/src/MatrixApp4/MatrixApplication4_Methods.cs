@@ -1,4 +1,5 @@
 using System;
+using EvvaTra.ScanningTemplate;
 using System.Collections;
 using System.Diagnostics;
 using System.IO;
@@ -6,6 +7,7 @@ using System.Windows.Forms;
 
 using EvvaTra.GUILibrary.ScanningTemplate.EventArgs;
 using RenvaVel.Common;
+using Enumerations = RenvaVel.Common.Enumerations;
 
 namespace RenvaVel.MatrixApp4
 {

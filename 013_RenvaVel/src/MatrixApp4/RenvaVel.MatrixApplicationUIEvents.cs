@@ -1,9 +1,9 @@
+using Enumerations = RenvaVel.Common.Enumerations;
 namespace RenvaVel.MatrixApp4
 {
     using System;
     using System.ComponentModel.Design;
     using System.Diagnostics;
-    using global::GUILibrary.FileIOHelper;
     using System.Drawing;
     using System.Windows.Forms;
     using RenvaVel.Common;

@@ -13,6 +13,7 @@ using System.Diagnostics;
 
 using Common;
 using RenvaVel.Common;
+using Enumerations = RenvaVel.Common.Enumerations;
 using System.Runtime.CompilerServices;
 using MatrixAppCommon;
 using CynoMex.Data.Application;

@@ -32,6 +32,7 @@ namespace RenvaVel.MosaicApp3
     using EvvaTra.ScanningTemplate;
     using EvvaTra.PopUp;
 using RenvaVel.Common;
+using Enumerations = RenvaVel.Common.Enumerations;
     #endregion
 
     #region MosaicApplication3

@@ -15,6 +15,7 @@ using EvvaTra.ScanningTemplate;
 using RenvaVel;
 
 using RenvaVel.Common;
+using Enumerations = RenvaVel.Common.Enumerations;
 
 namespace RenvaVel.MosaicApp3
 {

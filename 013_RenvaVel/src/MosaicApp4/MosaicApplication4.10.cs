@@ -10,35 +10,11 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Runtime.Remoting.Channels;
 using System.Timers;
-using EvvaTra.ButtonPanel;
 using EvvaTra.Common;
-using EvvaTra.Graphics.Controls;
-using EvvaTra.Graphics.OCS;
-using EvvaTra.NumericUpDown;
 using EvvaTra;
-using EvvaTra.Thermometer;
-using EvvaTra.StageViewer;
-using EvvaTra.DrawAction;
-using EvvaTra.AutoDialog.AutoFunctionDialog;
 using System.ComponentModel;
-using EvvaTra.AutoDialog.InputDialog;
-using EvvaTra.Graphics;
-using EvvaTra.MsgDialog;
-using EvvaTra.TextEditor;
-using EvvaTra.MenuDlg;
-using EvvaTra.LogTreeView;
-using EvvaTra.PatternViewer;
-using EvvaTra.DialogBox;
-using EvvaTra.Common.Unit;
-using EvvaTra.Graphics.OCS.Objects;
 using System.IO.Compression;
-using EvvaTra.Enhanced.Graphics.Common;
-using EvvaTra.PixelOffsetViewer;
-using EvvaTra.FittingDlg;
-using EvvaTra.MotorStatus;
-using EvvaTra.Document;
 using System.Runtime.Remoting;
-using RenvaVel.DeviceController;
 
 #endregion
 

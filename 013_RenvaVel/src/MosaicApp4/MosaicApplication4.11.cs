@@ -3,11 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using EvvaTra;
 using EvvaTra.Button;
-using EvvaTra.Chart;
-using EvvaTra.Panel;
-using EvvaTra.ZedGraph;
-using EvvaTra.GVP;
-using EvvaTra.XYPad;
 using RenvaVel;
 namespace RenvaVel.MosaicApp4
 {

@@ -2,16 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using EvvaTra.Button;
-using EvvaTra.FormText;
-using EvvaTra.Panel;
 
-using MosaicLibrary.Modules;
 
-using MicroLibrary;
-using MosaicLibrary.MosaicExperiment;
-using MosaicLibrary;
-using RenvaVel.GroupBox;
-using RenvaVel.Panel;
 
 
 

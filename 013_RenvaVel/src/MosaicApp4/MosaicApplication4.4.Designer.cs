@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using EvvaTra;
 using EvvaTra.Button;
-using EvvaTra.ProgressBar;
 
 namespace RenvaVel.MosaicApp4
 {

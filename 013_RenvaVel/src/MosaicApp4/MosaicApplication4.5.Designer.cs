@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
-using EvvaTra.FSSpecials;
 
 
 namespace RenvaVel.MosaicApp4

@@ -1,10 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using EvvaTra.Events;
 using EvvaTra.Button;
-using EvvaTra.Label;
-using EvvaTra.CheckBox;
 using RenvaVel.Common;
 
 

@@ -8,11 +8,12 @@ namespace RenvaVel.MosaicApp4 {
     public partial class MosaicApplication4 : UserControl {
 
         /// <summary>
-        /// Inside this class the bare name EventHandler means this parameterless delegate, not
-        /// System.EventHandler. Any handler with (object, EventArgs) parameters wired here must
-        /// spell out System.EventHandler.
+        /// Inside this class the bare name EventHandler means this delegate, not
+        /// System.EventHandler; the public button events are of this type.
         /// </summary>
-        private delegate void EventHandler();
+        public delegate void EventHandler(object sender, System.EventArgs e);
+
+        public delegate void ActionEventHandler(object sender, EvvaTra.ScanningTemplate.MatrixActionArgs e);
 
         #region *Public* Properties
 

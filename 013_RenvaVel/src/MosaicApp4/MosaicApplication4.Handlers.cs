@@ -2,14 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using RenvaVel.MosaicMonitor4;
-using RenvaVel.MosaicDialogues4;
 using EvvaTra.Button;
-using EvvaTra.Indicator;
-using EvvaTra.Display;
 using RenvaVel.Common;
-using RenvaVel.SettingsDialogue;
-using RenvaVel.Admin;
+using Enumerations = RenvaVel.Common.Enumerations;
 
 namespace RenvaVel.MosaicApp4 {
     /// <summary>

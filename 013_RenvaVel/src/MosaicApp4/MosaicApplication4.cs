@@ -2,17 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using EvvaTra.ResManager;
 using EvvaTra.Button;
 using EvvaTra.ScanningTemplate;
-using EvvaTra.ScanningTemplate.ScanningMode;
 using EvvaTra.Monitor;
 
-using RenvaVel.ThreadWorker;
 using RenvaVel.Common;
 using RenvaVel.Common.Enumerations;
-using RenvaVel.Microscope;
-using RenvaVel.Microscope.CoreAPI;
 
 using EvvaTra.TabsControl;
 using System.Threading;
