@@ -3,18 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using EvvaTra;
 using EvvaTra.Button;
-using EvvaTra.Chart;
-using EvvaTra.Panel;
-using EvvaTra.ZedGraph;
-using EvvaTra.GVP;
-using EvvaTra.XYPad;
-using GUILibrary;
-using GUILibrary.Actions.Commands;
-using GUILibrary.Settings;
-using GUILibrary.Stages;
-using GUILibrary.Stages.SmallMotorStage;
-using GUILibrary.Devices;
-using GUILibrary.Devices.LightSource;
 using RenvaVel;
 namespace RenvaVel.MosaicApp4
 {
