@@ -133,5 +133,16 @@ namespace Tests.CyteZoTests
 			Impl.Dispose();
 			Assert.Contains(RegistryID, ChangedElements());
 		}
+
+		[Fact]
+		public void ARegistryIDThatNamesAnotherElementIsReplaced()
+		{
+			// The ID kept in the registry folder may stem from an earlier data container.
+			int OtherID = DMSubject.CreateNewSubject("Other").ElementID;
+			RALVONORoutedInterfaces.Router.RegistryElementID = OtherID;
+			int RegistryID = Interface.GetRegisteredInterfacesElementID();
+			Assert.NotEqual(OtherID, RegistryID);
+			Assert.Equal(RegistryID, Interface.GetRegisteredInterfacesElementID());
+		}
 	}
 }
