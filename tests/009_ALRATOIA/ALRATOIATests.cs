@@ -276,4 +276,176 @@ namespace Tests.ALRATOIATests
 			Assert.Equal(Color.FromArgb(0, 100, 0).ToArgb(), rgb.GetPixel(1, 0).ToArgb());
 		}
 	}
+
+	public class BinaryMorphologyTests
+	{
+		private static bool[,] Square(int size, int left, int top, int side)
+		{
+			bool[,] v = new bool[size, size];
+			for (int y = top; y < top + side; y++)
+				for (int x = left; x < left + side; x++)
+					v[y, x] = true;
+			return v;
+		}
+
+		[Fact]
+		public void BinaryDilatationGrowsAPixelIntoTheElement()
+		{
+			bool[,] v = new bool[64, 64];
+			v[20, 30] = true;
+			bool[,] r = Bmp.Read1(new ALRATO.IA.Binary.BinDilatation().Apply(Bmp.Bin1(v)));
+			for (int y = 0; y < 64; y++)
+				for (int x = 0; x < 64; x++)
+					Assert.Equal(Math.Abs(y - 20) <= 1 && Math.Abs(x - 30) <= 1, r[y, x]);
+		}
+
+		[Fact]
+		public void BinaryErosionShrinksASquareByOnePixelEachSide()
+		{
+			bool[,] r = Bmp.Read1(new ALRATO.IA.Binary.BinErosion().Apply(Bmp.Bin1(Square(64, 10, 12, 6))));
+			bool[,] expected = Square(64, 11, 13, 4);
+			Assert.Equal(expected, r);
+		}
+
+		[Fact]
+		public void ShiftsMoveTheImageTheWayTheyAreNamed()
+		{
+			Bitmap src = Bmp.Bin1(Square(64, 20, 20, 2));
+			Assert.True(Bmp.Read1(new ALRATO.IA.Binary.ShiftLeft(3).Apply(src))[20, 17]);
+			Assert.True(Bmp.Read1(new ALRATO.IA.Binary.ShiftRight(3).Apply(src))[20, 23]);
+			Assert.True(Bmp.Read1(new ALRATO.IA.Binary.ShiftUp(3).Apply(src))[17, 20]);
+			Assert.True(Bmp.Read1(new ALRATO.IA.Binary.ShiftDown(3).Apply(src))[23, 20]);
+			Assert.False(Bmp.Read1(new ALRATO.IA.Binary.ShiftDown(3).Apply(src))[20, 20]);
+		}
+	}
+
+	public class GreyMorphologyTests
+	{
+		private static readonly byte[,] Square3 = { { 1, 1, 1 }, { 1, 1, 1 }, { 1, 1, 1 } };
+
+		[Fact]
+		public void OneErosionCycleErodesOnce()
+		{
+			byte[,] v = Bmp.Blocks(20, 20, new Rectangle(5, 5, 8, 8));
+			byte[,] r = Bmp.Read8(new ALRATO.IA.ImageProcessor.Morphology.Procedure(FSMorphology.Erosion, Square3, 1).Apply(Bmp.Gray8(v)));
+			Assert.Equal(Bmp.Blocks(20, 20, new Rectangle(6, 6, 6, 6)), r);
+		}
+
+		[Fact]
+		public void BlackTopHatKeepsADarkHoleSmallerThanTheElement()
+		{
+			byte[,] v = Bmp.Blocks(20, 20, new Rectangle(0, 0, 20, 20));
+			v[10, 10] = 40;
+			byte[,] r = Bmp.Read8(new ALRATO.IA.Morphology.BTopHatCycle(Square3, 1).Set(Bmp.Gray8(v)));
+			Assert.Equal(215, r[10, 10]);
+			Assert.Equal(0, r[5, 5]);
+		}
+
+		[Fact]
+		public void MorphologicalEdgeMarksTheMiddleOfARampOnly()
+		{
+			byte[,] v = new byte[10, 20];
+			for (int y = 0; y < 10; y++)
+				for (int x = 9; x < 20; x++)
+					v[y, x] = x == 9 ? (byte)100 : (byte)200;
+			byte[,] r = Bmp.Read8(new ALRATO.IA.Morphology.MorphEdge(Square3, 1).Set(Bmp.Gray8(v)));
+			Assert.Equal(255, r[5, 9]);
+			Assert.Equal(0, r[5, 8]);
+			Assert.Equal(0, r[5, 10]);
+			Assert.Equal(0, r[5, 15]);
+		}
+
+		[Fact]
+		public void InnerAndOuterBoundaryOfADarkObjectLieOnEitherSideOfItsEdge()
+		{
+			byte[,] v = new byte[20, 20];
+			for (int y = 0; y < 20; y++)
+				for (int x = 0; x < 20; x++)
+					v[y, x] = (x >= 6 && x < 14 && y >= 6 && y < 14) ? (byte)0 : (byte)200;
+			byte[,] inner = Bmp.Read8(new ALRATO.IA.Morphology.InnerBoundary(Square3, 1).Set(Bmp.Gray8(v)));
+			byte[,] outer = Bmp.Read8(new ALRATO.IA.Morphology.OuterBoundary(Square3, 1).Set(Bmp.Gray8(v)));
+			Assert.Equal(200, inner[10, 6]);
+			Assert.Equal(0, inner[10, 5]);
+			Assert.Equal(200, outer[10, 5]);
+			Assert.Equal(0, outer[10, 6]);
+		}
+	}
+
+	public class FilterTests
+	{
+		[Fact]
+		public void MedianRemovesASingleBrightPixel()
+		{
+			byte[,] v = new byte[9, 9];
+			for (int y = 0; y < 9; y++)
+				for (int x = 0; x < 9; x++)
+					v[y, x] = 50;
+			v[4, 4] = 255;
+			byte[,] r = Bmp.Read8(new ALRATO.IA.ImageProcessor.Filter.FilterRangOrder(3, FSRankOrderMethod.Median).Apply(Bmp.Gray8(v)));
+			Assert.Equal(50, r[4, 4]);
+		}
+
+		[Fact]
+		public void MeanBlurAveragesThe3x3Window()
+		{
+			byte[,] v = new byte[9, 9];
+			for (int y = 0; y < 9; y++)
+				for (int x = 0; x < 9; x++)
+					v[y, x] = 100;
+			v[4, 4] = 120;
+			byte[,] r = Bmp.Read8(new ALRATO.IA.ImageProcessor.Filter.FilterBlur(FSBlurFilter.Mean3x3).Apply(Bmp.Gray8(v)));
+			Assert.Equal(102, r[4, 4]);
+			Assert.Equal(100, r[0, 0]);
+		}
+	}
+
+	public class StatisticTests
+	{
+		[Fact]
+		public void StatisticsOfAGreyImageGiveMeanMinMaxAndSpread()
+		{
+			byte[,] v = { { 10, 10, 30, 30 } };
+			StatisticData r = new StatisticData(), g = new StatisticData(), b = new StatisticData();
+			new ALRATO.IA.Statistic.StatisticProcessor().Calc(Bmp.Gray8(v), ref r, ref g, ref b);
+			Assert.Equal(20.0, g.Mean, 6);
+			Assert.Equal(10.0, g.StdDev, 6);
+			Assert.Equal(10, g.Min);
+			Assert.Equal(30, g.Max);
+			Assert.Equal(4, g.Count);
+		}
+	}
+
+	public class ArithmetricTests
+	{
+		[Fact]
+		public void SubtractionCutsNegativeDifferencesToZero()
+		{
+			byte[,] a = { { 100, 50, 0, 0 } }, b = { { 30, 80, 0, 0 } };
+			byte[,] r = Bmp.Read8(new ALRATO.IA.Arithmetric.Subtraction().Calc(Bmp.Gray8(a), Bmp.Gray8(b)));
+			Assert.Equal(70, r[0, 0]);
+			Assert.Equal(0, r[0, 1]);
+		}
+	}
+
+	public class ConvertAndVisualisationTests
+	{
+		[Fact]
+		public void OtsuSplitsTwoGreyLevels()
+		{
+			byte[,] v = new byte[4, 16];
+			for (int y = 0; y < 4; y++)
+				for (int x = 0; x < 16; x++)
+					v[y, x] = x < 8 ? (byte)40 : (byte)180;
+			bool[,] r = Bmp.Read1(new ALRATO.IA.Convert.From8to1(0, 255, FSThreshold.Otsu).Set(Bmp.Gray8(v)));
+			Assert.False(r[1, 3]);
+			Assert.True(r[1, 12]);
+		}
+
+		[Fact]
+		public void ThumbnailKeepsTheAspectRatio()
+		{
+			Bitmap t = new ALRATO.IA.Visualisation.Thumbnail(50).Get(new Bitmap(200, 100));
+			Assert.Equal(new Size(100, 50), t.Size);
+		}
+	}
 }

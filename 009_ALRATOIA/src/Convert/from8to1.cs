@@ -445,8 +445,9 @@ namespace ALRATO.IA.Convert
                 
                 int res = CalculateOTSUThreshold(ref srcImg);
                 // tgUp keeps this value on the instance. Because mode cannot change after
-                // construction, each Otsu call recomputes it before use.
-                tgUp = (byte) res;
+                // construction, each Otsu call recomputes it before use. The Otsu level is the
+                // top of the lower group, so the upper group starts one level above it.
+                tgUp = (byte) (res + 1);
                 bmp = DoUpperThreshold(ref srcImg);
             }
            
