@@ -448,4 +448,41 @@ namespace Tests.ALRATOIATests
 			Assert.Equal(new Size(100, 50), t.Size);
 		}
 	}
+
+	public class AviTests
+	{
+		[Fact]
+		public void FramesWrittenToAnAviComeBackAsImageFiles()
+		{
+			string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "alratoia_avi_" + Guid.NewGuid().ToString("N"));
+			System.IO.Directory.CreateDirectory(dir);
+			try
+			{
+				string file = System.IO.Path.Combine(dir, "movie.avi");
+				ALRATO.IA.AVI.AVI avi = new ALRATO.IA.AVI.AVI();
+				byte[,] first = new byte[6, 10];
+				byte[,] second = new byte[6, 10];
+				first[1, 2] = 200;
+				second[4, 7] = 90;
+				avi.OpenAVIFile(file, false, false, 5.0, Bmp.Gray8(first));
+				avi.AddBitmap(Bmp.Gray8(second));
+				avi.CloseAVIFile();
+
+				avi.ExtractImages(file, dir + System.IO.Path.DirectorySeparatorChar, ImageFormat.Bmp);
+				using (Bitmap f0 = new Bitmap(System.IO.Path.Combine(dir, "Image_0.bmp")))
+				using (Bitmap f1 = new Bitmap(System.IO.Path.Combine(dir, "Image_1.bmp")))
+				{
+					Assert.Equal(new Size(10, 6), f0.Size);
+					Assert.Equal(Color.FromArgb(200, 200, 200).ToArgb(), f0.GetPixel(2, 1).ToArgb());
+					Assert.Equal(Color.FromArgb(90, 90, 90).ToArgb(), f1.GetPixel(7, 4).ToArgb());
+					Assert.Equal(Color.Black.ToArgb(), f1.GetPixel(2, 1).ToArgb());
+				}
+				Assert.False(System.IO.File.Exists(System.IO.Path.Combine(dir, "Image_2.bmp")));
+			}
+			finally
+			{
+				System.IO.Directory.Delete(dir, true);
+			}
+		}
+	}
 }
