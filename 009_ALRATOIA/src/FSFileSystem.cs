@@ -615,9 +615,9 @@ namespace ALRATO.IA
         /// <returns></returns>
         public string GetPath(string completeFileName)
         {
-            // A trailing backslash is always appended, so the result can be joined directly with a
-            // file name.
-            string path = Path.GetDirectoryName(completeFileName) + "\\";
+            // A trailing separator (a backslash on Windows) is always appended, so the result can
+            // be joined directly with a file name.
+            string path = Path.GetDirectoryName(completeFileName) + Path.DirectorySeparatorChar;
             return path;
         }
 

@@ -8,12 +8,12 @@ namespace ALRATO.IA
     public class FSMath
     {
         /// <summary>
-        /// Gauss bell over the plane: 1 at (0,0), falling off with the distance from there;
-        /// a is the spread (standard deviation) in pixels.
+        /// Gauss bell over the plane: 1 at (0,0), exp(-a * (x*x + y*y)) elsewhere; a is the
+        /// steepness of the fall-off.
         /// </summary>
         public static float Gauss3D(int x, int y, float a)
         {
-            return (float)Math.Exp(-(x * x + y * y) / (2.0 * a * a));
+            return (float)Math.Exp(-a * ((double)x * x + (double)y * y));
         }
     }
 }

@@ -485,4 +485,85 @@ namespace Tests.ALRATOIATests
 			}
 		}
 	}
+
+	public class MoreJobsTests
+	{
+		[Fact]
+		public void AutomaticThresholdSplitsAStepBetweenItsLevels()
+		{
+			byte[,] v = new byte[10, 20];
+			for (int y = 0; y < 10; y++)
+				for (int x = 0; x < 20; x++)
+					v[y, x] = x < 10 ? (byte)40 : (byte)200;
+			byte[,] r = Bmp.Read8(new ALRATO.IA.Threshold.Automatic().Apply(Bmp.Gray8(v)));
+			Assert.Equal(0, r[5, 2]);
+			Assert.Equal(255, r[5, 17]);
+		}
+
+		[Fact]
+		public void GaussMatrixPeaksInTheMiddleAndFallsOff()
+		{
+			float[,] m = new ALRATO.IA.Matrix.MatrixGenerator(101, 101).Generate(FSMatrix.Gauss3D);
+			Assert.Equal(255f, m[50, 50], 3);
+			Assert.True(m[50, 0] > 0f && m[50, 0] < m[50, 25] && m[50, 25] < m[50, 50]);
+		}
+
+		[Fact]
+		public void ChannelGetKeepsOnlyTheChosenColour()
+		{
+			Bitmap rgb = new Bitmap(2, 1, PixelFormat.Format24bppRgb);
+			rgb.SetPixel(0, 0, Color.FromArgb(10, 20, 30));
+			Bitmap r = new ALRATO.IA.Channel.ChannelAsRGB().Get(rgb, FSColor.Green);
+			Color c = r.GetPixel(0, 0);
+			Assert.Equal(0, c.R);
+			Assert.Equal(20, c.G);
+			Assert.Equal(0, c.B);
+		}
+
+		[Fact]
+		public void AnImageStackSurvivesSaveAndLoad()
+		{
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "alratoia_stack_" + Guid.NewGuid().ToString("N"), "stack.bin");
+			try
+			{
+				IBmpCollection stack = new IBmpCollection();
+				stack.Add(new ALRATO.IA.BitmapCollection.FSBitmap(new ImageMetaInfo(), Bmp.Gray8(new byte[,] { { 1, 2 }, { 3, 4 } })));
+				stack.Add(new ALRATO.IA.BitmapCollection.FSBitmap(new ImageMetaInfo(), Bmp.Gray8(new byte[,] { { 9, 8, 7 } })));
+				stack.SaveImageStack(file);
+
+				IBmpCollection loaded = new IBmpCollection();
+				loaded.LoadImageStack(file);
+				Assert.Equal(2, loaded.Count());
+				Assert.Equal(new byte[,] { { 1, 2 }, { 3, 4 } }, Bmp.Read8(loaded.GetBmp(0)));
+				Assert.Equal(new byte[,] { { 9, 8, 7 } }, Bmp.Read8(loaded.GetBmp(1)));
+			}
+			finally
+			{
+				System.IO.Directory.Delete(System.IO.Path.GetDirectoryName(file), true);
+			}
+		}
+
+		[Fact]
+		public void TextStripesAddABandAboveAndBelow()
+		{
+			Bitmap r = new ALRATO.IA.Visualisation.AddTextStripes(true, 1, Color.Red, 12).Get(Bmp.Gray8(new byte[20, 30]));
+			Assert.Equal(new Size(30, 44), r.Size);
+			Assert.Equal(PixelFormat.Format24bppRgb, r.PixelFormat);
+		}
+
+		[Fact]
+		public void RotatingAQuarterTurnSwapsTheSides()
+		{
+			Bitmap r = new ALRATO.IA.Visualisation.RotateImage(90f).Get(Bmp.Gray8(new byte[10, 30]));
+			Assert.InRange(r.Width, 10, 11);
+			Assert.InRange(r.Height, 30, 31);
+		}
+
+		[Fact]
+		public void InvertTurnsGreyLevelsAround()
+		{
+			byte[,] r = Bmp.Read8(new ALRATO.IA.Convert.Invert().Set(Bmp.Gray8(new byte[,] { { 0, 100, 255 } })));
+			Assert.Equal(new byte[,] { { 255, 155, 0 } }, r);
+		}
+	}
 }
