@@ -57,7 +57,7 @@ namespace ALRATO.IA.Convert
         #endregion
         /// <summary>
         /// The constructor always overwrites both fields. In Otsu mode, Set also replaces tgUp with
-        /// the computed level.
+        /// the level one above the computed Otsu level.
         /// </summary>
         private byte tgLow, tgUp =255;
         private FSThreshold mode;        
