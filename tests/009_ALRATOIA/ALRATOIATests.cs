@@ -565,5 +565,26 @@ namespace Tests.ALRATOIATests
 			byte[,] r = Bmp.Read8(new ALRATO.IA.Convert.Invert().Set(Bmp.Gray8(new byte[,] { { 0, 100, 255 } })));
 			Assert.Equal(new byte[,] { { 255, 155, 0 } }, r);
 		}
+	
+		[Fact]
+		public void ALineIsDrawnOnAGreyImageInItsColour()
+		{
+			Bitmap r = new DrawShape(Color.Red, FSAnnotationType.Line, 1).Apply(Bmp.Gray8(new byte[10, 20]), new Point(2, 5), new Point(17, 5));
+			Assert.Equal(PixelFormat.Format24bppRgb, r.PixelFormat);
+			Assert.Equal(Color.Red.ToArgb(), r.GetPixel(10, 5).ToArgb());
+			Assert.Equal(Color.Black.ToArgb(), r.GetPixel(10, 1).ToArgb());
+		}
+
+		[Fact]
+		public void TextIsWrittenIntoTheUpperBand()
+		{
+			Bitmap r = new ALRATO.IA.Text.ImageText().Set(Bmp.Gray8(new byte[60, 200]), "WWW", Color.White, new Font(FontFamily.GenericSansSerif, 14, FontStyle.Bold), FSTextPosition.UpperCenter);
+			int lit = 0;
+			for (int y = 0; y < 30; y++)
+				for (int x = 0; x < 200; x++)
+					if (r.GetPixel(x, y).R > 128) lit++;
+			Assert.True(lit > 10);
+			Assert.Equal(Color.Black.ToArgb(), r.GetPixel(5, 55).ToArgb());
+		}
 	}
 }
