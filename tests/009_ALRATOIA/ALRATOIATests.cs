@@ -181,7 +181,7 @@ namespace Tests.ALRATOIATests
 			ImageObject[] io = new ExtractImageObjects().Apply(Bmp.Gray8(v));
 			Assert.Single(io);
 			Assert.Equal(8.0, new ALRATO.IA.Feature.Area().Compute(ref io[0]).FeatureValue);
-			Assert.Equal(4.0, new ALRATO.IA.Feature.XMin().Compute(ref io[0]).FeatureValue + 3);
+			Assert.Equal(1.0, new ALRATO.IA.Feature.XMin().Compute(ref io[0]).FeatureValue);
 			Assert.Equal(5.0, new ALRATO.IA.Feature.XMax().Compute(ref io[0]).FeatureValue);
 			Assert.Equal(2.0, new ALRATO.IA.Feature.FCPX().Compute(ref io[0]).FeatureValue);
 		}
