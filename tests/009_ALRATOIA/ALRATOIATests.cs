@@ -190,13 +190,10 @@ namespace Tests.ALRATOIATests
 		public void TrackingChainFindsThreeBlobsWithTheirPlacesAndAreas()
 		{
 			// the chain of object tracking: adaptive threshold, closing and opening with a 7x7
-			// circle, then object extraction. With constant 0 a flat ground is black and blobs
-			// smaller than the 15x15 window are white; opening with the circle cuts 3 pixels off
-			// each corner of a rectangle.
+			// circle, then object extraction. With constant 0 a black ground stays black and
+			// blobs smaller than the 15x15 window turn white; opening with the circle cuts 3
+			// pixels off each corner of a rectangle.
 			byte[,] v = new byte[80, 100];
-			for (int y = 0; y < 80; y++)
-				for (int x = 0; x < 100; x++)
-					v[y, x] = 30;
 			Rectangle[] blobs = { new Rectangle(15, 15, 12, 12), new Rectangle(50, 20, 14, 12), new Rectangle(70, 55, 10, 10) };
 			foreach (Rectangle r in blobs)
 				for (int y = r.Top; y < r.Bottom; y++)
@@ -205,11 +202,7 @@ namespace Tests.ALRATOIATests
 			Bitmap map = new ALRATO.IA.Threshold.Adaptive(0).Apply(Bmp.Gray8(v));
 			map = new ALRATO.IA.Morphology.Close(new ALRATO.IA.SE.Circle7x7().Set()).Set(map);
 			map = new ALRATO.IA.Morphology.Open(new ALRATO.IA.SE.Circle7x7().Set()).Set(map);
-			ImageObject[] all = new ExtractImageObjects().Apply(map);
-			// objects on the image border (the top rows of the adaptive threshold) are left out,
-			// as object tracking does
-			ImageObject[] io = Array.FindAll(all, o => o.ImgLocation.X > 0 && o.ImgLocation.Y > 0
-				&& o.ImgLocation.X + o.ImgObject.Width < 100 && o.ImgLocation.Y + o.ImgObject.Height < 80);
+			ImageObject[] io = new ExtractImageObjects().Apply(map);
 			Assert.Equal(3, io.Length);
 			for (int i = 0; i < 3; i++)
 			{
