@@ -23,7 +23,7 @@ namespace MileRo
     /// <summary>
     /// One element of the store.
     /// </summary>
-    public class DCElement
+    public class DCStoredElement
     {
         public int ID;
         public string Type = "";
@@ -72,7 +72,7 @@ namespace MileRo
         private static Dictionary<int, DCServer> s_Servers = new Dictionary<int, DCServer>();
 
         private readonly object m_Lock = new object();
-        private Dictionary<int, DCElement> m_Elements = new Dictionary<int, DCElement>();
+        private Dictionary<int, DCStoredElement> m_Elements = new Dictionary<int, DCStoredElement>();
         private List<CPPDC> m_Clients = new List<CPPDC>();
         private int m_NextID = 1;
         private int m_NextMemory = 1;
@@ -206,7 +206,7 @@ namespace MileRo
             lock (m_Lock)
             {
                 int Current = ID;
-                DCElement Element;
+                DCStoredElement Element;
                 if (m_Elements.TryGetValue(ID, out Element))
                 {
                     Element.ElementStatus++;
@@ -242,9 +242,9 @@ namespace MileRo
 
         #region Elements
 
-        private DCElement Get(int ID)
+        private DCStoredElement Get(int ID)
         {
-            DCElement Element;
+            DCStoredElement Element;
             if (!m_Elements.TryGetValue(ID, out Element))
                 throw new DCException(DCException.DM_ELEMENT_NOT_FOUND);
             return Element;
@@ -257,7 +257,7 @@ namespace MileRo
             {
                 if (ParentID != 0)
                     Get(ParentID);
-                DCElement Element = new DCElement();
+                DCStoredElement Element = new DCStoredElement();
                 ID = Element.ID = m_NextID++;
                 Element.DataXML = DataXML;
                 Element.Type = TypeOf(DataXML);
@@ -297,9 +297,9 @@ namespace MileRo
             int ParentID;
             lock (m_Lock)
             {
-                DCElement Element = Get(ID);
+                DCStoredElement Element = Get(ID);
                 ParentID = Element.ParentID;
-                DCElement Parent;
+                DCStoredElement Parent;
                 if (ParentID != 0 && m_Elements.TryGetValue(ParentID, out Parent))
                     Parent.Children.Remove(ID);
                 Remove(Element);
@@ -308,11 +308,11 @@ namespace MileRo
                 Changed(ParentID, DCChange.Children);
         }
 
-        private void Remove(DCElement Element)
+        private void Remove(DCStoredElement Element)
         {
             foreach (int Child in Element.Children.ToArray())
             {
-                DCElement ChildElement;
+                DCStoredElement ChildElement;
                 if (m_Elements.TryGetValue(Child, out ChildElement))
                     Remove(ChildElement);
             }
@@ -330,7 +330,7 @@ namespace MileRo
             int OldParentID;
             lock (m_Lock)
             {
-                DCElement Element = Get(ID);
+                DCStoredElement Element = Get(ID);
                 if (NewParentID != 0)
                 {
                     // an element cannot become a child of itself or of its own descendant
@@ -343,7 +343,7 @@ namespace MileRo
                     }
                 }
                 OldParentID = Element.ParentID;
-                DCElement OldParent;
+                DCStoredElement OldParent;
                 if (Element.ParentID != 0 && m_Elements.TryGetValue(Element.ParentID, out OldParent))
                     OldParent.Children.Remove(ID);
                 Element.ParentID = NewParentID;
@@ -372,7 +372,7 @@ namespace MileRo
             lock (m_Lock)
             {
                 List<int> Result = new List<int>();
-                foreach (DCElement Element in m_Elements.Values)
+                foreach (DCStoredElement Element in m_Elements.Values)
                     if (Element.ParentID == 0)
                         Result.Add(Element.ID);
                 Result.Sort();
@@ -410,7 +410,7 @@ namespace MileRo
         {
             lock (m_Lock)
             {
-                DCElement E = Get(ID);
+                DCStoredElement E = Get(ID);
                 return new uint[] { E.ElementStatus, E.DataStatus, E.MemoryStatus, E.ChildrenStatus, E.ResourcesStatus };
             }
         }
@@ -422,7 +422,7 @@ namespace MileRo
         {
             lock (m_Lock)
             {
-                DCElement Element = Get(ID);
+                DCStoredElement Element = Get(ID);
                 Element.ChangeFlag = false;
                 foreach (int Child in Element.Children)
                     ResetChangeFlagRecursive(Child);
@@ -446,7 +446,7 @@ namespace MileRo
             string Application = Doc.DocumentElement.GetAttribute("Application");
             lock (m_Lock)
             {
-                DCElement Element = Get(ID);
+                DCStoredElement Element = Get(ID);
                 int Index = FindAttachment(Element, Name, Application);
                 if (Index >= 0)
                     Element.Attachments[Index] = AttachmentXML;
@@ -461,7 +461,7 @@ namespace MileRo
             bool bRemoved = false;
             lock (m_Lock)
             {
-                DCElement Element = Get(ID);
+                DCStoredElement Element = Get(ID);
                 int Index = FindAttachment(Element, Name, Application);
                 if (Index >= 0)
                 {
@@ -474,7 +474,7 @@ namespace MileRo
             return bRemoved;
         }
 
-        private static int FindAttachment(DCElement Element, string Name, string Application)
+        private static int FindAttachment(DCStoredElement Element, string Name, string Application)
         {
             for (int i = 0; i < Element.Attachments.Count; i++)
             {
@@ -497,7 +497,7 @@ namespace MileRo
         {
             lock (m_Lock)
             {
-                DCElement Element = Get(ID);
+                DCStoredElement Element = Get(ID);
                 if (Element.LockCount > 0)
                     throw new DCException(DCException.DM_MEMORY_LOCKED);
                 if (Element.Memory != null)
@@ -514,7 +514,7 @@ namespace MileRo
         {
             lock (m_Lock)
             {
-                DCElement Element = Get(ID);
+                DCStoredElement Element = Get(ID);
                 return Element.Memory == null ? IntPtr.Zero : Element.Memory.Pointer;
             }
         }
@@ -526,7 +526,7 @@ namespace MileRo
         {
             lock (m_Lock)
             {
-                DCElement Element = Get(ID);
+                DCStoredElement Element = Get(ID);
                 return Element.Memory == null ? null : Element.Memory.Path;
             }
         }
@@ -546,7 +546,7 @@ namespace MileRo
         {
             lock (m_Lock)
             {
-                DCElement Element;
+                DCStoredElement Element;
                 if (m_Elements.TryGetValue(ID, out Element) && Element.LockCount > 0)
                     Element.LockCount--;
             }
@@ -572,7 +572,7 @@ namespace MileRo
             return Doc.OuterXml;
         }
 
-        private XmlElement WriteElement(XmlDocument Doc, DCElement Element, bool bRecursive, bool bWithMemory)
+        private XmlElement WriteElement(XmlDocument Doc, DCStoredElement Element, bool bRecursive, bool bWithMemory)
         {
             XmlElement Node = Doc.CreateElement("Element");
             Node.SetAttribute("Name", Element.Name);
