@@ -119,3 +119,16 @@ namespace TaldeVel
         public const int DM_WRONG_ELEMENT_TYPE = 9;
     }
 }
+
+namespace TaldeVel.UnManaged
+{
+    /// <summary>
+    /// The indexes of the dimension descriptions of an image: x, y, then the first further one.
+    /// </summary>
+    public enum Dimension
+    {
+        X = 0,
+        Y = 1,
+        Third = 2
+    }
+}
