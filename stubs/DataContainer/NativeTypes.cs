@@ -8,7 +8,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 [assembly: InternalsVisibleTo("TaldeVel")]
-[assembly: InternalsVisibleTo("Tests")]
 
 namespace MileRo
 {

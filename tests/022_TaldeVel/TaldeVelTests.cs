@@ -121,6 +121,29 @@ namespace Tests.TaldeVelTests
 		}
 
 		[Fact]
+		public void NewEventListNameSkipsTheNamesOfExistingChildren()
+		{
+			Start();
+			DMExperiment exp = DMExperiment.CreateNewExperiment("Names");
+			exp.AddChild(DMImage.CreateNewImage("Events_1", "", GrayImage(1, 1)));
+			exp.AddChild(DMImage.CreateNewImage("Events_2", "", GrayImage(1, 1)));
+			Assert.Equal("Events_3", DMGISTEventList.getNewEventListBaseName(exp, "Events"));
+			Assert.Throws<DMException>(() => DMGISTEventList.getNewEventListBaseName(exp, null));
+		}
+
+		[Fact]
+		public void RegionOfASubImageIsClippedToItsFrame()
+		{
+			Start();
+			DMImage image = DMImage.CreateNewImage("Region", "", GrayImage(100, 50));
+			SubImage whole = image.GetRegion(new System.Drawing.Rectangle(0, 0, 100, 50));
+			SubImage part = whole.GetRegion(new System.Drawing.Rectangle(90, 40, 20, 20));
+			Assert.Equal(new System.Drawing.Rectangle(0, 0, 10, 10), part.FrameRectangle);
+			Assert.Equal(40UL * 100 + 90, part.GetMemoryOffset());
+			Assert.Null(whole.GetRegion(new System.Drawing.Rectangle(200, 0, 5, 5)));
+		}
+
+		[Fact]
 		public unsafe void SavedExperimentLoadsWithItsImageAndPixels()
 		{
 			Start();

@@ -14,7 +14,7 @@ namespace TaldeVel
         private DMObjectFactory m_Factory;
 
         /// <summary>
-        /// The single shared instance; only CreateAndInitInstance assigns it.
+        /// The single shared instance; CreateAndInitInstance assigns it, DestroyConnection clears it.
         /// </summary>
         private static DataContainerClient m_pStaticInstance = null;
 
