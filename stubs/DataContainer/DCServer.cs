@@ -67,7 +67,31 @@ namespace MileRo
     public class DCServer : MarshalByRefObject
     {
         private const string ObjectName = "DCServer";
-        public const int DefaultPort = 6669;
+        /// <summary>
+        /// The port of the programs of one checkout: 6669 plus a number from the checkout's folder
+        /// (the one holding Microscope.sln above this assembly), so that the programs built in one
+        /// folder share a store and those of another folder do not meet them.
+        /// </summary>
+        public static readonly int DefaultPort = 6669 + (int)(FolderNumber(CheckoutFolder()) % 1000);
+
+        private static string CheckoutFolder()
+        {
+            string Start = System.IO.Path.GetDirectoryName(typeof(DCServer).Assembly.Location);
+            for (DirectoryInfo Dir = new DirectoryInfo(Start); Dir != null; Dir = Dir.Parent)
+            {
+                if (File.Exists(System.IO.Path.Combine(Dir.FullName, "Microscope.sln")))
+                    return Dir.FullName;
+            }
+            return Start;
+        }
+
+        private static uint FolderNumber(string Folder)
+        {
+            uint Number = 17;
+            foreach (char c in Folder)
+                Number = Number * 31 + c;
+            return Number;
+        }
 
         private static Dictionary<int, DCServer> s_Servers = new Dictionary<int, DCServer>();
 
@@ -183,7 +207,8 @@ namespace MileRo
         {
             lock (m_Lock)
             {
-                if (!m_Clients.Contains(Client))
+                // compared by reference: a client of another process is a proxy
+                if (!m_Clients.Exists(c => ReferenceEquals(c, Client)))
                     m_Clients.Add(Client);
             }
         }
@@ -192,7 +217,7 @@ namespace MileRo
         {
             lock (m_Lock)
             {
-                m_Clients.Remove(Client);
+                m_Clients.RemoveAll(c => ReferenceEquals(c, Client));
             }
         }
 
