@@ -377,6 +377,32 @@ namespace TaldeVel
             return Image;
         }
 
+        /// <summary>
+        /// Creates a top-level image with memory of MemorySize bytes (at least what the
+        /// description needs), every byte set to InitialValue.
+        /// </summary>
+        public static DMImage CreateNewImage(string Name, string Text, DMImageDescription ImageDescription, UInt64 MemorySize, int InitialValue)
+        {
+            DMImage Image = CreateNewImage(Name, Text, ImageDescription);
+            int ID = Image.GetElementID();
+            UInt64 Size = Math.Max(MemorySize, ImageDescription.RequiredMemorySize);
+            if (Size != ImageDescription.RequiredMemorySize)
+                DataContainerClient.Call(() => Server.AllocMemory(ID, Size));
+            if (InitialValue != 0)
+            {
+                using (MemoryAccess Memory = MemoryAccess.Create(ID, 0, Size, true))
+                {
+                    unsafe
+                    {
+                        byte* p = (byte*)Memory.GetMemoryPtr();
+                        for (UInt64 i = 0; i < Size; i++)
+                            p[i] = (byte)InitialValue;
+                    }
+                }
+            }
+            return Image;
+        }
+
         #endregion
     }
 
