@@ -76,9 +76,24 @@ namespace MileRo
             return InitSearchForDataContainer();
         }
 
+        /// <summary>
+        /// True while the server answers.
+        /// </summary>
         public bool IsConnected
         {
-            get { return m_Server != null; }
+            get
+            {
+                if (m_Server == null)
+                    return false;
+                try
+                {
+                    return m_Server.Exists(DCServer.RootElementID);
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
+            }
         }
 
         public DCServer Server
