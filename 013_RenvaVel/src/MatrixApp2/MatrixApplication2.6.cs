@@ -8,8 +8,8 @@ using EvvaTra.Common;
 using EvvaTra.ScanningTemplate;
 using EvvaTra.ScanningTemplate.Enumerations;
 
-using GUILibrary;
 using RenvaVel.Common;
+using Enumerations = RenvaVel.Common.Enumerations;
 
 namespace RenvaVel.MatrixApp2
 {

@@ -1,6 +1,6 @@
 using System;
 
-namespace GUILibraryLight.GUI
+namespace VelmeTro.GUI
 {
     /// <summary>
     /// Visual style used when a control draws itself.
@@ -26,7 +26,11 @@ namespace GUILibraryLight.GUI
         Left,
         Right,
         Round,
-        Rectangle
+        Rectangle,
+        /// <summary>
+        /// Callers' name of Round: all corners rounded.
+        /// </summary>
+        All = Round
     }
 
     /// <summary>
@@ -53,7 +57,12 @@ namespace GUILibraryLight.GUI
         Small,
         Standard,
         Large,
-        Mini
+        Mini,
+        /// <summary>
+        /// Callers' names of the standard size.
+        /// </summary>
+        Middle = Standard,
+        ColumnSize = Standard
 
     }
 
@@ -66,7 +75,15 @@ namespace GUILibraryLight.GUI
         Collapsed,
         Expanding,
         Expanded,
-        Collapsing
+        Collapsing,
+        /// <summary>
+        /// Expanded, with the splitter between side-by-side panes.
+        /// </summary>
+        Expanded_Right,
+        /// <summary>
+        /// Expanded, with the splitter between stacked panes.
+        /// </summary>
+        Expanded_Down
     }
 
     public enum EnumAppearance
