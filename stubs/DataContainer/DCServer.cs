@@ -114,6 +114,7 @@ namespace MileRo
         private DCServer(int Port)
         {
             m_Folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "DataContainer_" + Port.ToString(CultureInfo.InvariantCulture) + "_" + System.Diagnostics.Process.GetCurrentProcess().Id.ToString(CultureInfo.InvariantCulture));
+            RemoveFoldersOfEndedServers();
             Directory.CreateDirectory(m_Folder);
             CreateElement("<ExperimentList />", "Experiments", 0, "");
         }
@@ -299,6 +300,32 @@ namespace MileRo
             if (ParentID != 0)
                 Changed(ParentID, DCChange.Children);
             return ID;
+        }
+
+        // The memory files of a server go when its process has ended.
+        private static void RemoveFoldersOfEndedServers()
+        {
+            foreach (string Folder in Directory.GetDirectories(System.IO.Path.GetTempPath(), "DataContainer_*_*"))
+            {
+                int Pid;
+                string Name = System.IO.Path.GetFileName(Folder);
+                if (!int.TryParse(Name.Substring(Name.LastIndexOf('_') + 1), out Pid))
+                    continue;
+                try
+                {
+                    System.Diagnostics.Process.GetProcessById(Pid).Dispose();
+                }
+                catch (ArgumentException)
+                {
+                    try
+                    {
+                        Directory.Delete(Folder, true);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+            }
         }
 
         private static string TypeOf(string DataXML)
