@@ -81,7 +81,7 @@ namespace TaldeVel
         public bool ExistElement(int ElementID)
         {
             CPPDC Client = DataContainerClient.CurrentClient;
-            return Client.Server.Exists(ElementID);
+            return DataContainerClient.Call(() => Client.Server.Exists(ElementID));
         }
 
         #endregion

@@ -134,6 +134,11 @@ namespace TaldeVel
             {
                 throw new DMException(e.ErrorCode);
             }
+            catch (System.Runtime.Remoting.RemotingException)
+            {
+                // the data container's process has gone
+                throw new DMException(DMExceptionIDs.DM_NOT_CONNECTED);
+            }
         }
 
         internal static void Call(Action Function)
