@@ -114,12 +114,12 @@ namespace GUISubject.Commands
                 if (DefaultPathBeforeChange)
                 {
                     messageNotificator.ShowMessage(ResObj.Instance.GetString("ID_ComandsUserPath_PlugInUSBStick"),
-                        ResObj.Instance.GetString("ID_ComandsUserPath_Head_LogonUSBUser"), CommonDataStructures.MessageNotification.MessageConfirmationAction.Ok);
+                        ResObj.Instance.GetString("ID_ComandsUserPath_Head_LogonUSBUser"), CommonDataStructures.MessageNotification.MessageConfirmationAction.OK);
                 }
                 else
                 {
                     messageNotificator.ShowMessage(ResObj.Instance.GetString("ID_ComandsUserPath_RemoveUSBStick"),
-                        ResObj.Instance.GetString("ID_ComandsUserPath_Head_LogoffUSBUser"), CommonDataStructures.MessageNotification.MessageConfirmationAction.Ok);
+                        ResObj.Instance.GetString("ID_ComandsUserPath_Head_LogoffUSBUser"), CommonDataStructures.MessageNotification.MessageConfirmationAction.OK);
                 }
                 bool tryAgain = false;
                 do
@@ -136,13 +136,13 @@ namespace GUISubject.Commands
                             AppEnvironment.GetUserName(),
                             "");
                         messageNotificator.ShowMessage(ResObj.Instance.GetString("ID_ComandsUserPath_UsbStickFound") + userName,
-                            ResObj.Instance.GetString("ID_ComandsUserPath_Head_LogonUSBUser"), CommonDataStructures.MessageNotification.MessageConfirmationAction.Ok);
+                            ResObj.Instance.GetString("ID_ComandsUserPath_Head_LogonUSBUser"), CommonDataStructures.MessageNotification.MessageConfirmationAction.OK);
                     }
                     else if (DefaultPathBeforeChange)
                     {
                         // No USB Stick found
                         CommonDataStructures.MessageNotification.MessageResult YesNo = messageNotificator.ShowMessage(ResObj.Instance.GetString("ID_ComandsUserPath_NoUsbStickFound"),
-                            ResObj.Instance.GetString("ID_ComandsUserPath_Head_LogonUSBUser"), CommonDataStructures.MessageNotification.MessageConfirmationAction.RetryAbort);
+                            ResObj.Instance.GetString("ID_ComandsUserPath_Head_LogonUSBUser"), CommonDataStructures.MessageNotification.MessageConfirmationAction.AbortRetryIgnore);
                         // The dialog asks Retry or Abort, but only a Yes result is checked here,
                         // so the loop depends on how Retry is mapped to a result.
                         if(YesNo == CommonDataStructures.MessageNotification.MessageResult.Yes)

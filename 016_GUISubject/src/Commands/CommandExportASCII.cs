@@ -89,7 +89,7 @@ namespace GUISubject.Commands
 				{
 					// No selection
 					messageNotificator.ShowMessage(ResObj.Instance.GetString("ID_Export_Source_Information"), ResObj.Instance.GetString("ID_Export_File_Error_Title"),
-						MessageConfirmationAction.Ok,
+						MessageConfirmationAction.OK,
 						MessageIcon.Information);
 				}
 			}

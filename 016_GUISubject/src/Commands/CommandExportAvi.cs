@@ -55,7 +55,7 @@ namespace GUISubject.Commands
                     // Elements larger than 10^9 bytes are refused before the dialog opens.
                     if (TmpNode.MemorySize > (1000 * 1000 * 1000))
                     {
-                        messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_File_Too_Large"), ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), CommonDataStructures.MessageNotification.MessageConfirmationAction.Ok);
+                        messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_File_Too_Large"), ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), CommonDataStructures.MessageNotification.MessageConfirmationAction.OK);
                         // The only path that returns false; export errors and cancellation still
                         // return true.
                         return false;
@@ -99,7 +99,7 @@ namespace GUISubject.Commands
                                 DebugTracer traceFile = new DebugTracer();
                                 traceFile.Write(exp);
                                 traceFile.Trace();
-                                messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_File_Open_Error"), ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), CommonDataStructures.MessageNotification.MessageConfirmationAction.Ok, CommonDataStructures.MessageNotification.MessageIcon.Error);
+                                messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_File_Open_Error"), ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), CommonDataStructures.MessageNotification.MessageConfirmationAction.OK, CommonDataStructures.MessageNotification.MessageIcon.Error);
                             }
                             finally
                             {
@@ -110,7 +110,7 @@ namespace GUISubject.Commands
                 }
                 else
                 {
-                    messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_File_Open_Error"), ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), CommonDataStructures.MessageNotification.MessageConfirmationAction.Ok, CommonDataStructures.MessageNotification.MessageIcon.Error);
+                    messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_File_Open_Error"), ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), CommonDataStructures.MessageNotification.MessageConfirmationAction.OK, CommonDataStructures.MessageNotification.MessageIcon.Error);
                 }
                 // The element fetched from the factory is disposed on every path once it was
                 // obtained, including after export.
@@ -121,7 +121,7 @@ namespace GUISubject.Commands
             }
             else
             {
-                messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_Image_Info"), ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), CommonDataStructures.MessageNotification.MessageConfirmationAction.Ok, CommonDataStructures.MessageNotification.MessageIcon.Information);
+                messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_Image_Info"), ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), CommonDataStructures.MessageNotification.MessageConfirmationAction.OK, CommonDataStructures.MessageNotification.MessageIcon.Information);
             }           
             return true;
         }

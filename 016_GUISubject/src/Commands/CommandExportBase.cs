@@ -259,7 +259,7 @@ namespace GUISubject.Commands
 
 								messageNotificator.ShowMessage(ResObj.Instance.GetString("ID_Export_File_Open_Error"),
 											   ResObj.Instance.GetString("ID_Export_File_Error_Title"),
-											   MessageConfirmationAction.Ok,
+											   MessageConfirmationAction.OK,
 											   MessageIcon.Error);
 							}
 							finally
@@ -273,7 +273,7 @@ namespace GUISubject.Commands
                 {
                     messageNotificator.ShowMessage(ResObj.Instance.GetString("ID_Export_File_Open_Error"),
 								   ResObj.Instance.GetString("ID_Export_File_Error_Title"),
-								   MessageConfirmationAction.Ok,
+								   MessageConfirmationAction.OK,
 								   MessageIcon.Error);
                 }
                 // Disposed in every path once obtained, including a cancelled dialog.
@@ -286,7 +286,7 @@ namespace GUISubject.Commands
             {
                 messageNotificator.ShowMessage(ResObj.Instance.GetString("ID_Export_Image_Info"),
 					ResObj.Instance.GetString("ID_Export_File_Error_Title"),
-					MessageConfirmationAction.Ok,
+					MessageConfirmationAction.OK,
 					MessageIcon.Information);
             }
             

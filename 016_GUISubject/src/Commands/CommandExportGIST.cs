@@ -124,7 +124,7 @@ namespace GUISubject.Commands
 				// true.
 				messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error")+"\r\nDetails: " + ex.Message,
                     ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"),
-					CommonDataStructures.MessageNotification.MessageConfirmationAction.Ok,
+					CommonDataStructures.MessageNotification.MessageConfirmationAction.OK,
 					CommonDataStructures.MessageNotification.MessageIcon.Information);
 				
 			}

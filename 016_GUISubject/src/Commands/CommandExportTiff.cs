@@ -1,7 +1,6 @@
 using System;
 using System.Drawing.Imaging;
 
-using GUILibrary;
 using SoftwarePatterns;
 using TaldeVel;
 using HWServerConnection;
@@ -119,7 +118,7 @@ namespace GUISubject.Commands
 				else
 				{
 					// Empty selection
-					messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_Source_Information"), ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), MessageConfirmationAction.eOK, MessageIcon.eInformation);
+					messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_Source_Information"), ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), MessageConfirmationAction.OK, MessageIcon.Information);
 				}
 			}
 			catch (Exception Exception)
@@ -130,7 +129,7 @@ namespace GUISubject.Commands
 
 				// Any failure, including a failure in the middle of several elements, ends the
 				// remaining exports and shows the exception message.
-				messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error") + "\r\nDetails: " + Exception.Message, ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), MessageConfirmationAction.eOK, MessageIcon.eInformation);
+				messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error") + "\r\nDetails: " + Exception.Message, ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), MessageConfirmationAction.OK, MessageIcon.Information);
 			}
 			return true;
 		}

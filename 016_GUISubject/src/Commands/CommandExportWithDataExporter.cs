@@ -56,7 +56,7 @@ namespace GUISubject.Commands
 						Tracer.Write(Exception);
 						Tracer.Trace();
 
-						messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_File_Open_Error"), ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), MessageConfirmationAction.eOK, MessageIcon.eError);
+						messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_File_Open_Error"), ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), MessageConfirmationAction.OK, MessageIcon.Error);
 					}
 					finally
 					{
@@ -66,7 +66,7 @@ namespace GUISubject.Commands
 				}
 				else
 				{
-					messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_File_Open_Error"), ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), MessageConfirmationAction.eOK, MessageIcon.eError);
+					messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_File_Open_Error"), ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), MessageConfirmationAction.OK, MessageIcon.Error);
 				}
 				// Runs on both the success and failure paths; only the top-level element fetched
 				// here is disposed.
@@ -76,7 +76,7 @@ namespace GUISubject.Commands
 			else
 			{
 				// Empty selection
-				messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_Image_Info"), ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), MessageConfirmationAction.eOK, MessageIcon.eInformation);
+				messageNotificator.ShowMessage(ResLibrary.ResObj.Instance.GetString("ID_Export_Image_Info"), ResLibrary.ResObj.Instance.GetString("ID_Export_File_Error_Title"), MessageConfirmationAction.OK, MessageIcon.Information);
 			}
 
 			// Always true, so failures are reported to the user rather than through the return

@@ -70,7 +70,7 @@ namespace GUISubject.Commands
 				if (!m_bErrorOnProgessUpdate)
 				{
 					GUISubjectNode.Instance.Progress.Set(ProgressPercentage / 100.0);
-					GUISubject.SubjectManager.Update();
+					SoftwarePatterns.SubjectManager.Update();
 					WindowsAPI.DoPaintEvents();
 				}
 			}

@@ -15,7 +15,6 @@ using GUISubject.Helper;
 
 using SoftwarePatterns;
 using System.IO;
-using GUILibrary.ControlHelpers;
 
 namespace GUISubject.Commands
 {
@@ -400,7 +399,7 @@ namespace GUISubject.Commands
                 dt.Trace();
                 messageNotificator.ShowMessage(ResObj.Instance.GetString("ID_UnableToMergeImage") + "\r\nDetails: \n" + ex.Message,
                     ResLibrary.ResObj.Instance.GetString("ID_Merge_Title"),
-                    MessageConfirmationAction.Ok,
+                    MessageConfirmationAction.OK,
                     MessageIcon.Information);
                 return null;
             }

@@ -44,7 +44,7 @@ namespace GUISubject.Commands
 					string strWarningMsg = "";
 					strWarningMsg = String.Format("\nThere is only {0}MB free space on your DataContainer temp drive." +
 						"\nWe recommend at least 900MB of free space on the DataContainer temp drive for optimal LAS AF performance.\n\n", FreeDiskSpaceCounter);
-					messageNotificator.ShowMessage(strWarningMsg, "Warning", MessageConfirmationAction.Ok, MessageIcon.Warning);
+					messageNotificator.ShowMessage(strWarningMsg, "Warning", MessageConfirmationAction.OK, MessageIcon.Warning);
 
 					// Switches the workflow bar to a warning state and the configuration to the
 					// data container view before publishing the change.

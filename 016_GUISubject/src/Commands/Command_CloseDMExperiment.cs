@@ -67,8 +67,8 @@ namespace GUISubject.Commands
 							return false;
 						}
                         // deselect the element (prevent crash)
-                        GUISubject.SubjectNodes.ExpTreeSubjectNode.Instance.SelectedElementID.Set(0);
-						GUISubject.SubjectManager.Update();
+                        GUISubject.ExpTreeSubjectNode.Instance.SelectedElementID.Set(0);
+						SoftwarePatterns.SubjectManager.Update();
 						return true;
 					}
 					// if no hit...go on with closing
@@ -78,8 +78,8 @@ namespace GUISubject.Commands
 				try
 				{
 					// deselect the element (prevent crash)
-                    GUISubject.SubjectNodes.ExpTreeSubjectNode.Instance.SelectedElementID.Set(0);
-					GUISubject.SubjectManager.Update();
+                    GUISubject.ExpTreeSubjectNode.Instance.SelectedElementID.Set(0);
+					SoftwarePatterns.SubjectManager.Update();
 					exp.Delete();
 				}
 				catch( DMException)
@@ -88,7 +88,7 @@ namespace GUISubject.Commands
 					// executed.
 					messageNotificator.ShowMessage(ResObj.Instance.GetString("ID_CannotClose"),
 						ResObj.Instance.GetString("ID_CloseTitle"),
-						MessageConfirmationAction.Ok,MessageIcon.Stop);
+						MessageConfirmationAction.OK,MessageIcon.Error);
 				}
 				// True whenever the ID named an experiment, even if the delete failed. An unknown
 				// ID or a non-experiment gives false.

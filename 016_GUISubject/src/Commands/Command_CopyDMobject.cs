@@ -1,6 +1,4 @@
-using SubjectDataManagement;
 using SoftwarePatterns;
-using SoftwarePatterns.Observer;
 using TaldeVel;
 using GUISubject.Helper;
 

@@ -2,8 +2,6 @@ using System;
 using System.Text;
 
 using SoftwarePatterns;
-using SoftwarePatterns.Observer;
-using SubjectDataManagement;
 
 using TaldeVel;
 using System.Windows.Forms;
@@ -12,7 +10,6 @@ using VelmeTro.GUI;
 using ResLibrary;
 using CommonDataStructures;
 using CommonDataStructures.MessageNotification;
-using CommonDataStructures.HWInterfaces;
 using System.Collections;
 
 namespace GUISubject.Commands

@@ -143,7 +143,7 @@ namespace GUISubject.Commands
 
                 messageNotificator.ShowMessage(ResObj.Instance.GetString("ID_UnableToMergeImage") + "\r\nDetails: " + exp.Message,
 											   ResObj.Instance.GetString("ID_Overlay_Title"),
-											   MessageConfirmationAction.Ok,
+											   MessageConfirmationAction.OK,
 											   MessageIcon.Information);
 			}
 

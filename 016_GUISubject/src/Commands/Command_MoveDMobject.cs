@@ -10,12 +10,12 @@ namespace GUISubject.Commands
 		/// </summary>
 		protected override bool DoCommand()
 		{
-			DMObject pDest = GUISubject.Helper.DataManager.Instance.Factory.GetElement(DestinationID);
+			DMObject pDest = GUISubject.DataManager.Instance.Factory.GetElement(DestinationID);
 			if (pDest is DMImage)
 			{
 				pDest = pDest.GetParentElement();
 			}
-			GUISubject.Helper.DataManager.Instance.DataContainer.MoveElement(SourceID, pDest.ElementID);
+			GUISubject.DataManager.Instance.DataContainer.MoveElement(SourceID, pDest.ElementID);
 			return true;
 		}
 	}

@@ -36,8 +36,8 @@ namespace GUISubject.Commands
                 // Clears change flags so an untouched new experiment does not ask to save on
                 // close.
                 Exp.ResetChangeFlagRecursive();
-                GUISubject.SubjectNodes.ExpTreeSubjectNode.Instance.SelectedElementID.Set(Exp.ElementID);
-                GUISubject.SubjectManager.Update();
+                GUISubject.ExpTreeSubjectNode.Instance.SelectedElementID.Set(Exp.ElementID);
+                SoftwarePatterns.SubjectManager.Update();
             }
             catch (DMException)
             {

@@ -14,7 +14,7 @@ namespace GUISubject.Commands
             DMCollection coll = null;
             try
             {
-                DMObject pObj = GUISubject.Helper.DataManager.Instance.Factory.GetElement(ID);
+                DMObject pObj = GUISubject.DataManager.Instance.Factory.GetElement(ID);
                 // Walks up the parent chain until an experiment is found, so the new collection is
                 // always added at experiment level, even when ID names an image or a nested
                 // collection.

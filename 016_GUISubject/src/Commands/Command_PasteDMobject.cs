@@ -18,8 +18,8 @@ namespace GUISubject.Commands
 			bool ret = true;
 			try
 			{
-				DMObject pDest = GUISubject.Helper.DataManager.Instance.Factory.GetElement(DestinationID);
-				DMObject pSource = GUISubject.Helper.DataManager.Instance.Factory.GetElement(SourceID);
+				DMObject pDest = GUISubject.DataManager.Instance.Factory.GetElement(DestinationID);
+				DMObject pSource = GUISubject.DataManager.Instance.Factory.GetElement(SourceID);
 
 				if (pDest is DMImage)
 				{

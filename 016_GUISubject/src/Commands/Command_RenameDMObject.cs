@@ -60,7 +60,7 @@ namespace GUISubject.Commands
                             ResObj.Instance.GetString("ID_Experiment_Rename_Error2"));
                         messageNotificator.ShowMessage(strMessage, 
                             ResObj.Instance.GetString("ID_Experiment_Rename_Title"),
-                            MessageConfirmationAction.Ok,
+                            MessageConfirmationAction.OK,
                             MessageIcon.Error);
                         bNameIsAvailable = false;
                         break;
@@ -154,7 +154,7 @@ namespace GUISubject.Commands
 
                     // inform user that there is already a exp with this name
                     string strMessage = "Cannot rename Experiment - file already exists.\r\n" + strNewPath;
-                    messageNotificator.ShowMessage(strMessage, "Error", MessageConfirmationAction.Ok, MessageIcon.Error);
+                    messageNotificator.ShowMessage(strMessage, "Error", MessageConfirmationAction.OK, MessageIcon.Error);
                     return;
                 }
             }

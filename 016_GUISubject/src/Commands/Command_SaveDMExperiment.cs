@@ -58,7 +58,7 @@ namespace GUISubject.Commands
 			DMObject pObj = null;
 			try
 			{
-				pObj = GUISubject.Helper.DataManager.Instance.Factory.GetElement(ID);
+				pObj = GUISubject.DataManager.Instance.Factory.GetElement(ID);
 			}
 			catch (DMException) { }
 
@@ -226,7 +226,7 @@ namespace GUISubject.Commands
 					DMObject pObj = null;
 					try
 					{
-						pObj = GUISubject.Helper.DataManager.Instance.Factory.GetElement(ID);
+						pObj = GUISubject.DataManager.Instance.Factory.GetElement(ID);
 						// When closing after the save, the experiment is only deleted after a
 						// successful save with no progress error.
 						if (m_bCloseAfterSave)
@@ -273,7 +273,7 @@ namespace GUISubject.Commands
                     CommonDataStructures.MessageNotification.MessageResult res = this.messageNotificator.ShowMessage(errMsg, @"LAS AF - Critical Error",
                         CommonDataStructures.MessageNotification.MessageConfirmationAction.YesNo,
                         CommonDataStructures.MessageNotification.MessageIcon.Error);
-                    if (res == CommonDataStructures.MessageNotification.MessageResult.YES)
+                    if (res == CommonDataStructures.MessageNotification.MessageResult.Yes)
                     {
                         CommonDataStructures.AppEnvironment.ApplicationAborted = true;
                         Application.Exit();

@@ -1,5 +1,4 @@
 using System;
-using SubjectDataManagement;
 using CommonDataStructures;
 using SoftwarePatterns;
 using TaldeVel;

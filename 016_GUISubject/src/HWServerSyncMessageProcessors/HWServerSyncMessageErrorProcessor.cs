@@ -63,21 +63,21 @@ namespace GUISubject.HWServerSyncMessageProcessors
 			// Order matters: a type with several button bits gets the first match, e.g. 1|4 yields
 			// Ok.
 			if (HasFlag(Type, LCSMessageBoxEnum.LMB_OK))
-				Action = MessageConfirmationAction.Ok;
+				Action = MessageConfirmationAction.OK;
 			else if (HasFlag(Type, LCSMessageBoxEnum.LMB_OKCANCEL))
-				Action = MessageConfirmationAction.OkCancel;
+				Action = MessageConfirmationAction.OKCancel;
 			else if (HasFlag(Type, LCSMessageBoxEnum.LMB_YESNO))
 				Action = MessageConfirmationAction.YesNo;
 			else if (HasFlag(Type, LCSMessageBoxEnum.LMB_YESNOCANCEL))
 				Action = MessageConfirmationAction.YesNoCancel;
 			else if (HasFlag(Type, LCSMessageBoxEnum.LMB_COLOR))
-				Action = MessageConfirmationAction.Ok;
+				Action = MessageConfirmationAction.OK;
 			else if (HasFlag(Type, LCSMessageBoxEnum.LMB_ERROR))
-				Action = MessageConfirmationAction.Ok;
+				Action = MessageConfirmationAction.OK;
 			else if (HasFlag(Type, LCSMessageBoxEnum.LMB_WARNING))
-				Action = MessageConfirmationAction.Ok;
+				Action = MessageConfirmationAction.OK;
 			else if (HasFlag(Type, LCSMessageBoxEnum.LMB_INFORMATION))
-				Action = MessageConfirmationAction.Ok;
+				Action = MessageConfirmationAction.OK;
 			else
 			{
 				DebugSystem.Trace("Wrong Message Box Parameters!");
@@ -100,7 +100,7 @@ namespace GUISubject.HWServerSyncMessageProcessors
 			// With the debug switch on, stage-initialisation prompts are answered Ok without
 			// showing a box.
 			if (Text.IndexOf("Initialize Stage:") != -1 && DebugSwitches.bAlwaysInitStage)
-				Answer = MessageResult.Ok;
+				Answer = MessageResult.OK;
 			else
 				Answer = messageNotificator.ShowMessage(Text, Caption, Action, Icon);
 
@@ -111,7 +111,7 @@ namespace GUISubject.HWServerSyncMessageProcessors
 			// Yes maps to the same code as Ok; any other answer returns 0.
 			switch (Answer)
 			{
-				case MessageResult.Ok:
+				case MessageResult.OK:
 					iResult = (int)LCSMessageBoxEnum.LMBOK;
 					break;
 				case MessageResult.No:

@@ -67,7 +67,7 @@ namespace GUISubject.Helper
             {
                 // Show a message dialog
                 string OutputText = WarningText + "\n\n" + "All channels will be used for matching the images.";
-                messageNotificator.ShowMessage(OutputText, "Attention", CommonDataStructures.MessageNotification.MessageConfirmationAction.Ok, MBoxIcon);
+                messageNotificator.ShowMessage(OutputText, "Attention", CommonDataStructures.MessageNotification.MessageConfirmationAction.OK, MBoxIcon);
             }
 
             return SearchChannelArray;

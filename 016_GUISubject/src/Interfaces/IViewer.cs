@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 
-using CommonDataStructures.Space;
 using CommonDataStructures.ROIs;
 
 using GUISubject.Enums;

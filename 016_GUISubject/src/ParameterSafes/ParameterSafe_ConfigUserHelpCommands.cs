@@ -23,7 +23,7 @@ namespace GUISubject.ParameterSafes
         /// Constructor
         /// </summary>
         private ParameterSafe_ConfigUserHelpCommands()
-            : base(ParameterSafe.ESystem.User, "User", "Help")
+            : base(ParameterSafe.ESystem.eAllSystems, "User", "Help")
         {
             // which system are we (User) and the pathname User\Help
 

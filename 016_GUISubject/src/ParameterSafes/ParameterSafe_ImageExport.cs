@@ -96,7 +96,7 @@ namespace GUISubject.ParameterSafes
 		/// Stored in its own section under the "ImageProcessing" / "Export" keys.
 		/// </summary>
 		private ParameterSafe_ImageExport()
-			: base(ParameterSafe.ESystem.Seperate, "ImageProcessing", "Export")
+			: base(ParameterSafe.ESystem.eThisSystem, "ImageProcessing", "Export")
 		{
 
 		}

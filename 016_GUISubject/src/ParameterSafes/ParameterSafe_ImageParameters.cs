@@ -21,7 +21,7 @@ namespace GUISubject.ParameterSafes
 
 		//--------------------------------------------------------
 
-		private ParameterSafe_ImageParameters():base(ParameterSafe.ESystem.USER, "ImageParameters", "LoadSave")
+		private ParameterSafe_ImageParameters():base(ParameterSafe.ESystem.eAllSystems, "ImageParameters", "LoadSave")
 		{
 		}
 

@@ -87,7 +87,7 @@ namespace GUISubject.ParameterSafes
         }
 
         private ParameterSafe_ImageProcessingCommands()
-            : base(ESystem.GUISubject, "ImageProcessing", "LoadSave")
+            : base(ESystem.eAllSystems, "ImageProcessing", "LoadSave")
         {
             // Makes sure the exporter configuration folder exists and, on first run, seeds
             // LIF2OME.xml from the copy next to the application; an existing user copy is never

@@ -91,14 +91,14 @@ namespace GUISubject.ParameterSafes
 			m_Filenames.Insert(0, filename);
 
 			// Update menu items
-            GUISubject.SubjectNodes.ExpTreeSubjectNode.Instance.FileOperation.Set((int)GUISubject.SubjectNodes.ExpTreeSubjectNode.Instance.FileOperation.Get()+1);
+            GUISubject.ExpTreeSubjectNode.Instance.FileOperation.Set((int)GUISubject.ExpTreeSubjectNode.Instance.FileOperation.Get()+1);
 
-			GUISubject.SubjectManager.Update();
+			SoftwarePatterns.SubjectManager.Update();
 		}
 
 		private static ParameterSafe_MRUFiles m_Instance = new ParameterSafe_MRUFiles();
 
-		private ParameterSafe_MRUFiles():base(ParameterSafe.ESystem.eUser, "ImageProcessing", "MostRecentlyUsed")
+		private ParameterSafe_MRUFiles():base(ParameterSafe.ESystem.eAllSystems, "ImageProcessing", "MostRecentlyUsed")
 		{
 
 			m_Filenames = new ArrayList();
@@ -165,7 +165,7 @@ namespace GUISubject.ParameterSafes
 		public override void Reset()
 		{
 			m_Filenames.Clear();
-            GUISubject.SubjectNodes.ExpTreeSubjectNode.Instance.FileOperation.Set((int)GUISubject.SubjectNodes.ExpTreeSubjectNode.Instance.FileOperation.Get()+1);
+            GUISubject.ExpTreeSubjectNode.Instance.FileOperation.Set((int)GUISubject.ExpTreeSubjectNode.Instance.FileOperation.Get()+1);
 		}
 		#endregion
 	}

@@ -24,7 +24,7 @@ namespace GUISubject.ParameterSafes
         }
 
         private ParameterSafe_QuantifyReport()
-            : base(ESystem.forSubject, "Quantify", "Report")
+            : base(ESystem.eAllSystems, "Quantify", "Report")
         { }
         #endregion
 

@@ -11,7 +11,7 @@ namespace GUISubject.ParameterSafes
         public string MarkAndFindDirectory;
 
         private ParameterSafe_UserSettings()
-            : base(ESystem.USER, "UserSettings", "MarkAndFind")
+            : base(ESystem.eAllSystems, "UserSettings", "MarkAndFind")
         {
         }
 

@@ -5,7 +5,6 @@ using SoftwarePatterns;
 using CommonDataStructures;
 
 using GUISubject.Commands;
-using GUILibrary;
 using ImageConversion;
 using ImageProcessing;
 using GUISubject.Interfaces;
