@@ -277,7 +277,7 @@ namespace CommonDataStructures
 				m_MA.Dispose();
 				m_MA = null;
 			}
-			m_MA = m_Image.GetMemory( m_LocalOffset, size, true );
+			m_MA = ( (DMImage)m_Image ).GetMemory( m_LocalOffset, size, true );
 			unsafe { m_Pointer = new IntPtr( m_MA.GetMemoryPtr() ); }
 		}
 		#region IGraph Members

@@ -9,7 +9,7 @@ namespace CommonDataStructures.Annotations
 	public struct AnnBounds
 	{
 		//***************************
-		private void CheckBounds(AnnBounds A)
+		private void CheckBounds(ROIBounds A)
 		{
 			this.XBounds.CheckBounds(A.XBounds);
 			this.YBounds.CheckBounds(A.YBounds);
