@@ -1,4 +1,7 @@
 using System.Collections;
+using System.IO;
+using CommonlLifeToolStuctures;
+using TaldeVel;
 using CommonDataStructures.LUTs;
 using Xunit;
 
@@ -47,6 +50,40 @@ namespace Tests.CommonDataStructuresTests
 			Assert.Equal(count + 1, LUTRepository.Instance.AvailableLUTs.Length);
 			Assert.Same(custom, LUTRepository.Instance.GetLUT("MyCustom"));
 			Assert.Equal("(40,50,60)", custom.GetRGBArray(8)[255].ToString());
+		}
+			[Fact]
+		public void ImageLUTSettingsFollowTheChannelTagsAndAreKeptPerImage()
+		{
+			DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
+			DataManager.AllocVirtualMemoryForStartUp();
+			DataManager.Instance.Init();
+
+			DMImageDescription desc = new DMImageDescription();
+			DMDimensionDescription x = new DMDimensionDescription();
+			x.DimID = EDimIdentifier.eDim_x;
+			x.NumberOfElements = 2;
+			x.Length = 2.0;
+			x.MemoryIncrement = new DMMemoryIncrement(1, 0);
+			desc.AddDimDescription(x, false);
+			DMChannelDescription red = new DMChannelDescription();
+			red.ChannelTag = EChannelTag.eChan_R;
+			red.LUTName = "Gray";
+			desc.AddChannelDescription(red, false);
+			DMChannelDescription other = new DMChannelDescription();
+			other.LUTName = "Spectrum";
+			desc.AddChannelDescription(other, false);
+			DMImage image = DMImage.CreateNewImage("LUT image", "", desc);
+
+			LUTSetting[] settings = LUTRepository.Instance.GetLUTSettings(image.ElementID);
+			Assert.Equal(2, settings.Length);
+			Assert.Equal("Red", settings[0].ImageLUT);
+			Assert.Equal("Spectrum", settings[1].ImageLUT);
+			settings[1].RangeEnd = 0.5;
+			Assert.Same(settings, LUTRepository.Instance.GetLUTSettings(image.ElementID));
+			Assert.Equal(0.5, LUTRepository.Instance.GetLUTSettings(image.ElementID)[1].RangeEnd);
+
+			DMExperiment experiment = DMExperiment.CreateNewExperiment("no image");
+			Assert.Empty(LUTRepository.Instance.GetLUTSettings(experiment.ElementID));
 		}
 	}
 }
