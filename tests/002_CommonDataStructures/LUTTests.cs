@@ -51,7 +51,8 @@ namespace Tests.CommonDataStructuresTests
 			Assert.Same(custom, LUTRepository.Instance.GetLUT("MyCustom"));
 			Assert.Equal("(40,50,60)", custom.GetRGBArray(8)[255].ToString());
 		}
-			[Fact]
+
+		[Fact]
 		public void ImageLUTSettingsFollowTheChannelTagsAndAreKeptPerImage()
 		{
 			DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
