@@ -46,9 +46,10 @@ namespace MileRo
         public string OwnerApplication = "";
         /// <summary>
         /// Counters that grow with each change: of anything, of the data (name, comment, data,
-        /// attachments), of the memory, of the list of children.
+        /// attachments), of the memory, of the list of children. The children counter starts at 1,
+        /// the status the client gives the root before it has read its children.
         /// </summary>
-        public uint ElementStatus, DataStatus, MemoryStatus, ChildrenStatus, ResourcesStatus;
+        public uint ElementStatus, DataStatus, MemoryStatus, ChildrenStatus = 1, ResourcesStatus;
     }
 
     /// <summary>
