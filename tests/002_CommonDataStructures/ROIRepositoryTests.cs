@@ -67,5 +67,41 @@ namespace Tests.CommonDataStructuresTests
 				Assert.Equal(roi.TransformedVertices, loaded.TransformedVertices);
 			});
 		}
+
+		[Fact]
+		public void ROISetIsPushedIntoAnEmptyDataContainerSetAndRebuiltFromAFilledOne()
+		{
+			UiThread.Run(() =>
+			{
+				DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
+				DataManager.AllocVirtualMemoryForStartUp();
+				DataManager.Instance.Init();
+
+				ROISet set = ROIRepository.Instance.CreateROISet(EROIType.Polygon, EROIAction.All, EROITransformationType.None, EROISetType.Multiple);
+				SingleROI roi = new SingleROI(EROIType.Polygon, EROIAction.All, EROITransformationType.None);
+				roi.Vertices = new PointF[] { new PointF(0, 0), new PointF(6, 0), new PointF(6, 2) };
+				set.Add(roi);
+				// the set gives its members their colours
+				int colour = roi.ROIColor.ToArgb();
+
+				DMROISet dmSet = DMROISet.CreateNewROISet("Sync set", new DMROISetDescription(true));
+				using (new ROIToDataContainerManager(set, dmSet))
+				{
+					Assert.Equal(1, dmSet.GetNumberOfChildren());
+					DMROISingle dmRoi = (DMROISingle)dmSet.GetChildren()[0];
+					Assert.Equal((uint)colour, dmRoi.ROISingleDescription.Color);
+				}
+
+				ROISet other = ROIRepository.Instance.CreateROISet(EROIType.Polygon, EROIAction.All, EROITransformationType.None, EROISetType.Multiple);
+				other.Add(new SingleROI(EROIType.Polygon, EROIAction.All, EROITransformationType.None));
+				using (new ROIToDataContainerManager(other, (DMROISet)DataManager.GetElement(dmSet.ElementID)))
+				{
+					Assert.Single(other);
+					SingleROI rebuilt = (SingleROI)other[0];
+					Assert.Equal(colour, rebuilt.ROIColor.ToArgb());
+					Assert.Equal(new RectangleF(0, 0, 6, 2), rebuilt.TransformedBounds.BoundingRect);
+				}
+			});
+		}
 	}
 }
