@@ -208,6 +208,8 @@ namespace TCSLIB
         eATLBlockGIST,
         
         eATLBlockCalibrationAlignment,
+        // Spellings the callers use
+        TYPE_JOBSEQUENCE = eATLBlockSequence,
     }
     
     public enum EATLCalibrationAlignmentType
@@ -265,6 +267,10 @@ namespace TCSLIB
         eATLUIModeMatrixScreener = 100,
         
         eATLUIModeCellManipulation,
+
+        atl_UI_ATLHasNoGUI = eATLUIModeOff,
+
+        eAtlActiveMode = eATLUIModeATL,
     }
     
     public enum EATLWaitReason
@@ -1100,6 +1106,12 @@ namespace TCSLIB
         eDataSourceConfocal,
         
         eDataSourceCamera,
+        // Spellings the callers use
+        eDataSource_Camera = eDataSourceCamera,
+        camera = eDataSourceCamera,
+        EXPERIMENT_CAMERA = eDataSourceCamera,
+        confocal = eDataSourceConfocal,
+        EXPERIMENT_OLYMPUS_CONFOCAL_SCAN = eDataSourceConfocal,
     }
     
     public enum EDetectorAcquisitionMode

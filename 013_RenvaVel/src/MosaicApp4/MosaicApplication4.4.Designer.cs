@@ -4,10 +4,8 @@ using System.Drawing.Drawing2D;
 using System.Threading;
 using System.Windows.Forms;
 
-using GUILibrary;
 using EvvaTra;
 using EvvaTra.Button;
-using EvvaTra.ProgressBar;
 
 namespace RenvaVel.MosaicApp4
 {

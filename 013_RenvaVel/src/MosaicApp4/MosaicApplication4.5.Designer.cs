@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
-using EvvaTra.FSSpecials;
-using GUILibrary;
 
 
 namespace RenvaVel.MosaicApp4
