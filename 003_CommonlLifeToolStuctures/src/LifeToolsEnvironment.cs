@@ -34,9 +34,9 @@ namespace CommonlLifeToolStuctures
 
 		static public string GetExePath()
 		{
-			// Get Exe path for LASAF
-			string Path = Process.GetCurrentProcess().MainModule.FileName;
-			Path = System.IO.Path.GetDirectoryName(Path);
+			// Get Exe path for LASAF: the application base, as MainModule is the mono binary under Mono
+			string Path = AppDomain.CurrentDomain.BaseDirectory;
+			Path = Path.TrimEnd('\\', '/');
 			return Path;
 		}
 
