@@ -7,6 +7,11 @@ namespace CommonDataStructures
 	{
 		eModeEPCannotDo = 0, //Hardware is not able to perform EP
 		eModeEPCamera = 1, //Widefield modality
-		eModeEPConfocal = 2 //Confocal modality
+		eModeEPConfocal = 2, //Confocal modality
+		// Callers' names
+		Undefined = eModeEPCannotDo,
+		EP_CANDO_OFF = eModeEPCannotDo,
+		Disabled = eModeEPCannotDo,
+		CANDO_MODE_FOR_EP_WIDEFIELD = eModeEPCamera
 	}
 }

@@ -7,6 +7,9 @@ namespace CommonDataStructures
     { 
         eConfocal,
         eWidefield,
-        eConfocalQuasar
+        eConfocalQuasar,
+        // Callers' names
+        MOD_CONFOCAL = eConfocal,
+        MOD_WF_FLUORESCENCE = eWidefield
     }
 }

@@ -9,6 +9,9 @@ namespace CommonDataStructures
 		eWFB_Configuration = 1,
 		eWFB_Acquire = 2,
 		eWFB_Process = 3,
-		eWFB_Quantify = 4
+		eWFB_Quantify = 4,
+		// Callers' names
+		UNDEFINED = eWFB_None,
+		eQuantify = eWFB_Quantify
 	}
 }

@@ -6,6 +6,12 @@ namespace CommonDataStructures
     public enum EnumYOrigin
     {
         Top,
-        Bottom
+        Bottom,
+        // Callers' names: Y counted from the top, or growing upwards from the bottom.
+        eStart = Top,
+        TopLeft = Top,
+        YOriginTop = Top,
+        BottomYScanOrigin = Bottom,
+        yUpwards = Bottom
     } ;
 }
