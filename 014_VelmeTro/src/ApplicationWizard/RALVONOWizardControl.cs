@@ -5,8 +5,6 @@ using System.Collections;
 using System.Windows.Forms;
 using VelmeTro.Pattern;
 using VelmeTro.GUI;
-using VelmeTro.SettingsData;
-using VelmeTro.Interfaces;
 
 namespace VelmeTro.ApplicationWizard
 {

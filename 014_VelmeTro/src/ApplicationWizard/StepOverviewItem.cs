@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using VelmeTro.GUI;
-using VelmeTro.Security;
 using VelmeTro.Drawing;
 
 namespace VelmeTro.ApplicationWizard

@@ -4,7 +4,6 @@ using System.Windows.Forms.Design;
 using System.ComponentModel.Design;
 using System.Drawing.Drawing2D;
 using VelmeTro.General;
-using VelmeTro.CommonInterface;
 
 
 namespace VelmeTro.Collections {

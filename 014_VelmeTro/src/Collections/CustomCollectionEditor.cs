@@ -5,7 +5,6 @@ using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
 using System.Resources;
 using System.Drawing.Design;
-using VelmeTro.Reflection;
 using VelmeTro.General;
 using VelmeTro.GUI;
 using VelmeTro.Collections;
@@ -27,7 +26,7 @@ namespace VelmeTro.Collections
 		{
 			// The cast assumes the edited property belongs to a RALVONOListView; any other owner
 			// throws InvalidCastException.
-			RALVONOListView ralvonoView = (RALVONOListView)context.Instance;
+			LMSListView ralvonoView = (LMSListView)context.Instance;
 			object val = base.EditValue (context, isp, value);
 			// Repaint the list view so column changes made in the dialog show at once.
 			ralvonoView.Refresh();

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Interop.Shell32;
 
 namespace VelmeTro.General
 {
