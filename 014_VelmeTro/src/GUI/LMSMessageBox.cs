@@ -24,7 +24,6 @@ namespace VelmeTro.GUI
 		private LMSMessageBox(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
 		{
 			Text = caption ?? string.Empty;
-			StartPosition = FormStartPosition.CenterParent;
 			ShowInTaskbar = false;
 			MinimizeButton = false;
 			MaximizeButton = false;
@@ -95,6 +94,23 @@ namespace VelmeTro.GUI
 					break;
 				}
 			}
+		}
+
+		/// <summary>
+		/// Centres the box over the owner's window (over the screen without one), kept inside the
+		/// working area of that screen.
+		/// </summary>
+		private void PlaceOver(Control owner)
+		{
+			Form ownerForm = owner == null ? null : owner.FindForm() ?? owner as Form;
+			Rectangle area = ownerForm != null ? Screen.FromControl(ownerForm).WorkingArea : Screen.PrimaryScreen.WorkingArea;
+			Rectangle over = ownerForm != null ? ownerForm.Bounds : area;
+			int x = over.Left + (over.Width - Width) / 2;
+			int y = over.Top + (over.Height - Height) / 2;
+			x = Math.Max(area.Left, Math.Min(x, area.Right - Width));
+			y = Math.Max(area.Top, Math.Min(y, area.Bottom - Height));
+			StartPosition = FormStartPosition.Manual;
+			Location = new Point(x, y);
 		}
 
 		/// <summary>
@@ -180,8 +196,7 @@ namespace VelmeTro.GUI
 		{
 			using (LMSMessageBox box = new LMSMessageBox(text, caption, buttons, icon))
 			{
-				if (owner == null)
-					box.StartPosition = FormStartPosition.CenterScreen;
+				box.PlaceOver(owner as Control);
 				return box.ShowDialog(owner);
 			}
 		}

@@ -6,16 +6,18 @@ using System.Windows.Forms;
 namespace VelmeTro.GUI
 {
 	/// <summary>
-	/// A form that casts a soft shadow: a dark, half transparent window in the shape of
-	/// <see cref="PreparePath"/>, offset to the bottom right and kept behind the form while it
-	/// moves, resizes, shows and hides.
+	/// A form that casts a shadow: two dark strips, one along the right and one along the bottom
+	/// of the outline that <see cref="PreparePath"/> gives, offset to the bottom right and kept
+	/// beside the form while it moves, resizes, shows and hides. The strips are windows of their
+	/// own that do not overlap the form, so the stacking of the windows does not matter.
 	/// </summary>
 	public class ShadowedWindow : Form
 	{
 		private const int c_ShadowOffset = 4;
 
 		private bool m_bShadow = true;
-		private Form m_ShadowForm;
+		private Form m_ShadowRight;
+		private Form m_ShadowBottom;
 		private GraphicsPath m_Path;
 		private Pen m_BorderStyle = new Pen(Color.Black);
 
@@ -56,7 +58,7 @@ namespace VelmeTro.GUI
 			if (m_Path != null && m_Path != path)
 				m_Path.Dispose();
 			m_Path = path;
-			if (m_ShadowForm != null && m_ShadowForm.Visible)
+			if (ShadowVisible)
 				PlaceShadow();
 		}
 
@@ -80,40 +82,66 @@ namespace VelmeTro.GUI
 			return path;
 		}
 
+		private bool ShadowVisible
+		{
+			get { return m_ShadowRight != null && !m_ShadowRight.IsDisposed && m_ShadowRight.Visible; }
+		}
+
+		private static Form CreateStrip()
+		{
+			Form strip = new Form();
+			strip.FormBorderStyle = FormBorderStyle.None;
+			strip.ShowInTaskbar = false;
+			strip.StartPosition = FormStartPosition.Manual;
+			strip.BackColor = Color.FromArgb(64, 64, 64);
+			strip.Opacity = 0.5;
+			strip.Enabled = false;
+			strip.MinimumSize = new Size(1, 1);
+			return strip;
+		}
+
 		public void ShowShadow()
 		{
 			if (!m_bShadow || !Visible || IsDisposed)
 				return;
-			if (m_ShadowForm == null || m_ShadowForm.IsDisposed)
+			if (m_ShadowRight == null || m_ShadowRight.IsDisposed)
 			{
-				m_ShadowForm = new Form();
-				m_ShadowForm.FormBorderStyle = FormBorderStyle.None;
-				m_ShadowForm.ShowInTaskbar = false;
-				m_ShadowForm.StartPosition = FormStartPosition.Manual;
-				m_ShadowForm.BackColor = Color.Black;
-				m_ShadowForm.Opacity = 0.3;
-				m_ShadowForm.Enabled = false;
+				m_ShadowRight = CreateStrip();
+				m_ShadowBottom = CreateStrip();
 			}
 			PlaceShadow();
-			if (!m_ShadowForm.Visible)
-				m_ShadowForm.Show(this);
-			m_ShadowForm.SendToBack();
+			if (!m_ShadowRight.Visible)
+			{
+				m_ShadowRight.Show(this);
+				m_ShadowBottom.Show(this);
+			}
 		}
 
 		public void HideShadow()
 		{
-			if (m_ShadowForm != null && !m_ShadowForm.IsDisposed)
-				m_ShadowForm.Hide();
+			if (m_ShadowRight != null && !m_ShadowRight.IsDisposed)
+			{
+				m_ShadowRight.Hide();
+				m_ShadowBottom.Hide();
+			}
 		}
 
+		/// <summary>
+		/// The right strip runs beside the outline from the offset down to the offset below it;
+		/// the bottom strip runs under it from the offset to its right end.
+		/// </summary>
 		private void PlaceShadow()
 		{
-			Point origin = PointToScreen(Point.Empty);
-			m_ShadowForm.Bounds = new Rectangle(origin.X + c_ShadowOffset, origin.Y + c_ShadowOffset, ClientSize.Width, ClientSize.Height);
+			RectangleF bounds;
 			using (GraphicsPath path = PreparePath())
 			{
-				m_ShadowForm.Region = new Region(path);
+				bounds = path.GetBounds();
 			}
+			Point origin = PointToScreen(new Point((int)bounds.Left, (int)bounds.Top));
+			int width = (int)Math.Ceiling(bounds.Width);
+			int height = (int)Math.Ceiling(bounds.Height);
+			m_ShadowRight.Bounds = new Rectangle(origin.X + width, origin.Y + c_ShadowOffset, c_ShadowOffset, height);
+			m_ShadowBottom.Bounds = new Rectangle(origin.X + c_ShadowOffset, origin.Y + height, width - c_ShadowOffset, c_ShadowOffset);
 		}
 
 		protected override void OnVisibleChanged(EventArgs e)
@@ -128,23 +156,25 @@ namespace VelmeTro.GUI
 		protected override void OnLocationChanged(EventArgs e)
 		{
 			base.OnLocationChanged(e);
-			if (m_ShadowForm != null && m_ShadowForm.Visible)
+			if (ShadowVisible)
 				PlaceShadow();
 		}
 
 		protected override void OnSizeChanged(EventArgs e)
 		{
 			base.OnSizeChanged(e);
-			if (m_ShadowForm != null && m_ShadowForm.Visible)
+			if (ShadowVisible)
 				PlaceShadow();
 		}
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && m_ShadowForm != null)
+			if (disposing && m_ShadowRight != null)
 			{
-				m_ShadowForm.Dispose();
-				m_ShadowForm = null;
+				m_ShadowRight.Dispose();
+				m_ShadowBottom.Dispose();
+				m_ShadowRight = null;
+				m_ShadowBottom = null;
 			}
 			base.Dispose(disposing);
 		}

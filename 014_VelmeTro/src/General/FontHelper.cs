@@ -26,7 +26,7 @@
             			
             			// Returns a new Font each call; the caller owns and disposes it.
             			Font font = new Font(m_PFC.Families[0], size, style);
-            			return font;
+            			return Usable(font);
             		}
             		public static Font GetUniversB67Font(float size, FontStyle style)
             		{
@@ -36,9 +36,28 @@
             			}
             			
             			Font font = new Font(m_PFC.Families[1], size, style);
-            			return font;
+            			return Usable(font);
             		}
 
+
+            		/// <summary>
+            		/// Under Mono a font of a private collection cannot be measured (its family is not found);
+            		/// the font of the same family name, size and style is taken instead.
+            		/// </summary>
+            		static Font Usable(Font font)
+            		{
+            			try
+            			{
+            				int height = font.Height;
+            				return font;
+            			}
+            			catch (ArgumentException)
+            			{
+            				Font named = new Font(font.FontFamily.Name, font.Size, font.Style);
+            				font.Dispose();
+            				return named;
+            			}
+            		}
 
             		/// <summary>
             		/// Reads each embedded font resource into unmanaged memory and registers it
