@@ -12,9 +12,9 @@ using EvvaTra.QMonitorOperationsControl;
 using EvvaTra.ScanningTemplate;
 using EvvaTra.TabsControl;
 
-using GUILibrary;
 
 using RenvaVel.Common;
+using Enumerations = RenvaVel.Common.Enumerations;
 
 using Button = EvvaTra.Button.Button;
 
