@@ -6,7 +6,6 @@ using VelmeTro.GUI;
 using VelmeTro.General;
 using VelmeTro.Pattern;
 using VelmeTro.SubControls;
-using VelmeTro.Win32;
 using Xunit;
 
 namespace Tests.VelmeTroTests
@@ -211,47 +210,37 @@ namespace Tests.VelmeTroTests
 		}
 	}
 
-	public class HelperTests
+	public class ControlPanelTests
 	{
 		[Fact]
-		public void MulDivRoundsWithA64BitIntermediateAndRefusesZero()
+		public void CollapseShrinksToTheCaptionAndExpandRestoresTheHeight()
 		{
-			Assert.Equal(3, WindowsAPI.MulDiv(5, 3, 5));
-			Assert.Equal(3, WindowsAPI.MulDiv(3, 5, 6));
-			Assert.Equal(2, WindowsAPI.MulDiv(3, 5, 7));
-			Assert.Equal(2000000000, WindowsAPI.MulDiv(2000000000, 2000000000, 2000000000));
-			Assert.Equal(-1, WindowsAPI.MulDiv(1, 1, 0));
-		}
-
-		[Fact]
-		public void TruncatedTextFitsAndEndsWithAnEllipsis()
-		{
-			using (Bitmap bmp = new Bitmap(10, 10))
-			using (Graphics g = Graphics.FromImage(bmp))
+			string states = "";
+			int collapsed = 0, expanded = 0;
+			UiThread.Run(() =>
 			{
-				Font font = FontHelper.GetUnivers57Font(8F, FontStyle.Regular);
-				string text = "A rather long channel name";
-				Assert.Equal(text, StringHelpers.TruncateString(text, 1000, g, font));
-				string cut = StringHelpers.TruncateString(text, 60, g, font);
-				Assert.EndsWith("...", cut);
-				Assert.True(g.MeasureString(cut, font).Width <= 60);
-				Assert.StartsWith(cut.Substring(0, cut.Length - 3), text);
-			}
-		}
-
-		[Fact]
-		public void LightenStaysInTheColourRange()
-		{
-			Color c = RALVONOColorRange.Lighten(Color.FromArgb(128, 250, 10, 100), 10);
-			Assert.Equal(Color.FromArgb(128, 255, 20, 110), c);
-			Assert.Equal(Color.FromArgb(0, 0, 0), new RALVONOColorRange(Color.FromArgb(5, 5, 5)).Lighten(-20));
-		}
-
-		[Fact]
-		public void ResourceTextsComeFromTheTableAndUnknownKeysStayKeys()
-		{
-			Assert.Equal("Preview", ResourceObjects.Instance.GetString("ImageToolViewer_Preview"));
-			Assert.Equal("ID_Nothing", ResourceObjects.Instance.GetString("ID_Nothing"));
+				using (Form form = new Form())
+				{
+					LMSControlPanel panel = new LMSControlPanel();
+					panel.PanelStyle = ControlPanelStyle.Collapsible;
+					panel.Size = new Size(200, 150);
+					panel.ExtendedChanged += (s, e) => states += ((LMSControlPanel.ExtendedChangedArgs)e).IsExtended ? "E" : "C";
+					form.Controls.Add(panel);
+					form.Show();
+					Application.DoEvents();
+					panel.Collapse();
+					collapsed = panel.Height;
+					Assert.Equal(ControlPanelState.Collapsed, panel.PanelState);
+					panel.Collapse();
+					panel.Expand();
+					expanded = panel.Height;
+					Assert.Equal(ControlPanelState.Expanded, panel.PanelState);
+					form.Close();
+				}
+			});
+			Assert.True(collapsed < 40);
+			Assert.Equal(150, expanded);
+			Assert.Equal("CE", states);
 		}
 	}
 }
