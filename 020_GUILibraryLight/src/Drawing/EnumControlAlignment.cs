@@ -12,7 +12,11 @@ namespace VelmeTro.Drawing
         /// <summary>
         /// None means no alignment is applied.
         /// </summary>
-        Top, Left, Bottom, Right, Center, None
+        Top, Left, Bottom, Right, Center, None,
+        /// <summary>
+        /// Corners of the parent; TopCenter and RightCenter are callers' names of Top and Right.
+        /// </summary>
+        TopLeft, BottomRight, TopCenter = Top, RightCenter = Right
     }
     #endregion
 }

@@ -56,7 +56,7 @@ namespace VelmeTro.GUI
 		#region Properties
 
 		// corner style
-		public enum CornerStyles {Square, Rounded};
+		public enum CornerStyles {Square, Rounded, None = Square};
 
 		[DefaultValue("Square"), Browsable(true), 
 		Description("Determines type of corner used by the panel."), 
