@@ -164,14 +164,35 @@ namespace VelmeTro.Win32
 
 		#region Device contexts
 
+		private static Dictionary<IntPtr, Graphics> s_WindowDCs = new Dictionary<IntPtr, Graphics>();
+
+		/// <summary>
+		/// A device context of the window (of its client area), for Graphics.FromHdc; release it
+		/// with ReleaseDC. IntPtr.Zero for a window that is not a control of this program.
+		/// </summary>
 		public static IntPtr GetWindowDC(IntPtr hWnd)
 		{
-			return IntPtr.Zero;
+			if (Control.FromHandle(hWnd) == null)
+				return IntPtr.Zero;
+			Graphics g = Graphics.FromHwnd(hWnd);
+			IntPtr hdc = g.GetHdc();
+			lock (s_WindowDCs)
+				s_WindowDCs[hdc] = g;
+			return hdc;
 		}
 
 		public static int ReleaseDC(IntPtr hWnd, IntPtr hdc)
 		{
-			return 0;
+			Graphics g;
+			lock (s_WindowDCs)
+			{
+				if (!s_WindowDCs.TryGetValue(hdc, out g))
+					return 0;
+				s_WindowDCs.Remove(hdc);
+			}
+			g.ReleaseHdc(hdc);
+			g.Dispose();
+			return 1;
 		}
 
 		public static bool BitBlt(IntPtr hdcDest, int xDest, int yDest, int width, int height, IntPtr hdcSrc, int xSrc, int ySrc, uint rop)
