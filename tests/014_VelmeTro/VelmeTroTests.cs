@@ -243,4 +243,55 @@ namespace Tests.VelmeTroTests
 			Assert.Equal("CE", states);
 		}
 	}
+
+	public class ToolBarTests
+	{
+		private static void Press(Control button)
+		{
+			MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0);
+			foreach (string name in new string[] { "OnMouseDown", "OnMouseUp" })
+				button.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new Type[] { typeof(MouseEventArgs) }, null)
+					.Invoke(button, new object[] { e });
+		}
+
+		[Fact]
+		public void ClickedButtonIsReportedAndOnlyOneTriStateButtonStaysChecked()
+		{
+			string reported = "";
+			bool firstChecked = true, secondChecked = false, pushChecked = false;
+			UiThread.Run(() =>
+			{
+				using (Form form = new Form())
+				{
+					LMSToolBar bar = new LMSToolBar();
+					ToolBarBtn first = new ToolBarBtn();
+					first.Name = "first";
+					first.Style = ToolBarBtnStyle.TriStateButton;
+					ToolBarBtn second = new ToolBarBtn();
+					second.Name = "second";
+					second.Style = ToolBarBtnStyle.TriStateButton;
+					ToolBarBtn push = new ToolBarBtn();
+					push.Name = "push";
+					push.Style = ToolBarBtnStyle.PushButton;
+					bar.Buttons.Add(first);
+					bar.Buttons.Add(second);
+					bar.Buttons.Add(push);
+					bar.ButtonClick += (s, e) => reported += ((LMSToolBar.ToolBarBtnClickEventArgs)e).Button.Name + ";";
+					form.Controls.Add(bar);
+					form.Show();
+					Press(first);
+					Press(second);
+					Press(push);
+					firstChecked = first.CheckState;
+					secondChecked = second.CheckState;
+					pushChecked = push.CheckState;
+					form.Close();
+				}
+			});
+			Assert.Equal("first;second;push;", reported);
+			Assert.False(firstChecked);
+			Assert.True(secondChecked);
+			Assert.True(pushChecked);
+		}
+	}
 }

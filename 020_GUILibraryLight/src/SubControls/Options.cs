@@ -64,11 +64,12 @@ namespace VelmeTro.SubControls
         PushButton,
         TriStateButton,
         /// <summary>
-        /// Callers' names of the toggle and push buttons.
+        /// Callers' names: a button whose checked state flips on each click (ToolBarBtn does
+        /// that for PushButton), and a plain button that keeps no state (ToggleButton).
         /// </summary>
-        CheckButton = ToggleButton,
-        ToggleBtn = ToggleButton,
-        eTwoStates = ToggleButton,
-        eOneState = PushButton
+        CheckButton = PushButton,
+        ToggleBtn = PushButton,
+        eTwoStates = PushButton,
+        eOneState = ToggleButton
     }
 }
