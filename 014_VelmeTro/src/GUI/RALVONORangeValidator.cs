@@ -147,8 +147,10 @@ namespace VelmeTro.GUI
 		#endregion
 
 		#region Private Methods
-		[DllImport("kernel32.dll", SetLastError = true)]
-		private static extern int MulDiv(int nNumber, int nNumerator, int nDenominator);
+		private static int MulDiv(int nNumber, int nNumerator, int nDenominator)
+		{
+			return VelmeTro.Win32.WindowsAPI.MulDiv(nNumber, nNumerator, nDenominator);
+		}
 		#endregion
 
 		#region Public Constructors
