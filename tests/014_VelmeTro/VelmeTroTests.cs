@@ -294,4 +294,30 @@ namespace Tests.VelmeTroTests
 			Assert.True(pushChecked);
 		}
 	}
+
+	public class TreeViewTests
+	{
+		[Fact]
+		public void PostedUserMessageArrivesLaterThroughThePostMessageEvent()
+		{
+			int wParam = 0, lParam = 0, before = -1;
+			UiThread.Run(() =>
+			{
+				using (Form form = new Form())
+				{
+					BaseTreeView tree = new BaseTreeView();
+					form.Controls.Add(tree);
+					form.Show();
+					tree.PostMessage += m => { wParam = m.WParam.ToInt32(); lParam = m.LParam.ToInt32(); };
+					tree.PostUserDefMessage(7, 9);
+					before = wParam;
+					Application.DoEvents();
+					form.Close();
+				}
+			});
+			Assert.Equal(0, before);
+			Assert.Equal(7, wParam);
+			Assert.Equal(9, lParam);
+		}
+	}
 }

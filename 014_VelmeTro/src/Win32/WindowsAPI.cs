@@ -11,8 +11,8 @@ namespace VelmeTro.Win32
 {
 	/// <summary>
 	/// The Win32 calls the library and its callers use, done with what .NET offers so that they
-	/// also work under Mono. Calls that only tune Windows (window DCs, scroll positions, messages
-	/// to other processes) do nothing and return the value that means "nothing done".
+	/// also work under Mono. Calls that only tune Windows (scroll positions, windows and messages
+	/// of other processes) do nothing and return the value that means "nothing done".
 	/// </summary>
 	public class WindowsAPI
 	{
@@ -338,14 +338,43 @@ namespace VelmeTro.Win32
 
 		#region Messages
 
+		private static System.Reflection.MethodInfo s_WndProc = typeof(Control).GetMethod("WndProc",
+			System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new Type[] { typeof(Message).MakeByRefType() }, null);
+
+		/// <summary>
+		/// Hands the message to the window procedure of a control of this program and returns its
+		/// result; windows of other programs are not reachable (0).
+		/// </summary>
 		public static int SendMessage(IntPtr hWnd, int msg, int wParam, int lParam)
 		{
-			return 0;
+			Control target = Control.FromHandle(hWnd);
+			if (target == null)
+				return 0;
+			if (target.InvokeRequired)
+				return (int)target.Invoke(new Func<int>(delegate { return Deliver(target, msg, wParam, lParam); }));
+			return Deliver(target, msg, wParam, lParam);
 		}
 
+		/// <summary>
+		/// Queues the message for the window procedure of a control of this program; false for
+		/// other windows.
+		/// </summary>
 		public static bool PostMessage(IntPtr hWnd, int msg, int wParam, int lParam)
 		{
-			return false;
+			Control target = Control.FromHandle(hWnd);
+			if (target == null || !target.IsHandleCreated)
+				return false;
+			target.BeginInvoke(new MethodInvoker(delegate { Deliver(target, msg, wParam, lParam); }));
+			return true;
+		}
+
+		private static int Deliver(Control target, int msg, int wParam, int lParam)
+		{
+			if (target.IsDisposed)
+				return 0;
+			object[] args = new object[] { Message.Create(target.Handle, msg, new IntPtr(wParam), new IntPtr(lParam)) };
+			s_WndProc.Invoke(target, args);
+			return ((Message)args[0]).Result.ToInt32();
 		}
 
 		public static bool PeekMessage(ref MSG msg, int hWnd, uint filterMin, uint filterMax, uint remove)
