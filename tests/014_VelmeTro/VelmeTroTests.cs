@@ -39,7 +39,10 @@ namespace Tests.VelmeTroTests
 					{
 						form.DrawToBitmap(bmp, new Rectangle(Point.Empty, form.Size));
 					}
-					button.PerformClick();
+					// A left press and release in the button, through its window procedure.
+					int at = (10 << 16) | 10;
+					VelmeTro.Win32.WindowsAPI.SendMessage(button.Handle, 0x0201, 1, at);
+					VelmeTro.Win32.WindowsAPI.SendMessage(button.Handle, 0x0202, 0, at);
 					Application.DoEvents();
 					form.Close();
 				}
