@@ -263,7 +263,7 @@ namespace GUISubject
             ProgressStatusAppendMsg = m_Subject.CreateEntry<string>("ProgressStatusAppendMsg", "");
             RemainingTime = m_Subject.CreateEntry<double>("RemainingTime", 0);
             RemainingTimeString = m_Subject.CreateEntry<string>("RemainingTimeString", "");
-            QuantifyTabControlType = m_Subject.CreateEntry<ETabControlQuantify>("QuantifyTabControlType", ETabControlQuantify.REGIONS);
+            QuantifyTabControlType = m_Subject.CreateEntry<ETabControlQuantify>("QuantifyTabControlType", ETabControlQuantify.eTools);
             QuantifyActive = m_Subject.CreateEntry<bool>("QuantifyActive", false);
 
             IsLambdaMode = m_Subject.CreateEntry<bool>("IsLambdaMode", false);
@@ -275,8 +275,8 @@ namespace GUISubject
             NiceDyeNameDisplayList = m_Subject.CreateEntry<Array>("NiceDyeNameDisplayList", Array.CreateInstance(typeof(System.Object), 0));//display list of dye names in regions window
 
             IsQuasar = m_Subject.CreateEntry<bool>("IsQuasar", true);
-            // The Load/Save dialog starts in image-load mode.
-            LoadSaveMode = m_Subject.CreateEntry<ELoadSaveMode>("LoadSaveMode", ELoadSaveMode.IMAGE_LOAD);
+            // The Load/Save dialog starts in single-setting mode.
+            LoadSaveMode = m_Subject.CreateEntry<ELoadSaveMode>("LoadSaveMode", ELoadSaveMode.eLoadSaveSingleSetting);
             IsFCSwizard = m_Subject.CreateEntry<bool>("IsFCSwizard", false);
             IsFFLIMwizard = m_Subject.CreateEntry<bool>("IsFFLIMwizard", false);
             IsFRAPwizard = m_Subject.CreateEntry<bool>("IsFRAPwizard", false);

@@ -27,7 +27,7 @@ namespace GUISubject.Commands
 		{
 			try
 			{
-				RALVONOHelp help = new RALVONOHelp();
+				LMSHelp help = new LMSHelp();
 
 				// A topic link is applied only for a non-empty Nav. The navigator link is always
 				// applied afterwards.

@@ -46,9 +46,9 @@ namespace GUISubject.Commands
 						"\nWe recommend at least 900MB of free space on the DataContainer temp drive for optimal LAS AF performance.\n\n", FreeDiskSpaceCounter);
 					messageNotificator.ShowMessage(strWarningMsg, "Warning", MessageConfirmationAction.OK, MessageIcon.Warning);
 
-					// Switches the workflow bar to a warning state and the configuration to the
+					// Switches the workflow bar to the configuration and the configuration to the
 					// data container view before publishing the change.
-					GUISubjectNode.Instance.WorkflowBar.Set(EWorkflowBar.WARNING);
+					GUISubjectNode.Instance.WorkflowBar.Set(EWorkflowBar.eWFB_Configuration);
 					GUISubjectNode.Instance.ConfigID.Set("DataContainer-Embedded");
 					SubjectManager.Update();
 				}

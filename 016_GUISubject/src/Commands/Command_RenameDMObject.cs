@@ -108,7 +108,7 @@ namespace GUISubject.Commands
             bIsValidName &= (newName.IndexOf("&") < 0);
             if (!bIsValidName)
             {
-                VelmeTro.GUI.RALVONOMessageBox.Show("File name is not valid!\r\nDo not use: /, ?, *, (, ), [, ], \\, :, |, \" or &", "Error",
+                VelmeTro.GUI.LMSMessageBox.Show("File name is not valid!\r\nDo not use: /, ?, *, (, ), [, ], \\, :, |, \" or &", "Error",
                 System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return;
             }
@@ -162,7 +162,7 @@ namespace GUISubject.Commands
             {
                 // restore original name
                 exp.Name = strExpOldName;
-                VelmeTro.GUI.RALVONOMessageBox.Show("File name is not valid!", "Error",
+                VelmeTro.GUI.LMSMessageBox.Show("File name is not valid!", "Error",
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return;
             }

@@ -1316,7 +1316,7 @@ namespace GUISubject.Commands
                         // Prints the focus-correction offset with an SI prefix and two digits.
                         q.BaseUnit = "m";q.Value = rfcZPos;q.ForceNiceTableOutput=true;
 
-                        q.CreateFullSIString( CommonDataStructures.SISystem.EnumSIPotentials.Default , 2);
+                        q.CreateFullSIString( CommonDataStructures.SISystem.EnumSIPotentials.eNone , 2);
                         newAttribute.InnerText = q.ValueString + " " + q.Unit;
                     }
                     catch
@@ -1357,7 +1357,7 @@ namespace GUISubject.Commands
 						dVal = System.Convert.ToDouble(val, this.m_formatter);
                         quant=new CommonDataStructures.SISystem.LMSQuantity();
 						quant.BaseUnit=BaseUnit;quant.Value=dVal;
-					    quant.CreateFullSIString( CommonDataStructures.SISystem.EnumSIPotentials.Default , 2);
+					    quant.CreateFullSIString( CommonDataStructures.SISystem.EnumSIPotentials.eNone , 2);
 
                         // Time is shown as a formatted duration without a separate unit. Every
                         // other dimension gets a value plus an SI unit.
@@ -1939,7 +1939,7 @@ namespace GUISubject.Commands
                     CommonDataStructures.SISystem.LMSQuantity quant=new CommonDataStructures.SISystem.LMSQuantity();
 			        quant.BaseUnit=BaseUnit;quant.Value=dVal;
                     quant.ForceNiceTableOutput = true;
-			        quant.CreateFullSIString( CommonDataStructures.SISystem.EnumSIPotentials.Default , 2);
+			        quant.CreateFullSIString( CommonDataStructures.SISystem.EnumSIPotentials.eNone , 2);
 
                     node.SetAttribute("Variant", quant.ValueString);
                     node.SetAttribute("Unit", quant.Unit);

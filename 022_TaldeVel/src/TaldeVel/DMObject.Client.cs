@@ -240,6 +240,21 @@ namespace TaldeVel
             DataContainerClient.Call(() => Server.DeleteElement(ID));
         }
 
+        /// <summary>
+        /// A copy of the element at the top level (with its descendants if bRecursive), memory
+        /// included, as a new element of this application.
+        /// </summary>
+        public DMObject Clone(bool bRecursive)
+        {
+            int ID = GetElementID();
+            DataContainerClient Client = DataContainerClient.Instance();
+            if (Client == null)
+                throw new DMException(DMExceptionIDs.DM_NOT_CONNECTED);
+            string XML = DataContainerClient.Call(() => Server.SaveElementToXML(ID, bRecursive, true));
+            int NewID = DataContainerClient.Call(() => Server.LoadElementFromXML(XML, 0, Client.Client.ApplicationName));
+            return m_Factory.GetElement(NewID);
+        }
+
         //////////////////////////////////////////////////////////////////////////////////////
         // State
         public DMStatus Status
