@@ -568,39 +568,39 @@ namespace GUISubject.Commands
 			string AotfType="";
 			switch (Qualifier)
 				{
-					case EAotfQualifier.AOTFUNKNOWN_CALIBRATION:
+					case EAotfQualifier.eVisible:
 						AotfType="Visible";
 						break;
 
-					case EAotfQualifier.AOTFUV_CALIBRATION:
+					case EAotfQualifier.eUV:
 						AotfType="UV";
 						break;
 
-					case EAotfQualifier.AOTFIR_CALIBRATION:
+					case EAotfQualifier.eIR:
 						AotfType="IR";
 						break;
 
-					case EAotfQualifier.AOTFVISIBLEANDUV_CALIBRATION:
+					case EAotfQualifier.eVisibleAndUV:
 						AotfType="Visible And UV";
 						break;
 					
-					case EAotfQualifier.AOTFMP_CALIBRATION:
+					case EAotfQualifier.eMP:
 						AotfType="MP";
 						break;
 
-					case EAotfQualifier.AOTFBS_CALIBRATION:
+					case EAotfQualifier.eBS:
 						AotfType="BS";
 						break;
 
-					case EAotfQualifier.AOTFCHASERVIS_CALIBRATION:
+					case EAotfQualifier.eChaserVisible:
 						AotfType="Chaser Visible";
 						break;
 
-					case EAotfQualifier.AOTFCHASERUV_CALIBRATION:
+					case EAotfQualifier.eChaserUV:
 						AotfType="Chaser UV";
 						break;
 
-					case EAotfQualifier.AOTFSUPERCONIN710_CALIBRATION:
+					case EAotfQualifier.eSupercontinuumVisible:
 						AotfType="Supercontinuum Visible";
 						break;
 
@@ -616,34 +616,27 @@ namespace GUISubject.Commands
             string ChannelType = "";
 			switch (Channel)
 				{
-				case EChannel.ePhotomultiplierTube1:				ChannelType="PMT 1";break;
-				case EChannel.ePhotomultiplierTube2:				ChannelType="PMT 2";break;
-				case EChannel.ePhotomultiplierTube3:				ChannelType="PMT 3";break;
-				case EChannel.ePhotomultiplierTube4:				ChannelType="PMT 4";break;
-				case EChannel.ePhotomultiplierTube5:				ChannelType="PMT 5";break;
-				case EChannel.ePhotomultiplierTube6:				ChannelType="PMT 6";break;
-				case EChannel.ePhotomultiplierTube7:				ChannelType="PMT 7";break;
-				case EChannel.ePhotomultiplierTube8:				ChannelType="PMT 8";break;
-				case EChannel.ePhotomultiplierTube9:				ChannelType="PMT 9";break;
-				case EChannel.ePhotomultiplierTube10:				ChannelType="PMT 10";break;
-				case EChannel.eTransmission:						ChannelType="Transmission";break;
-				case EChannel.eNDD1:								ChannelType="NDD 1";break;
-				case EChannel.eNDD2:								ChannelType="NDD 2";break;
-				case EChannel.eNDD3:								ChannelType="NDD 3";break;
-				case EChannel.eNDD4:								ChannelType="NDD 4";break;
-				case EChannel.eLPVISABreakout:						ChannelType="LPVis";break;
-				case EChannel.eAPD1:								ChannelType="APD 1";break;
-				case EChannel.eAPD2:								ChannelType="APD 2";break;
-				case EChannel.eAPD3:								ChannelType="APD 3";break;
-				case EChannel.eAPD4:								ChannelType="APD 4";break;
-				case EChannel.ePMTPhotonCounting1:					ChannelType="Channel 1";break;
-				case EChannel.ePMTPhotonCounting2:					ChannelType="Channel 2";break;
-				case EChannel.ePMTPhotonCounting3:					ChannelType="Channel 3";break;
-				case EChannel.ePMTPhotonCounting4:					ChannelType="Channel 4";break;
-				case EChannel.ePMTPhotonCounting5:					ChannelType="Channel 5";break;
-				case EChannel.ePMTPhotonCounting6:					ChannelType="Channel 6";break;
-				case EChannel.ePMTPhotonCounting7:					ChannelType="Channel 7";break;
-				case EChannel.ePMTPhotonCounting8:					ChannelType="Channel 8";break;
+				case EChannel.eChannel1:				ChannelType="PMT 1";break;
+				case EChannel.eChannel2:				ChannelType="PMT 2";break;
+				case EChannel.eChannel3:				ChannelType="PMT 3";break;
+				case EChannel.eChannel4:				ChannelType="PMT 4";break;
+				case EChannel.eChannel5:				ChannelType="PMT 5";break;
+				case EChannel.eChannel6:				ChannelType="PMT 6";break;
+				case EChannel.eChannel7:				ChannelType="PMT 7";break;
+				case EChannel.eChannel8:				ChannelType="PMT 8";break;
+				case EChannel.eChannel9:				ChannelType="PMT 9";break;
+				case EChannel.eChannel10:				ChannelType="PMT 10";break;
+				case EChannel.eChannelTransmission:						ChannelType="Transmission";break;
+				case EChannel.eChannelNDD1:								ChannelType="NDD 1";break;
+				case EChannel.eChannelNDD2:								ChannelType="NDD 2";break;
+				case EChannel.eChannelNDD3:								ChannelType="NDD 3";break;
+				case EChannel.eChannelNDD4:								ChannelType="NDD 4";break;
+				case EChannel.eChannelLPVis:						ChannelType="LPVis";break;
+				case EChannel.eChannelAPD1:								ChannelType="APD 1";break;
+				case EChannel.eChannelAPD2:								ChannelType="APD 2";break;
+				case EChannel.eChannelAPD3:								ChannelType="APD 3";break;
+				case EChannel.eChannelAPD4:								ChannelType="APD 4";break;
+				// EChannel has no photon-counting channels of its own: they read as eChannel1..8 ("PMT n").
 				default:											ChannelType="Unknown";break;
 				}
             return ChannelType;
@@ -740,73 +733,73 @@ namespace GUISubject.Commands
                     EFilterWheel ueFilterWheel = (EFilterWheel)int.Parse(filterWheel.GetAttribute("Qualifier"), Culture);
                     switch (ueFilterWheel)
                     {
-                        case EFilterWheel.EXCITATIONFILTERWHEEL_DEFINITION:
+                        case EFilterWheel.eExcitationFilterUV:
                             filterType = "ExcitationFilter UV";
                             break;
-                        case EFilterWheel.EXCITATIONFILTERWHEELVIS_DEFINITION:
+                        case EFilterWheel.eExcitationFilterVisible:
                             filterType = "Excitation Filter Visible";
                             break;
-                        case EFilterWheel.EXCITATIONFILTERWHEELMP_DEFINITION:
+                        case EFilterWheel.eExcitationFilterMP:
                             filterType = "Excitation Filter MP";
                             break;
-                        case EFilterWheel.FCSFILTERWHEEL_DEFINITION:
+                        case EFilterWheel.eFCSFilterWheel:
                             filterType = "FCS Filter Wheel";
                             break;
-                        case EFilterWheel.UVLENSWHEEL_DEFINITION:
+                        case EFilterWheel.eUVLensWheel:
                             filterType = "UV Lens Wheel";
                             break;
-                        case EFilterWheel.EXCITATIONBEAMSPLITTERWHEEL_DEFINITION:
+                        case EFilterWheel.eExcitationBeamSplitter:
                             filterType = "Excitation Beam Splitter";
                             break;
-                        case EFilterWheel.DON_BEAMSPLITTERWHEEL_DEFINITION:
+                        case EFilterWheel.eDetectionBeamSplitterChannel1:
                             filterType = "Detection Beam Splitter Channel1";
                             break;
-                        case EFilterWheel.BSWHEELCH2_DEFINITION:
+                        case EFilterWheel.eDetectionBeamSplitterChannel2:
                             filterType = "Detection Beam Splitter Channel2";
                             break;
-                        case EFilterWheel.BSWHEELCH3_DEFINITION:
+                        case EFilterWheel.eDetectionBeamSplitterChannel3:
                             filterType = "Detection Beam Splitter Channel3";
                             break;
-                        case EFilterWheel.DON_BARRIERFILTERWHEEL_DEFINITION:
+                        case EFilterWheel.eBarrierFilterChannel1:
                             filterType = "Barrier Filter Channel1";
                             break;
-                        case EFilterWheel.BARRIERFILTERWHEELCH2_DEFINITION:
+                        case EFilterWheel.eBarrierFilterChannel2:
                             filterType = "Barrier Filter Channel2";
                             break;
-                        case EFilterWheel.BARRIERFILTERWHEELCH3_DEFINITION:
+                        case EFilterWheel.eBarrierFilterChannel3:
                             filterType = "Barrier Filter Channel3";
                             break;
-                        case EFilterWheel.BARRIERFILTERWHEELCH4_DEFINITION:
+                        case EFilterWheel.eBarrierFilterChannel4:
                             filterType = "Barrier Filter Channel4";
                             break;
-                        case EFilterWheel.BEAMEXPANDER_DEFINITION:
+                        case EFilterWheel.eBeamExpander:
                             filterType = "Beam Expander";
                             break;
-                        case EFilterWheel.POLARIZATIONFILTERWHEEL_DEFINITION:
+                        case EFilterWheel.ePolarizationFW:
                             filterType = "Polarization FW";
                             break;
-                        case EFilterWheel.EXTERNALDETECTIONFILTERWHEEL_DEFINITION:
+                        case EFilterWheel.eExternalDetectionFW:
                             filterType = "ExternalDetection FW";
                             break;
-                        case EFilterWheel.HALFWAVEPLATEFILTERWHEEL_DEFINITION:
+                        case EFilterWheel.eHalfWavePlateFW:
                             filterType = "HalfWavePlate FW";
                             break;
-                        case EFilterWheel.GALVOSLIDER_DEFINITION:
+                        case EFilterWheel.eGalvoSlider:
                             filterType = "Galvo Slider";
                             break;
-                        case EFilterWheel.TARGETSLIDER_DEFINITION:
+                        case EFilterWheel.eTargetSlider:
                             filterType = "Target Slider";
                             break;
-                        case EFilterWheel.MULTIFUNCTIONPORT_DEFINITION:
+                        case EFilterWheel.eMultiFunctionPort:
                             filterType = "Multi Function Port";
                             break;
-						case EFilterWheel.EXCITATIONFILTER405PL_DEFINITION:
+						case EFilterWheel.eExcitationFilter405:
 							filterType = "Excitation Filter 405";
 							break;
-						case EFilterWheel.GALVORESPAN_DEFINITION:						
+						case EFilterWheel.eGalvoResonantPan:						
 							filterType = "Galvo Resonant Pan";
 							break;
-						case EFilterWheel.FRETEMISSIONFILTERWHEEL_DEFINITION:						
+						case EFilterWheel.eFRETEmissionFW:						
 							filterType = "FRETEmission FW";
 							break;
 						// Wheel qualifiers not listed here show as "Unknown Filter" instead of
