@@ -151,7 +151,7 @@ namespace GUISubject.ParameterSafes
 		public override void OnSerialize(ParameterSafeArchive ar)
 		{
 			// A version mismatch is only traced; loading continues with the same keys.
-			if (ar.SerializeAndCheckVersion((uint)1) != 1)
+			if (ar.SerializeAndCheckVersion(1) != 1)
 				DebugSystem.Trace("Wrong Version in " + this.GetType().ToString() + "::OnSerialize\r\n");
 			ar.SerializeParam("LastSaveDirectory", ref m_LastSaveDirectory);
 			ar.SerializeParam("LastFrameRate", ref LastFrameRate);
@@ -184,10 +184,10 @@ namespace GUISubject.ParameterSafes
 		{
 			LastSaveDirectory = CommonDataStructures.AppEnvironment.GetDefaultSavePath();
 			LastFrameRate = 3;
-			TimeStampInfo = new AnnotationInfo(false, MarkerEntryDockingLocations.TOP_LEFT, Color.White);
-			RelativeTimeStampInfo = new AnnotationInfo(false, MarkerEntryDockingLocations.BOTTOM_LEFT, Color.White);
-			MicronScaleInfo = new AnnotationInfo(false, MarkerEntryDockingLocations.BOTTOM_RIGHT, Color.White);
-			DimensionDataInfo = new AnnotationInfo(false, MarkerEntryDockingLocations.TOP_RIGHT, Color.White);
+			TimeStampInfo = new AnnotationInfo(false, MarkerEntryDockingLocations.TopLeft, Color.White);
+			RelativeTimeStampInfo = new AnnotationInfo(false, MarkerEntryDockingLocations.BottomLeft, Color.White);
+			MicronScaleInfo = new AnnotationInfo(false, MarkerEntryDockingLocations.BottomRight, Color.White);
+			DimensionDataInfo = new AnnotationInfo(false, MarkerEntryDockingLocations.TopRight, Color.White);
 			OverlayChannels = true;
 			UseAVICompression = true;
 			UseStoredAnnotations = true;
