@@ -1,0 +1,198 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using CommonDataStructures.MessageNotification;
+using GUISubject;
+using GUISubject.Commands;
+using TaldeVel;
+using Xunit;
+
+namespace Tests.GUISubjectTests
+{
+	public class GUISubjectCommandsTests
+	{
+		// Answers every question with Answer and keeps the messages shown.
+		private class Notificator : IMessageNotificator
+		{
+			public MessageResult Answer = MessageResult.Yes;
+			public List<string> Messages = new List<string>();
+			public void ShowMessage(string message) { Messages.Add(message); }
+			public void ShowMessage(string message, string caption) { Messages.Add(message); }
+			public MessageResult ShowMessage(string message, MessageConfirmationAction action) { Messages.Add(message); return Answer; }
+			public MessageResult ShowMessage(string message, string caption, MessageConfirmationAction action) { Messages.Add(message); return Answer; }
+			public MessageResult ShowMessage(string message, string caption, MessageConfirmationAction action, MessageIcon icon) { Messages.Add(message); return Answer; }
+		}
+
+		private static void Connect()
+		{
+			DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
+			DataManager.Instance.Init();
+		}
+
+		private static List<string> ChildNames(DMObject Parent)
+		{
+			List<string> Names = new List<string>();
+			foreach (DMObjectChildInfo Info in Parent.GetChildrenInfo())
+				Names.Add(Info.Name);
+			return Names;
+		}
+
+		private static DMExperiment NewExperiment()
+		{
+			Assert.True(new Command_NewDMExperiment().Do());
+			return (DMExperiment)DataManager.Instance.Factory.GetElement(ExpTreeSubjectNode.Instance.SelectedElementID.Value);
+		}
+
+		private static DMCollection NewCollection(int ID)
+		{
+			Command_NewDMcollection cmd = new Command_NewDMcollection();
+			cmd.ID = ID;
+			Assert.True(cmd.Do());
+			return (DMCollection)DataManager.Instance.Factory.GetElement(ExpTreeSubjectNode.Instance.SelectedElementID.Value);
+		}
+
+		[Fact]
+		public void NewExperimentAndCollectionGetFreeNamesAndAreSelected()
+		{
+			UiThread.Run(() =>
+			{
+				Connect();
+				DMExperiment first = NewExperiment();
+				DMExperiment second = NewExperiment();
+				Assert.NotEqual(first.Name, second.Name);
+				Assert.StartsWith("Experiment_", second.Name);
+				Assert.False(second.GetChangeFlagRecursive());
+
+				DMCollection coll = NewCollection(second.ElementID);
+				Assert.Equal(second.ElementID, coll.GetParentElement().ElementID);
+				// A collection asked for under a collection goes to the experiment.
+				DMCollection coll2 = NewCollection(coll.ElementID);
+				Assert.Equal(second.ElementID, coll2.GetParentElement().ElementID);
+				first.Delete();
+				second.Delete();
+			});
+		}
+
+		[Fact]
+		public void RenameRefusesASiblingsName()
+		{
+			UiThread.Run(() =>
+			{
+				Connect();
+				DMExperiment exp = NewExperiment();
+				DMCollection a = NewCollection(exp.ElementID);
+				DMCollection b = NewCollection(exp.ElementID);
+				Notificator notificator = new Notificator();
+
+				Command_RenameDMObject cmd = new Command_RenameDMObject(notificator);
+				cmd.ID = a.ElementID;
+				cmd.Name = "Cells";
+				Assert.True(cmd.Do());
+				Assert.Equal("Cells", a.Name);
+				Assert.Empty(notificator.Messages);
+
+				cmd = new Command_RenameDMObject(notificator);
+				cmd.ID = b.ElementID;
+				cmd.Name = "Cells";
+				cmd.Do();
+				Assert.Equal("New collection", b.Name);
+				Assert.Single(notificator.Messages);
+				exp.Delete();
+			});
+		}
+
+		[Fact]
+		public void DeleteMovesTheSelectionToTheParentsLastChild()
+		{
+			UiThread.Run(() =>
+			{
+				Connect();
+				DMExperiment exp = NewExperiment();
+				DMCollection a = NewCollection(exp.ElementID);
+				DMCollection b = NewCollection(exp.ElementID);
+				Command_DeleteDMObject cmd = new Command_DeleteDMObject(new Notificator());
+				cmd.IDs = new int[] { b.ElementID };
+				Assert.True(cmd.Do());
+				ArrayList children = exp.GetChildrenInfo();
+				Assert.Single(children);
+				Assert.Equal(a.ElementID, ((DMObjectChildInfo)children[0]).ElementID);
+				Assert.Equal(a.ElementID, ExpTreeSubjectNode.Instance.SelectedElementID.Value);
+
+				// "No" keeps the element.
+				Notificator no = new Notificator();
+				no.Answer = MessageResult.No;
+				cmd = new Command_DeleteDMObject(no);
+				cmd.IDs = new int[] { a.ElementID };
+				cmd.Do();
+				Assert.Single(exp.GetChildrenInfo());
+				exp.Delete();
+			});
+		}
+
+		[Fact]
+		public void CopyKeepsTheSourceAndNamesTheCopyApart()
+		{
+			UiThread.Run(() =>
+			{
+				Connect();
+				DMExperiment exp = NewExperiment();
+				DMCollection source = NewCollection(exp.ElementID);
+				DMCollection inner = NewCollection(exp.ElementID);
+				inner.Name = "Inner";
+				Assert.True(source.AddChild(inner));
+
+				Command_CopyDMobject cmd = new Command_CopyDMobject();
+				cmd.SourceID = source.ElementID;
+				cmd.DestinationID = exp.ElementID;
+				Assert.True(cmd.Do());
+
+				List<string> names = ChildNames(exp);
+				Assert.Equal(new string[] { "New collection", "New collection_Copy" }, names.ToArray());
+				DMObject copy = exp.GetChild(1);
+				Assert.NotEqual(source.ElementID, copy.ElementID);
+				Assert.Equal(new string[] { "Inner" }, ChildNames(copy).ToArray());
+				Assert.Equal(new string[] { "Inner" }, ChildNames(source).ToArray());
+				exp.Delete();
+			});
+		}
+
+		[Fact]
+		public void SaveWritesAChangedExperimentToItsFile()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "i13_save_" + Guid.NewGuid().ToString("N") + ".lif");
+			try
+			{
+				UiThread.Run(() =>
+				{
+					Connect();
+					DMExperiment exp = NewExperiment();
+					Assert.True(DataManager.Instance.DataContainer.SaveElement(exp.ElementID, file, null));
+					DMCollection coll = NewCollection(exp.ElementID);
+					coll.Name = "Saved collection";
+					Assert.True(exp.GetChangeFlagRecursive());
+
+					Command_SaveDMExperiment cmd = new Command_SaveDMExperiment(new Notificator());
+					cmd.ID = exp.ElementID;
+					Assert.True(cmd.Do());
+				});
+				for (int i = 0; i < 100 && Command_ImageIO.IsIOThreadInProgress; i++)
+					Thread.Sleep(100);
+				Assert.False(Command_ImageIO.IsIOThreadInProgress);
+				UiThread.Run(() =>
+				{
+					int loaded;
+					Assert.True(DataManager.Instance.DataContainer.LoadElement(0, file, null, out loaded));
+					DMObject again = DataManager.Instance.Factory.GetElement(loaded);
+					Assert.Equal(new string[] { "Saved collection" }, ChildNames(again).ToArray());
+					again.Delete();
+				});
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+	}
+}
