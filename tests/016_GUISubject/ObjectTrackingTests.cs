@@ -1,0 +1,70 @@
+using System.Drawing;
+using System.IO;
+using GUISubject;
+using GUISubject.Commands;
+using GUISubject.Interfaces;
+using TaldeVel;
+using Xunit;
+
+namespace Tests.GUISubjectTests
+{
+	public class ObjectTrackingTests
+	{
+		private class Screener : IMatrixScreener
+		{
+			public bool TrackXRevert { get { return false; } }
+			public bool TrackYRevert { get { return false; } }
+			public bool TrackXYFlipped { get { return false; } }
+		}
+
+		private static DMImageDescription GrayImage(ulong width, ulong height)
+		{
+			DMImageDescription desc = new DMImageDescription();
+			DMDimensionDescription x = new DMDimensionDescription();
+			x.DimID = EDimIdentifier.eDim_x;
+			x.NumberOfElements = width;
+			x.Length = 10.0;
+			x.MemoryIncrement = new DMMemoryIncrement(1, 0);
+			desc.AddDimDescription(x, false);
+			DMDimensionDescription y = new DMDimensionDescription();
+			y.DimID = EDimIdentifier.eDim_y;
+			y.NumberOfElements = height;
+			y.Length = 10.0;
+			y.MemoryIncrement = new DMMemoryIncrement(width, 0);
+			desc.AddDimDescription(y, false);
+			DMChannelDescription channel = new DMChannelDescription();
+			channel.ChannelTag = EChannelTag.eChan_G;
+			desc.AddChannelDescription(channel, false);
+			return desc;
+		}
+
+		[Fact]
+		public unsafe void TheLargestObjectGivesTheOffsetToTheImageCentre()
+		{
+			UiThread.Run(() =>
+			{
+				DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
+				DataManager.Instance.Init();
+				// A bright 20 x 16 block at (8, 30) on a black 64 x 64 image.
+				DMImage image = DMImage.CreateNewImage("Tracking", "", GrayImage(64, 64));
+				using (MemoryAccess mem = image.GetMemory(true))
+				{
+					byte* p = (byte*)mem.GetMemoryPtr();
+					for (int y = 0; y < 64; y++)
+						for (int x = 0; x < 64; x++)
+							p[y * 64 + x] = (byte)(x >= 8 && x < 28 && y >= 30 && y < 46 ? 220 : 0);
+				}
+				Command_ObjectTracking cmd = new Command_ObjectTracking(new Screener());
+				cmd.DCImageID = image.ElementID;
+				Assert.True(cmd.Do());
+
+				Rectangle roi = GUISubjectNode.Instance.MatrixRoi.Value;
+				Assert.Equal(new Rectangle(8, 30, 20, 16), roi);
+				// Centred, the block would start at (22, 24): X in the high, Y in the low 16 bits.
+				Assert.Equal(8 - 22, cmd.Result >> 16);
+				Assert.Equal(30 - 24, (short)(cmd.Result & 0xffff));
+				image.Delete();
+			});
+		}
+	}
+}
