@@ -83,6 +83,10 @@ namespace EvvaTra.ScanningTemplate
             this.ScanFieldDistanceY = 2;
             this.ScanFieldDiameter = 7;
             this.blinkerTimer.Interval = 500;
+            this.TextFontHeatMap = new Font("Arial", 10F);
+            this.IndividualSystemData = new IndividualSystemData();
+            this.DriveLimits = new DriveLimits();
+            this.MotorizedCorrRing = new CAMMotorizedCorrRingObject();
             this.matrix = new ScanMatrixData(1, countOfWellsX, countOfWellsY, countOfScanFieldsX, countOfScanFieldsY, scanFieldShapeDesign);
         }
 
