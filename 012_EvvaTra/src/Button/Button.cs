@@ -68,7 +68,13 @@ namespace EvvaTra.Button
             CIRCLE = ELLIPSE,
             BUTTON_SHAPE_ELLIPSE = ELLIPSE,
             LeftCornersRound = LEFT_ROUNDED,
-            OnlyLowerRightCornerRound = LOWER_RIGHT_ROUNDED
+            OnlyLowerRightCornerRound = LOWER_RIGHT_ROUNDED,
+            BUTTON_STYLE_3 = RECTANGLE,
+            BUTTON_STYLE_4 = RECTANGLE,
+            ROUND_NONE = RECTANGLE,
+            ROUND_BOTH = ROUNDED,
+            ROUND_ALL = ROUNDED,
+            ROUND_LEFT = LEFT_ROUNDED
         }
 
         /// <summary>
@@ -94,7 +100,8 @@ namespace EvvaTra.Button
             BUTTON_COLOR_DARKORANGE = DARKORANGE,
             BUTTON_RED = RED,
             COLOR_MODERNDESIGN = MODERNDESIGN,
-            AlrinorLASAF = MODERNDESIGN
+            AlrinorLASAF = MODERNDESIGN,
+            ROUND_COLOR = CUSTOM
         }
         #endregion
 
@@ -156,7 +163,7 @@ namespace EvvaTra.Button
 
         public Color BorderColorDown { get; set; }
 
-        public int OutLineThickness { get; set; }
+        public double OutLineThickness { get; set; }
 
         public Image ButtonImageOn { get; set; }
 
@@ -373,7 +380,7 @@ namespace EvvaTra.Button
                 }
                 using (GraphicsPath path = BodyPath(body))
                 using (Brush brush = new LinearGradientBrush(body, first, second, ButtonGradient))
-                using (Pen border = new Pen(IsDown ? BorderColorDown : BorderColorUp, Math.Max(1, OutLineThickness)))
+                using (Pen border = new Pen(IsDown ? BorderColorDown : BorderColorUp, (float)Math.Max(1, OutLineThickness)))
                 {
                     g.FillPath(brush, path);
                     g.DrawPath(border, path);

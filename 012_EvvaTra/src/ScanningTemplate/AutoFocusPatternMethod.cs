@@ -14,5 +14,20 @@ namespace EvvaTra.ScanningTemplate
         IsStandardAFWellPattern,
         IsCornerPointAFWellPattern,
         IsIndividualAFPattern,
+
+        // Spellings of the members above used by the callers.
+        eStandardScanFieldPattern = IsStandardAFScanFieldPattern,
+        afpStandardScanField = IsStandardAFScanFieldPattern,
+        SINGLE_SLICE = IsStandardAFScanFieldPattern,
+        eCornerPointScanFieldPattern = IsCornerPointAFScanFieldPattern,
+        afpCornerPointScanField = IsCornerPointAFScanFieldPattern,
+        eStandardWellPattern = IsStandardAFWellPattern,
+        afpStandardWell = IsStandardAFWellPattern,
+        eCornerPointWellPattern = IsCornerPointAFWellPattern,
+        afpCornerPointWell = IsCornerPointAFWellPattern,
+        eindividual = IsIndividualAFPattern,
+        Individual = IsIndividualAFPattern,
+        eAutoFocusIndividualPoints = IsIndividualAFPattern,
+        afpIndividualScanField = IsIndividualAFPattern,
     };
 }

@@ -77,7 +77,11 @@ namespace EvvaTra.ScanningTemplate
         /// The overflow variant of the standard table comes last. Its number depends on every
         /// member above it.
         /// </summary>
-        LUT_STANDARD_OVERFLOW
+        LUT_STANDARD_OVERFLOW,
+
+        // Spellings of the members above used by the callers.
+        clut_Hot = LUT_RED_FIRE,
+        LUT03a = LUT_BLUE_FIRE,
     };
     #endregion // Global LUT definitions
 }

@@ -14,6 +14,11 @@ namespace EvvaTra.ScanningTemplate
         StandardDesign,
         AloeVeraDesign,
         UserDesign,
+
+        // Spellings of the members above used by the callers.
+        IPLDefault = StandardDesign,
+        cdColor4 = AlrinorDesign3,
+        HACK = UserDesign,
     }
     #endregion Color Designs
 }

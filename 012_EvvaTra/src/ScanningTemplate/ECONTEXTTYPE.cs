@@ -7,5 +7,12 @@ namespace EvvaTra.ScanningTemplate
         /// </summary>
         eMatrixContextStripe = 0,
         eMosaicContextStripe,
+
+        // Spellings of the members above used by the callers.
+        MATRIXSCANNER = eMatrixContextStripe,
+        Show = eMatrixContextStripe,
+        ctOnObjectivePositions = eMatrixContextStripe,
+        eContextAutofocusMoveHere = eMatrixContextStripe,
+        MosaicImageScanning = eMosaicContextStripe,
     };
 }

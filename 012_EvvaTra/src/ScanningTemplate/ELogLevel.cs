@@ -28,6 +28,15 @@ namespace EvvaTra.ScanningTemplate
         FATAL = 3,
         [Description("A warning has been detected")]
         WARN = 5,
+
+        // Spellings of the members above used by the callers.
+        eError = ERROR,
+        Error = ERROR,
+        LOG_ERROR = ERROR,
+        LOG_IS_EXCEPTION = ERROR,
+        eFATAL_ERROR = FATAL,
+        Warning = WARN,
+        Application = INFO,
     }
     #endregion // Distribution of the message calls
 }

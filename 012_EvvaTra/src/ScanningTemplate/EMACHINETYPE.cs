@@ -10,5 +10,8 @@ namespace EvvaTra.ScanningTemplate
         eIsSPE,
         eIsLSI,
         eIsAF6000,
+
+        // Spellings of the members above used by the callers.
+        TCS_UNKNOWN = eIsUnknown,
     };
 }

@@ -219,7 +219,27 @@ namespace EvvaTra.ScanningTemplate
 
         // Spellings of the members above used by the callers.
         NONE = OnNothing,
-
+        eScanJobSelected = OnScanJobSelected,
+        eJobSelected = OnScanJobSelected,
+        eScanWellStructureSeted = OnScanWell,
+        eScanWellDoubleCLick = OnScanWellDoubleCLick,
+        eScanFieldSeted = OnSetCurrentScanField,
+        eNewStartCoordinateOccurs = OnNewStartCoordinates,
+        eMatrixMoveToZPosition = OnMoveToZPosition,
+        eMatrixMoveToXYZPosition = OnMoveToXYZPosition,
+        eMatrixMoveToXYZAPosition = OnMoveToXYZAPosition,
+        eMatrixMoveToXYPosition = OnMoveToXYPosition,
+        eCurrentXYZPositionReceived = OnCurrentStagePosition,
+        eCAMCOMMAND = OnCAMCommand,
+        eAutoFocusIsHighSpeed = OnAutoFocusIsHighSpeed,
+        OnPressSelectAutoFocusisHighSpeed = OnAutoFocusIsHighSpeed,
+        eAutoFocusDriveLimits = OnAutoFocusDriveLimits,
+        OnPressSelectAutoFocusDriveLimits = OnAutoFocusDriveLimits,
+        OnMosaicCalibrationEvent = OnMosaicCalibration,
+        OnMoveToPoint = OnMoveToPosition,
+        MoveToPosition = OnMoveToPosition,
+        MoveToScanField = OnMoveToPosition,
+        eZModusSeted = OnZDriveChanged,
     };
     #endregion // Distribution of the action calls
 }

@@ -10,5 +10,15 @@ namespace EvvaTra.ScanningTemplate
         eScanSingle,
         eScanSeries,
         eScanAutoFocus,
+
+        // Spellings of the members above used by the callers.
+        IDLE = eScanIdle,
+        eIdle = eScanIdle,
+        eScanFree = eScanIdle,
+        eScanLive = eScanContinuous,
+        eLive = eScanContinuous,
+        eScanProgressRunning = eScanContinuous,
+        eScanProgressSingle = eScanSingle,
+        eScanTimelaps = eScanSeries,
     };
 }

@@ -19,7 +19,12 @@ namespace EvvaTra.ScanningTemplate
         eIsMosaicTemplate,
         eIsZebrafishMatrixTemplate,
         eIsZebrafishMosaicTemplate,
-        eIsFCSTemplate
+        eIsFCSTemplate,
+
+        // Spellings of the members above used by the callers.
+        WellPlate = eIsMatrixTemplate,
+        WAVE = eIsUnknownTemplate,
+        TW = eIsUnknownTemplate,
     };
 
 

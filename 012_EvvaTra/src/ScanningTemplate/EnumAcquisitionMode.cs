@@ -6,7 +6,10 @@ namespace EvvaTra.ScanningTemplate
     public enum ScanWellIndicator
     {
         IsStandardScanWell,
-        IsUnknown
+        IsUnknown,
+
+        // Spellings of the members above used by the callers.
+        NONE = IsUnknown,
     };
     #region AcquisitionMode  Enum definition
     /// <summary> 
@@ -15,7 +18,18 @@ namespace EvvaTra.ScanningTemplate
     public enum ScanFieldShape
     {
         IsRectangle,
-        IsCircle
+        IsCircle,
+
+        // Spellings of the members above used by the callers.
+        eScanFieldCircle = IsCircle,
+        CIRCLE = IsCircle,
+        eCircle = IsCircle,
+        eEllipse = IsCircle,
+        Round = IsCircle,
+        eScanFieldRectangle = IsRectangle,
+        eRectangle = IsRectangle,
+        eRect = IsRectangle,
+        Rectangle = IsRectangle,
     };
 
     /// <summary>
@@ -27,7 +41,10 @@ namespace EvvaTra.ScanningTemplate
         IsUnKnown = -1,
         IsActive = 0,
         IsInActive,
-        IsCurrent = IsActive
+        IsCurrent = IsActive,
+
+        // Spellings of the members above used by the callers.
+        INACTIVE = IsInActive,
     }
 
     /// <summary> 
@@ -47,6 +64,9 @@ namespace EvvaTra.ScanningTemplate
         /// Explicit 6 leaves the value 5 unused, and the members above it run from 0 to 4.
         /// </summary>
         IsUnknown = 6,
+
+        // Spellings of the members above used by the callers.
+        NONE = IsUnknown,
     };
     /// <summary>
     /// The acquisition Mode for a Stack

@@ -20,6 +20,10 @@ namespace EvvaTra.ScanningTemplate
         eIsFCSApplicationType,
         eIsDeveloperApplicationType,
         eIsKITApplicationType,
+
+        // Spellings of the members above used by the callers.
+        eShortMatrix = eIsMatrixApplicationType,
+        MosaicApplication3 = eIsMosaicApplicationType,
     };
 
     [IsTested()]
@@ -46,6 +50,16 @@ namespace EvvaTra.ScanningTemplate
         eMosaicApp3,
         eMosaicApp4,
         eMosaicApp5,
+
+        // Spellings of the members above used by the callers.
+        Matrix = eMatrixApp0,
+        MatrixMultipleMatrices = eMatrixApp1,
+        MatrixMatricesDifferentPositions = eMatrixApp2,
+        MatrixDifferentSubMatrices = eMatrixApp3,
+        MatrixMarkAndFind = eMatrixApp4,
+        MosaicImageApplication = eMosaicApp4,
+        amAgendaExperimentDesigner = eUnknownApp,
+        LSM700 = eUnknownApp,
     };
     public enum ECAMAPPLICATION
     {

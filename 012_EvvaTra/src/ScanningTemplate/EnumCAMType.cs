@@ -59,6 +59,13 @@ namespace EvvaTra.ScanningTemplate
         eIsSetCorrRingAngleCommand = 39,
         eIsEnableAllScanFieldsCommand = 40,
         eIsEnableScanFieldAttributeCommand = 41,
+
+        // Spellings of the members above used by the callers.
+        eAssignJob = eIsAssignJobCommand,
+        ePause = eIsPauseScanCommand,
+        DO_PAUSE_ON_NEXT_FIELD = eIsPauseScanCommand,
+        eCreateFocusMap = eIsAutoFocusScanCommand,
+        DO_AUTOFOCUS_ON_NEXT_FIELD = eIsAutoFocusScanCommand,
     };
 
     public enum ECAMDEVICE

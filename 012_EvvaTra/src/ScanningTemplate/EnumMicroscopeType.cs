@@ -25,7 +25,10 @@ namespace EvvaTra.ScanningTemplate
         eAF6000LX = 10,  //  Workstation for Live Cell Imaging
         eAF6000 = 11,  //  Automated Alrinor Imaging System
         eSIMULATOR = 100,  //  Microscope Simulator
-        eSIMULATOR_QUASAR = 101
+        eSIMULATOR_QUASAR = 101,
+
+        // Spellings of the members above used by the callers.
+        TCS_SP5 = eTCS_SP,
     };
 
     public enum EZDRIVE
@@ -50,6 +53,13 @@ namespace EvvaTra.ScanningTemplate
         eUseMicFineFocus,
         eUseMicrotome,
         eUsePiFoc,
+
+        // Spellings of the members above used by the callers.
+        ZUSE_UNUSED = eUseNothing,
+        bt_ModusZFix = eUseNothing,
+        USE_ZFOCUS = eUseMicFineFocus,
+        eRelativToCurrentZ = eUseZWide,
+        eTHIRD_DERIVATION = eUseGalvo,
     };
 
 

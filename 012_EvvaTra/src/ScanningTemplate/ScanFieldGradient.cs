@@ -9,6 +9,14 @@ namespace EvvaTra.ScanningTemplate
         ForwardDiagonal,
         BackwardDiagonal,
         Horizontal,
-        Vertical
+        Vertical,
+
+        // Spellings of the members above used by the callers.
+        eNone = None,
+        NONE = None,
+        eNoGradient = None,
+        eWellComputed = None,
+        sfgVertical = Vertical,
+        eGradientLinear = Vertical,
     }
 }

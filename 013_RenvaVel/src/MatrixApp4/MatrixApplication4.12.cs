@@ -6,10 +6,8 @@ namespace RenvaVel.MatrixApp4 {
 
     public partial class MatrixApplication4 : UserControl {
         /// <summary>
-        /// These nested delegates shadow System.EventHandler inside this class, so plain
-        /// EventHandler here means this type.
+        /// Type of the ActionEvent that reports every matrix action to the host.
         /// </summary>
-        public delegate void EventHandler(object sender, EventArgs e);
         public delegate void ActionEventHandler(object sender, MatrixActionArgs e);
     }
 }

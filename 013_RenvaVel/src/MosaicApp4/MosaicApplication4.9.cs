@@ -8,11 +8,8 @@ namespace RenvaVel.MosaicApp4 {
     public partial class MosaicApplication4 : UserControl {
 
         /// <summary>
-        /// Inside this class the bare name EventHandler means this delegate, not
-        /// System.EventHandler; the public button events are of this type.
+        /// Type of the ActionEvent that reports every matrix action to the host.
         /// </summary>
-        public delegate void EventHandler(object sender, System.EventArgs e);
-
         public delegate void ActionEventHandler(object sender, EvvaTra.ScanningTemplate.MatrixActionArgs e);
 
         #region *Public* Properties
