@@ -119,6 +119,15 @@ namespace EvvaTra.ScanningTemplate
         /// </summary>
         public DialogResult MsgDialogResult { get; set; }
 
+        public bool ValidateAllExperimentSettingsForStart(bool validate, bool simulateRange)
+        {
+            if (!validate)
+            {
+                return true;
+            }
+            return TotalAssignedJobs > 0;
+        }
+
         /// <summary>
         /// The control the template sits on; the template takes its place in its Controls.
         /// </summary>
@@ -220,6 +229,67 @@ namespace EvvaTra.ScanningTemplate
             }
             serializer.SaveToFile(IndividualSystemData, file, FSSerializerTyp.IsXML);
             return false;
+        }
+        #endregion
+
+        #region users, mosaic sections and mark-and-find lists
+        public GUILibrary.ScanningTemplate.ValneNix.Experimenter Experimenter { get; set; }
+
+        public GUILibrary.ScanningTemplate.ValneNix.Group Group { get; set; }
+
+        public GUILibrary.ScanningTemplate.ValneNix.MosaicSectionList LoadMosaicSectionsFromXMLFile(string fileName)
+        {
+            return new FSSerializer<GUILibrary.ScanningTemplate.ValneNix.MosaicSectionList>().LoadFromFile(fileName, FSSerializerTyp.IsXML);
+        }
+
+        public void SaveMosaicSectionsToXMLFile(string fileName, GUILibrary.ScanningTemplate.ValneNix.MosaicSectionList sections)
+        {
+            new FSSerializer<GUILibrary.ScanningTemplate.ValneNix.MosaicSectionList>().SaveToFile(sections, fileName, FSSerializerTyp.IsXML);
+        }
+
+        public GUILibrary.ScanningTemplate.ValneNix.MarkAndFindPointList LoadMarkAndFindPositionsFromXMLFile(string fileName)
+        {
+            return new FSSerializer<GUILibrary.ScanningTemplate.ValneNix.MarkAndFindPointList>().LoadFromFile(fileName, FSSerializerTyp.IsXML);
+        }
+
+        public void SaveMarkAndFindPositionsToXMLFile(string fileName, GUILibrary.ScanningTemplate.ValneNix.MarkAndFindPointList points)
+        {
+            new FSSerializer<GUILibrary.ScanningTemplate.ValneNix.MarkAndFindPointList>().SaveToFile(points, fileName, FSSerializerTyp.IsXML);
+        }
+        #endregion
+
+        #region questions to the user
+        /// <summary>
+        /// Asks the host to show the question (OnMessageBox) and gives its answer, which the host
+        /// leaves in MsgDialogResult.
+        /// </summary>
+        private DialogResult AskUser(string text)
+        {
+            MsgDialogResult = DialogResult.None;
+            FSMatrixActionData data = new FSMatrixActionData();
+            data.OnMessageBox = new MsgBox(text, "Mark and find", MessageBoxButtons.YesNo, MessageBoxIcon.Question, 0);
+            OnMatrixActionEvent(EMatrixAction.OnMessageBox, data);
+            return MsgDialogResult;
+        }
+
+        public DialogResult MsgBoxMarkAndFindDeletePositionList()
+        {
+            return AskUser("Delete all positions of the list?");
+        }
+
+        public DialogResult MsgBoxMarkAndFindTransferPositionsToList()
+        {
+            return AskUser("Transfer the positions of the well to the list?");
+        }
+
+        public DialogResult MsgBoxMarkAndFindTransferPositionsToMatrix()
+        {
+            return AskUser("Transfer the positions of the list to the current well?");
+        }
+
+        public DialogResult MsgBoxMarkAndFindTransferPositionsToAllWells()
+        {
+            return AskUser("Transfer the positions of the list to all wells?");
         }
         #endregion
 
@@ -495,6 +565,167 @@ namespace EvvaTra.ScanningTemplate
         public void MosaicCalibrationSingleImageWidthToCurrentWell(double value) { CurrentSelectedScanWell.MosaicSingleImageWidth = value; }
 
         public void MosaicCalibrationSingleImageHeightToCurrentWell(double value) { CurrentSelectedScanWell.MosaicSingleImageHeight = value; }
+
+        /// <summary>
+        /// Gives one well a new field matrix of countX x countY; fields that existed keep their
+        /// data, new ones start active and without a job.
+        /// </summary>
+        private void ResizeWellFields(int slide, int wellX, int wellY, int countX, int countY)
+        {
+            countX = Math.Max(1, countX);
+            countY = Math.Max(1, countY);
+            ScanWell well = matrix.Well[slide][wellX][wellY];
+            ScanField[][] old = matrix.Data[slide][wellX][wellY];
+            ScanField[][] fields = new ScanField[countX][];
+            for (int xf = 0; xf < countX; xf++)
+            {
+                fields[xf] = new ScanField[countY];
+                for (int yf = 0; yf < countY; yf++)
+                {
+                    if (xf < well.XCountOfFields && yf < well.YCountOfFields && old[xf][yf] != null)
+                    {
+                        fields[xf][yf] = old[xf][yf];
+                        continue;
+                    }
+                    ScanField field = new ScanField(false, true, false, ScanFieldState.IsActive, scanFieldShapeDesign, ScanFieldIndicator.IsStandardScanField);
+                    field.SlideNo = slide + 1;
+                    field.WellX = wellX + 1;
+                    field.WellY = wellY + 1;
+                    field.FieldX = xf + 1;
+                    field.FieldY = yf + 1;
+                    fields[xf][yf] = field;
+                }
+            }
+            matrix.Data[slide][wellX][wellY] = fields;
+            well.XCountOfFields = countX;
+            well.YCountOfFields = countY;
+            if (currentWellX == wellX && currentWellY == wellY)
+            {
+                currentFieldX = Math.Min(currentFieldX, countX - 1);
+                currentFieldY = Math.Min(currentFieldY, countY - 1);
+            }
+        }
+
+        /// <summary>
+        /// New field count of the current well (individual well sizes).
+        /// </summary>
+        public void ResizeScanFieldCount(int countX, int countY)
+        {
+            ResizeWellFields(currentSlide, currentWellX, currentWellY, countX, countY);
+            Invalidate();
+        }
+
+        /// <summary>
+        /// Number of single images a mosaic of the given length needs when neighbouring images
+        /// overlap by the given length (at least one).
+        /// </summary>
+        private static int MosaicFieldCount(double mosaicLength, double singleLength, double overlap)
+        {
+            double step = singleLength - overlap;
+            if (step <= 0 || mosaicLength <= singleLength)
+            {
+                return 1;
+            }
+            return 1 + (int)Math.Ceiling((mosaicLength - singleLength) / step - 1e-9);
+        }
+
+        /// <summary>
+        /// Stores the mosaic geometry of one well and gives the well as many fields as its mosaic
+        /// needs; the host gets the counts as OnMosaicCalibration.
+        /// </summary>
+        public void MosaicComputeCalibrationValues(int slide, int wellX, int wellY, double overlapX, double overlapY,
+            double singleImageHeight, double singleImageWidth, double mosaicImageHeight, double mosaicImageWidth)
+        {
+            ScanWell well = matrix.Well[slide][wellX][wellY];
+            well.MosaicTileImageOverlapX = overlapX;
+            well.MosaicTileImageOverlapY = overlapY;
+            well.MosaicSingleImageHeight = singleImageHeight;
+            well.MosaicSingleImageWidth = singleImageWidth;
+            well.MosaicImageHeight = mosaicImageHeight;
+            well.MosaicImageWidth = mosaicImageWidth;
+            int countX = MosaicFieldCount(mosaicImageWidth, singleImageWidth, overlapX);
+            int countY = MosaicFieldCount(mosaicImageHeight, singleImageHeight, overlapY);
+            ResizeWellFields(slide, wellX, wellY, countX, countY);
+            FSMatrixActionData data = new FSMatrixActionData();
+            data.OnMosaicCalibration.CountOfFieldsNeedInX = countX;
+            data.OnMosaicCalibration.CountOfFieldsNeedInY = countY;
+            OnMatrixActionEvent(EMatrixAction.OnMosaicCalibration, data);
+            Invalidate();
+        }
+
+        /// <summary>
+        /// Recomputes the field counts of all wells of the slide from their stored mosaic
+        /// geometry.
+        /// </summary>
+        public void MosaicRecalculateAllSections(int slide)
+        {
+            for (int x = 0; x < matrix.Well[slide].Length; x++)
+                for (int y = 0; y < matrix.Well[slide][x].Length; y++)
+                {
+                    ScanWell w = matrix.Well[slide][x][y];
+                    MosaicComputeCalibrationValues(slide, x, y, w.MosaicTileImageOverlapX, w.MosaicTileImageOverlapY,
+                        w.MosaicSingleImageHeight, w.MosaicSingleImageWidth, w.MosaicImageHeight, w.MosaicImageWidth);
+                }
+        }
+
+        /// <summary>
+        /// The same mosaic geometry for all wells of the slide.
+        /// </summary>
+        public void MosaicCalibrationDataToAllWells(int slide, double rotation, double overlapX, double overlapY,
+            double startX, double startY, double endX, double endY, double height, double width,
+            double singleImageHeight, double singleImageWidth, bool flip)
+        {
+            ForWellsOfSlide(slide, w =>
+            {
+                w.MosaicScanImageRotation = rotation;
+                w.MosaicTileImageOverlapX = overlapX;
+                w.MosaicTileImageOverlapY = overlapY;
+                w.MosaicImageStartX = startX;
+                w.MosaicImageStartY = startY;
+                w.MosaicImageEndX = endX;
+                w.MosaicImageEndY = endY;
+                w.MosaicImageHeight = height;
+                w.MosaicImageWidth = width;
+                w.MosaicSingleImageHeight = singleImageHeight;
+                w.MosaicSingleImageWidth = singleImageWidth;
+                w.MosaicFlipImage = flip;
+            });
+        }
+
+        /// <summary>
+        /// Moves the mosaic of a well so that the given field lies at (x, y, z); the fields are
+        /// dX and dY apart.
+        /// </summary>
+        public void MosaicComputeNewMosaicPosition(int slide, int wellX, int wellY, int fieldX, int fieldY,
+            double x, double y, double z, double dX, double dY)
+        {
+            ScanWell well = matrix.Well[slide][wellX][wellY];
+            double startX = x - fieldX * dX;
+            double startY = y - fieldY * dY;
+            well.MosaicImageEndX += startX - well.MosaicImageStartX;
+            well.MosaicImageEndY += startY - well.MosaicImageStartY;
+            well.MosaicImageStartX = startX;
+            well.MosaicImageStartY = startY;
+            well.FieldXStartCoordinate = startX;
+            well.FieldYStartCoordinate = startY;
+            for (int xf = 0; xf < well.XCountOfFields; xf++)
+                for (int yf = 0; yf < well.YCountOfFields; yf++)
+                {
+                    ScanField field = matrix.Data[slide][wellX][wellY][xf][yf];
+                    field.FieldXCoordinate = startX + xf * dX;
+                    field.FieldYCoordinate = startY + yf * dY;
+                    field.FieldZCoordinate = z;
+                }
+        }
+
+        /// <summary>
+        /// Shows the z values of the fields as a heat map.
+        /// </summary>
+        public void MakeHeatMapFromZValues()
+        {
+            EnableHeatMap = true;
+            Invalidate();
+        }
         #endregion
 
         #region keys

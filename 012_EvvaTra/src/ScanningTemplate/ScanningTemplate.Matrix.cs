@@ -284,8 +284,16 @@ namespace EvvaTra.ScanningTemplate
             DrawMatrix(e.Graphics);
         }
 
+        private double heatMapMin;
+        private double heatMapMax;
+
         private void DrawMatrix(Graphics g)
         {
+            if (EnableHeatMap)
+            {
+                heatMapMin = MatrixGetMinimalZValue(false);
+                heatMapMax = MatrixGetMaximalZValue(false);
+            }
             g.SmoothingMode = SmoothingMode.AntiAlias;
             using (Brush wellBrush = new SolidBrush(ColorWellFilled))
             using (Pen wellPen = new Pen(ColorWellOutline))
@@ -356,7 +364,14 @@ namespace EvvaTra.ScanningTemplate
         private void DrawField(Graphics g, ScanField field, bool isCurrent)
         {
             Color color = field.Enabled ? ColorActiveScanField : ColorInActiveScanField;
-            if (field.JobAssigned && JobColors != null && JobColors.Length > 0)
+            if (EnableHeatMap)
+            {
+                // Heat map: blue for the lowest z of the template, red for the highest.
+                double min = heatMapMin, range = heatMapMax - heatMapMin;
+                int level = range > 0 ? (int)(255 * (field.FieldZCoordinate - min) / range) : 0;
+                color = Color.FromArgb(Math.Max(0, Math.Min(255, level)), 0, 255 - Math.Max(0, Math.Min(255, level)));
+            }
+            else if (field.JobAssigned && JobColors != null && JobColors.Length > 0)
             {
                 color = JobColors[Math.Abs(field.JobId) % JobColors.Length];
             }

@@ -9,5 +9,13 @@ namespace RenvaVel.MatrixApp4 {
         /// Type of the ActionEvent that reports every matrix action to the host.
         /// </summary>
         public delegate void ActionEventHandler(object sender, MatrixActionArgs e);
+
+        /// <summary>
+        /// The status monitor of the application.
+        /// </summary>
+        public EvvaTra.Monitor.Monitor Monitor
+        {
+            get { return monitor; }
+        }
     }
 }

@@ -8,6 +8,7 @@ using RenvaVel.Common.Enumerations;
 
 using RenvaVel;
 using EvvaTra;
+using EvvaTra.ScanningTemplate;
 
 namespace RenvaVel.MatrixApp4
 {
@@ -548,7 +549,7 @@ namespace RenvaVel.MatrixApp4
 			// and every reader of the list depends on this order.
 			ListViewItem point = new ListViewItem (new String[]{listItem.ToString (), pos_x, pos_y, pos_z, angle1}, -1);
 			
-			ScanningTemplate.ScanField scanField = new ScanningTemplate.ScanField ();
+			EvvaTra.ScanningTemplate.ScanField scanField = new EvvaTra.ScanningTemplate.ScanField ();
 			scanField.Item = listItem;
 			
 			// Meter to save/store/process the data ...

@@ -447,8 +447,8 @@ namespace RenvaVel.MatrixApp4
             {
                 // This uses ControlVersion from EvvaTra.ScanningTemplate, not the one in
                 // RenvaVel.Common.
-                return string.Format("EvvaTra Version: {0} -- {1}", EvvaTra.ScanningTemplate.ControlVersion.VersionAsNumber(),
-                    EvvaTra.ScanningTemplate.ControlVersion.AssemblyDescription());
+                return string.Format("EvvaTra Version: {0} -- {1}", EvvaTra.Common.ControlVersion.VersionAsNumber(),
+                    EvvaTra.Common.ControlVersion.AssemblyDescription());
             }
         }
 

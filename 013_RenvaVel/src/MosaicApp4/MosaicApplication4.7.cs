@@ -84,10 +84,10 @@ System.Windows.Forms.OpenFileDialog _OpenFileDialogLocal=_OpenFileDialog;
 string fileName=string.Empty;if(_OpenFileDialogLocal.ShowDialog()==
 System.Windows.Forms.DialogResult.OK){fileName=_OpenFileDialogLocal.
 FileName;}_OpenFileDialogLocal.Dispose();if(fileName!=string.Empty)
-{EvvaTra.GUILibrary.ScanningTemplate.FSTools.MosaicSectionList
+{EvvaTra.GUILibrary.ScanningTemplate.ValneNix.MosaicSectionList
 mosaicSectionList=scanningTemplate.LoadMosaicSectionsFromXMLFile(fileName
 );DeleteMosaicSectionDataList();for(int idx=0;idx<mosaicSectionList.Items
-.Length;idx++){EvvaTra.GUILibrary.ScanningTemplate.FSTools.MosaicSection
+.Length;idx++){EvvaTra.GUILibrary.ScanningTemplate.ValneNix.MosaicSection
 mosaicSection=mosaicSectionList.Items[idx];double mosaicImageStartX=mosaicSection.
 MosaicImageStartX;double mosaicImageStartY=mosaicSection.MosaicImageStartY;
 // Only the start and end corners of each section are copied. Every other field stored in the file
@@ -116,12 +116,12 @@ fileName=string.Empty;if(saveFileDialogLocal.ShowDialog()==System.Windows
 saveFileDialogLocal.Dispose();if(!fileName.Contains(scanningTemplate.
 MetaTagMosaicSections)){fileName=scanningTemplate.AddMetaTag(fileName,
 scanningTemplate.MetaTagMosaicSections);}EvvaTra.GUILibrary.ScanningTemplate
-.FSTools.MosaicSectionList mosaicSectionList=new EvvaTra.GUILibrary.
-ScanningTemplate.FSTools.MosaicSectionList();for(int idx=0;idx<listOfMosaicSections
+.ValneNix.MosaicSectionList mosaicSectionList=new EvvaTra.GUILibrary.
+ScanningTemplate.ValneNix.MosaicSectionList();for(int idx=0;idx<listOfMosaicSections
 .Items.Count;idx++){EvvaTra.ScanningTemplate.ScanWell scanWell=(EvvaTra.
 ScanningTemplate.ScanWell)listOfMosaicSections.Items[idx].Tag;EvvaTra.
-GUILibrary.ScanningTemplate.FSTools.MosaicSection mosaicSection=new EvvaTra
-.GUILibrary.ScanningTemplate.FSTools.MosaicSection();mosaicSection.
+GUILibrary.ScanningTemplate.ValneNix.MosaicSection mosaicSection=new EvvaTra
+.GUILibrary.ScanningTemplate.ValneNix.MosaicSection();mosaicSection.
 MosaicImageStartX=scanWell.MosaicImageStartX;mosaicSection.MosaicImageStartY=
 scanWell.MosaicImageStartY;mosaicSection.MosaicImageEndX=scanWell.MosaicImageEndX;
 // Each list item's Tag must hold a ScanWell, because the cast has no check. Only its four corner

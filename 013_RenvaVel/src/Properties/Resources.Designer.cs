@@ -305,5 +305,25 @@ namespace RenvaVel.Properties
         {
             get { return (System.Drawing.Bitmap)ResourceManager.GetObject("_253_Tube_Camera_BG2", resourceCulture); }
         }
+
+        internal static System.Drawing.Bitmap RectangleCenter
+        {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("RectangleCenter", resourceCulture); }
+        }
+
+        internal static System.Drawing.Bitmap ResXResourceReader
+        {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("ResXResourceReader", resourceCulture); }
+        }
+
+        internal static System.Drawing.Bitmap ResXResourceWriter
+        {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("ResXResourceWriter", resourceCulture); }
+        }
+
+        internal static System.Drawing.Bitmap resx
+        {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("resx", resourceCulture); }
+        }
     }
 }
