@@ -217,6 +217,23 @@ namespace EvvaTra.ScanningTemplate
         [Description("In case the external CAM command will ask for the values will part of the action event")]
         OnGetCorrRingData,
 
+        // Actions the applications handle that the list above lacks.
+        eTransferPositionAppend,
+        eTransferPositionChanged,
+        eTransferPositionRemoved,
+        eTransferPositionDublicateAppend,
+        eTransferPositionDublicateChanged,
+        eMarkupInstantRotation,
+        OnStartAutofocus,
+        OnStartFocusMapCreation,
+        OnStartDriftCompensation,
+        OnStartPumpPoint,
+        OnScanningStateChange,
+        OnCurrentSelectedJobIsActiveEvent,
+        OnChangeTotalAssignedJobs,
+        OnCAMControlEvent,
+        EnterWellScan,
+
         // Spellings of the members above used by the callers.
         NONE = OnNothing,
         eScanJobSelected = OnScanJobSelected,

@@ -67,6 +67,21 @@ namespace EvvaTra.ScanningTemplate
         public ScanField BlinkerField
         {
             get { return matrix.Data[currentSlide][currentWellX][currentWellY][currentFieldX][currentFieldY]; }
+            set
+            {
+                // The field is given by its 1-based place in the matrix.
+                if (value != null && value.WellX >= 1 && value.WellX <= countOfWellsX && value.WellY >= 1 && value.WellY <= countOfWellsY)
+                {
+                    ScanWell well = matrix.Well[currentSlide][value.WellX - 1][value.WellY - 1];
+                    if (value.FieldX >= 1 && value.FieldX <= well.XCountOfFields && value.FieldY >= 1 && value.FieldY <= well.YCountOfFields)
+                    {
+                        currentWellX = value.WellX - 1;
+                        currentWellY = value.WellY - 1;
+                        currentFieldX = value.FieldX - 1;
+                        currentFieldY = value.FieldY - 1;
+                    }
+                }
+            }
         }
 
         public ScanWell CurrentSelectedScanWell

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using SysDrawing = System.Drawing;
 using System.Threading;
 using RenvaVel.Common;
+using EvvaTra.ScanningTemplate;
 using Enumerations = RenvaVel.Common.Enumerations;
 using System.Security.Permissions;
 using Common = RenvaVel.Common;

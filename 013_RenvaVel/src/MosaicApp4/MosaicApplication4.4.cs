@@ -253,7 +253,7 @@ namespace RenvaVel.MosaicApp4
             {
                 // In the idle state, calibration is offered only when the template has at least
                 // one calibration field.
-                if (curScanState == ESCANNING_STATE.EIdleState)
+                if (curScanState == RenvaVel.Common.Enumerations.EScanState.eIdle)
                 {
                     if (scanningTemplate.TotalCountOfCalibrationFields == 0)
                     {

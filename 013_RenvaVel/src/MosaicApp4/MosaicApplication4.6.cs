@@ -664,13 +664,13 @@ namespace RenvaVel.MosaicApp4
             System.Drawing.Font m_textFont = default(System.Drawing.Font);
             scanningTemplate.EnableControlRedraw = false;
             //well settings (mm)
-            scanningTemplate.FixHeigthOfWell = (double)6;
-            scanningTemplate.FixWidthOfWell = (double)6;
+            scanningTemplate.FixHeigthOfWell = 6;
+            scanningTemplate.FixWidthOfWell = 6;
             scanningTemplate.CountOfWellsX = 48;
             scanningTemplate.CountOfWellsY = 32;
             scanningTemplate.ScanFieldEffectDesign = ScanFieldGradient.eWellComputed;
-            scanningTemplate.WellsDistanceX = (double)1;
-            scanningTemplate.WellsDistanceY = (double)1;
+            scanningTemplate.WellsDistanceX = 1;
+            scanningTemplate.WellsDistanceY = 1;
 
             //font settings
             m_textFont = new Font("Arial", 12, (FontStyle)(FontStyle.Bold));
@@ -714,13 +714,13 @@ namespace RenvaVel.MosaicApp4
             System.Drawing.Font m_textFont=default(System.Drawing.Font);
             scanningTemplate.EnableControlRedraw = false;
             //well settings (mm)
-            scanningTemplate.FixHeigthOfWell = (double)25;
-            scanningTemplate.FixWidthOfWell = (double)25;
+            scanningTemplate.FixHeigthOfWell = 25;
+            scanningTemplate.FixWidthOfWell = 25;
             scanningTemplate.CountOfWellsX = 24;
             scanningTemplate.CountOfWellsY = 16;
             scanningTemplate.ScanFieldEffectDesign = ScanFieldGradient.eWellComputed;
-            scanningTemplate.WellsDistanceX = (double)2;
-            scanningTemplate.WellsDistanceY = (double)2;
+            scanningTemplate.WellsDistanceX = 2;
+            scanningTemplate.WellsDistanceY = 2;
 
             //font settings
             m_textFont = new Font("Arial", 12, (FontStyle)(FontStyle.Bold));
@@ -761,13 +761,13 @@ namespace RenvaVel.MosaicApp4
             System.Drawing.Font m_textFont = default(System.Drawing.Font);
             scanningTemplate.EnableControlRedraw = false;
             //well settings (mm)
-            scanningTemplate.FixHeigthOfWell = (double)50;
-            scanningTemplate.FixWidthOfWell = (double)50;
+            scanningTemplate.FixHeigthOfWell = 50;
+            scanningTemplate.FixWidthOfWell = 50;
             scanningTemplate.CountOfWellsX = 12;
             scanningTemplate.CountOfWellsY = 8;
             scanningTemplate.ScanFieldEffectDesign = ScanFieldGradient.eWellComputed;
-            scanningTemplate.WellsDistanceX = (double)2;
-            scanningTemplate.WellsDistanceY = (double)2;
+            scanningTemplate.WellsDistanceX = 2;
+            scanningTemplate.WellsDistanceY = 2;
 
             //font settings
             m_textFont = new Font("Arial", 12, (FontStyle)(FontStyle.Bold));
@@ -808,13 +808,13 @@ namespace RenvaVel.MosaicApp4
             System.Drawing.Font m_textFont = default(System.Drawing.Font);
             scanningTemplate.EnableControlRedraw = false;
             //well settings (mm)
-            scanningTemplate.FixHeigthOfWell = (double)100;
-            scanningTemplate.FixWidthOfWell = (double)100;
+            scanningTemplate.FixHeigthOfWell = 100;
+            scanningTemplate.FixWidthOfWell = 100;
             scanningTemplate.CountOfWellsX = 6;
             scanningTemplate.CountOfWellsY = 4;
             scanningTemplate.ScanFieldEffectDesign = ScanFieldGradient.eWellComputed;
-            scanningTemplate.WellsDistanceX = (double)4;
-            scanningTemplate.WellsDistanceY = (double)4;
+            scanningTemplate.WellsDistanceX = 4;
+            scanningTemplate.WellsDistanceY = 4;
 
             //font settings
             m_textFont = new Font("Arial", 12, (FontStyle)(FontStyle.Bold));
@@ -855,13 +855,13 @@ namespace RenvaVel.MosaicApp4
             System.Drawing.Font m_textFont = default(System.Drawing.Font);
             scanningTemplate.EnableControlRedraw = false;
             //well settings (mm)
-            scanningTemplate.FixHeigthOfWell = (double)112;
-            scanningTemplate.FixWidthOfWell = (double)100;
+            scanningTemplate.FixHeigthOfWell = 112;
+            scanningTemplate.FixWidthOfWell = 100;
             scanningTemplate.CountOfWellsX = 2;
             scanningTemplate.CountOfWellsY = 4;
             scanningTemplate.ScanFieldEffectDesign = ScanFieldGradient.eWellComputed;
-            scanningTemplate.WellsDistanceX = (double)2;
-            scanningTemplate.WellsDistanceY = (double)2;
+            scanningTemplate.WellsDistanceX = 2;
+            scanningTemplate.WellsDistanceY = 2;
 
             //font settings
             m_textFont = new Font("Arial", 12, (FontStyle)(FontStyle.Bold));
@@ -902,13 +902,13 @@ namespace RenvaVel.MosaicApp4
             System.Drawing.Font m_textFont = default(System.Drawing.Font);
             scanningTemplate.EnableControlRedraw = false;
             //well settings (mm)
-            scanningTemplate.FixHeigthOfWell = (double)112;
-            scanningTemplate.FixWidthOfWell = (double)200;
+            scanningTemplate.FixHeigthOfWell = 112;
+            scanningTemplate.FixWidthOfWell = 200;
             scanningTemplate.CountOfWellsX = 1;
             scanningTemplate.CountOfWellsY = 4;
             scanningTemplate.ScanFieldEffectDesign = ScanFieldGradient.eWellComputed;
-            scanningTemplate.WellsDistanceX = (double)2;
-            scanningTemplate.WellsDistanceY = (double)2;
+            scanningTemplate.WellsDistanceX = 2;
+            scanningTemplate.WellsDistanceY = 2;
 
             //font settings
             m_textFont = new Font("Arial", 12, (FontStyle)(FontStyle.Bold));

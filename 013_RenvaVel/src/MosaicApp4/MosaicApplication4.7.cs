@@ -271,8 +271,8 @@ if(scanstate==RenvaVel.Common.Enumerations.EScanState.eScanSingle)
 .Category("(A Application Version)")][RenvaVel.Common.IsTested][System.ComponentModel
 .Description("Is showing the version of the current control")]public string
 VersionEvvaTra{get{return 
-string.Format("EvvaTra Version: {0} -- {1}",EvvaTra.ScanningTemplate
-.ControlVersion.VersionAsNumber(),EvvaTra.ScanningTemplate.ControlVersion
+string.Format("EvvaTra Version: {0} -- {1}",EvvaTra.Common
+.ControlVersion.VersionAsNumber(),EvvaTra.Common.ControlVersion
 .AssemblyDescription());}}[RenvaVel.Common.Author("John Doe",
 Version=1,Date="10.03.2009")][RenvaVel.Common.IsTested][System.ComponentModel
 .Description("The container of this control")][System.ComponentModel.Browsable

@@ -330,7 +330,7 @@ namespace RenvaVel.MosaicApp4
         /// </summary>
         bool userSetSTOPCommand = false;
         // help
-        LanbeVan help = new LanbeVan("UM_MOSAIC_APPLICATION4.html");
+        LanbeVan help = new LanbeVan(null, "UM_MOSAIC_APPLICATION4.html");
 
         /// <summary>
         /// Each of these four flags starts cleared and records that one learn click for a mosaic
