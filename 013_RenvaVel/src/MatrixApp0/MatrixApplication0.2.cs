@@ -8,7 +8,6 @@ namespace RenvaVel.MatrixApp0
   using System.Threading;
   using System.Windows.Forms;
   using EvvaTra.GUILibrary;
-  using EvvaTra.GUILibrary.Monitor;
   using EvvaTra.GUILibrary.ScanningTemplate;
   using EvvaTra.ScanningTemplate;
   using RenvaVel.Common;

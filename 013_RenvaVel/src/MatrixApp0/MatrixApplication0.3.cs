@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using EvvaTra;
-using EvvaTra.Common;
-using EvvaTra.Data;
-using EvvaTra.Controls;
 
 
 using RenvaVel.Common;

@@ -6,9 +6,6 @@ using System.Threading;
 
 using EvvaTra;
 using EvvaTra.Button;
-using EvvaTra.CustomGridView;
-using EvvaTra.GUILibrary.Boxes;
-using EvvaTra.QMonitorOperationsControl;
 using EvvaTra.ScanningTemplate;
 using EvvaTra.TabsControl;
 

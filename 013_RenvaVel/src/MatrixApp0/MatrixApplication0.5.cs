@@ -6,8 +6,6 @@ using RenvaVel.Common;
 using EvvaTra.ScanningTemplate;
 using EvvaTra.RoundPanel;
 using EvvaTra.Button;
-using EvvaTra.Plate;
-using EvvaTra.Translate;
 
 using Button = EvvaTra.Button.Button;
 

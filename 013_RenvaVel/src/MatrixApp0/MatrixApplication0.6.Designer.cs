@@ -5,12 +5,7 @@ namespace RenvaVel.MatrixApp0
     using System.Drawing;
     using System.Windows.Forms;
 
-    using AppInterfaces;
-    using Emet.GUILibrary;
-    using Emet.Drawing;
     using EvvaTra.GUILibrary;
-    using EvvaTra.GUILibrary.Utils;
-    using EvvaTra.GUILibrary.UserControls;
 
     public partial class MatrixApplication0 : System.Windows.Forms.UserControl
     {

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using EvvaTra.ScanningTemplate;
 using RenvaVel.Common;
 using Enumerations = RenvaVel.Common.Enumerations;
-using RenvaVel.Common.CustomStructures;
 
 namespace RenvaVel.MatrixApp1
 {

@@ -8,11 +8,9 @@ using System.Security;
 
 using Microsoft.Win32;
 using EvvaTra;
-using EvvaTra.GroupBoxes;
 using EvvaTra.Button;
 using RenvaVel.Common;
 using RenvaVel.Common.Enumerations;
-using RenvaVel.CustomControl;
 
 namespace RenvaVel.MatrixApp1
 {

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using EvvaTra.EventArgs;
 using EvvaTra.Common;
-using EvvaTra.DataBindings.Matrix;
 using EvvaTra.ScanningTemplate;
 
 namespace RenvaVel.MatrixApp1

@@ -4,19 +4,6 @@ using System.Windows.Forms;
 using System.Resources;
 
 using EvvaTra.Button;
-using EvvaTra.Panel;
-using EvvaTra.CheckBox;
-using EvvaTra.ComboBox;
-using EvvaTra.CommandLine;
-using EvvaTra.DateTimePicker;
-using EvvaTra.Gauge;
-using EvvaTra.Group;
-using EvvaTra.Label;
-using EvvaTra.NumericUpDown;
-using EvvaTra.ProgressBar;
-using EvvaTra.RadioButton;
-using EvvaTra.Scroll;
-using EvvaTra.Mask;
 
 
 using Microsoft.Win32;

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using EvvaTra.Button;
-using EvvaTra.Window;
-using EvvaTra.Table;
 
 namespace RenvaVel.MatrixApp1
 {

@@ -5,10 +5,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using EvvaTra;
 using EvvaTra.Button;
-using EvvaTra.Panels;
 using EvvaTra.Monitor;
-using EvvaTra.JoyStick;
-using RenvaVel.PlateView;
 
 namespace RenvaVel.MatrixApp1
 {

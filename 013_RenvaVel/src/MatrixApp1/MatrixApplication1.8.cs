@@ -5,9 +5,7 @@ using System.Windows.Forms;
 
 using EvvaTra.Button;
 using EvvaTra.ScanningTemplate;
-using EvvaTra.Slider;
 
-using EvvaTra.MessageBox;
 using EvvaTra.Common;
 
 using RenvaVel.Common;

@@ -5,8 +5,7 @@ namespace RenvaVel.MatrixApp1 {
 	using System.Drawing;
 	using EvvaTra.ScanningTemplate;
 	using EvvaTra.Button;
-	using EvvaTra.Panels;
-	using EvvaTra.ScanningTemplate.FSXMLSerializer;
+	using static EvvaTra.ScanningTemplate.FSXMLSerializer;
 	using RenvaVel.Properties;
 	
 	public partial class

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using EvvaTra.Extension;
 using EvvaTra.ScanningTemplate;
 using Button = EvvaTra.Button.Button;
 

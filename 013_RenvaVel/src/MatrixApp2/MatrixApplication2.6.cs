@@ -6,7 +6,6 @@ using EvvaTra;
 using EvvaTra.Button;
 using EvvaTra.Common;
 using EvvaTra.ScanningTemplate;
-using EvvaTra.ScanningTemplate.Enumerations;
 
 using RenvaVel.Common;
 using Enumerations = RenvaVel.Common.Enumerations;

@@ -7,7 +7,6 @@ namespace RenvaVel.MatrixApp2
     using Common;
     using Common.Enumerations;
     using EvvaTra.ScanningTemplate;
-    using EvvaTra.ScanningTemplate.HeatMap.Enumerations;
 
     /// <summary>
     ///   Diese Klasse bildet die Bedienoberfläche der Matrix-Anwendung zwei.

@@ -4,11 +4,6 @@ namespace RenvaVel.MatrixApp3
     using System.Windows.Forms;
     using System.ComponentModel;
     using System.Drawing;
-    using EvvaTra.Slider;
-    using EvvaTra.NumericUpDownTransparent;
-    using EvvaTra.Panel;
-    using EvvaTra.TabControl;
-    using EvvaTra.Label;
 
 	public partial class MatrixApplication3
 	{

@@ -9,14 +9,7 @@ namespace RenvaVel.MatrixApp3 {
     using System.Drawing;
     using System.Windows.Forms;
     using EvvaTra.Button;
-    using EvvaTra.ColorSlider;
-    using EvvaTra.Controls;
-    using EvvaTra.Demo;
     using EvvaTra.Monitor;
-    using EvvaTra.Objectives;
-    using EvvaTra.Rectangle;
-    using EvvaTra.Slider;
-    using EvvaTra.Ticker;
     
     
     public partial class MatrixApplication3 : System.Windows.Forms.UserControl {

@@ -12,25 +12,12 @@ using System.Xml.Serialization;
 using EvvaTra.ScanningTemplate;
 using EvvaTra;
 using EvvaTra.GUILibrary.ScanningTemplate.EventArgs;
-using EvvaTra.Panel;
-using EvvaTra.Timer;
 using EvvaTra.Button;
-using EvvaTra.UpDown;
-using EvvaTra.ComboBox;
-using EvvaTra.CheckBox;
-using EvvaTra.Regions;
-using EvvaTra.pictureBox;
-using EvvaTra.TrackBar;
-using EvvaTra.CAMProtocol;
 using EvvaTra.ScanningTemplate;
-using EvvaTra.ScanningTemplate.EventArgs;
-using EvvaTra.ScanningTemplate.FSXMLSerializer;
-using EvvaTra.ScanningTemplate.MosaicGenerator;
-using EvvaTra.GUILibraryCOM;
+using static EvvaTra.ScanningTemplate.FSXMLSerializer;
 using EvvaTra.GUILibrary.ScanningTemplate.ValneNix;
 
 
-using EvvaTra.Licence;
 #endregion
 
 namespace RenvaVel.MatrixApp3

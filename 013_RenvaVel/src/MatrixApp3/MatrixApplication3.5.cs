@@ -7,13 +7,10 @@ using System.Xml.Serialization;
 
 using Microsoft.Win32;
 
-using EvvaTra.Screen;
 using EvvaTra.Button;
-using EvvaTra.Autofocus;
 using EvvaTra.ScanningTemplate;
 using EvvaTra.GUILibrary.ScanningTemplate;
 using EvvaTra.GUILibrary.ScanningTemplate.EventArgs;
-using EvvaTra.CamInterface;
 
 using RenvaVel.Common;
 using Enumerations = RenvaVel.Common.Enumerations;

@@ -9,7 +9,6 @@ using System.Resources;
 
 using EvvaTra;  
 using EvvaTra.Button;
-using EvvaTra.Miscellaneous;
 
 namespace RenvaVel.MatrixApp3
 {

@@ -8,10 +8,7 @@ using System.Xml.Serialization;
 
 using EvvaTra;
 using EvvaTra.Button;
-using EvvaTra.Panel;
 using EvvaTra.ScanningTemplate;
-using EvvaTra.CAMObjects;
-using EvvaTra.FSDebugging;
 
 namespace RenvaVel.MatrixApp5
 {

@@ -7,18 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Drawing;
 using EvvaTra.Button;
-using EvvaTra.Picture;
-using EvvaTra.Picture3D;
-using EvvaTra.XML;
-using EvvaTra.MessageForm;
 using EvvaTra.Monitor;
-using EvvaTra.Panel;
-using EvvaTra.ListBox;
-using EvvaTra.ImageViewer;
-using EvvaTra.Tab;
-using EvvaTra.TextBoxText;
-using EvvaTra.TextBoxLabel;
-using EvvaTra.TextBoxNumberControl;
 namespace RenvaVel.MatrixApp5 {
 	public partial class MatrixApplication5:UserControl {
 

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using EvvaTra.FSControls;
-using EvvaTra.FSDialogs;
 
 namespace RenvaVel.MatrixApp5 {
     public partial class MatrixApplication5 : UserControl {

@@ -1,7 +1,6 @@
 #region Using directives
 
 using EvvaTra.ScanningTemplate;
-using RenvaVel.ObjectTreeParser;
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -11,12 +10,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
 
-using Common;
 using RenvaVel.Common;
 using Enumerations = RenvaVel.Common.Enumerations;
 using System.Runtime.CompilerServices;
-using MatrixAppCommon;
-using CynoMex.Data.Application;
 
 #endregion Using directives
 

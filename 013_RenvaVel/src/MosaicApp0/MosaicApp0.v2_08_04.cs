@@ -5,10 +5,9 @@ using System.Runtime.Remoting;
 using System.Windows.Forms;
 
 //Interface
-using RenvaVel.Interface;
 
 //FSXMLSerializer is needed if you use the FSScanningTemplate usercontrol
-using EvvaTra.ScanningTemplate.FSXMLSerializer;
+using static EvvaTra.ScanningTemplate.FSXMLSerializer;
 
 using EvvaTra;
 using EvvaTra.ScanningTemplate;

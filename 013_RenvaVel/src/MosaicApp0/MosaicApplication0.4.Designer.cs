@@ -2,7 +2,6 @@ namespace RenvaVel.MosaicApp0
 {
     using System;
     using EvvaTra.Button;
-    using EvvaTra.OptionButton;
     using EvvaTra.ScanningTemplate;
     using EvvaTra;
 

@@ -4,18 +4,9 @@ using System.Windows.Forms;
 using System.Drawing;
 using EvvaTra;
 using EvvaTra.GUILibrary.ScanningTemplate;
-using EvvaTra.GUILibrary.ScanningTemplate.ObjectivesData;
 using EvvaTra.ScanningTemplate;
-using EvvaTra.GUILibrary.ScanningTemplate.ExperimentData;
-using EvvaTra.GUILibrary.ScanningTemplate.VesselData;
-using EvvaTra.GUILibrary.ScanningTemplate.WellAreaData;
-using EvvaTra.GUILibrary.ScanningTemplate.FieldsData;
-using EvvaTra.MosaicLibrary.ScanningTemplate;
-using EvvaTra.LasafLibrary.ScanningTemplate;
-using EvvaTra.Plot3DControl;
 using RenvaVel.Common;
 using RenvaVel.MosaicApp0;
-using RenvaVel.MosaicRestorePoints;
 
 namespace RenvaVel.MosaicApp0
 {

@@ -5,15 +5,10 @@ using System.ComponentModel.Design;
 using System.Drawing.Imaging;
 // FS-GUILibrary
 using EvvaTra.ScanningTemplate;
-using EvvaTra.Table;
-using EvvaTra.UIProxy;
-using EvvaTra.Display;
-using EvvaTra.Membrane;
 using EvvaTra.Button;
 // RenvaVel
 using RenvaVel.Common;
 using RenvaVel.Common.Enumerations;
-using RenvaVel.Common.Structures;
 
 namespace RenvaVel.MosaicApp0
 {

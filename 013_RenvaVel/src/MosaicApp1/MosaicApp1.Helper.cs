@@ -2,16 +2,9 @@ using System;
 using System.Windows.Forms;
 using EvvaTra;
 using EvvaTra.Button;
-using EvvaTra.GroupeBox;
-using EvvaTra.WPFImageLUT;
 using EvvaTra.ScanningTemplate;
-using EvvaTra.ImageLUT;
 using RenvaVel.Common;
 using RenvaVel.Common.Enumerations;
-using RenvaVel.Common.Events;
-using RenvaVel.Common.XMLFiles;
-using RenvaVel.Common.Structs;
-using RenvaVel.Common.Delegates;
 using RenvaVel.MosaicApp1.StimulateConsoleApp1;
 
 namespace RenvaVel.MosaicApp1 {

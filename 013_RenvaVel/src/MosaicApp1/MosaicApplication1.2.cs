@@ -2,10 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using EvvaTra.Forms;
 using EvvaTra.Button;
-using EvvaTra.PictureBox;
-using EvvaTra.HelperClasses;
 
 namespace RenvaVel.MosaicApp1
   {

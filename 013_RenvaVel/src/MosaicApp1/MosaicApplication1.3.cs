@@ -12,21 +12,12 @@ using Button = EvvaTra.Button.Button;
 using EvvaTra.ScanningTemplate;
 using EvvaTra.GUILibrary.ScanningTemplate;
 using EvvaTra.GUILibrary.ScanningTemplate.EventArgs;
-using EvvaTra.GUILibrary.ScanningTemplate.ScanProgress;
 
 using RenvaVel.Common;
 using RenvaVel.Common.Enumerations;
 
-using RenvaVel.ViewData.DescriptionText;
-using RenvaVel.ViewData.DescriptionText.DescLayList;
-using RenvaVel.ViewData.DescriptionText.DescLayList.Text;
-using RenvaVel.ViewData.DescriptionText.DescLayList.WellPos;
 
-using RenvaVel.Common.XML.ServiceToolDesigner;
-using RenvaVel.Common.XML.Versioning;
-using RenvaVel.Common.XML.FileIO;
 
-using EvvaTra.TiledImages;
 
 namespace RenvaVel.MosaicApp1
 {

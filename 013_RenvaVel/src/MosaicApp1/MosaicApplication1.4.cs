@@ -4,13 +4,11 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 using EvvaTra.ScanningTemplate;
-using EvvaTra.JobSeries;
 using EvvaTra;
 using EvvaTra.Button;
 using RenvaVel.Common;
 using RenvaVel.Common.Enumerations;
 
-using EvvaTra.Dialog;
 
 using Button = EvvaTra.Button.Button;
 

@@ -10,10 +10,8 @@ using EvvaTra.ScanningTemplate;
 
 
 using RenvaVel.Common;
-using RenvaVel.DockControlSuite;
 using System.IO.Ports;
 
-using RenvaVel.Common.Exceptions;
 
 namespace RenvaVel.MosaicApp1
 {

@@ -7,12 +7,7 @@ using System.Windows.Forms.Design;
 using Microsoft.Win32;
 
 using EvvaTra;
-using EvvaTra.Panel;
 using EvvaTra.Button;
-using EvvaTra.ScrollMenu;
-using EvvaTra.TrackBar;
-using EvvaTra.RadioStrip;
-using EvvaTra.ListControl;
 
 namespace RenvaVel.MosaicApp1
 {

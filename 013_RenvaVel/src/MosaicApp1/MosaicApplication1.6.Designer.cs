@@ -9,16 +9,9 @@ using System.Windows.Forms;
 
 using EvvaTra;
 using EvvaTra.Button;
-using EvvaTra.Panel;
 using EvvaTra.TabsControl;
-using EvvaTra.TrackBar;
-using EvvaTra.TextBox;
-using EvvaTra.DialogForm;
 
 using System.Xml.Serialization;
-using RenvaVel.CommonLibrary;
-using RenvaVel.CameraControl;
-using RenvaVel.FormImageViewer;
 
 namespace RenvaVel.MosaicApp1
 {

@@ -11,7 +11,6 @@ using Microsoft.Win32;
 
 using EvvaTra.Button;
 using EvvaTra.GUILibrary.ScanningTemplate.EventArgs;
-using EvvaTra.Graph;
 using EvvaTra.GUILibrary;
 using EvvaTra.ScanningTemplate;
 using RenvaVel.Common;

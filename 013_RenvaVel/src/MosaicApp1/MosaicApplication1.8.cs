@@ -6,24 +6,9 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
-using Solvafen.InsightAutomation;
-using Solvafen.InsightAutomation.ScanningTemplates;
 using EvvaTra.ScanningTemplate;
-using RenvaVel.Calibration;
-using EvvaTra.ScreenElements.Links;
 using EvvaTra;
-using EvvaTra.Optics;
-using EvvaTra.Threads;
 using RenvaVel.Common;
-using RenvaVel.LoadandSave;
-using RenvaVel.Common.Calibration;
-using RenvaVel.ScanningTemplate;
-using RenvaVel.Data;
-using RenvaVel.WellDetectionProcedures;
-using RenvaVel.Optics;
-using RenvaVel.Screen.FloatingWindows;
-using EvvaTra.GUIStringSupport;
-using EvvaTra.Data.JobsProcessing;
 
 
 namespace RenvaVel.MosaicApp1

@@ -4,7 +4,7 @@ namespace RenvaVel.MosaicApp1
     using System.Drawing;
     using System.Windows.Forms;
     using EvvaTra.ScanningTemplate;
-    using EvvaTra.ScanningTemplate.FSXMLSerializer;
+    using static EvvaTra.ScanningTemplate.FSXMLSerializer;
 
     public partial class MosaicApplication1 : System.Windows.Forms.UserControl
     {

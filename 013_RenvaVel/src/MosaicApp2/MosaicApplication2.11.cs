@@ -4,14 +4,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using Leica.LASAF.Remoting;
-using Leica.LASAF.Remoting.Execution;
-using Leica.LASAF.Remoting.ExecutionUI;
-using Leica.LASAF.Remoting.ApplicationInterfaces;
 
 
 using RenvaVel.Common;
-using RenvaVel.LASAF;
 
 #endregion
 

@@ -9,10 +9,8 @@ using System.Windows.Forms.Design;
 using System.Threading;
 
 using EvvaTra.ScanningTemplate;
-using EvvaTra.UpDown;
 using EvvaTra.Button;
 using System.Reflection.Emit;
-using EvvaTra.ScanningTemplate.AutofocusExtender;
 
 using RenvaVel.Common;
 using RenvaVel.MosaicApp2;

@@ -14,26 +14,9 @@ namespace RenvaVel.MosaicApp2
 
     using EvvaTra;
     using EvvaTra.Button;
-    using EvvaTra.Controls;
-    using EvvaTra.Experiment;
-    using EvvaTra.Helper;
-    using EvvaTra.Helper.CairoDereferencingFixer;
-    using EvvaTra.Microscope;
-    using EvvaTra.ProgressBar;
     using EvvaTra.RoundPanel;
     using EvvaTra.ScanningTemplate;
     using EvvaTra.TabsControl;
-    using EvvaTra.Threads;
-    using EvvaTra.TrackBar;
-    using EvvaTra.Trinocular;
-    using EvvaTra.VelocityMonitor;
-    using EvvaTra.WellPlate;
-    using EvvaTra.Layout;
-    using EvvaTra.PipetteDescriptor;
-    using EvvaTra.Logbook;
-    using EvvaTra.Helper.Geometry;
-    using EvvaTra.XYZStageHandler;
-    using ZeissCameraLib;
 
 
     #endregion Using Directives
@@ -41,10 +24,6 @@ namespace RenvaVel.MosaicApp2
     #region using directives
 
     using System.ServiceModel;
-    using EvvaTra.MosaicApp2;
-    using EvvaTra.XYZStageHandler.ApplicationServices;
-    using EvvaTra.Helper.Stack;
-    using EvvaTra.Privileges;
 
     #endregion using directives
 

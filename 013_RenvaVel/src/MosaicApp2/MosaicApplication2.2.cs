@@ -5,8 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using EvvaTra.GUILibrary.ScanningTemplate;
-using EvvaTra.GUILibrary.ScanningTemplate.CollectionClasses;
-using EvvaTra.GUILibrary.ScanningTemplate.Enumerations;
 using EvvaTra.ScanningTemplate;
 using RenvaVel.Common;
 using RenvaVel.Common.Enumerations;

@@ -8,7 +8,6 @@ using EvvaTra;
 using EvvaTra.ScanningTemplate;
 using EvvaTra.Button;
 using EvvaTra.TabsControl;
-using EvvaTra.GUILibraryDefinitions;
 
 #pragma warning disable 0414
 

@@ -3,24 +3,9 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using MosaicProjectCS4;
-using MosaicFunctionalities;
 
 using EvvaTra;
-using EvvaTra.FSMxStages;
-using EvvaTra.FSMxMeasurement;
-using EvvaTra.FSMxImagingCamera;
-using EvvaTra.FSMxFilterWheel;
-using EvvaTra.Panel;
 using EvvaTra.Button;
-using EvvaTra.TimerNotification;
-using EvvaTra.CStatusBarControl;
-using EvvaTra.FSMxGalvoScanner;
-using EvvaTra.FSMxScanControl;
-using EvvaTra.FSMxDetectors;
-using EvvaTra.FSMxDigitalIODevice;
-using EvvaTra.FSMxLaser;
-using EvvaTra.FSMxLightPath;
 
 
 namespace RenvaVel.MosaicApp2

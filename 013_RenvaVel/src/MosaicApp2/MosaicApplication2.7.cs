@@ -7,22 +7,9 @@ using System.Windows.Forms;
 using System.Windows;
 using System.Threading;
 
-using EvvaTra.Experiment;
-using RenvaVel.Mosaic;
-using EvvaTra.FilterControl;
 using EvvaTra.Monitor;
 using EvvaTra;
-using RenvaVel.ZenImpose;
-using EvvaTra.Laser;
 using EvvaTra.Button;
-using EvvaTra.CheckBox;
-using EvvaTra.PMT;
-using EvvaTra.Mosaic.ToolTip;
-using EvvaTra.FilterControl.ToolTip;
-using EvvaTra.Laser.ToolTip;
-using EvvaTra.PMT.ToolTip;
-using EvvaTra.Zoom;
-using EvvaTra.Utils;
 
 
 

@@ -3,15 +3,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using EvvaTra;
 using EvvaTra.Button;
-using EvvaTra.PerformLink2.FM;
-using EvvaTra.WindowController;
-using FSMIOLibrary.IC3Control;
-using FSMIOLibrary.IC3Control.Scales3and4Control;
 using System.Drawing.Design;
-using RenvaVel.MosaicApp;
 using RenvaVel.MosaicApp2.Scale3;
 using RenvaVel.MosaicApp2.Scale3.Experiment;
-using ND_Acquisition;
 using RenvaVel.MosaicApp2.ScanFieldMasks.ScanFieldMonitor;
 using Monitor = EvvaTra.Monitor.Monitor;
 

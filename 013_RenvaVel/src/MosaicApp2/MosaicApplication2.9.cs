@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using RenvaVel.MosaicApp2.InputPanels;
 using RenvaVel.MosaicApp2.SelectionPanels;
-using GalvoscanMosaic3.Source.UI;
 using EvvaTra.Button;
-using EvvaTra.Panel;
 
 namespace RenvaVel.MosaicApp2
 {

@@ -5,8 +5,6 @@ using System.Xml.Serialization;
 
 using EvvaTra.RoundPanel;
 using RenvaVel.Common;
-using RenvaVel.Config;
-using RenvaVel.AdvancedForm;
 using EvvaTra.ScanningTemplate;
 using EvvaTra.Button;
 

@@ -6,8 +6,6 @@ namespace RenvaVel.MosaicApp3
     using System;
     using System.Drawing;
     using System.Drawing.Imaging;
-    using EvvaTra.File;
-    using EvvaTra.DirTreeView;
     using EvvaTra;
 
     #endregion Using directives

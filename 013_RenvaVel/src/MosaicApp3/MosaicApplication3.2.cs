@@ -6,15 +6,10 @@ using System.ComponentModel.Design;
 
 using EvvaTra;
 using EvvaTra.Button;
-using EvvaTra.LabelLib;
-using EvvaTra.ListBox;
-using EvvaTra.Lasaf.LasafAccess;
 using EvvaTra.ScanningTemplate;
 
 
 using RenvaVel.Common;
-using RenvaVel.AFBase;
-using RenvaVel.AFBase.FileTools;
 
 namespace RenvaVel.MosaicApp3 {
 	/// <summary>

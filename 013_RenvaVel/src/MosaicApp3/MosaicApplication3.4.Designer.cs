@@ -1,14 +1,6 @@
 namespace RenvaVel.MosaicApp3 {
     using RenvaVel.Properties;
     using EvvaTra.Button;
-    using EvvaTra.CheckBox;
-    using EvvaTra.ComboBox;
-    using EvvaTra.Controls;
-    using EvvaTra.Label;
-    using EvvaTra.Panel;
-    using EvvaTra.TabControl;
-    using EvvaTra.NumericUpDown;
-    using EvvaTra.Slider;
     using System;
     using System.Drawing;
     using System.Windows.Forms;

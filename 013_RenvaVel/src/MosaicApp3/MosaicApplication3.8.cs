@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using RenvaVel.MosaicApp3;
 using EvvaTra;
 using EvvaTra.GUILibrary.ScanningTemplate.EventArgs;
-using EvvaTra.GUILibrary.ScanningTemplate.MyEventArgs;
 using EvvaTra.ScanningTemplate;
 
 using RenvaVel;

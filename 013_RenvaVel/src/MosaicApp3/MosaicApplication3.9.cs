@@ -5,13 +5,8 @@ using System.Timers;
 using System.Windows.Forms;
 using RenvaVel.Common;
 using RenvaVel.Common.Enumerations;
-using FSMxmlLibrary.MatrixApp72;
-using RenvaVel.ContourLine;
 using EvvaTra.ScanningTemplate;
 using EvvaTra.GUILibrary.ScanningTemplate.EventArgs;
-using RenvaVel.Controls;
-using RenvaVel.LSMAdapter;
-using ThreadTester;
 
 namespace RenvaVel.MosaicApp3
 {

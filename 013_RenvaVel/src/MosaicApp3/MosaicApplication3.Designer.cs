@@ -4,18 +4,15 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using EvvaTra.SharedFSGraphics.GraphicsArtist;
 
 using EvvaTra.ScanningTemplate;
 using EvvaTra.RoundPanel;
 using EvvaTra.Monitor;
 using EvvaTra.Button;
-using EvvaTra.Dialog;
 
 using RenvaVel.Common;
 using RenvaVel.Common.Enumerations;
 
-using Common.FSResources;
 using System.Drawing.Drawing2D;
 
 
