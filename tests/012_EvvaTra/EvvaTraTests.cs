@@ -74,3 +74,44 @@ namespace Tests.EvvaTraTests
 		}
 	}
 }
+
+namespace Tests.EvvaTraTests
+{
+	public class MosaicCalibrationTests
+	{
+		/// <summary>
+		/// A well's mosaic of 1000 x 450 µm from 200 x 100 µm images overlapping by 20 / 10 µm
+		/// needs 6 x 5 fields; the well gets that field matrix and the host hears the counts.
+		/// </summary>
+		[Fact]
+		public void MosaicCalibrationGivesTheWellTheFieldsItsMosaicNeeds()
+		{
+			UiThread.Run(() =>
+			{
+				ScanningTemplate st = new ScanningTemplate();
+				st.CountOfWellsX = 2;
+				st.CountOfWellsY = 1;
+				st.CountOfScanFieldsX = 1;
+				st.CountOfScanFieldsY = 1;
+				int countX = 0, countY = 0;
+				st.MatrixActionEvent += (s, e) =>
+				{
+					if (e.MatrixAction == EMatrixAction.OnMosaicCalibration)
+					{
+						countX = e.MatrixActionData.OnMosaicCalibration.CountOfFieldsNeedInX;
+						countY = e.MatrixActionData.OnMosaicCalibration.CountOfFieldsNeedInY;
+					}
+				};
+
+				st.MosaicComputeCalibrationValues(0, 1, 0, 20e-6, 10e-6, 100e-6, 200e-6, 450e-6, 1000e-6);
+
+				Assert.Equal(6, countX);
+				Assert.Equal(5, countY);
+				Assert.Equal(6, st.Matrix.Well[0][1][0].XCountOfFields);
+				Assert.Equal(5, st.Matrix.Data[0][1][0][0].Length);
+				Assert.Equal(1, st.Matrix.Well[0][0][0].XCountOfFields);
+				Assert.Equal(1 + 30, st.TotalCountOfFields);
+			});
+		}
+	}
+}

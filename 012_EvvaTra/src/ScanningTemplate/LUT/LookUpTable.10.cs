@@ -1,6 +1,3 @@
-using EvvaTra.DeviceMimeVik;
-using EvvaTra.ScanningTemplate.FieldView.MimeVik;
-using EvvaTra.ScanningTemplate.FieldView.MimeVik.Category;
 
 namespace EvvaTra.ScanningTemplate.LUT
 {
