@@ -235,6 +235,7 @@ namespace EvvaTra.ScanningTemplate
         EnterWellScan,
 
         // Spellings of the members above used by the callers.
+        eShowMessageBox = OnMessageBox,
         NONE = OnNothing,
         eScanJobSelected = OnScanJobSelected,
         eJobSelected = OnScanJobSelected,

@@ -12,6 +12,7 @@ namespace EvvaTra.ScanningTemplate
         Vertical,
 
         // Spellings of the members above used by the callers.
+        eGradient = ForwardDiagonal,
         eNone = None,
         NONE = None,
         eNoGradient = None,
