@@ -212,6 +212,17 @@ namespace TaldeVel
             return MemoryAccess.Create(GetElementID(), 0, GetImageDescription().RequiredMemorySize, bWriteAccess);
         }
 
+        /// <summary>
+        /// Access to a part of the image memory, from Offset on; Size bytes are asked for, the
+        /// access reaches to the end of the memory.
+        /// </summary>
+        public MemoryAccess GetMemory(UInt64 Offset, UInt64 Size, bool bWriteAccess)
+        {
+            if (Offset + Size > GetMemorySize())
+                throw new DMException(DMExceptionIDs.DM_FUNCTION_PARAMETER_NOT_VALID);
+            return MemoryAccess.Create(GetElementID(), Offset, Offset + Size, bWriteAccess);
+        }
+
         public UInt64 GetMemorySize()
         {
             int ID = GetElementID();
@@ -254,6 +265,59 @@ namespace TaldeVel
             {
                 foreach (XmlElement Stamp in Node.GetElementsByTagName("T"))
                     Result.Add(new DateTime(long.Parse(Stamp.InnerText, CultureInfo.InvariantCulture)));
+            }
+            return Result;
+        }
+
+        /// <summary>
+        /// The time stamps of one channel along one dimension. Frames are numbered over the
+        /// dimensions after x and y, in the order of the description (the first fastest); the
+        /// stamp list holds one stamp per frame, or one per frame and channel. Positions gives
+        /// the index of each other dimension (EDimIdentifier to index, 0 if missing). For
+        /// eDim_void the whole list of the channel is returned.
+        /// </summary>
+        public ArrayList GetTimeStampList(int Channel, Hashtable Positions, EDimIdentifier Dimension)
+        {
+            ArrayList All = GetTimeStampList();
+            DMImageDescription Description = GetImageDescription();
+            int Channels = Math.Max(Description.NumberOfChannels, 1);
+            ulong Frames = 1;
+            for (int i = 2; i < Description.NumberOfDimensions; i++)
+                Frames *= Math.Max(Description.GetDimDescription(i).NumberOfElements, 1UL);
+            bool bPerChannel = (ulong)All.Count == Frames * (ulong)Channels && Channels > 1;
+            ArrayList Result = new ArrayList();
+            if (Dimension == EDimIdentifier.eDim_void)
+            {
+                for (ulong f = 0; f < Frames; f++)
+                {
+                    ulong Index = bPerChannel ? f * (ulong)Channels + (ulong)Channel : f;
+                    if (Index < (ulong)All.Count)
+                        Result.Add(All[(int)Index]);
+                }
+                return Result;
+            }
+            if (!Description.HasDimension(Dimension))
+                return Result;
+            // frame index of the given positions, and the step along the asked dimension
+            ulong Start = 0, Step = 0, Count = 0, Stride = 1;
+            for (int i = 2; i < Description.NumberOfDimensions; i++)
+            {
+                DMDimensionDescription Dim = Description.GetDimDescription(i);
+                if (Dim.DimID == Dimension)
+                {
+                    Step = Stride;
+                    Count = Dim.NumberOfElements;
+                }
+                else if (Positions != null && Positions.ContainsKey(Dim.DimID))
+                    Start += Convert.ToUInt64(Positions[Dim.DimID]) * Stride;
+                Stride *= Math.Max(Dim.NumberOfElements, 1UL);
+            }
+            for (ulong n = 0; n < Count; n++)
+            {
+                ulong f = Start + n * Step;
+                ulong Index = bPerChannel ? f * (ulong)Channels + (ulong)Channel : f;
+                if (Index < (ulong)All.Count)
+                    Result.Add(All[(int)Index]);
             }
             return Result;
         }
