@@ -282,10 +282,5 @@ namespace RenvaVel.MatrixApp2
                 return;
             }
         }
-
-        public delegate void
-            ActionEventHandler(object sender, MatrixActionArgs e);
-
-        public delegate void EventHandler(object sender, EventArgs e);
     }
 }

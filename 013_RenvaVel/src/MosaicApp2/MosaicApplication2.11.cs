@@ -168,7 +168,6 @@ namespace RenvaVel.MosaicApp2
             set;
         }
 
-        private RenvaVel.Common.LanbeVan help;
 		[IsTested]
 		[Description("The Help File Handler")]
 		[Category("(Help)")]
@@ -222,7 +221,6 @@ namespace RenvaVel.MosaicApp2
                 helpFileName = value; this.help = new RenvaVel.Common.LanbeVan(this, helpFileName); }
         }
 
-		private ToolTip toolTip;
 		[IsTested]
 		[Description("Handle the ToolTips of this control elements")]
 		[Category("(ToolTips)")]

@@ -329,15 +329,6 @@ namespace RenvaVel.MosaicApp2
         /// not change the other.
         /// </summary>
         private ScanningTemplate m_ScanningTemplate = null;
-        /// <summary>
-        /// There is no validation and no change notification. Null is accepted, and nothing is
-        /// raised or redrawn when the value is replaced.
-        /// </summary>
-        public ScanningTemplate ScanningTemplate
-        {
-            get { return m_ScanningTemplate; }
-            set { m_ScanningTemplate = value; }
-        }
         #endregion
         #endregion
 

@@ -310,12 +310,6 @@ namespace RenvaVel.MosaicApp3
     #region public events
     #region public event -> ActionEvent/OnActionEvent() delegate 
 
-    /// <summary>
-    /// Occurs when an action occurs in ScanningTemplate
-    /// </summary>
-    /// <param name="sender"></param>
-    /// <param name="actionEventArgs"></param>
-    public delegate void ActionEventHandler(object sender, ActionEventArgs actionEventArgs);
     [Author("Jane Doe", Version = 1, Date = "23.05.2009")]
     [IsTested]
     [Category("(Application Events)")]
@@ -350,12 +344,6 @@ namespace RenvaVel.MosaicApp3
     }
     #endregion public event -> LogEvent
     #region public event -> ButtonSelectTemplateClick/OnButtonSelectTemplateClick() delegate
-    /// <summary>
-    /// Event handler
-    /// </summary>
-    /// <param name="sender">Object, sender</param>
-    /// <param name="e">EventArgument</param>
-    public delegate void EventHandler(object sender, System.EventArgs e);
     [Author("Jane Doe", Version = 1, Date = "23.05.2009")]
     [IsTested]
     [Category("(Application Events)")]
