@@ -19,6 +19,24 @@ namespace EvvaTra.ScanningTemplate
         IPLDefault = StandardDesign,
         cdColor4 = AlrinorDesign3,
         HACK = UserDesign,
+        BLACKIRON = UserDesign,
+        BlackSheep = UserDesign,
+        COLORDESIGN4 = UserDesign,
+        COLOR_STANDARD_FAXITRONBIOOPTICS = UserDesign,
+        ColoredByJob = UserDesign,
+        Custom1 = UserDesign,
+        DEFAULT = StandardDesign,
+        DESIGN_DEFAULT_BLACK = StandardDesign,
+        Design1 = UserDesign,
+        FSDesign = StandardDesign,
+        INDUSTRIAL = UserDesign,
+        LUT = UserDesign,
+        Zebrafish = UserDesign,
+        eColorPicker = UserDesign,
+        eGreen = UserDesign,
+        eLightCL1 = UserDesign,
+        eRedDesegn = UserDesign,
+        fsLightGray = UserDesign
     }
     #endregion Color Designs
 }

@@ -30,6 +30,27 @@ namespace EvvaTra.ScanningTemplate
         eRectangle = IsRectangle,
         eRect = IsRectangle,
         Rectangle = IsRectangle,
+        Circle = IsCircle,
+        Diamond = IsRectangle,
+        ELLIPSE = IsCircle,
+        ELLIPSIS = IsCircle,
+        Oval = IsCircle,
+        RECT = IsRectangle,
+        RECTANGLE = IsRectangle,
+        ROUND = IsCircle,
+        SHAPE_CIRCLE = IsCircle,
+        Square = IsRectangle,
+        circle = IsCircle,
+        eElipse = IsCircle,
+        eRectangularMask = IsRectangle,
+        eRectangularShape = IsRectangle,
+        eRound = IsCircle,
+        eScanFieldShapeCircle = IsCircle,
+        eScanFieldShapeRectangle = IsRectangle,
+        eShapeCircled = IsCircle,
+        eShapeRectangular = IsRectangle,
+        eSolidEllipse = IsCircle,
+        eUnsolidEllipse = IsCircle
     };
 
     /// <summary>

@@ -19,5 +19,14 @@ namespace EvvaTra.ScanningTemplate
         eWellComputed = None,
         sfgVertical = Vertical,
         eGradientLinear = Vertical,
+        FULLY = ForwardDiagonal,
+        Flat = None,
+        FlatColor = None,
+        GRADIENT_DESIGN_NONE = None,
+        PLAIN = None,
+        SFG_NONE = None,
+        eBright = ForwardDiagonal,
+        eNoEffect = None,
+        none = None
     }
 }
