@@ -22,7 +22,6 @@ namespace EvvaTra.ScanningTemplate
         BLACKIRON = UserDesign,
         BlackSheep = UserDesign,
         COLORDESIGN4 = UserDesign,
-        COLOR_STANDARD_FAXITRONBIOOPTICS = UserDesign,
         ColoredByJob = UserDesign,
         Custom1 = UserDesign,
         DEFAULT = StandardDesign,

@@ -37,6 +37,23 @@ namespace EvvaTra.ScanningTemplate
         eFATAL_ERROR = FATAL,
         Warning = WARN,
         Application = INFO,
+        ELLERR = ERROR,
+        Exception = ERROR,
+        FATAL_ERROR = FATAL,
+        Fatal = FATAL,
+        eERROR = ERROR,
+        eException = ERROR,
+        eFatal = FATAL,
+        eInfo = INFO,
+        eIsError = ERROR,
+        eLogError = ERROR,
+        eLogLevelError = ERROR,
+        eLogLevel_ERROR = ERROR,
+        elogEnter = DEBUG,
+        fatal = FATAL,
+        fseLogLevelError = ERROR,
+        logFATAL = FATAL,
+        log_error = ERROR
     }
     #endregion // Distribution of the message calls
 }

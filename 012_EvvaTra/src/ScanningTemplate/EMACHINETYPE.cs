@@ -13,5 +13,10 @@ namespace EvvaTra.ScanningTemplate
 
         // Spellings of the members above used by the callers.
         TCS_UNKNOWN = eIsUnknown,
+        EMACHINETYPE_NONE = eIsUnknown,
+        FluorescenceStereoSystem = eIsUnknown,
+        MACHINE_TYPE_SUNRISE = eIsUnknown,
+        NONE = eIsUnknown,
+        Regular = eIsUnknown,
     };
 }

@@ -25,6 +25,15 @@ namespace EvvaTra.ScanningTemplate
         WellPlate = eIsMatrixTemplate,
         WAVE = eIsUnknownTemplate,
         TW = eIsUnknownTemplate,
+        Area = eIsMosaicTemplate,
+        EST_WELLPLATE = eIsMatrixTemplate,
+        EWT_MATRIX_SCAN = eIsMatrixTemplate,
+        Matrix = eIsMatrixTemplate,
+        NONE = eIsUnknownTemplate,
+        SCANTYPE_MOSAIC = eIsMosaicTemplate,
+        SCREENING = eIsMatrixTemplate,
+        TEMPLATE_EMPTY = eIsUnknownTemplate,
+        regular = eIsMatrixTemplate
     };
 
 

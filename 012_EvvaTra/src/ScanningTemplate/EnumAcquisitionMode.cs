@@ -10,6 +10,11 @@ namespace EvvaTra.ScanningTemplate
 
         // Spellings of the members above used by the callers.
         NONE = IsUnknown,
+        ACTIVE = IsStandardScanWell,
+        NORMALMATRIXWELL = IsStandardScanWell,
+        None = IsUnknown,
+        Normal = IsStandardScanWell,
+        RUNNING = IsStandardScanWell
     };
     #region AcquisitionMode  Enum definition
     /// <summary> 
@@ -66,6 +71,13 @@ namespace EvvaTra.ScanningTemplate
 
         // Spellings of the members above used by the callers.
         INACTIVE = IsInActive,
+        Free = IsActive,
+        IDLE = IsActive,
+        NONE = IsUnKnown,
+        NotScanned = IsActive,
+        READY = IsActive,
+        SCANNED = IsInActive,
+        WaitingForJob = IsActive
     }
 
     /// <summary> 
@@ -88,6 +100,12 @@ namespace EvvaTra.ScanningTemplate
 
         // Spellings of the members above used by the callers.
         NONE = IsUnknown,
+        ACTIVE = IsStandardScanField,
+        INBOUND = IsStandardScanField,
+        NORMALMATRIXFIELD = IsStandardScanField,
+        None = IsUnknown,
+        Normal = IsStandardScanField,
+        SCANJOB = IsStandardScanField
     };
     /// <summary>
     /// The acquisition Mode for a Stack

@@ -59,7 +59,6 @@ namespace EvvaTra.ScanningTemplate
         MatrixMarkAndFind = eMatrixApp4,
         MosaicImageApplication = eMosaicApp4,
         amAgendaExperimentDesigner = eUnknownApp,
-        LSM700 = eUnknownApp,
     };
     public enum ECAMAPPLICATION
     {

@@ -37,7 +37,16 @@ namespace EvvaTra.Monitor
         IsCAMLevel1,
         IsCAMLevel2,
         eNONE = IsCAMLevel0,
-        eNo_CAM_available = IsUnknownCAMLevel
+        eNo_CAM_available = IsUnknownCAMLevel,
+
+        // Spellings of the members above used by the callers.
+        BEGINNER = IsCAMLevel0,
+        CAM_LEVEL_NORMAL = IsCAMLevel0,
+        INACTIVE = IsUnknownCAMLevel,
+        LOW = IsCAMLevel0,
+        NON = IsUnknownCAMLevel,
+        NONE = IsUnknownCAMLevel,
+        NO_CAM_USED = IsUnknownCAMLevel
     };
     #endregion // CAM levels
 }

@@ -28,7 +28,13 @@ namespace EvvaTra.ScanningTemplate
         eSIMULATOR_QUASAR = 101,
 
         // Spellings of the members above used by the callers.
-        TCS_SP5 = eTCS_SP,
+        BSC = eIsUnknownSystem,
+        NONE = eIsUnknownSystem,
+        STANDARD = eIsUnknownSystem,
+        SYSTEM_CUSTOM = eIsUnknownSystem,
+        SYSTEM_SCREENER = eIsUnknownSystem,
+        ScanningMachine = eIsUnknownSystem,
+        System3 = eIsUnknownSystem
     };
 
     public enum EZDRIVE
