@@ -10,7 +10,6 @@ using EvvaTra.Monitor;
 using EvvaTra.TabsControl;
 using RenvaVel.Common;
 using Button = EvvaTra.Button.Button;
-using Label = EvvaTra.Label.Label;
 using ScanningTemplate = EvvaTra.ScanningTemplate;
 using UserControl = System.Windows.Forms.UserControl;
 

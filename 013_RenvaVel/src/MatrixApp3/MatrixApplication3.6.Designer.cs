@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using EvvaTra.Button;
 using RenvaVel.Common;
 using Button = EvvaTra.Button.Button;
-using TabControl = EvvaTra.Container.Native.TabControl;
-using TextBox = EvvaTra.TextBox.TextBox;
 
 namespace RenvaVel.MatrixApp3 {
     [Designer(@"System.Windows.Forms.Design.ParentControlDesigner, System.Design",

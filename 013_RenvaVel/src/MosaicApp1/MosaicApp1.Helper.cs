@@ -5,7 +5,6 @@ using EvvaTra.Button;
 using EvvaTra.ScanningTemplate;
 using RenvaVel.Common;
 using RenvaVel.Common.Enumerations;
-using RenvaVel.MosaicApp1.StimulateConsoleApp1;
 
 namespace RenvaVel.MosaicApp1 {
   public partial class MosaicApplication1 : UserControl {

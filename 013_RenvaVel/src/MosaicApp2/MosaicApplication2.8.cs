@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using EvvaTra;
 using EvvaTra.Button;
 using System.Drawing.Design;
-using RenvaVel.MosaicApp2.Scale3;
-using RenvaVel.MosaicApp2.Scale3.Experiment;
-using RenvaVel.MosaicApp2.ScanFieldMasks.ScanFieldMonitor;
 using Monitor = EvvaTra.Monitor.Monitor;
 
 namespace RenvaVel.MosaicApp2

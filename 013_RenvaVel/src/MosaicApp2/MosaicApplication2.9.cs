@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using RenvaVel.MosaicApp2.InputPanels;
-using RenvaVel.MosaicApp2.SelectionPanels;
 using EvvaTra.Button;
 
 namespace RenvaVel.MosaicApp2

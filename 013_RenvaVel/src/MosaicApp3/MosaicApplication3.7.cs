@@ -5,13 +5,9 @@ using System.Windows.Forms;
 
 
 using List_ = System.Collections.ArrayList;
-using Stage = EvvaTra.ScanningTemplate.Stage;
 using RenvaVel.Common;
 using RenvaVel.Common.Enumerations;
 
-using Scanfield = EvvaTra.ScanningTemplate.Scanfield;
-using HardwareCommand = EvvaTra.ScanningTemplate.HardwareCommand;
-using Helper = RenvaVel.Common.Helper;
 using Button = EvvaTra.Button.Button;
 
 namespace RenvaVel.MosaicApp3
