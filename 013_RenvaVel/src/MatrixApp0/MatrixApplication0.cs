@@ -305,8 +305,8 @@ namespace RenvaVel.MatrixApp0
                 // Reads the version of the scanning template library in the same way as the
                 // RenvaVel version above.
                 return string.Format("EvvaTra Version: {0} -- {1}",
-                EvvaTra.ScanningTemplate.ControlVersion.VersionAsNumber(),
-                EvvaTra.ScanningTemplate.ControlVersion.AssemblyDescription());
+                EvvaTra.Common.ControlVersion.VersionAsNumber(),
+                EvvaTra.Common.ControlVersion.AssemblyDescription());
             }
         }
         #endregion Version

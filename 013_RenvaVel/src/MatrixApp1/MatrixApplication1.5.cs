@@ -654,7 +654,7 @@ namespace RenvaVel.MatrixApp1
 			btnFlipWellText2.TextUp = "Button Off";
 			toolTip.SetToolTip(btnFlipWellText2, "Will toggle the well plate description characters and numbers (X Well Description = A,B, C ... or 1, 2 , 3)");
 			btnFlipWellText2.TransparentColor = Color.Magenta;
-			btnFlipWellText2.Click += new EventHandler(OnDesignMode);
+			btnFlipWellText2.Click += new System.EventHandler(OnDesignMode);
 			// 
 			// btnSaveTemplate
 			// 
@@ -698,7 +698,7 @@ namespace RenvaVel.MatrixApp1
 			btnSaveTemplate.TextUp = "Button Off";
 			toolTip.SetToolTip(btnSaveTemplate, "Will save the current scanning template");
 			btnSaveTemplate.TransparentColor = Color.Magenta;
-			btnSaveTemplate.Click += new EventHandler(OnLoadSaveClick);
+			btnSaveTemplate.Click += new System.EventHandler(OnLoadSaveClick);
 			// 
 			// btnEnableRubberBand2
 			// 
@@ -742,7 +742,7 @@ namespace RenvaVel.MatrixApp1
 			btnEnableRubberBand2.TextUp = "Button Off";
 			toolTip.SetToolTip(btnEnableRubberBand2, "Will toggle between the scan field selection mode and the scan field stage mode");
 			btnEnableRubberBand2.TransparentColor = Color.Magenta;
-			btnEnableRubberBand2.Click += new EventHandler(OnDesignMode);
+			btnEnableRubberBand2.Click += new System.EventHandler(OnDesignMode);
 			// 
 			// btnIndividualAFScanFieldPattern
 			// 
@@ -783,7 +783,7 @@ namespace RenvaVel.MatrixApp1
 			btnIndividualAFScanFieldPattern.TextUp = "Button Off";
 			toolTip.SetToolTip(btnIndividualAFScanFieldPattern, "Will allow you to select individual autofocus measurement points");
 			btnIndividualAFScanFieldPattern.TransparentColor = Color.Magenta;
-			btnIndividualAFScanFieldPattern.Click += new EventHandler(OnFocusMapPattern);
+			btnIndividualAFScanFieldPattern.Click += new System.EventHandler(OnFocusMapPattern);
 			// 
 			// tabPattern
 			// 
@@ -840,7 +840,7 @@ namespace RenvaVel.MatrixApp1
 			btnStandardAFWellPattern.TextUp = "Button Off";
 			toolTip.SetToolTip(btnStandardAFWellPattern, "Only one point in the middle of each scan matrix (well) will used to generate the focus map. All scan fields in the scan matrix will get the same z value");
 			btnStandardAFWellPattern.TransparentColor = Color.Magenta;
-			btnStandardAFWellPattern.Click += new EventHandler(OnFocusMapPattern);
+			btnStandardAFWellPattern.Click += new System.EventHandler(OnFocusMapPattern);
 			// 
 			// btnStandardAFScanFieldPattern
 			// 
@@ -884,7 +884,7 @@ namespace RenvaVel.MatrixApp1
 			btnStandardAFScanFieldPattern.TextUp = "Button Off";
 			toolTip.SetToolTip(btnStandardAFScanFieldPattern, "Multiple AF points (as adjusted using the point density) will used to generate the focus map");
 			btnStandardAFScanFieldPattern.TransparentColor = Color.Magenta;
-			btnStandardAFScanFieldPattern.Click += new EventHandler(OnFocusMapPattern);
+			btnStandardAFScanFieldPattern.Click += new System.EventHandler(OnFocusMapPattern);
 			// 
 			// btnCornerPointAFWellPattern
 			// 
@@ -928,7 +928,7 @@ namespace RenvaVel.MatrixApp1
 			btnCornerPointAFWellPattern.TextUp = "Button Off";
 			toolTip.SetToolTip(btnCornerPointAFWellPattern, "Only the middle points of the corner wells will used to generate the focus map.");
 			btnCornerPointAFWellPattern.TransparentColor = Color.Magenta;
-			btnCornerPointAFWellPattern.Click += new EventHandler(OnFocusMapPattern);
+			btnCornerPointAFWellPattern.Click += new System.EventHandler(OnFocusMapPattern);
 			// 
 			// btnCornerPointAFScanFieldPattern
 			// 

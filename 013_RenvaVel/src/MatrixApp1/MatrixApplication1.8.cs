@@ -1167,8 +1167,8 @@ namespace RenvaVel.MatrixApp1
         // The text comes from the ScanningTemplate library's ControlVersion, not this assembly's,
         // so it reports the version of the embedded library.
         return string.Format("EvvaTra Version: {0} -- {1}",
-                             EvvaTra.ScanningTemplate.ControlVersion.VersionAsNumber(),
-                             EvvaTra.ScanningTemplate.ControlVersion.AssemblyDescription());
+                             EvvaTra.Common.ControlVersion.VersionAsNumber(),
+                             EvvaTra.Common.ControlVersion.AssemblyDescription());
       }
     }
     #endregion

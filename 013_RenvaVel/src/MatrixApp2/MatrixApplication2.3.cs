@@ -668,8 +668,8 @@ namespace RenvaVel.MatrixApp2
                 // Uses the same "Name Version: {0} -- {1}" layout as the property above, so the
                 // two read alike side by side.
                 return string.Format("EvvaTra Version: {0} -- {1}",
-                   EvvaTra.ScanningTemplate.ControlVersion.VersionAsNumber(),
-                   EvvaTra.ScanningTemplate.ControlVersion.AssemblyDescription());
+                   EvvaTra.Common.ControlVersion.VersionAsNumber(),
+                   EvvaTra.Common.ControlVersion.AssemblyDescription());
             }
         }
 

@@ -438,8 +438,8 @@ namespace RenvaVel.MatrixApp3
                 // Combines the version number and the assembly description of the embedded
                 // scanning template library.
                 return String.Format("EvvaTra Version: {0} -- {1}",
-                   EvvaTra.ScanningTemplate.ControlVersion.VersionAsNumber(),
-                   EvvaTra.ScanningTemplate.ControlVersion.AssemblyDescription());
+                   EvvaTra.Common.ControlVersion.VersionAsNumber(),
+                   EvvaTra.Common.ControlVersion.AssemblyDescription());
             }
         }
 

@@ -92,7 +92,7 @@ namespace RenvaVel.MatrixApp5
             this.btnWellPlate96.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnWellPlate96, "A pre-defined scanning template for (Alrinor released(!)) wellplates with 96 wells.");
             this.btnWellPlate96.TransparentColor = Color.Magenta;
-            this.btnWellPlate96.Click += new EventHandler(this.OnWellPlateSelect);
+            this.btnWellPlate96.Click += new System.EventHandler(this.OnWellPlateSelect);
 
             // btnWellPlate384
             this.btnWellPlate384.AutoScrollMargin = new Size(0, 0);
@@ -132,7 +132,7 @@ namespace RenvaVel.MatrixApp5
             this.btnWellPlate384.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnWellPlate384, "A pre-defined scanning template for (Alrinor released(!)) wellplates with 384 wells.");
             this.btnWellPlate384.TransparentColor = Color.Magenta;
-            this.btnWellPlate384.Click += new EventHandler(this.OnWellPlateSelect);
+            this.btnWellPlate384.Click += new System.EventHandler(this.OnWellPlateSelect);
 
             // btnWellPlate24
             this.btnWellPlate24.AutoScrollMargin = new Size(0, 0);
@@ -175,7 +175,7 @@ namespace RenvaVel.MatrixApp5
             this.btnWellPlate24.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnWellPlate24, "A pre-defined scanning template for (Alrinor released(!)) wellplates with 24 wells.");
             this.btnWellPlate24.TransparentColor = Color.Magenta;
-            this.btnWellPlate24.Click += new EventHandler(this.OnWellPlateSelect);
+            this.btnWellPlate24.Click += new System.EventHandler(this.OnWellPlateSelect);
 
             // btnWellPlate1536
             this.btnWellPlate1536.AutoScrollMargin = new Size(0, 0);
@@ -218,7 +218,7 @@ namespace RenvaVel.MatrixApp5
             this.btnWellPlate1536.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnWellPlate1536, "A pre-defined scanning template for (Alrinor released(!)) wellplates with 1536 wells.");
             this.btnWellPlate1536.TransparentColor = Color.Magenta;
-            this.btnWellPlate1536.Click += new EventHandler(this.OnWellPlateSelect);
+            this.btnWellPlate1536.Click += new System.EventHandler(this.OnWellPlateSelect);
 
             // label2
             this.label2.AutoSize = true;
@@ -269,7 +269,7 @@ namespace RenvaVel.MatrixApp5
             this.btnLabTEK2.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnLabTEK2, "A pre-defined scanning template for LabTEK slides with 2 chambers.");
             this.btnLabTEK2.TransparentColor = Color.Magenta;
-            this.btnLabTEK2.Click += new EventHandler(this.OnWellPlateSelect);
+            this.btnLabTEK2.Click += new System.EventHandler(this.OnWellPlateSelect);
 
             // btnLabTEK4
             this.btnLabTEK4.AutoScrollMargin = new Size(0, 0);
@@ -309,7 +309,7 @@ namespace RenvaVel.MatrixApp5
             this.btnLabTEK4.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnLabTEK4, "A pre-defined scanning template for LabTEK slides with 4 chambers.");
             this.btnLabTEK4.TransparentColor = Color.Magenta;
-            this.btnLabTEK4.Click += new EventHandler(this.OnWellPlateSelect);
+            this.btnLabTEK4.Click += new System.EventHandler(this.OnWellPlateSelect);
 
             // btnLabTEK1
             this.btnLabTEK1.AutoScrollMargin = new Size(0, 0);
@@ -352,7 +352,7 @@ namespace RenvaVel.MatrixApp5
             this.btnLabTEK1.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnLabTEK1, "A pre-defined scanning template for LabTEK slides with 1 chamber");
             this.btnLabTEK1.TransparentColor = Color.Magenta;
-            this.btnLabTEK1.Click += new EventHandler(this.OnWellPlateSelect);
+            this.btnLabTEK1.Click += new System.EventHandler(this.OnWellPlateSelect);
 
             // btnLabTEK8
             this.btnLabTEK8.AutoScrollMargin = new Size(0, 0);
@@ -395,7 +395,7 @@ namespace RenvaVel.MatrixApp5
             this.btnLabTEK8.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnLabTEK8, "A pre-defined scanning template for LabTEK slides with 8 chambers.");
             this.btnLabTEK8.TransparentColor = Color.Magenta;
-            this.btnLabTEK8.Click += new EventHandler(this.OnWellPlateSelect);
+            this.btnLabTEK8.Click += new System.EventHandler(this.OnWellPlateSelect);
 
             // label1
             this.label1.AutoSize = true;
@@ -451,7 +451,7 @@ namespace RenvaVel.MatrixApp5
             this.btnLive.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnLive, "Start the Live Scan Mode");
             this.btnLive.TransparentColor = Color.Magenta;
-            this.btnLive.Click += new EventHandler(this.OnBtnLive);
+            this.btnLive.Click += new System.EventHandler(this.OnBtnLive);
 
             // experimentPanel1
             this.experimentPanel1.BackColor = Color.FromArgb(212, 211, 204);
@@ -570,7 +570,7 @@ namespace RenvaVel.MatrixApp5
             this.numTimeRepeatM.TabIndex = 45;
             this.numTimeRepeatM.TextAlign = HorizontalAlignment.Center;
             this.toolTip.SetToolTip(this.numTimeRepeatM, "The minutes the scan cycles shall repeat");
-            this.numTimeRepeatM.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numTimeRepeatM.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
 
             // numTimeRepeatH
             this.numTimeRepeatH.BackColor = Color.FromArgb(35, 39, 46);
@@ -583,7 +583,7 @@ namespace RenvaVel.MatrixApp5
             this.numTimeRepeatH.TabIndex = 44;
             this.numTimeRepeatH.TextAlign = HorizontalAlignment.Center;
             this.toolTip.SetToolTip(this.numTimeRepeatH, "The hours the scan cycles shall repeat");
-            this.numTimeRepeatH.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numTimeRepeatH.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
 
             // numTotalRunTimeM
             this.numTotalRunTimeM.BackColor = Color.FromArgb(35, 39, 46);
@@ -596,7 +596,7 @@ namespace RenvaVel.MatrixApp5
             this.numTotalRunTimeM.TabIndex = 52;
             this.numTotalRunTimeM.TextAlign = HorizontalAlignment.Center;
             this.toolTip.SetToolTip(this.numTotalRunTimeM, "The minutes of the whole run time of this experiment");
-            this.numTotalRunTimeM.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numTotalRunTimeM.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
 
             // numTotalRunTimeH
             this.numTotalRunTimeH.BackColor = Color.FromArgb(35, 39, 46);
@@ -609,7 +609,7 @@ namespace RenvaVel.MatrixApp5
             this.numTotalRunTimeH.TabIndex = 51;
             this.numTotalRunTimeH.TextAlign = HorizontalAlignment.Center;
             this.toolTip.SetToolTip(this.numTotalRunTimeH, "The hours of the whole run time of this experiment");
-            this.numTotalRunTimeH.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numTotalRunTimeH.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
 
             // numTimeRepeatS
             this.numTimeRepeatS.BackColor = Color.FromArgb(35, 39, 46);
@@ -623,7 +623,7 @@ namespace RenvaVel.MatrixApp5
             this.numTimeRepeatS.TextAlign = HorizontalAlignment.Center;
             this.toolTip.SetToolTip(this.numTimeRepeatS, "The seconds the scan cycles shall repeat");
             this.numTimeRepeatS.Value = new decimal(new int[] { 15, 0, 0, 0 });
-            this.numTimeRepeatS.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numTimeRepeatS.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
 
             // numCountLoops
             this.numCountLoops.BackColor = Color.FromArgb(35, 39, 46);
@@ -638,8 +638,8 @@ namespace RenvaVel.MatrixApp5
             this.numCountLoops.TextAlign = HorizontalAlignment.Center;
             this.toolTip.SetToolTip(this.numCountLoops, "The count of cycles the scan will repeat. A loop value of 10 means the scan will repeated 10 times with the adjusted repeat time");
             this.numCountLoops.Value = new decimal(new int[] { 1, 0, 0, 0 });
-            this.numCountLoops.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
-            this.numCountLoops.Click += new EventHandler(this.OnLoopCountClick);
+            this.numCountLoops.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
+            this.numCountLoops.Click += new System.EventHandler(this.OnLoopCountClick);
             this.numCountLoops.KeyPress += new KeyPressEventHandler(this.OnLoopCountKeyPress);
 
             // numTotalRunTimeS
@@ -654,7 +654,7 @@ namespace RenvaVel.MatrixApp5
             this.numTotalRunTimeS.TextAlign = HorizontalAlignment.Center;
             this.toolTip.SetToolTip(this.numTotalRunTimeS, "The seconds of the whole run time of this experiment");
             this.numTotalRunTimeS.Value = new decimal(new int[] { 15, 0, 0, 0 });
-            this.numTotalRunTimeS.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numTotalRunTimeS.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
 
             // label16
             this.label16.AutoSize = true;
@@ -777,7 +777,7 @@ namespace RenvaVel.MatrixApp5
             this.numStartPtX.TabIndex = 25;
             this.numStartPtX.TextAlign = HorizontalAlignment.Center;
             this.toolTip.SetToolTip(this.numStartPtX, "The current X stage co-ordinates of the start position.");
-            this.numStartPtX.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numStartPtX.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
 
             // numStartPtY
             this.numStartPtY.BackColor = Color.FromArgb(35, 39, 46);
@@ -792,7 +792,7 @@ namespace RenvaVel.MatrixApp5
             this.numStartPtY.TabIndex = 26;
             this.numStartPtY.TextAlign = HorizontalAlignment.Center;
             this.toolTip.SetToolTip(this.numStartPtY, "The current Y stage co-ordinates of the start position.");
-            this.numStartPtY.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numStartPtY.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
 
             // numDistanceWellX
             this.numDistanceWellX.BackColor = Color.FromArgb(35, 39, 46);
@@ -807,7 +807,7 @@ namespace RenvaVel.MatrixApp5
             this.numDistanceWellX.TabIndex = 30;
             this.numDistanceWellX.TextAlign = HorizontalAlignment.Center;
             this.toolTip.SetToolTip(this.numDistanceWellX, "X distance between the corresponding scan fields in neightborhood wells");
-            this.numDistanceWellX.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numDistanceWellX.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
 
             // numDistanceWellY
             this.numDistanceWellY.BackColor = Color.FromArgb(35, 39, 46);
@@ -822,7 +822,7 @@ namespace RenvaVel.MatrixApp5
             this.numDistanceWellY.TabIndex = 31;
             this.numDistanceWellY.TextAlign = HorizontalAlignment.Center;
             this.toolTip.SetToolTip(this.numDistanceWellY, "Y distance between the corresponding scan fields in neightborhood wells");
-            this.numDistanceWellY.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numDistanceWellY.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
 
             // numDistanceFieldX
             this.numDistanceFieldX.BackColor = Color.FromArgb(35, 39, 46);
@@ -837,7 +837,7 @@ namespace RenvaVel.MatrixApp5
             this.numDistanceFieldX.TabIndex = 35;
             this.numDistanceFieldX.TextAlign = HorizontalAlignment.Center;
             this.toolTip.SetToolTip(this.numDistanceFieldX, "X distance between the neightborhood scan fields in the same well");
-            this.numDistanceFieldX.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numDistanceFieldX.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
 
             // numDistanceFieldY
             this.numDistanceFieldY.BackColor = Color.FromArgb(35, 39, 46);
@@ -852,7 +852,7 @@ namespace RenvaVel.MatrixApp5
             this.numDistanceFieldY.TabIndex = 36;
             this.numDistanceFieldY.TextAlign = HorizontalAlignment.Center;
             this.toolTip.SetToolTip(this.numDistanceFieldY, "Y distance between the neightborhood scan fields in the same well");
-            this.numDistanceFieldY.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numDistanceFieldY.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
 
             // btnLearnStartPtXY
             this.btnLearnStartPtXY.AutoScrollMargin = new Size(0, 0);

@@ -53,7 +53,7 @@ namespace RenvaVel.MatrixApp5
             this.btnAssignScanJob.TextUp = "Assign Scan Job";
             this.toolTip.SetToolTip(this.btnAssignScanJob, "Assign the current selected Job to the currend selected scan fields");
             this.btnAssignScanJob.TransparentColor = System.Drawing.Color.Magenta;
-            this.btnAssignScanJob.Click += new EventHandler(this.OnAssignScanJob);
+            this.btnAssignScanJob.Click += new System.EventHandler(this.OnAssignScanJob);
             // 
             // btnStop
             // 

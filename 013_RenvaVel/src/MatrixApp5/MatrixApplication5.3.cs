@@ -18,7 +18,7 @@ namespace RenvaVel.MatrixApp5 {
         private void InitializeComponentPart5() {
             this.toolTip.SetToolTip(this.btnCornerPointAFScanFieldPattern, "Only the corner scan fields of each scan matrix in all wells will used to generate the focus map");
             this.btnCornerPointAFScanFieldPattern.TransparentColor = System.Drawing.Color.Magenta;
-            this.btnCornerPointAFScanFieldPattern.Click += new EventHandler(this.OnFocusMapPattern);
+            this.btnCornerPointAFScanFieldPattern.Click += new System.EventHandler(this.OnFocusMapPattern);
             this.numAFOffset.BackColor = System.Drawing.Color.FromArgb(35, 39, 46);
             this.numAFOffset.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.numAFOffset.DecimalPlaces = 1;
@@ -39,7 +39,7 @@ namespace RenvaVel.MatrixApp5 {
             this.numAFOffset.TabIndex = 74;
             this.numAFOffset.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.toolTip.SetToolTip(this.numAFOffset, "The distance of the focus map in respect to the measured focus position");
-            this.numAFOffset.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numAFOffset.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
             this.numAFPointDesity.BackColor = System.Drawing.Color.FromArgb(35, 39, 46);
             this.numAFPointDesity.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.numAFPointDesity.ForeColor = System.Drawing.Color.White;
@@ -64,7 +64,7 @@ namespace RenvaVel.MatrixApp5 {
             0,
             0,
             0});
-            this.numAFPointDesity.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numAFPointDesity.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
             this.numAFScanRange.BackColor = System.Drawing.Color.FromArgb(35, 39, 46);
             this.numAFScanRange.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.numAFScanRange.DecimalPlaces = 1;
@@ -85,7 +85,7 @@ namespace RenvaVel.MatrixApp5 {
             0,
             0,
             0});
-            this.numAFScanRange.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numAFScanRange.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
             this.numAFCountSlices.BackColor = System.Drawing.Color.FromArgb(35, 39, 46);
             this.numAFCountSlices.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.numAFCountSlices.ForeColor = System.Drawing.Color.White;
@@ -110,7 +110,7 @@ namespace RenvaVel.MatrixApp5 {
             0,
             0,
             0});
-            this.numAFCountSlices.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numAFCountSlices.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
             this.comboBoxAFJob.BackColor = System.Drawing.Color.FromArgb(35, 39, 46);
             this.comboBoxAFJob.ForeColor = System.Drawing.Color.White;
             this.comboBoxAFJob.FormattingEnabled = true;
@@ -161,7 +161,7 @@ namespace RenvaVel.MatrixApp5 {
             this.btnTestAutoFocus.TextUp = "Test";
             this.toolTip.SetToolTip(this.btnTestAutoFocus, "Make a single test of the current autofocus settings on the current stage position");
             this.btnTestAutoFocus.TransparentColor = System.Drawing.Color.Magenta;
-            this.btnTestAutoFocus.Click += new EventHandler(this.OnExperimentButtonClick);
+            this.btnTestAutoFocus.Click += new System.EventHandler(this.OnExperimentButtonClick);
             this.tabPage4.BackColor = System.Drawing.Color.FromArgb(212, 211, 204);
             this.tabPage4.Controls.Add(this.numAFOffset);
             this.tabPage4.Controls.Add(this.numAFPointDesity);
@@ -266,7 +266,7 @@ namespace RenvaVel.MatrixApp5 {
             0,
             0,
             0});
-            this.numDriftCompensationRepeatInterval.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numDriftCompensationRepeatInterval.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
             this.btnSetDriftCompensationPoint.AutoScrollMargin = new System.Drawing.Size(0, 0);
             this.btnSetDriftCompensationPoint.AutoScrollMinSize = new System.Drawing.Size(0, 0);
             this.btnSetDriftCompensationPoint.BackColor = System.Drawing.Color.Transparent;
@@ -310,7 +310,7 @@ namespace RenvaVel.MatrixApp5 {
             this.btnSetDriftCompensationPoint.TextUp = "Set DC Point";
             this.toolTip.SetToolTip(this.btnSetDriftCompensationPoint, "DC = Driftcompensation! Set the current scan field position to be use for the Drift Compensation");
             this.btnSetDriftCompensationPoint.TransparentColor = System.Drawing.Color.Magenta;
-            this.btnSetDriftCompensationPoint.Click += new EventHandler(this.OnBtnDriftCompensation);
+            this.btnSetDriftCompensationPoint.Click += new System.EventHandler(this.OnBtnDriftCompensation);
             this.tabPage5.BackColor = System.Drawing.Color.FromArgb(212, 211, 204);
             this.tabPage5.Controls.Add(this.numDriftCompensationRepeatInterval);
             this.tabPage5.Controls.Add(this.btnSetDriftCompensationPoint);
@@ -343,7 +343,7 @@ namespace RenvaVel.MatrixApp5 {
             this.chkTrackRemoveBoundaryObjects.Text = "Remove boundary touching objects";
             this.toolTip.SetToolTip(this.chkTrackRemoveBoundaryObjects, "Image objects (cells etc.) will removed if touching the boundary of the image");
             this.chkTrackRemoveBoundaryObjects.UseVisualStyleBackColor = false;
-            this.chkTrackRemoveBoundaryObjects.Click += new EventHandler(this.OnTrackRemoveBoundaryObjects);
+            this.chkTrackRemoveBoundaryObjects.Click += new System.EventHandler(this.OnTrackRemoveBoundaryObjects);
             this.chkTrackRemoveSmallObjects.AutoSize = true;
             this.chkTrackRemoveSmallObjects.BackColor = System.Drawing.Color.Transparent;
             this.chkTrackRemoveSmallObjects.ForeColor = System.Drawing.Color.Black;
@@ -355,7 +355,7 @@ namespace RenvaVel.MatrixApp5 {
             this.chkTrackRemoveSmallObjects.Text = "Remove small objects";
             this.toolTip.SetToolTip(this.chkTrackRemoveSmallObjects, "Small image objects will removed from the detection");
             this.chkTrackRemoveSmallObjects.UseVisualStyleBackColor = false;
-            this.chkTrackRemoveSmallObjects.Click += new EventHandler(this.OnTrackRemoveSmallObjects);
+            this.chkTrackRemoveSmallObjects.Click += new System.EventHandler(this.OnTrackRemoveSmallObjects);
             this.numTrackSmallObjects.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             this.numTrackSmallObjects.BackColor = System.Drawing.Color.FromArgb(35, 39, 46);
             this.numTrackSmallObjects.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -371,7 +371,7 @@ namespace RenvaVel.MatrixApp5 {
             0,
             0,
             0});
-            this.numTrackSmallObjects.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numTrackSmallObjects.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
             this.numTrackAdaptiveThreshold.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             this.numTrackAdaptiveThreshold.BackColor = System.Drawing.Color.FromArgb(35, 39, 46);
             this.numTrackAdaptiveThreshold.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -392,7 +392,7 @@ namespace RenvaVel.MatrixApp5 {
             0,
             0,
             0});
-            this.numTrackAdaptiveThreshold.ValueChanged += new EventHandler(this.OnExperimentValueChanged);
+            this.numTrackAdaptiveThreshold.ValueChanged += new System.EventHandler(this.OnExperimentValueChanged);
             this.comboBoxTrackingJob.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             this.comboBoxTrackingJob.BackColor = System.Drawing.Color.FromArgb(35, 39, 46);
             this.comboBoxTrackingJob.ForeColor = System.Drawing.Color.White;
@@ -511,7 +511,7 @@ namespace RenvaVel.MatrixApp5 {
             this.btnLive2.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnLive2, "Start the Live Scan Mode");
             this.btnLive2.TransparentColor = System.Drawing.Color.Magenta;
-            this.btnLive2.Click += new EventHandler(this.OnBtnLive);
+            this.btnLive2.Click += new System.EventHandler(this.OnBtnLive);
             this.experimentPanel2.BackColor = System.Drawing.Color.FromArgb(212, 211, 204);
             this.experimentPanel2.BorderColor = System.Drawing.Color.Black;
             this.experimentPanel2.Controls.Add(this.roundPanel8);
@@ -854,7 +854,7 @@ namespace RenvaVel.MatrixApp5 {
             this.btnDeleteJobsFromSelection.TextUp = "Delete Selection";
             this.toolTip.SetToolTip(this.btnDeleteJobsFromSelection, "Delete the Jobs assigned to the current selected scan fields");
             this.btnDeleteJobsFromSelection.TransparentColor = System.Drawing.Color.Magenta;
-            this.btnDeleteJobsFromSelection.Click += new EventHandler(this.OnDeleteSelection);
+            this.btnDeleteJobsFromSelection.Click += new System.EventHandler(this.OnDeleteSelection);
             this.jobListBox.BackColor = System.Drawing.Color.FromArgb(35, 39, 46);
             this.jobListBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.jobListBox.ForeColor = System.Drawing.Color.White;
@@ -881,7 +881,7 @@ namespace RenvaVel.MatrixApp5 {
             this.jobListBox.Size = new System.Drawing.Size(284, 119);
             this.jobListBox.TabIndex = 11;
             this.toolTip.SetToolTip(this.jobListBox, "This is the list of thought Scan Jobs and Scan Patterns possible to use for this experiment");
-            this.jobListBox.SelectedIndexChanged += new EventHandler(this.OnJobSelected);
+            this.jobListBox.SelectedIndexChanged += new System.EventHandler(this.OnJobSelected);
             this.btnAssignScanJob.AutoScrollMargin = new System.Drawing.Size(0, 0);
         }
 	}

@@ -159,7 +159,7 @@ namespace RenvaVel.MatrixApp5 {
             this.Controls.Add(this.tabsControl);
             this.Name = "MatrixApplication5";
             this.Size = new Size(1210, 830);
-            this.Load += new EventHandler(this.OnControlLoad);
+            this.Load += new System.EventHandler(this.OnControlLoad);
             this.numWellDistanceX.EndInit();
             this.numWellHeight.EndInit();
             this.numWellWidth.EndInit();

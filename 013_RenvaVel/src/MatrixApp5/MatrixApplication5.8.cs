@@ -861,8 +861,8 @@ namespace RenvaVel.MatrixApp5
             get
             {
                 return string.Format("EvvaTra Version: {0} -- {1}",
-                    EvvaTra.ScanningTemplate.ControlVersion.VersionAsNumber(),
-                    EvvaTra.ScanningTemplate.ControlVersion.AssemblyDescription());
+                    EvvaTra.Common.ControlVersion.VersionAsNumber(),
+                    EvvaTra.Common.ControlVersion.AssemblyDescription());
             }
         }
 

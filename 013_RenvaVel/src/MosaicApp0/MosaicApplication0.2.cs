@@ -38,7 +38,7 @@ namespace RenvaVel.MosaicApp0
             this.btnMoveToStartPtXY2.TextUp = "Move To";
             this.toolTip.SetToolTip(this.btnMoveToStartPtXY2, "The stage will move back to the start position");
             this.btnMoveToStartPtXY2.TransparentColor = Color.Magenta;
-            this.btnMoveToStartPtXY2.Click += new EventHandler(this.OnExperimentButtonClick);
+            this.btnMoveToStartPtXY2.Click += new System.EventHandler(this.OnExperimentButtonClick);
             this.monitor.ActivateDataExporter = false;
             this.monitor.ActivateDeleteAfterExport = false;
             this.monitor.ActivateExperimentCascade = false;
@@ -154,7 +154,7 @@ namespace RenvaVel.MosaicApp0
             this.btnDeleteJobsFromSelection.TextUp = "Delete Selection";
             this.toolTip.SetToolTip(this.btnDeleteJobsFromSelection, "Delete the Jobs assigned to the current selected scan fields");
             this.btnDeleteJobsFromSelection.TransparentColor = Color.Magenta;
-            this.btnDeleteJobsFromSelection.Click += new EventHandler(this.OnDeleteSelection);
+            this.btnDeleteJobsFromSelection.Click += new System.EventHandler(this.OnDeleteSelection);
             this.roundPanel12.BackColor = Color.Gray;
             this.roundPanel12.BorderColor = Color.Black;
             this.roundPanel12.Controls.Add(this.btnDeleteJobsFromSelection);
@@ -230,7 +230,7 @@ namespace RenvaVel.MosaicApp0
             this.btnAssignScanJob.TextUp = "Assign Scan Job";
             this.toolTip.SetToolTip(this.btnAssignScanJob, "Assign the current selected Job to the currend selected scan fields");
             this.btnAssignScanJob.TransparentColor = Color.Magenta;
-            this.btnAssignScanJob.Click += new EventHandler(this.OnAssignScanJob);
+            this.btnAssignScanJob.Click += new System.EventHandler(this.OnAssignScanJob);
             this.btnMoveToFocusPlane.AutoScrollMargin = new Size(0, 0);
             this.btnMoveToFocusPlane.AutoScrollMinSize = new Size(0, 0);
             this.btnMoveToFocusPlane.BackColor = Color.Transparent;
@@ -272,7 +272,7 @@ namespace RenvaVel.MosaicApp0
             this.btnMoveToFocusPlane.TextUp = "Move To";
             this.toolTip.SetToolTip(this.btnMoveToFocusPlane, "Move to the z position of the focus plane");
             this.btnMoveToFocusPlane.TransparentColor = Color.Magenta;
-            this.btnMoveToFocusPlane.Click += new EventHandler(this.OnManualZAdjustment);
+            this.btnMoveToFocusPlane.Click += new System.EventHandler(this.OnManualZAdjustment);
             this.tabPage13.BackColor = Color.FromArgb(0xd4, 0xd3, 0xcc);
             this.tabPage13.Controls.Add(this.numAFOffset);
             this.tabPage13.Controls.Add(this.btnMoveToFocusPlane);
@@ -338,7 +338,7 @@ namespace RenvaVel.MosaicApp0
             this.btnMoveToImagePlane.TextUp = "Move To";
             this.toolTip.SetToolTip(this.btnMoveToImagePlane, "Move to the z position of the image plane");
             this.btnMoveToImagePlane.TransparentColor = Color.Magenta;
-            this.btnMoveToImagePlane.Click += new EventHandler(this.OnManualZAdjustment);
+            this.btnMoveToImagePlane.Click += new System.EventHandler(this.OnManualZAdjustment);
             this.btnSetImagePlane.AutoScrollMargin = new Size(0, 0);
             this.btnSetImagePlane.AutoScrollMinSize = new Size(0, 0);
             this.btnSetImagePlane.BackColor = Color.Transparent;
@@ -382,7 +382,7 @@ namespace RenvaVel.MosaicApp0
             this.btnSetImagePlane.TextUp = "Set Image Plane";
             this.toolTip.SetToolTip(this.btnSetImagePlane, "The image plane is the z position where to acquire the images for the experiment. It is dz away of the focus plane!");
             this.btnSetImagePlane.TransparentColor = Color.Magenta;
-            this.btnSetImagePlane.Click += new EventHandler(this.OnManualZAdjustment);
+            this.btnSetImagePlane.Click += new System.EventHandler(this.OnManualZAdjustment);
             this.btnSetFocusPlane.AutoScrollMargin = new Size(0, 0);
             this.btnSetFocusPlane.AutoScrollMinSize = new Size(0, 0);
             this.btnSetFocusPlane.BackColor = Color.Transparent;
@@ -426,7 +426,7 @@ namespace RenvaVel.MosaicApp0
             this.btnSetFocusPlane.TextUp = "Set Focus Plane";
             this.toolTip.SetToolTip(this.btnSetFocusPlane, "The focus plane is the z position where to acquire the focus images to calculate the focus map");
             this.btnSetFocusPlane.TransparentColor = Color.Magenta;
-            this.btnSetFocusPlane.Click += new EventHandler(this.OnManualZAdjustment);
+            this.btnSetFocusPlane.Click += new System.EventHandler(this.OnManualZAdjustment);
             this.btnSaveScreenShot.AutoScrollMargin = new Size(0, 0);
             this.btnSaveScreenShot.AutoScrollMinSize = new Size(0, 0);
             this.btnSaveScreenShot.BackColor = Color.Transparent;
@@ -464,7 +464,7 @@ namespace RenvaVel.MosaicApp0
             this.btnSaveScreenShot.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnSaveScreenShot, "Will make a screen shot of the current scanning template for documentation");
             this.btnSaveScreenShot.TransparentColor = Color.Magenta;
-            this.btnSaveScreenShot.Click += new EventHandler(this.OnLoadSaveClick);
+            this.btnSaveScreenShot.Click += new System.EventHandler(this.OnLoadSaveClick);
             this.roundPanel11.BackColor = Color.Gray;
             this.roundPanel11.BorderColor = Color.Black;
             this.roundPanel11.Controls.Add(this.btnSaveScreenShot);
@@ -535,7 +535,7 @@ namespace RenvaVel.MosaicApp0
             this.btnLoadTemplate.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnLoadTemplate, "Will load an existing scanning template");
             this.btnLoadTemplate.TransparentColor = Color.Magenta;
-            this.btnLoadTemplate.Click += new EventHandler(this.OnLoadSaveClick);
+            this.btnLoadTemplate.Click += new System.EventHandler(this.OnLoadSaveClick);
             this.btnPrintTemplate.AutoScrollMargin = new Size(0, 0);
             this.btnPrintTemplate.AutoScrollMinSize = new Size(0, 0);
             this.btnPrintTemplate.BackColor = Color.Transparent;
@@ -576,7 +576,7 @@ namespace RenvaVel.MosaicApp0
             this.btnPrintTemplate.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnPrintTemplate, "Will print the current scanning template for documentation");
             this.btnPrintTemplate.TransparentColor = Color.Magenta;
-            this.btnPrintTemplate.Click += new EventHandler(this.OnLoadSaveClick);
+            this.btnPrintTemplate.Click += new System.EventHandler(this.OnLoadSaveClick);
             this.btnEnableAF.AutoScrollMargin = new Size(0, 0);
             this.btnEnableAF.AutoScrollMinSize = new Size(0, 0);
             this.btnEnableAF.BackColor = Color.Transparent;
@@ -614,7 +614,7 @@ namespace RenvaVel.MosaicApp0
             this.btnEnableAF.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnEnableAF, "Will activate the autofocus measurement point mask");
             this.btnEnableAF.TransparentColor = Color.Magenta;
-            this.btnEnableAF.Click += new EventHandler(this.OnDesignMode);
+            this.btnEnableAF.Click += new System.EventHandler(this.OnDesignMode);
             this.roundPanel5.BackColor = Color.Gray;
             this.roundPanel5.BorderColor = Color.Black;
             this.roundPanel5.Controls.Add(this.btnEnableAF);
@@ -688,7 +688,7 @@ namespace RenvaVel.MosaicApp0
             this.btnFlipWellText.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnFlipWellText, "Will toggle the well plate description characters and numbers (X Well Description = A,B, C ... or 1, 2 , 3)");
             this.btnFlipWellText.TransparentColor = Color.Magenta;
-            this.btnFlipWellText.Click += new EventHandler(this.OnDesignMode);
+            this.btnFlipWellText.Click += new System.EventHandler(this.OnDesignMode);
             this.btnEnableRubberBand.AutoScrollMargin = new Size(0, 0);
             this.btnEnableRubberBand.AutoScrollMinSize = new Size(0, 0);
             this.btnEnableRubberBand.BackColor = Color.Transparent;
@@ -729,7 +729,7 @@ namespace RenvaVel.MosaicApp0
             this.btnEnableRubberBand.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnEnableRubberBand, "Will toggle between the scan field selection mode and the scan field stage mode");
             this.btnEnableRubberBand.TransparentColor = Color.Magenta;
-            this.btnEnableRubberBand.Click += new EventHandler(this.OnDesignMode);
+            this.btnEnableRubberBand.Click += new System.EventHandler(this.OnDesignMode);
             this.btnWellPlate1.AutoScrollMargin = new Size(0, 0);
             this.btnWellPlate1.AutoScrollMinSize = new Size(0, 0);
             this.btnWellPlate1.BackColor = Color.Transparent;
@@ -770,7 +770,7 @@ namespace RenvaVel.MosaicApp0
             this.btnWellPlate1.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnWellPlate1, "A pre-defined scanning template for (Alrinor released(!)) wellplates with 1 well.");
             this.btnWellPlate1.TransparentColor = Color.Magenta;
-            this.btnWellPlate1.Click += new EventHandler(this.OnWellPlateSelect);
+            this.btnWellPlate1.Click += new System.EventHandler(this.OnWellPlateSelect);
             this.templateSelectPanel.BackColor = Color.Gray;
             this.templateSelectPanel.BorderColor = Color.Black;
             this.templateSelectPanel.Controls.Add(this.btnWellPlate1);
@@ -854,7 +854,7 @@ namespace RenvaVel.MosaicApp0
             this.btnLabTEK1.TextUp = "Button Off";
             this.toolTip.SetToolTip(this.btnLabTEK1, "A pre-defined scanning template for LabTEK slides with 1 chamber");
             this.btnLabTEK1.TransparentColor = Color.Magenta;
-            this.btnLabTEK1.Click += new EventHandler(this.OnWellPlateSelect);
+            this.btnLabTEK1.Click += new System.EventHandler(this.OnWellPlateSelect);
             this.label1.AutoSize = true;
             this.label1.BackColor = Color.Transparent;
             this.label1.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);

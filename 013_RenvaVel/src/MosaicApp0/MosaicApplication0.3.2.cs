@@ -138,7 +138,7 @@ namespace RenvaVel.MosaicApp0 {
 
             // Timer
             timer.Interval = 500;
-            timer.Tick += new EventHandler(OnTimer);
+            timer.Tick += new System.EventHandler(OnTimer);
 
             // 
             // MosaicApplication0

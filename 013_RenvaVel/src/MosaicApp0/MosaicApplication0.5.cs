@@ -928,7 +928,7 @@ namespace RenvaVel.MosaicApp0
         {
             get
             {
-                string retVal = string.Format("EvvaTra Version: {0} -- {1}", EvvaTra.ScanningTemplate.ControlVersion.VersionAsNumber(), EvvaTra.ScanningTemplate.ControlVersion.AssemblyDescription());
+                string retVal = string.Format("EvvaTra Version: {0} -- {1}", EvvaTra.Common.ControlVersion.VersionAsNumber(), EvvaTra.Common.ControlVersion.AssemblyDescription());
                 return retVal;
             }
         }

@@ -75,8 +75,8 @@ namespace RenvaVel.MosaicApp1
             get
             {
                 return String.Format("EvvaTra Version: {0} -- {1}",
-                    EvvaTra.ScanningTemplate.ControlVersion.VersionAsNumber(),
-                    EvvaTra.ScanningTemplate.ControlVersion.AssemblyDescription());
+                    EvvaTra.Common.ControlVersion.VersionAsNumber(),
+                    EvvaTra.Common.ControlVersion.AssemblyDescription());
             }
         }
 

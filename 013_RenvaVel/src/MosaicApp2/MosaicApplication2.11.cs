@@ -46,9 +46,9 @@ namespace RenvaVel.MosaicApp2
         {
             get
             {
-                // Same as VersionRenvaVel, but reads EvvaTra.ScanningTemplate.ControlVersion
+                // Same as VersionRenvaVel, but reads EvvaTra.Common.ControlVersion
                 // instead.
-                return String.Format("EvvaTra Version: {0} -- {1}", EvvaTra.ScanningTemplate.ControlVersion.VersionAsNumber(), EvvaTra.ScanningTemplate.ControlVersion.AssemblyDescription());
+                return String.Format("EvvaTra Version: {0} -- {1}", EvvaTra.Common.ControlVersion.VersionAsNumber(), EvvaTra.Common.ControlVersion.AssemblyDescription());
             }
         }
 

@@ -1030,8 +1030,8 @@ namespace RenvaVel.MosaicApp3
                 // ControlVersion types apart, because both namespaces are imported.
                 return String.Format(
                     "EvvaTra Version: {0} -- {1}",
-                    EvvaTra.ScanningTemplate.ControlVersion.VersionAsNumber(),
-                    EvvaTra.ScanningTemplate.ControlVersion.AssemblyDescription());
+                    EvvaTra.Common.ControlVersion.VersionAsNumber(),
+                    EvvaTra.Common.ControlVersion.AssemblyDescription());
             }
         }
 
