@@ -599,6 +599,7 @@ namespace EvvaTra.ScanningTemplate
             matrix.Data[slide][wellX][wellY] = fields;
             well.XCountOfFields = countX;
             well.YCountOfFields = countY;
+            CountAssignedJobs();
             if (currentWellX == wellX && currentWellY == wellY)
             {
                 currentFieldX = Math.Min(currentFieldX, countX - 1);

@@ -40,6 +40,7 @@ namespace EvvaTra.ScanningTemplate
         {
             matrix = new ScanMatrixData(1, countOfWellsX, countOfWellsY, countOfScanFieldsX, countOfScanFieldsY, scanFieldShapeDesign);
             matrixLayoutChanged = false;
+            totalAssignedJobs = 0;
             currentSlide = currentWellX = currentWellY = currentFieldX = currentFieldY = 0;
         }
 
@@ -181,6 +182,7 @@ namespace EvvaTra.ScanningTemplate
             data.OnScanJobSelected.JobName = jobName;
             data.OnScanJobSelected.JobId = (uint)jobId;
             data.OnScanJobSelected.SelectedListItem = jobListIndex;
+            CountAssignedJobs();
             OnMatrixActionEvent(EMatrixAction.OnAssignJob, data);
             Invalidate();
         }
@@ -198,12 +200,14 @@ namespace EvvaTra.ScanningTemplate
         public void DeleteAllJobsFromSelectedFields()
         {
             ForEachField(f => { if (f.Selected) ClearJob(f); });
+            CountAssignedJobs();
             Invalidate();
         }
 
         public void DeleteAllAssignedJobs()
         {
             ForEachField(ClearJob);
+            CountAssignedJobs();
             Invalidate();
         }
 
@@ -562,6 +566,7 @@ namespace EvvaTra.ScanningTemplate
             matrix.Data = data;
             matrixLayoutChanged = false;
             currentSlide = currentWellX = currentWellY = currentFieldX = currentFieldY = 0;
+            CountAssignedJobs();
             enableControlRedraw = redraw;
             OnMatrixActionEvent(EMatrixAction.OnLoad, new FSMatrixActionData());
             Invalidate();

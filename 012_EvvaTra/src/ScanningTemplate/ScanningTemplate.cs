@@ -176,16 +176,22 @@ namespace EvvaTra.ScanningTemplate
         }
 
         /// <summary>
-        /// Number of fields that carry a scan job.
+        /// Number of fields that carry a scan job: counted anew whenever jobs are assigned,
+        /// deleted or loaded; a host may set it itself.
         /// </summary>
         public int TotalAssignedJobs
         {
-            get
-            {
-                int count = 0;
-                ForEachField(f => { if (f.JobAssigned) count++; });
-                return count;
-            }
+            get { return totalAssignedJobs; }
+            set { totalAssignedJobs = value; }
+        }
+
+        private int totalAssignedJobs;
+
+        private void CountAssignedJobs()
+        {
+            int count = 0;
+            ForEachField(f => { if (f.JobAssigned) count++; });
+            totalAssignedJobs = count;
         }
 
         public StagePosition CurrentStagePositionXYZ
