@@ -660,7 +660,7 @@ namespace RenvaVel.MatrixApp2
 			this.scanningTemplate.LUTBarInHeight = 144;
 			this.scanningTemplate.LUTBarLowerText = "-- 0.0";
 			this.scanningTemplate.LUTBarUpperText = "-- 1.0";
-			this.scanningTemplate.MachineType = EvvaTra.ScanningTemplate.EMACHINETYPE.TCSNONSPE;
+			this.scanningTemplate.MachineType = EvvaTra.ScanningTemplate.EMACHINETYPE.eIsUnknown;
 			this.scanningTemplate.MatrixJobPattern = "";
 			camMotorizedCorrRingObject1.Angle = 0D;
 			camMotorizedCorrRingObject1.AngleMax = 0D;

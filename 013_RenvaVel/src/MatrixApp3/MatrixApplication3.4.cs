@@ -555,7 +555,7 @@ namespace RenvaVel.MatrixApp3
 			this.scanningTemplate.CAMCommandReceived = "";
 			this.scanningTemplate.CAMPathToLastImageBatchSaved = "";
 			this.scanningTemplate.ColorActiveScanField = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-			this.scanningTemplate.ColorDesign = EvvaTra.ScanningTemplate.ColorDesigns.COLOR_STANDARD_FAXITRONBIOOPTICS;
+			this.scanningTemplate.ColorDesign = EvvaTra.ScanningTemplate.ColorDesigns.UserDesign;
 			this.scanningTemplate.ColorInActiveScanField = System.Drawing.Color.Red;
 			this.scanningTemplate.ColorRubberBand = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
 			this.scanningTemplate.ColorScanFieldForAutomaticWaterRefill = System.Drawing.Color.LimeGreen;

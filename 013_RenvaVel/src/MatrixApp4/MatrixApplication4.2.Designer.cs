@@ -634,7 +634,7 @@ namespace RenvaVel.MatrixApp4
             this.scanningTemplate.AgendaTextWidth = 120;
             this.scanningTemplate.AgendaXPosition = 45;
             this.scanningTemplate.AgendaYPosition = 0;
-            this.scanningTemplate.ApplicationType = EvvaTra.ScanningTemplate.EAPPLICATIONTYPE.LSM700;
+            this.scanningTemplate.ApplicationType = EvvaTra.ScanningTemplate.EAPPLICATIONTYPE.eMatrixApp4;
             this.scanningTemplate.AutoFocusColor = System.Drawing.Color.Coral;
             this.scanningTemplate.AutoFocusDzOffset = 0;
             this.scanningTemplate.AutofocusJobID = 0;
@@ -887,7 +887,7 @@ namespace RenvaVel.MatrixApp4
             this.scanningTemplate.Size = new System.Drawing.Size(858, 545);
             this.scanningTemplate.StopSelfTestScan = false;
             this.scanningTemplate.SystemID = 0;
-            this.scanningTemplate.SystemType = EvvaTra.ScanningTemplate.ESYSTEMTYPE.TCS_SP5;
+            this.scanningTemplate.SystemType = EvvaTra.ScanningTemplate.ESYSTEMTYPE.eTCS_SP;
             this.scanningTemplate.TabIndex = 22;
             this.scanningTemplate.TextColorHeatMapDescription = System.Drawing.Color.DimGray;
             this.scanningTemplate.TextColorTextBox = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));

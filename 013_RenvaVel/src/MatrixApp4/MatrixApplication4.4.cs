@@ -27,7 +27,7 @@ namespace RenvaVel.MatrixApp4
     private readonly double MeterToMicrons = 1000000.0;
     
     private string currentExperimentFolder = string.Empty;
-    private string mediaPath = "C:";
+    private string mediaPath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
     private string helpFileName = string.Empty;
     /// <summary>
     /// Starts as an empty circle at the origin with zero sizes; nothing is clipped until real data

@@ -693,7 +693,7 @@ namespace RenvaVel.MatrixApp4
 				}
 			}
 			// The list is written to this fixed XML path whether or not test data was added.
-			MatrixHelper.SaveMosaicListViewToXML(listOfScanPoints, @"C:\{ScanPoints}TestScanPoints.xml");
+			MatrixHelper.SaveMosaicListViewToXML(listOfScanPoints, System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "{ScanPoints}TestScanPoints.xml"));
 		}
 	}
 }

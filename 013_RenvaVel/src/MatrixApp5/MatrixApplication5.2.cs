@@ -624,7 +624,7 @@ namespace RenvaVel.MatrixApp5
 			this.scanningTemplate.LUTBarInHeight = 144;
 			this.scanningTemplate.LUTBarLowerText = "-- 0.0";
 			this.scanningTemplate.LUTBarUpperText = "-- 1.0";
-			this.scanningTemplate.MachineType = EvvaTra.ScanningTemplate.EMACHINETYPE.Leica;
+			this.scanningTemplate.MachineType = EvvaTra.ScanningTemplate.EMACHINETYPE.eIsUnknown;
 			this.scanningTemplate.MatrixJobPattern = "";
 			this.scanningTemplate.MsgDialogResult = System.Windows.Forms.DialogResult.None;
 			this.scanningTemplate.Name = "scanningTemplate";

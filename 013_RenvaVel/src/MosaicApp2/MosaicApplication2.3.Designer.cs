@@ -105,7 +105,7 @@ namespace RenvaVel.MosaicApp2
             this.scanningTemplate.LUTBarInHeight = 100;
             this.scanningTemplate.LUTBarLowerText = "-- 0.0";
             this.scanningTemplate.LUTBarUpperText = "-- 1.0";
-            this.scanningTemplate.MachineType = EMACHINETYPE.EM_TYPE_SCANR;
+            this.scanningTemplate.MachineType = EMACHINETYPE.eIsUnknown;
             this.scanningTemplate.MatrixJobPattern = "";
             this.scanningTemplate.MsgDialogResult = System.Windows.Forms.DialogResult.None;
             this.scanningTemplate.Name = "scanningTemplate";
@@ -141,7 +141,7 @@ namespace RenvaVel.MosaicApp2
             this.scanningTemplate.Size = new System.Drawing.Size(858, 545);
             this.scanningTemplate.StopSelfTestScan = false;
             this.scanningTemplate.SystemID = 0;
-            this.scanningTemplate.SystemType = ESYSTEMTYPE.ST_STELLARIS;
+            this.scanningTemplate.SystemType = ESYSTEMTYPE.eIsUnknownSystem;
             this.scanningTemplate.TabIndex = 22;
             this.scanningTemplate.TextColorHeatMapDescription = System.Drawing.Color.DimGray;
             this.scanningTemplate.TextColorTextBox = System.Drawing.Color.White;

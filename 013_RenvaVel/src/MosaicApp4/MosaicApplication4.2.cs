@@ -599,7 +599,7 @@ namespace RenvaVel.MosaicApp4
         /// them do not throw before they are set.
         /// </summary>
         private string currentExperimentFolder = string.Empty;
-        private string mediaPath = @"C:";
+        private string mediaPath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
         private string helpFileName = string.Empty;
 
 #endregion

@@ -769,7 +769,7 @@ namespace RenvaVel.MosaicApp4
                 }
             }
             // The list is saved to the fixed path whether or not test data was generated.
-            MatrixHelper.SaveMosaicListViewToXML(this.listOfMosaicSections, "C:\\{MosaicSections}TestSections.xml");
+            MatrixHelper.SaveMosaicListViewToXML(this.listOfMosaicSections, System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "{MosaicSections}TestSections.xml"));
         }
 
         #endregion
