@@ -6,7 +6,7 @@ namespace RenvaVel.MosaicApp2
         /// Factors between the micrometres the panel shows and the metres the template and the
         /// stage use.
         /// </summary>
-        private const double MicronsToMeter = 0.000001;
-        private const double MeterToMicrons = 1000000.0;
+        private readonly double MicronsToMeter = 0.000001;
+        private readonly double MeterToMicrons = 1000000.0;
     }
 }
