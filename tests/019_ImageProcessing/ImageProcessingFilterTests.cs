@@ -326,5 +326,185 @@ namespace Tests.ImageProcessingTests
 			Assert.Equal(128, Read(xz, 0, 1, 2));
 			Assert.Equal(128, Read(xz, 0, 1, 3));
 		}
+
+		[Fact]
+		public void BitmapFilterAddsTheLUTColoursOfTheMaskedChannels()
+		{
+			DMImage image = MakeImage(2, 1, 1, 2, new byte[] { 100, 0, 50, 200 });
+			CommonDataStructures.LUTs.RGBColor[] gray = CommonDataStructures.LUTs.LUTRepository.Instance.GetLUT("Gray").GetRGBArray(8);
+			BitmapFilter filter = new BitmapFilter();
+			filter.InputImage = image;
+			Bitmap bitmap = filter.GetBitmap();
+			// Both channels are gray: gray(100) + gray(50), and gray(0) + gray(200).
+			Assert.Equal(gray[100].R + gray[50].R, bitmap.GetPixel(0, 0).R);
+			Assert.Equal(gray[100].G + gray[50].G, bitmap.GetPixel(0, 0).G);
+			Assert.Equal(gray[0].B + gray[200].B, bitmap.GetPixel(1, 0).B);
+
+			BitmapFilter.ParameterSet p = filter.Parameters;
+			p.ChannelBitMask = 1;
+			filter.Parameters = p;
+			Assert.Equal(gray[100].R, filter.GetBitmap().GetPixel(0, 0).R);
+		}
+
+		[Fact]
+		public void ShadingCorrectionDividesByTheShareOfLight()
+		{
+			DMImage image = MakeImage(2, 1, 2, 1, new byte[] { 40, 40, 60, 200 });
+			DMImage shading = MakeImage(2, 1, 1, 1, new byte[] { 100, 50 });
+			ShadingCorrectionFilter filter = new ShadingCorrectionFilter();
+			filter.ShadingMatrix = shading;
+			filter.InputImage = image;
+			filter.GenerateOutputData();
+			FrameFilter frames = new FrameFilter();
+			frames.InputImage = filter.OutputImage;
+			Assert.Equal(40, Read(frames.GetFrame(0), 0, 0, 0));
+			Assert.Equal(80, Read(frames.GetFrame(0), 0, 1, 0));
+			// 200 * 2 is cut at the full scale.
+			Assert.Equal(255, Read(frames.GetFrame(1), 0, 1, 0));
+		}
+
+		[Fact]
+		public void ShadingMatrixIsTheMeanOfTheFrames()
+		{
+			DMImage image = MakeImage(2, 1, 2, 1, new byte[] { 10, 20, 30, 41 });
+			ShadingMatrixGenerator gen = new ShadingMatrixGenerator();
+			gen.InputImage = image;
+			gen.GenerateOutputData();
+			Assert.Equal(2, gen.OutputImage.GetImageDescription().NumberOfDimensions);
+			Assert.Equal(20, Read(gen.OutputImage, 0, 0, 0));
+			Assert.Equal(31, Read(gen.OutputImage, 0, 1, 0));
+		}
+
+		[Fact]
+		public void ChannelMergeOfThreeImagesKeepsTheirOrder()
+		{
+			ChannelMergeFilter filter = new ChannelMergeFilter();
+			filter.AddInputImage(MakeImage(1, 1, 1, 1, new byte[] { 1 }));
+			filter.AddInputImage(MakeImage(1, 1, 1, 2, new byte[] { 2, 3 }));
+			filter.AddInputImage(MakeImage(1, 1, 1, 1, new byte[] { 4 }));
+			filter.GenerateOutputData();
+			IImage output = filter.OutputImage;
+			Assert.Equal(4, output.GetImageDescription().NumberOfChannels);
+			Assert.Equal(new byte[] { 1, 2, 3, 4 }, new byte[] { Read(output, 0, 0, 0), Read(output, 1, 0, 0), Read(output, 2, 0, 0), Read(output, 3, 0, 0) });
+		}
+
+		[Fact]
+		public void SectionsRunThroughTheCrosshairOverAllPlanes()
+		{
+			// 2x2 pixels, three planes; value 10 * plane + 2 * y + x.
+			DMImage image = MakeImage(2, 2, 3, 1, new byte[] { 0, 1, 2, 3, 10, 11, 12, 13, 20, 21, 22, 23 });
+			SectioningFilter filter = new SectioningFilter();
+			filter.InputImage = image;
+			SectioningFilter.ParameterSet p = filter.Parameters;
+			p.XYPosition = new Point(1, 1);
+			p.AspectRatio = 2.0;
+			filter.Parameters = p;
+			IImage xz = filter.XZSection;
+			IImage zy = filter.ZYSection;
+			// Six rows, two per plane.
+			Assert.Equal(6ul, xz.GetImageDescription().GetDimDescription(1).NumberOfElements);
+			Assert.Equal(12, Read(xz, 0, 0, 3));
+			Assert.Equal(23, Read(xz, 0, 1, 5));
+			Assert.Equal(21, Read(zy, 0, 4, 0));
+		}
+
+		[Fact]
+		public void TileScanMergePlacesTheTilesOfTheGrid()
+		{
+			TileScanMergeFilter filter = new TileScanMergeFilter();
+			filter.SetParameters(2, 2, false, false, false, false, false, false, false, true);
+			// Four 1x1 tiles, row after row.
+			filter.AddInputImage(MakeImage(1, 1, 1, 1, new byte[] { 1 }));
+			filter.AddInputImage(MakeImage(1, 1, 1, 1, new byte[] { 2 }));
+			filter.AddInputImage(MakeImage(1, 1, 1, 1, new byte[] { 3 }));
+			filter.AddInputImage(MakeImage(1, 1, 1, 1, new byte[] { 4 }));
+			filter.GenerateOutputData();
+			IImage output = filter.OutputImage;
+			Assert.Equal(new byte[] { 1, 2, 3, 4 }, new byte[] { Read(output, 0, 0, 0), Read(output, 0, 1, 0), Read(output, 0, 0, 1), Read(output, 0, 1, 1) });
+
+			// Flipped in x the columns change places.
+			filter.Reset(false);
+			filter.SetParameters(2, 2, true, false, false, false, false, false, false, true);
+			filter.GenerateOutputData();
+			Assert.Equal(2, Read(filter.OutputImage, 0, 0, 0));
+			Assert.Equal(new Point(1, 0), filter.GetRelativeOffsets()[0]);
+		}
+
+		[Fact]
+		public void TileScanMergeFindsTheOverlapOfNeighbours()
+		{
+			// Two 8x1 tiles; the last two samples of the first are the first two of the second.
+			DMImage left = MakeImage(8, 1, 1, 1, new byte[] { 10, 20, 30, 40, 50, 60, 70, 80 });
+			DMImage right = MakeImage(8, 1, 1, 1, new byte[] { 70, 80, 90, 100, 110, 120, 130, 140 });
+			TileScanMergeFilter filter = new TileScanMergeFilter();
+			filter.SetParameters(2, 1, false, false, false, true, false, false, false, true);
+			filter.AddInputImage(left);
+			filter.AddInputImage(right);
+			filter.GenerateOutputData();
+			IImage output = filter.OutputImage;
+			Assert.Equal(14ul, output.GetImageDescription().GetDimDescription(0).NumberOfElements);
+			Assert.Equal(80, Read(output, 0, 7, 0));
+			Assert.Equal(90, Read(output, 0, 8, 0));
+			Assert.Equal(new Point(6, 0), filter.GetRelativeOffsets()[1]);
+		}
+
+		[Fact]
+		public void TiffExportWritesTheSamplesOfTheChannel()
+		{
+			DMImage image = MakeImage(3, 2, 1, 2, new byte[] { 0, 0, 0, 0, 0, 0, 10, 20, 30, 40, 50, 60 });
+			DMImageDescription desc = (DMImageDescription)image.GetImageDescription().Clone();
+			DMChannelDescription chan = (DMChannelDescription)desc.GetChannelDescription(1).Clone();
+			ulong offset = chan.MemoryOffset.BytesInc;
+			chan.MemoryOffset.BytesInc = 0;
+			desc.RemoveAllChannelDescriptions();
+			desc.AddChannelDescription(chan, false);
+			SubImage sub = image.GetSubImage(offset, desc);
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "BrimetraTiffExporterTest.tif");
+			BrimetraTiffExporter.WriteImage(file, sub, 0, false);
+
+			CommonDataStructures.LUTs.RGBColor[] gray = CommonDataStructures.LUTs.LUTRepository.Instance.GetLUT("Gray").GetRGBArray(8);
+			using (Bitmap bitmap = new Bitmap(file))
+			{
+				Assert.Equal(3, bitmap.Width);
+				Assert.Equal(2, bitmap.Height);
+				Assert.Equal(gray[20].R, bitmap.GetPixel(1, 0).R);
+				Assert.Equal(gray[60].R, bitmap.GetPixel(2, 1).R);
+			}
+			System.IO.File.Delete(file);
+		}
+
+		[Fact]
+		public void AcceptorBleachingEfficiencyComesFromTheDonorGain()
+		{
+			// Donor (channel 0) before and after bleaching; the last pixel stays under the threshold.
+			DMImage pre = MakeImage(3, 1, 1, 2, new byte[] { 50, 100, 2, 9, 9, 9 });
+			DMImage post = MakeImage(3, 1, 1, 2, new byte[] { 100, 100, 4, 9, 9, 9 });
+			FRET_AB_Calc calc = new FRET_AB_Calc();
+			calc.InputImage = pre;
+			calc.InputImage_Post = post;
+			calc.SetParameters(0.02, false, 5);
+			calc.GenerateOutputData();
+			IImage output = calc.OutputImage;
+			Assert.Equal(1, output.GetImageDescription().NumberOfChannels);
+			Assert.Equal(128, Read(output, 0, 0, 0));
+			Assert.Equal(0, Read(output, 0, 1, 0));
+			Assert.Equal(0, Read(output, 0, 2, 0));
+		}
+
+		[Fact]
+		public void ExperimentLoaderLoadsASavedFileAndRefusesAMissingOne()
+		{
+			DMImage image = MakeImage(2, 1, 1, 1, new byte[] { 5, 6 });
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "LCSExperimentLoaderTest.lif");
+			DataContainerClient.Instance().SaveElement(image.GetElementID(), file, null);
+			LCSExperimentLoader loader = new LCSExperimentLoader();
+			int id = loader.Load(file);
+			DMImage loaded = DataContainerClient.Instance().GetFactory().GetElement(id) as DMImage;
+			Assert.NotNull(loaded);
+			Assert.Equal(6, Read(loaded, 0, 1, 0));
+			System.IO.File.Delete(file);
+
+			Assert.Throws<Exception>(() => loader.Load(file));
+		}
 	}
 }
