@@ -32,8 +32,8 @@ namespace LifFileBrowser
             VelmeTro.Collections.GLItem glItem1 = new VelmeTro.Collections.GLItem();
             VelmeTro.Collections.GLSubItem glSubItem1 = new VelmeTro.Collections.GLSubItem();
             this.m_TabControl1 = new VelmeTro.GUI.LMSTabControl();
-            this.tabPage1 = new VelmeTro.GUI.LMSTabPage();
-            this.lmsControlPanelContainer1 = new VelmeTro.GUI.LMSControlPanelContainer();
+            this.tabPage1 = new VelmeTro.GUI.RALVONOTabPage();
+            this.lmsControlPanelContainer1 = new VelmeTro.GUI.RALVONOControlPanelContainer();
             this.lmsControlPanel1 = new VelmeTro.GUI.LMSControlPanel();
             this.m_Button_LoadLif = new VelmeTro.GUI.LMSButton();
             this.m_TreeView_FilterResults = new VelmeTro.GUI.LMSTreeView();
@@ -56,7 +56,7 @@ namespace LifFileBrowser
             this.m_TabControl1.EnableAdditionalButton = true;
             this.m_TabControl1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.2F);
             this.m_TabControl1.ItemSize = new System.Drawing.Size(277, 31);
-            this.m_TabControl1.LMSContextMenu = null;
+            this.m_TabControl1.RALVONOContextMenu = null;
             this.m_TabControl1.Location = new System.Drawing.Point(0, 0);
             this.m_TabControl1.Margin = new System.Windows.Forms.Padding(2);
             this.m_TabControl1.Name = "m_TabControl1";
@@ -89,7 +89,7 @@ namespace LifFileBrowser
             this.lmsControlPanelContainer1.Name = "lmsControlPanelContainer1";
             this.lmsControlPanelContainer1.Size = new System.Drawing.Size(268, 809);
             this.lmsControlPanelContainer1.TabIndex = 0;
-            this.lmsControlPanelContainer1.Text = "lmsControlPanelContainer1 [VelmeTro.GUI.LMSControlPanelContainer], Bord" +
+            this.lmsControlPanelContainer1.Text = "lmsControlPanelContainer1 [VelmeTro.GUI.RALVONOControlPanelContainer], Bord" +
                 "erStyle: System.Windows.Forms.BorderStyle.None";
             // 
             // lmsControlPanel1
@@ -112,7 +112,7 @@ namespace LifFileBrowser
             this.lmsControlPanel1.FloatingState = false;
             this.lmsControlPanel1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.2F);
             this.lmsControlPanel1.HelpIcon = false;
-            this.lmsControlPanel1.LMSContextMenu = null;
+            this.lmsControlPanel1.RALVONOContextMenu = null;
             this.lmsControlPanel1.Location = new System.Drawing.Point(2, 2);
             this.lmsControlPanel1.Margin = new System.Windows.Forms.Padding(0);
             this.lmsControlPanel1.MdiParent = null;
@@ -139,7 +139,7 @@ namespace LifFileBrowser
             this.m_Button_LoadLif.FixButtonSize = VelmeTro.GUI.ButtonSize.Middle;
             this.m_Button_LoadLif.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
             this.m_Button_LoadLif.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_Button_LoadLif.LMSContextMenu = null;
+            this.m_Button_LoadLif.RALVONOContextMenu = null;
             this.m_Button_LoadLif.Location = new System.Drawing.Point(132, 777);
             this.m_Button_LoadLif.Name = "m_Button_LoadLif";
             this.m_Button_LoadLif.SecondTextLine = "";
@@ -161,7 +161,7 @@ namespace LifFileBrowser
             this.m_TreeView_FilterResults.Indent = 19;
             this.m_TreeView_FilterResults.IsVScrollVisible = false;
             this.m_TreeView_FilterResults.LabelEdit = false;
-            this.m_TreeView_FilterResults.LMSContextMenu = null;
+            this.m_TreeView_FilterResults.RALVONOContextMenu = null;
             this.m_TreeView_FilterResults.Location = new System.Drawing.Point(11, 29);
             this.m_TreeView_FilterResults.Margin = new System.Windows.Forms.Padding(0);
             this.m_TreeView_FilterResults.Name = "m_TreeView_FilterResults";
@@ -184,7 +184,7 @@ namespace LifFileBrowser
             this.m_Button_Load.FixButtonSize = VelmeTro.GUI.ButtonSize.Middle;
             this.m_Button_Load.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
             this.m_Button_Load.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_Button_Load.LMSContextMenu = null;
+            this.m_Button_Load.RALVONOContextMenu = null;
             this.m_Button_Load.Location = new System.Drawing.Point(9, 777);
             this.m_Button_Load.Name = "m_Button_Load";
             this.m_Button_Load.SecondTextLine = "";
@@ -201,11 +201,11 @@ namespace LifFileBrowser
             this.containerPanel1.Caption = "MetaData";
             this.containerPanel1.ControlAlignment = VelmeTro.Drawing.EnumControlAlignment.TopLeft;
             this.containerPanel1.Controls.Add(this.m_ListViewMetaData);
-            this.containerPanel1.CornerStyle = VelmeTro.GUI.LMSPanel.CornerStyles.None;
+            this.containerPanel1.CornerStyle = VelmeTro.GUI.RALVONOPanel.CornerStyles.None;
             this.containerPanel1.DockBelowControl = this.m_TreeView_FilterResults;
             this.containerPanel1.Dragable = true;
             this.containerPanel1.Expanded = true;
-            this.containerPanel1.LMSContextMenu = null;
+            this.containerPanel1.RALVONOContextMenu = null;
             this.containerPanel1.Location = new System.Drawing.Point(11, 530);
             this.containerPanel1.Margin = new System.Windows.Forms.Padding(0);
             this.containerPanel1.Name = "containerPanel1";
@@ -272,7 +272,7 @@ namespace LifFileBrowser
             this.m_ListViewMetaData.Items.AddRange(new VelmeTro.Collections.GLItem[] {
             glItem1});
             this.m_ListViewMetaData.ItemWordWrap = false;
-            this.m_ListViewMetaData.LMSContextMenu = null;
+            this.m_ListViewMetaData.RALVONOContextMenu = null;
             this.m_ListViewMetaData.Location = new System.Drawing.Point(3, 27);
             this.m_ListViewMetaData.Name = "m_ListViewMetaData";
             this.m_ListViewMetaData.Selectable = false;
@@ -295,7 +295,7 @@ namespace LifFileBrowser
             this.m_ProgressBar_Load.CancelButton = false;
             this.m_ProgressBar_Load.Font = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold);
             this.m_ProgressBar_Load.HeightBar = 12;
-            this.m_ProgressBar_Load.LMSContextMenu = null;
+            this.m_ProgressBar_Load.RALVONOContextMenu = null;
             this.m_ProgressBar_Load.Location = new System.Drawing.Point(14, 773);
             this.m_ProgressBar_Load.Maximum = 100;
             this.m_ProgressBar_Load.Minimum = 0;
@@ -328,8 +328,8 @@ namespace LifFileBrowser
         #endregion
 
         private VelmeTro.GUI.LMSTabControl m_TabControl1;
-        private VelmeTro.GUI.LMSTabPage tabPage1;
-        private VelmeTro.GUI.LMSControlPanelContainer lmsControlPanelContainer1;
+        private VelmeTro.GUI.RALVONOTabPage tabPage1;
+        private VelmeTro.GUI.RALVONOControlPanelContainer lmsControlPanelContainer1;
         private VelmeTro.GUI.LMSControlPanel lmsControlPanel1;
         private VelmeTro.GUI.LMSTreeView m_TreeView_FilterResults;
         private VelmeTro.GUI.LMSButton m_Button_LoadLif;

@@ -39,7 +39,7 @@ namespace LifFileBrowser
         
         
 
-        public VelmeTro.GUI.LMSTabPage TabPageBrowse
+        public VelmeTro.GUI.RALVONOTabPage TabPageBrowse
         {
             get { return tabPage1; }
         }

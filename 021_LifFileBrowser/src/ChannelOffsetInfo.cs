@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CommonLifeTools.ClientObjects;
-using CommonLifeTools.ClientObjects.Templates;
 
 namespace LifFileBrowser
 {

@@ -238,7 +238,7 @@ namespace LifFileBrowser
                 // frames)". A single channel leaves the number unchanged.
                 if (descr.NumberOfChannels > 1)
                 {
-                    channelFrames = channelFrames * descr.NumberOfChannels;
+                    channelFrames = channelFrames * (ulong)descr.NumberOfChannels;
                 }
 
                 XmlElement elem = m_propertyDoc.CreateElement("FrameCount");
@@ -1477,7 +1477,7 @@ namespace LifFileBrowser
                     try
                     {
                         double RFCZPos = Convert.ToDouble(refocusPos, m_formatter);
-                        LMSQuantity qRFCZ = new LMSQuantity();
+                        RALVONOQuantity qRFCZ = new RALVONOQuantity();
                         qRFCZ.BaseUnit = "m";
                         qRFCZ.Value = RFCZPos;
                         qRFCZ.ForceNiceTableOutput = true;
@@ -1518,7 +1518,7 @@ namespace LifFileBrowser
                     if (stringNum.Length != 0)
                     {
                         numElements = Convert.ToDouble(stringNum, m_formatter);
-                        LMSQuantity quant = new LMSQuantity();
+                        RALVONOQuantity quant = new RALVONOQuantity();
 
                         quant.BaseUnit = BaseUnit;
                         quant.Value = numElements;
@@ -1659,7 +1659,7 @@ namespace LifFileBrowser
                             // This adds up the four delay parts into seconds; for example, 1 h, 2
                             // min, 3 s and 500 ms give 3723.5 s. A missing part counts as zero.
                             double totalTimeS = (h * 3600.0) + (min * 60) + s + ((double)ms / 1000.0);
-                            LMSQuantity timeQuant = new LMSQuantity();
+                            RALVONOQuantity timeQuant = new RALVONOQuantity();
                             timeQuant.BaseUnit = BaseUnit;
                             timeQuant.Value = totalTimeS;
                             stringNum = timeQuant.ToNiceFormattedString();
@@ -2210,7 +2210,7 @@ namespace LifFileBrowser
                     double tmp = 0;
 
                     tmp = Convert.ToDouble(strNum, m_formatter);
-                    LMSQuantity quant = new LMSQuantity();
+                    RALVONOQuantity quant = new RALVONOQuantity();
                     quant.BaseUnit = BaseUnit;
                     quant.Value = tmp;
                     quant.ForceNiceTableOutput = true;

@@ -767,7 +767,7 @@ namespace LifFileBrowser
             if (ErrorMessage.Length > 0)
             {
                 string Message = "Maybe the physical drive or network folder is no longer accessible!";
-                RALVONOMessageBox.Show(ErrorMessage + "\n\n" + Message, Properties.Resources.ID_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                LMSMessageBox.Show(ErrorMessage + "\n\n" + Message, Properties.Resources.ID_APP_NAME, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             }
 
             PostMessage_AnalyseReady BuildMessage3 = new PostMessage_AnalyseReady(EAnalyseState.eWriteReady);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using System.Windows.Forms;
 
-using VelmeTro.Style;
 using VelmeTro.SubControls;
 using VelmeTro.GUI;
 
@@ -622,7 +621,7 @@ namespace LifFileBrowser
 		#region Search Name Filter
 		private void UpdateSearchNameCombo()
 		{
-			LMSComboBox Combo = FilterPanel.Instance.ComboBoxSearchName;
+			RALVONOComboBox Combo = FilterPanel.Instance.ComboBoxSearchName;
 
 			// Items are added only on the first call. Later calls only move the selection.
 			if(Combo.Items.Count == 0)
@@ -646,7 +645,7 @@ namespace LifFileBrowser
 			{
 				// A cleared selection makes SelectedItem null, and that case is skipped, so the
 				// stored option is not overwritten.
-				ApplicationLogic.Instance.LIFSelection.SearchNameCheckOption.Value = (ESearchNameCheck)CI.ID;
+				ApplicationLogic.Instance.LIFSelection.SearchNameCheckOption.Value = (ESearchNameCheck)CI.Value;
 				this.UpdateSelectionFilter(false);
 			}
 		}
@@ -656,7 +655,7 @@ namespace LifFileBrowser
 		#region File Size Filter
 		private void UpdateFileSizeCombo()
 		{
-			LMSComboBox Combo = FilterPanel.Instance.ComboBoxFileSize;
+			RALVONOComboBox Combo = FilterPanel.Instance.ComboBoxFileSize;
 
 			if(Combo.Items.Count == 0)
 			{
@@ -673,7 +672,7 @@ namespace LifFileBrowser
 			ComboItem CI = FilterPanel.Instance.ComboBoxFileSize.SelectedItem as ComboItem;
 			if(CI != null)
 			{
-				ApplicationLogic.Instance.LIFSelection.FileSizeCheckOption.Value = (ELifFileSizeCheck)CI.ID;
+				ApplicationLogic.Instance.LIFSelection.FileSizeCheckOption.Value = (ELifFileSizeCheck)CI.Value;
 				this.UpdateSelectionFilter(false);
 			}
 		}
@@ -683,7 +682,7 @@ namespace LifFileBrowser
 		#region Image Size Filter
 		private void UpdateImageSizeCombo()
 		{
-			LMSComboBox Combo = FilterPanel.Instance.ComboBoxImageSize;
+			RALVONOComboBox Combo = FilterPanel.Instance.ComboBoxImageSize;
 
 			if(Combo.Items.Count == 0)
 			{
@@ -700,7 +699,7 @@ namespace LifFileBrowser
 			ComboItem CI = FilterPanel.Instance.ComboBoxImageSize.SelectedItem as ComboItem;
 			if(CI!= null)
 			{
-				ApplicationLogic.Instance.LIFSelection.ImageSizeCheckOption.Value = (EImageSizeCheck)CI.ID;
+				ApplicationLogic.Instance.LIFSelection.ImageSizeCheckOption.Value = (EImageSizeCheck)CI.Value;
 				this.UpdateSelectionFilter(false);
 			}
 		}
@@ -710,7 +709,7 @@ namespace LifFileBrowser
 		#region Voxel Type Filter
 		private void UpdateVoxelTypeCombo()
 		{
-			LMSComboBox Combo = FilterPanel.Instance.ComboBoxVoxelType;
+			RALVONOComboBox Combo = FilterPanel.Instance.ComboBoxVoxelType;
 
 			if(Combo.Items.Count == 0)
 			{
@@ -727,7 +726,7 @@ namespace LifFileBrowser
 			ComboItem CI = FilterPanel.Instance.ComboBoxVoxelType.SelectedItem as ComboItem;
 			if(CI != null)
 			{
-				ApplicationLogic.Instance.LIFSelection.VoxelTypeOption.Value = (ELifVoxelTypeCheck)CI.ID;
+				ApplicationLogic.Instance.LIFSelection.VoxelTypeOption.Value = (ELifVoxelTypeCheck)CI.Value;
 				this.UpdateSelectionFilter(false);
 			}
 		}

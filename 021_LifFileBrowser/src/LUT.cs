@@ -4,6 +4,7 @@ using System.Collections;
 using System.Drawing;
 using System.Drawing.Imaging;
 using SoftwarePatterns;
+using CommonDataStructures.LUTs;
 
 namespace LifFileBrowser
 {

@@ -61,15 +61,15 @@ namespace LifFileBrowser
 		private MenuCommand menuCmdAbout;
 		private BrowsePanel m_browsePanel1;
 		private LMSTabControl m_lmsTabControlViewer;
-		private LMSPanel m_panel_MainViewer;
+		private RALVONOPanel m_panel_MainViewer;
 		private LMSToolBar m_ToolBarChannels;
 		private ThumbnailFlowLayoutPanel m_flowLayoutPanel1;
 		private LMSToolBar m_ToolBarViewer;
 		private System.Windows.Forms.FlowLayoutPanel m_flowLayoutViewer;
-		private LMSTrackBar m_trackBar_Pos;
+		private RALVONOTrackBar m_trackBar_Pos;
 		private FilterPanel m_filterPanel1;
-		private LMSTabPage m_tabPageFilterResult;
-		private LMSTabPage m_tabPageViewer;
+		private RALVONOTabPage m_tabPageFilterResult;
+		private RALVONOTabPage m_tabPageViewer;
 
 		public MainForm()
 		{
@@ -139,10 +139,9 @@ namespace LifFileBrowser
 			GUIRender.NoWindowsTitleBar = true;
 			Shadow = false;
 
-			// The handler is attached before the rules panel is replaced. Whether it reaches the
-			// new panel depends on FilterPanel.
-			FilterPanel.Instance.FilterPanelRules.ExtendedChanged += new EventHandler(FilterPanelRules_ExtendedChanged);
+			// The rules panel is replaced first, so the handler is attached to the new panel.
 			FilterPanel.Instance.FilterPanelRules = new FilterControlPanel();
+			FilterPanel.Instance.FilterPanelRules.ExtendedChanged += new EventHandler(FilterPanelRules_ExtendedChanged);
 			FilterPanel.Instance.ButtonBrowse.Click += new EventHandler(ButtonBrowse_Click);
 			BrowsePanel.Instance.Button_Load.Click += new EventHandler(Button_Load_Click);
 			BrowsePanel.Instance.Button_LoadLif.Click += new EventHandler(Button_LoadLIF_Click);
@@ -1253,13 +1252,13 @@ namespace LifFileBrowser
 				imagesize  += dimDesc.NumberOfElements.ToString();
 				units      += dimDesc.DimensionTag;
 
-				LMSQuantity	sizeQ = new LMSQuantity();
+				RALVONOQuantity	sizeQ = new RALVONOQuantity();
 				sizeQ.BaseUnit = dimDesc.Unit;
 				sizeQ.Value    = dimDesc.Length;
 				voxelsize  += sizeQ.ToNiceFormattedString ();
 				unitsvoxel += dimDesc.DimensionTag;
 
-				LMSQuantity	voxelQ = new LMSQuantity();
+				RALVONOQuantity	voxelQ = new RALVONOQuantity();
 				voxelQ.BaseUnit = dimDesc.Unit;
 				// A zero element count is treated as 1 to avoid division by zero.
 				voxelQ.Value    = dimDesc.Length / (dimDesc.NumberOfElements > 0 ? dimDesc.NumberOfElements : 1);
@@ -1680,14 +1679,14 @@ namespace LifFileBrowser
 			this.menuCmdHelpContent = new VelmeTro.SubControls.MenuCommand();
 			this.menuCmdAbout = new VelmeTro.SubControls.MenuCommand();
 			this.m_lmsTabControlViewer = new VelmeTro.GUI.LMSTabControl();
-			this.m_tabPageFilterResult = new VelmeTro.GUI.LMSTabPage();
+			this.m_tabPageFilterResult = new VelmeTro.GUI.RALVONOTabPage();
 			this.m_flowLayoutPanel1 = new ThumbnailFlowLayoutPanel();
-			this.m_tabPageViewer = new VelmeTro.GUI.LMSTabPage();
+			this.m_tabPageViewer = new VelmeTro.GUI.RALVONOTabPage();
 			this.m_flowLayoutViewer = new System.Windows.Forms.FlowLayoutPanel();
 			this.m_ToolBarChannels = new VelmeTro.GUI.LMSToolBar();
 			this.m_ToolBarViewer = new VelmeTro.GUI.LMSToolBar();
-			this.m_trackBar_Pos = new VelmeTro.GUI.LMSTrackBar();
-			this.m_panel_MainViewer = new VelmeTro.GUI.LMSPanel();
+			this.m_trackBar_Pos = new VelmeTro.GUI.RALVONOTrackBar();
+			this.m_panel_MainViewer = new VelmeTro.GUI.RALVONOPanel();
 			this.m_browsePanel1 = new BrowsePanel();
 			this.m_filterPanel1 = new FilterPanel();
 			((System.ComponentModel.ISupportInitialize)(this.MinimizeBtnBox)).BeginInit();
@@ -1723,7 +1722,7 @@ namespace LifFileBrowser
 			this.m_mainMenu.Dock = System.Windows.Forms.DockStyle.Top;
 			this.m_mainMenu.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.2F);
 			this.m_mainMenu.HorizontalCaption = null;
-			this.m_mainMenu.LMSContextMenu = null;
+			this.m_mainMenu.RALVONOContextMenu = null;
 			this.m_mainMenu.Location = new System.Drawing.Point(0, 0);
 			this.m_mainMenu.MenuCommands.AddRange(new VelmeTro.SubControls.MenuCommand[] {
 				this.menuCmdHelp});
@@ -1765,7 +1764,7 @@ namespace LifFileBrowser
 			this.m_lmsTabControlViewer.EnableAdditionalButton = true;
 			this.m_lmsTabControlViewer.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.2F);
 			this.m_lmsTabControlViewer.ItemSize = new System.Drawing.Size(334, 31);
-			this.m_lmsTabControlViewer.LMSContextMenu = null;
+			this.m_lmsTabControlViewer.RALVONOContextMenu = null;
 			this.m_lmsTabControlViewer.Location = new System.Drawing.Point(593, 34);
 			this.m_lmsTabControlViewer.Name = "m_lmsTabControlViewer";
 			this.m_lmsTabControlViewer.SelectedIndex = 0;
@@ -1827,7 +1826,7 @@ namespace LifFileBrowser
 			this.m_ToolBarChannels.Columns = 4;
 			this.m_ToolBarChannels.DarkShadow = false;
 			this.m_ToolBarChannels.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			this.m_ToolBarChannels.LMSContextMenu = null;
+			this.m_ToolBarChannels.RALVONOContextMenu = null;
 			this.m_ToolBarChannels.Location = new System.Drawing.Point(3, 3);
 			this.m_ToolBarChannels.MaxColumnCount = 20;
 			this.m_ToolBarChannels.Name = "m_ToolBarChannels";
@@ -1843,7 +1842,7 @@ namespace LifFileBrowser
 			this.m_ToolBarViewer.Columns = 1;
 			this.m_ToolBarViewer.DarkShadow = false;
 			this.m_ToolBarViewer.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			this.m_ToolBarViewer.LMSContextMenu = null;
+			this.m_ToolBarViewer.RALVONOContextMenu = null;
 			this.m_ToolBarViewer.Location = new System.Drawing.Point(154, 3);
 			this.m_ToolBarViewer.MaxColumnCount = 1;
 			this.m_ToolBarViewer.Name = "m_ToolBarViewer";
@@ -1861,7 +1860,7 @@ namespace LifFileBrowser
 			this.m_trackBar_Pos.GradientFillColor_1 = System.Drawing.Color.Empty;
 			this.m_trackBar_Pos.GradientFillColor_2 = System.Drawing.Color.Empty;
 			this.m_trackBar_Pos.IsSizeable = false;
-			this.m_trackBar_Pos.LMSContextMenu = null;
+			this.m_trackBar_Pos.RALVONOContextMenu = null;
 			this.m_trackBar_Pos.Location = new System.Drawing.Point(200, 9);
 			this.m_trackBar_Pos.Maximum = 10;
 			this.m_trackBar_Pos.Minimum = 0;
@@ -1886,13 +1885,13 @@ namespace LifFileBrowser
 				| System.Windows.Forms.AnchorStyles.Right)));
 			this.m_panel_MainViewer.BackColor = System.Drawing.Color.FromArgb(165, 166, 161);
 			this.m_panel_MainViewer.ControlAlignment = VelmeTro.Drawing.EnumControlAlignment.Center;
-			this.m_panel_MainViewer.CornerStyle = default(VelmeTro.GUI.LMSPanel.CornerStyles);
-			this.m_panel_MainViewer.LMSContextMenu = null;
+			this.m_panel_MainViewer.CornerStyle = default(VelmeTro.GUI.RALVONOPanel.CornerStyles);
+			this.m_panel_MainViewer.RALVONOContextMenu = null;
 			this.m_panel_MainViewer.Location = new System.Drawing.Point(3, 3);
 			this.m_panel_MainViewer.Name = "m_panel_MainViewer";
 			this.m_panel_MainViewer.Size = new System.Drawing.Size(660, 752);
 			this.m_panel_MainViewer.TabIndex = 1;
-			this.m_panel_MainViewer.Text = "m_panel_MainViewer [VelmeTro.GUI.LMSPanel], BorderStyle: System.Windows.Forms.BorderStyle.None";
+			this.m_panel_MainViewer.Text = "m_panel_MainViewer [VelmeTro.GUI.RALVONOPanel], BorderStyle: System.Windows.Forms.BorderStyle.None";
 			this.m_panel_MainViewer.XYOffset = new System.Drawing.Point(0, 0);
 			// 
 			// m_browsePanel1

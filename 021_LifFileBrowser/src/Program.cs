@@ -4,13 +4,6 @@ using Microsoft.Win32;
 using System.IO;
 using System.Xml.Serialization;
 
-using SoftwarePatterns.Singleton;
-using CommonlLifeToolStuctures.Interfaces;
-using CommonlLifeToolStuctures.Implementation;
-using GUILibrary.Implementation;
-using GUILibrary.Interface;
-using LifFileReader.Implementation;
-using LifFileReader.Interface;
 
 
 

@@ -160,39 +160,39 @@ namespace LifFileBrowser
             string strRetVal = "";
             switch (nSIType)
             {
-                case (int)EnumSINameTypes.eLength:
+                case (int)EnumSIBaseUnits.eLength:
                     {
 
                         strRetVal = "m";
                         break;
                     }
-                case (int)EnumSINameTypes.eFrequency:
+                case (int)EnumSIBaseUnits.eFrequency:
                     {
 
                         strRetVal = "Hz";
                         break;
                     }
 
-                case (int)EnumSINameTypes.eTime:
+                case (int)EnumSIBaseUnits.eTime:
                     {
 
                         strRetVal = "s";
                         break;
                     }
-                case (int)EnumSINameTypes.eTemperature:
+                case (int)EnumSIBaseUnits.eTemperature:
                     {
 
                         strRetVal = "K";
                         break;
                     }
 
-                case (int)EnumSINameTypes.eEnergy:
+                case (int)EnumSIBaseUnits.eEnergy:
                     {
 
                         strRetVal = "J";
                         break;
                     }
-                case (int)EnumSINameTypes.ePower:
+                case (int)EnumSIBaseUnits.ePower:
                     {
 
                         strRetVal = "W";

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 
 using CommonlLifeToolStuctures;
 
-using LASAFCommonFunctions;
 using VelmeTro.GUI;
-using LifFileReader.logic;
 
 
 namespace LifFileBrowser
