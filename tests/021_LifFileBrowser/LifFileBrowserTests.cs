@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Xml;
+using CommonlLifeToolStuctures;
+using LifFileBrowser;
+using LifFileReader;
+using TaldeVel;
+using Xunit;
+
+namespace Tests.LifFileBrowserTests
+{
+	/// <summary>
+	/// The browser on .lif files that the data container saved: reading them back, filtering
+	/// and loading an entry into the data container.
+	/// </summary>
+	public class LifFileBrowserTests
+	{
+		private static DMImageDescription GrayImage(ulong width, ulong height)
+		{
+			DMImageDescription desc = new DMImageDescription();
+			DMDimensionDescription x = new DMDimensionDescription();
+			x.DimID = EDimIdentifier.eDim_x;
+			x.NumberOfElements = width;
+			x.Length = 10.0;
+			x.MemoryIncrement = new DMMemoryIncrement(1, 0);
+			desc.AddDimDescription(x, false);
+			DMDimensionDescription y = new DMDimensionDescription();
+			y.DimID = EDimIdentifier.eDim_y;
+			y.NumberOfElements = height;
+			y.Length = 5.0;
+			y.MemoryIncrement = new DMMemoryIncrement(width, 0);
+			desc.AddDimDescription(y, false);
+			DMChannelDescription channel = new DMChannelDescription();
+			channel.ChannelTag = EChannelTag.eChan_G;
+			channel.Resolution = 8;
+			desc.AddChannelDescription(channel, false);
+			return desc;
+		}
+
+		private static void Start()
+		{
+			DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
+			DataManager.Instance.Init();
+		}
+
+		/// <summary>
+		/// Saves an experiment holding one 4x3 image (pixel 5 = 99) through the data container.
+		/// </summary>
+		private static unsafe string SaveExperiment(string Folder, string Name)
+		{
+			DMExperiment exp = DMExperiment.CreateNewExperiment(Name);
+			DMImage image = DMImage.CreateNewImage(Name + " image", "a comment", GrayImage(4, 3));
+			exp.AddChild(image);
+			using (MemoryAccess mem = image.GetMemory(true))
+				((byte*)mem.GetMemoryPtr())[5] = 99;
+			string file = Path.Combine(Folder, Name + ".lif");
+			Assert.True(DataManager.Instance.DataContainer.SaveElement(exp.ElementID, file, null));
+			return file;
+		}
+
+		private static string NewFolder()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "LifBrowserTest_" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			return folder;
+		}
+
+		[Fact]
+		public unsafe void ReaderReadsTheTreeAndAFrameOfASavedFile()
+		{
+			Start();
+			string folder = NewFolder();
+			try
+			{
+				string file = SaveExperiment(folder, "Exp1");
+				LifReader reader = new LifReader(file);
+				DCElement root = reader.RootElement;
+				Assert.Equal("Experiment", root.TypeName);
+				Assert.Null(root.ImageDescription);
+				DCElement image = root.Children[0];
+				Assert.Equal("Exp1 image", image.Name);
+				Assert.Equal("a comment", image.UserComment);
+				Assert.Same(root, image.Parent);
+				Assert.Equal(4UL, image.ImageDescription.GetDimDescription(0).NumberOfElements);
+				Assert.Equal(12UL, image.MemorySize);
+				Assert.Equal(12UL, root.WholeMemorySize);
+
+				// the frame arrives in a preview image through FrameReady
+				DMImage preview = DMImage.CreateNewImage("Preview", "", image.ImageDescription);
+				ManualResetEvent ready = new ManualResetEvent(false);
+				image.FrameReady += delegate() { ready.Set(); };
+				ChannelMemory channel;
+				channel.ImageOffset = 0;
+				channel.FileOffset = 0;
+				image.AsyncLoadFrame(preview, new List<ChannelMemory>(new ChannelMemory[] { channel }), 12);
+				Assert.True(ready.WaitOne(10000));
+				using (MemoryAccess mem = preview.GetMemory(false))
+					Assert.Equal(99, ((byte*)mem.GetMemoryPtr())[5]);
+
+				// the folder index entry gives the same tree, until the file changes
+				StringWriter text = new StringWriter();
+				using (XmlWriter writer = XmlWriter.Create(text))
+					reader.CreateReaderInfo(writer);
+				XmlReader info = XmlReader.Create(new StringReader(text.ToString()));
+				info.MoveToContent();
+				LifReader cached = new LifReader(info);
+				Assert.Equal(file, cached.GetFileName());
+				Assert.Equal("Exp1 image", cached.RootElement.Children[0].Name);
+				Assert.False(cached.HasFileChanged());
+				File.AppendAllText(file, " ");
+				Assert.True(cached.HasFileChanged());
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
+		}
+
+		[Fact]
+		public void AFileThatIsNoLifFileIsRefused()
+		{
+			string folder = NewFolder();
+			try
+			{
+				string file = Path.Combine(folder, "corrupt.lif");
+				File.WriteAllText(file, "<MileRoHeader Version=\"1\"><Element Name=\"x\">");
+				Assert.ThrowsAny<XmlException>(() => new LifReader(file));
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
+		}
+
+		[Fact]
+		public void ImageSizeRuleAcceptsSmallAndRejectsLargeImages()
+		{
+			Start();
+			string folder = NewFolder();
+			try
+			{
+				DCElement image = new LifReader(SaveExperiment(folder, "Exp2")).RootElement.Children[0];
+				UiThread.Run(() =>
+				{
+					LifSelection selection = new LifSelection();
+					bool keepAsParent = true;
+					selection.ImageSizeCheckOption.Value = EImageSizeCheck.eSmallerAs;
+					selection.ImageSize.Value = 12;
+					Assert.True(selection.CheckElement(image, ref keepAsParent));
+					Assert.False(keepAsParent);
+					selection.ImageSize.Value = 11;
+					Assert.False(selection.CheckElement(image, ref keepAsParent));
+				});
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
+		}
+
+		[Fact]
+		public unsafe void AnEntryLoadedIntoTheDataContainerIsFoundByItsID()
+		{
+			Start();
+			string folder = NewFolder();
+			try
+			{
+				LifReader reader = new LifReader(SaveExperiment(folder, "Exp3"));
+				DCElement image = reader.RootElement.Children[0];
+				reader.RootElement.ResetLoadFlagRecursive();
+				image.DoLoad = true;
+				image.SetLoadFlagRecursive();
+				reader.LoadExperiment(2);
+
+				DMImage loaded = DataManager.RetrieveImage(image.LastLoadedDataContainerID);
+				Assert.Equal("Exp3 image", loaded.Name);
+				Assert.Equal(0, reader.RootElement.LastLoadedDataContainerID);
+				using (MemoryAccess mem = loaded.GetMemory(false))
+					Assert.Equal(99, ((byte*)mem.GetMemoryPtr())[5]);
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
+		}
+	}
+}
