@@ -25,7 +25,7 @@ namespace CommonlLifeToolStuctures
 				// Without Init the executable file name, minus extension, is used.
 				if (s_ApplicationName == null) 
 				{
-					s_ApplicationName = Process.GetCurrentProcess().MainModule.FileName;
+					s_ApplicationName = System.Reflection.Assembly.GetEntryAssembly().Location;
 					s_ApplicationName = Path.GetFileNameWithoutExtension(s_ApplicationName);
 				}
 				return s_ApplicationName;
@@ -35,7 +35,7 @@ namespace CommonlLifeToolStuctures
 		static public string GetExePath()
 		{
 			// Get Exe path for LASAF
-			string Path = Process.GetCurrentProcess().MainModule.FileName;
+			string Path = System.Reflection.Assembly.GetEntryAssembly().Location;
 			Path = System.IO.Path.GetDirectoryName(Path);
 			return Path;
 		}

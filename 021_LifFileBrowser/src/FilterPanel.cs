@@ -76,6 +76,11 @@ namespace LifFileBrowser
 			m_CheckDateBefore	= NewCheck(m_PanelRules, "Acquired before", ref y);
 			m_DateBefore		= NewDate(m_PanelRules, ref y);
 
+			m_ButtonReset		= NewButton("Reset");
+			m_ButtonReset.SetBounds(11, y, 122, 25);
+			m_PanelRules.Controls.Add(m_ButtonReset);
+			y += 30;
+
 			m_PanelAdvanced		= new LMSSubControlPanel();
 			m_PanelAdvanced.Caption	= "Advanced";
 			m_PanelAdvanced.SetBounds(11, y, 243, 300);
@@ -98,11 +103,6 @@ namespace LifFileBrowser
 			m_TrackBarThumbNailSize.Maximum = 3;
 			m_PanelAdvanced.Controls.Add(m_TrackBarThumbNailSize);
 			m_PanelRules.Controls.Add(m_PanelAdvanced);
-
-			m_ButtonReset		= NewButton("Reset");
-			m_ButtonReset.SetBounds(11, 466, 122, 25);
-			m_ButtonReset.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-			m_PanelRules.Controls.Add(m_ButtonReset);
 
 			m_Container = new RALVONOControlPanelContainer();
 			m_Container.AutomaticCollapsing = false;
