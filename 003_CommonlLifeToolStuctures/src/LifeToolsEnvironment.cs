@@ -25,7 +25,7 @@ namespace CommonlLifeToolStuctures
 				// Without Init the executable file name, minus extension, is used.
 				if (s_ApplicationName == null) 
 				{
-					s_ApplicationName = System.Reflection.Assembly.GetEntryAssembly().Location;
+					s_ApplicationName = Process.GetCurrentProcess().MainModule.FileName;
 					s_ApplicationName = Path.GetFileNameWithoutExtension(s_ApplicationName);
 				}
 				return s_ApplicationName;
@@ -34,9 +34,9 @@ namespace CommonlLifeToolStuctures
 
 		static public string GetExePath()
 		{
-			// Get Exe path for LASAF
-			string Path = System.Reflection.Assembly.GetEntryAssembly().Location;
-			Path = System.IO.Path.GetDirectoryName(Path);
+			// Get Exe path for LASAF: the application base, as MainModule is the mono binary under Mono
+			string Path = AppDomain.CurrentDomain.BaseDirectory;
+			Path = Path.TrimEnd('\\', '/');
 			return Path;
 		}
 

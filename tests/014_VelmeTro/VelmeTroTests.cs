@@ -39,7 +39,10 @@ namespace Tests.VelmeTroTests
 					{
 						form.DrawToBitmap(bmp, new Rectangle(Point.Empty, form.Size));
 					}
-					button.PerformClick();
+					// A left press and release in the button, through its window procedure.
+					int at = (10 << 16) | 10;
+					VelmeTro.Win32.WindowsAPI.SendMessage(button.Handle, 0x0201, 1, at);
+					VelmeTro.Win32.WindowsAPI.SendMessage(button.Handle, 0x0202, 0, at);
 					Application.DoEvents();
 					form.Close();
 				}
@@ -292,6 +295,32 @@ namespace Tests.VelmeTroTests
 			Assert.False(firstChecked);
 			Assert.True(secondChecked);
 			Assert.True(pushChecked);
+		}
+	}
+
+	public class TreeViewTests
+	{
+		[Fact]
+		public void PostedUserMessageArrivesLaterThroughThePostMessageEvent()
+		{
+			int wParam = 0, lParam = 0, before = -1;
+			UiThread.Run(() =>
+			{
+				using (Form form = new Form())
+				{
+					BaseTreeView tree = new BaseTreeView();
+					form.Controls.Add(tree);
+					form.Show();
+					tree.PostMessage += m => { wParam = m.WParam.ToInt32(); lParam = m.LParam.ToInt32(); };
+					tree.PostUserDefMessage(7, 9);
+					before = wParam;
+					Application.DoEvents();
+					form.Close();
+				}
+			});
+			Assert.Equal(0, before);
+			Assert.Equal(7, wParam);
+			Assert.Equal(9, lParam);
 		}
 	}
 }

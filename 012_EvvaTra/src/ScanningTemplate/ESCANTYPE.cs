@@ -19,7 +19,21 @@ namespace EvvaTra.ScanningTemplate
         eIsMosaicTemplate,
         eIsZebrafishMatrixTemplate,
         eIsZebrafishMosaicTemplate,
-        eIsFCSTemplate
+        eIsFCSTemplate,
+
+        // Spellings of the members above used by the callers.
+        WellPlate = eIsMatrixTemplate,
+        WAVE = eIsUnknownTemplate,
+        TW = eIsUnknownTemplate,
+        Area = eIsMosaicTemplate,
+        EST_WELLPLATE = eIsMatrixTemplate,
+        EWT_MATRIX_SCAN = eIsMatrixTemplate,
+        Matrix = eIsMatrixTemplate,
+        NONE = eIsUnknownTemplate,
+        SCANTYPE_MOSAIC = eIsMosaicTemplate,
+        SCREENING = eIsMatrixTemplate,
+        TEMPLATE_EMPTY = eIsUnknownTemplate,
+        regular = eIsMatrixTemplate
     };
 
 

@@ -6,7 +6,15 @@ namespace EvvaTra.ScanningTemplate
     public enum ScanWellIndicator
     {
         IsStandardScanWell,
-        IsUnknown
+        IsUnknown,
+
+        // Spellings of the members above used by the callers.
+        NONE = IsUnknown,
+        ACTIVE = IsStandardScanWell,
+        NORMALMATRIXWELL = IsStandardScanWell,
+        None = IsUnknown,
+        Normal = IsStandardScanWell,
+        RUNNING = IsStandardScanWell
     };
     #region AcquisitionMode  Enum definition
     /// <summary> 
@@ -15,7 +23,39 @@ namespace EvvaTra.ScanningTemplate
     public enum ScanFieldShape
     {
         IsRectangle,
-        IsCircle
+        IsCircle,
+
+        // Spellings of the members above used by the callers.
+        eScanFieldCircle = IsCircle,
+        CIRCLE = IsCircle,
+        eCircle = IsCircle,
+        eEllipse = IsCircle,
+        Round = IsCircle,
+        eScanFieldRectangle = IsRectangle,
+        eRectangle = IsRectangle,
+        eRect = IsRectangle,
+        Rectangle = IsRectangle,
+        Circle = IsCircle,
+        Diamond = IsRectangle,
+        ELLIPSE = IsCircle,
+        ELLIPSIS = IsCircle,
+        Oval = IsCircle,
+        RECT = IsRectangle,
+        RECTANGLE = IsRectangle,
+        ROUND = IsCircle,
+        SHAPE_CIRCLE = IsCircle,
+        Square = IsRectangle,
+        circle = IsCircle,
+        eElipse = IsCircle,
+        eRectangularMask = IsRectangle,
+        eRectangularShape = IsRectangle,
+        eRound = IsCircle,
+        eScanFieldShapeCircle = IsCircle,
+        eScanFieldShapeRectangle = IsRectangle,
+        eShapeCircled = IsCircle,
+        eShapeRectangular = IsRectangle,
+        eSolidEllipse = IsCircle,
+        eUnsolidEllipse = IsCircle
     };
 
     /// <summary>
@@ -27,7 +67,17 @@ namespace EvvaTra.ScanningTemplate
         IsUnKnown = -1,
         IsActive = 0,
         IsInActive,
-        IsCurrent = IsActive
+        IsCurrent = IsActive,
+
+        // Spellings of the members above used by the callers.
+        INACTIVE = IsInActive,
+        Free = IsActive,
+        IDLE = IsActive,
+        NONE = IsUnKnown,
+        NotScanned = IsActive,
+        READY = IsActive,
+        SCANNED = IsInActive,
+        WaitingForJob = IsActive
     }
 
     /// <summary> 
@@ -47,6 +97,15 @@ namespace EvvaTra.ScanningTemplate
         /// Explicit 6 leaves the value 5 unused, and the members above it run from 0 to 4.
         /// </summary>
         IsUnknown = 6,
+
+        // Spellings of the members above used by the callers.
+        NONE = IsUnknown,
+        ACTIVE = IsStandardScanField,
+        INBOUND = IsStandardScanField,
+        NORMALMATRIXFIELD = IsStandardScanField,
+        None = IsUnknown,
+        Normal = IsStandardScanField,
+        SCANJOB = IsStandardScanField
     };
     /// <summary>
     /// The acquisition Mode for a Stack

@@ -7,7 +7,6 @@ namespace RenvaVel.MatrixApp2
     using Common;
     using Common.Enumerations;
     using EvvaTra.ScanningTemplate;
-    using EvvaTra.ScanningTemplate.HeatMap.Enumerations;
 
     /// <summary>
     ///   Diese Klasse bildet die Bedienoberfläche der Matrix-Anwendung zwei.
@@ -283,10 +282,5 @@ namespace RenvaVel.MatrixApp2
                 return;
             }
         }
-
-        public delegate void
-            ActionEventHandler(object sender, MatrixActionArgs e);
-
-        public delegate void EventHandler(object sender, EventArgs e);
     }
 }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using SysDrawing = System.Drawing;
 using System.Threading;
 using RenvaVel.Common;
+using EvvaTra.ScanningTemplate;
 using Enumerations = RenvaVel.Common.Enumerations;
 using System.Security.Permissions;
 using Common = RenvaVel.Common;
@@ -26,7 +27,7 @@ namespace RenvaVel.MatrixApp4
     private readonly double MeterToMicrons = 1000000.0;
     
     private string currentExperimentFolder = string.Empty;
-    private string mediaPath = "C:";
+    private string mediaPath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
     private string helpFileName = string.Empty;
     /// <summary>
     /// Starts as an empty circle at the origin with zero sizes; nothing is clipped until real data

@@ -4,14 +4,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using Leica.LASAF.Remoting;
-using Leica.LASAF.Remoting.Execution;
-using Leica.LASAF.Remoting.ExecutionUI;
-using Leica.LASAF.Remoting.ApplicationInterfaces;
 
 
 using RenvaVel.Common;
-using RenvaVel.LASAF;
 
 #endregion
 
@@ -51,9 +46,9 @@ namespace RenvaVel.MosaicApp2
         {
             get
             {
-                // Same as VersionRenvaVel, but reads EvvaTra.ScanningTemplate.ControlVersion
+                // Same as VersionRenvaVel, but reads EvvaTra.Common.ControlVersion
                 // instead.
-                return String.Format("EvvaTra Version: {0} -- {1}", EvvaTra.ScanningTemplate.ControlVersion.VersionAsNumber(), EvvaTra.ScanningTemplate.ControlVersion.AssemblyDescription());
+                return String.Format("EvvaTra Version: {0} -- {1}", EvvaTra.Common.ControlVersion.VersionAsNumber(), EvvaTra.Common.ControlVersion.AssemblyDescription());
             }
         }
 
@@ -173,7 +168,6 @@ namespace RenvaVel.MosaicApp2
             set;
         }
 
-        private RenvaVel.Common.LanbeVan help;
 		[IsTested]
 		[Description("The Help File Handler")]
 		[Category("(Help)")]
@@ -227,7 +221,6 @@ namespace RenvaVel.MosaicApp2
                 helpFileName = value; this.help = new RenvaVel.Common.LanbeVan(this, helpFileName); }
         }
 
-		private ToolTip toolTip;
 		[IsTested]
 		[Description("Handle the ToolTips of this control elements")]
 		[Category("(ToolTips)")]
