@@ -184,24 +184,14 @@ namespace LifFileReader
         }
 
         /// <summary>
-        /// Loads into the data container. Mode 1 (experiment) loads the whole file; Mode 2 (image)
-        /// loads each element marked with DoLoad whose parent is not marked, with its marked
-        /// descendants. LastLoadedDataContainerID of each loaded top element gets its new ID.
+        /// Loads the marked entries into the data container (Mode 2, image: the whole file is
+        /// loaded through DataContainerClient.LoadElement instead): each element marked with
+        /// DoLoad whose parent is not marked, with its marked descendants, at the top level.
+        /// LastLoadedDataContainerID of each loaded top element gets its new ID.
         /// </summary>
         public void LoadExperiment(int Mode)
         {
             DataContainerClient Client = DataContainerClient.Instance();
-            if (Mode == 1)
-            {
-                int ResultID;
-                if (!Client.LoadElement(0, m_FileName, null, out ResultID))
-                {
-                    throw new IOException("Cannot load " + m_FileName);
-                }
-                m_RootElement.LastLoadedDataContainerID = ResultID;
-                return;
-            }
-
             XmlDocument File = LoadFile();
             XmlNodeList FileElements = File.GetElementsByTagName("Element");
             foreach (DCElement Element in m_Elements)
