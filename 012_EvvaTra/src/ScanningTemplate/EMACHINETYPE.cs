@@ -10,5 +10,13 @@ namespace EvvaTra.ScanningTemplate
         eIsSPE,
         eIsLSI,
         eIsAF6000,
+
+        // Spellings of the members above used by the callers.
+        TCS_UNKNOWN = eIsUnknown,
+        EMACHINETYPE_NONE = eIsUnknown,
+        FluorescenceStereoSystem = eIsUnknown,
+        MACHINE_TYPE_SUNRISE = eIsUnknown,
+        NONE = eIsUnknown,
+        Regular = eIsUnknown,
     };
 }

@@ -40,6 +40,7 @@ namespace EvvaTra.ScanningTemplate
         {
             matrix = new ScanMatrixData(1, countOfWellsX, countOfWellsY, countOfScanFieldsX, countOfScanFieldsY, scanFieldShapeDesign);
             matrixLayoutChanged = false;
+            totalAssignedJobs = 0;
             currentSlide = currentWellX = currentWellY = currentFieldX = currentFieldY = 0;
         }
 
@@ -67,6 +68,21 @@ namespace EvvaTra.ScanningTemplate
         public ScanField BlinkerField
         {
             get { return matrix.Data[currentSlide][currentWellX][currentWellY][currentFieldX][currentFieldY]; }
+            set
+            {
+                // The field is given by its 1-based place in the matrix.
+                if (value != null && value.WellX >= 1 && value.WellX <= countOfWellsX && value.WellY >= 1 && value.WellY <= countOfWellsY)
+                {
+                    ScanWell well = matrix.Well[currentSlide][value.WellX - 1][value.WellY - 1];
+                    if (value.FieldX >= 1 && value.FieldX <= well.XCountOfFields && value.FieldY >= 1 && value.FieldY <= well.YCountOfFields)
+                    {
+                        currentWellX = value.WellX - 1;
+                        currentWellY = value.WellY - 1;
+                        currentFieldX = value.FieldX - 1;
+                        currentFieldY = value.FieldY - 1;
+                    }
+                }
+            }
         }
 
         public ScanWell CurrentSelectedScanWell
@@ -166,6 +182,7 @@ namespace EvvaTra.ScanningTemplate
             data.OnScanJobSelected.JobName = jobName;
             data.OnScanJobSelected.JobId = (uint)jobId;
             data.OnScanJobSelected.SelectedListItem = jobListIndex;
+            CountAssignedJobs();
             OnMatrixActionEvent(EMatrixAction.OnAssignJob, data);
             Invalidate();
         }
@@ -183,12 +200,14 @@ namespace EvvaTra.ScanningTemplate
         public void DeleteAllJobsFromSelectedFields()
         {
             ForEachField(f => { if (f.Selected) ClearJob(f); });
+            CountAssignedJobs();
             Invalidate();
         }
 
         public void DeleteAllAssignedJobs()
         {
             ForEachField(ClearJob);
+            CountAssignedJobs();
             Invalidate();
         }
 
@@ -284,8 +303,16 @@ namespace EvvaTra.ScanningTemplate
             DrawMatrix(e.Graphics);
         }
 
+        private double heatMapMin;
+        private double heatMapMax;
+
         private void DrawMatrix(Graphics g)
         {
+            if (EnableHeatMap)
+            {
+                heatMapMin = MatrixGetMinimalZValue(false);
+                heatMapMax = MatrixGetMaximalZValue(false);
+            }
             g.SmoothingMode = SmoothingMode.AntiAlias;
             using (Brush wellBrush = new SolidBrush(ColorWellFilled))
             using (Pen wellPen = new Pen(ColorWellOutline))
@@ -356,7 +383,14 @@ namespace EvvaTra.ScanningTemplate
         private void DrawField(Graphics g, ScanField field, bool isCurrent)
         {
             Color color = field.Enabled ? ColorActiveScanField : ColorInActiveScanField;
-            if (field.JobAssigned && JobColors != null && JobColors.Length > 0)
+            if (EnableHeatMap)
+            {
+                // Heat map: blue for the lowest z of the template, red for the highest.
+                double min = heatMapMin, range = heatMapMax - heatMapMin;
+                int level = range > 0 ? (int)(255 * (field.FieldZCoordinate - min) / range) : 0;
+                color = Color.FromArgb(Math.Max(0, Math.Min(255, level)), 0, 255 - Math.Max(0, Math.Min(255, level)));
+            }
+            else if (field.JobAssigned && JobColors != null && JobColors.Length > 0)
             {
                 color = JobColors[Math.Abs(field.JobId) % JobColors.Length];
             }
@@ -532,6 +566,7 @@ namespace EvvaTra.ScanningTemplate
             matrix.Data = data;
             matrixLayoutChanged = false;
             currentSlide = currentWellX = currentWellY = currentFieldX = currentFieldY = 0;
+            CountAssignedJobs();
             enableControlRedraw = redraw;
             OnMatrixActionEvent(EMatrixAction.OnLoad, new FSMatrixActionData());
             Invalidate();

@@ -83,6 +83,10 @@ namespace EvvaTra.ScanningTemplate
             this.ScanFieldDistanceY = 2;
             this.ScanFieldDiameter = 7;
             this.blinkerTimer.Interval = 500;
+            this.TextFontHeatMap = new Font("Arial", 10F);
+            this.IndividualSystemData = new IndividualSystemData();
+            this.DriveLimits = new DriveLimits();
+            this.MotorizedCorrRing = new CAMMotorizedCorrRingObject();
             this.matrix = new ScanMatrixData(1, countOfWellsX, countOfWellsY, countOfScanFieldsX, countOfScanFieldsY, scanFieldShapeDesign);
         }
 
@@ -172,16 +176,22 @@ namespace EvvaTra.ScanningTemplate
         }
 
         /// <summary>
-        /// Number of fields that carry a scan job.
+        /// Number of fields that carry a scan job: counted anew whenever jobs are assigned,
+        /// deleted or loaded; a host may set it itself.
         /// </summary>
         public int TotalAssignedJobs
         {
-            get
-            {
-                int count = 0;
-                ForEachField(f => { if (f.JobAssigned) count++; });
-                return count;
-            }
+            get { return totalAssignedJobs; }
+            set { totalAssignedJobs = value; }
+        }
+
+        private int totalAssignedJobs;
+
+        private void CountAssignedJobs()
+        {
+            int count = 0;
+            ForEachField(f => { if (f.JobAssigned) count++; });
+            totalAssignedJobs = count;
         }
 
         public StagePosition CurrentStagePositionXYZ

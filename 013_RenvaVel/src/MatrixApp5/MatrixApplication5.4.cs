@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using EvvaTra.FSControls;
-using EvvaTra.FSDialogs;
 
 namespace RenvaVel.MatrixApp5 {
     public partial class MatrixApplication5 : UserControl {
@@ -161,7 +159,7 @@ namespace RenvaVel.MatrixApp5 {
             this.Controls.Add(this.tabsControl);
             this.Name = "MatrixApplication5";
             this.Size = new Size(1210, 830);
-            this.Load += new EventHandler(this.OnControlLoad);
+            this.Load += new System.EventHandler(this.OnControlLoad);
             this.numWellDistanceX.EndInit();
             this.numWellHeight.EndInit();
             this.numWellWidth.EndInit();
