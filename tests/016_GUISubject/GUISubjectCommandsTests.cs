@@ -11,6 +11,29 @@ using Xunit;
 
 namespace Tests.GUISubjectTests
 {
+	/// <summary>
+	/// The tests that use the process's data-container client run apart from the other test
+	/// collections, which start, stop and replace that client in parallel.
+	/// </summary>
+	[CollectionDefinition("GUISubject data container", DisableParallelization = true)]
+	public class DataContainerCollection
+	{
+	}
+
+	internal static class DataContainer
+	{
+		// The program's DataManager on the process's data-container client; another part's tests
+		// may have disposed the client it took first and started a new one.
+		public static void Connect()
+		{
+			DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
+			DataManager.Instance.Init();
+			Assert.True(DataContainerClient.CreateAndInitInstance());
+			DataManager.Instance.DataContainer = DataContainerClient.Instance();
+		}
+	}
+
+	[Collection("GUISubject data container")]
 	public class GUISubjectCommandsTests
 	{
 		// Answers every question with Answer and keeps the messages shown.
@@ -23,12 +46,6 @@ namespace Tests.GUISubjectTests
 			public MessageResult ShowMessage(string message, MessageConfirmationAction action) { Messages.Add(message); return Answer; }
 			public MessageResult ShowMessage(string message, string caption, MessageConfirmationAction action) { Messages.Add(message); return Answer; }
 			public MessageResult ShowMessage(string message, string caption, MessageConfirmationAction action, MessageIcon icon) { Messages.Add(message); return Answer; }
-		}
-
-		private static void Connect()
-		{
-			DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
-			DataManager.Instance.Init();
 		}
 
 		private static List<string> ChildNames(DMObject Parent)
@@ -58,7 +75,7 @@ namespace Tests.GUISubjectTests
 		{
 			UiThread.Run(() =>
 			{
-				Connect();
+				DataContainer.Connect();
 				DMExperiment first = NewExperiment();
 				DMExperiment second = NewExperiment();
 				Assert.NotEqual(first.Name, second.Name);
@@ -80,7 +97,7 @@ namespace Tests.GUISubjectTests
 		{
 			UiThread.Run(() =>
 			{
-				Connect();
+				DataContainer.Connect();
 				DMExperiment exp = NewExperiment();
 				DMCollection a = NewCollection(exp.ElementID);
 				DMCollection b = NewCollection(exp.ElementID);
@@ -108,7 +125,7 @@ namespace Tests.GUISubjectTests
 		{
 			UiThread.Run(() =>
 			{
-				Connect();
+				DataContainer.Connect();
 				DMExperiment exp = NewExperiment();
 				DMCollection a = NewCollection(exp.ElementID);
 				DMCollection b = NewCollection(exp.ElementID);
@@ -136,7 +153,7 @@ namespace Tests.GUISubjectTests
 		{
 			UiThread.Run(() =>
 			{
-				Connect();
+				DataContainer.Connect();
 				DMExperiment exp = NewExperiment();
 				DMCollection source = NewCollection(exp.ElementID);
 				DMCollection inner = NewCollection(exp.ElementID);
@@ -166,7 +183,7 @@ namespace Tests.GUISubjectTests
 			{
 				UiThread.Run(() =>
 				{
-					Connect();
+					DataContainer.Connect();
 					DMExperiment exp = NewExperiment();
 					Assert.True(DataManager.Instance.DataContainer.SaveElement(exp.ElementID, file, null));
 					DMCollection coll = NewCollection(exp.ElementID);

@@ -10,6 +10,7 @@ using Xunit;
 
 namespace Tests.GUISubjectTests
 {
+	[Collection("GUISubject data container")]
 	public class ImagePropertiesTests
 	{
 		private class Opener : IImagePropertiesOpener
@@ -50,8 +51,7 @@ namespace Tests.GUISubjectTests
 			{
 				UiThread.Run(() =>
 				{
-					DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
-					DataManager.Instance.Init();
+					DataContainer.Connect();
 					DMImageDescription desc = new DMImageDescription();
 					DMDimensionDescription x = new DMDimensionDescription();
 					x.DimID = EDimIdentifier.eDim_x;

@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Tests.GUISubjectTests
 {
+	[Collection("GUISubject data container")]
 	public class LIFBrowserManagerTests
 	{
 		private class ImageTool : IImageTool
@@ -26,8 +27,7 @@ namespace Tests.GUISubjectTests
 			{
 				// A registry of this test run only.
 				Environment.SetEnvironmentVariable("ROUTEDINTERFACES_DIR", Path.Combine(Path.GetTempPath(), "RoutedInterfacesTest" + Process.GetCurrentProcess().Id));
-				DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
-				DataManager.Instance.Init();
+				DataContainer.Connect();
 				ImageTool tool = new ImageTool();
 				Impl_ImageTool browser = new Impl_ImageTool(tool, "LifFileBrowser");
 				try

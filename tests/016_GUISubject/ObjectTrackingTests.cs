@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Tests.GUISubjectTests
 {
+	[Collection("GUISubject data container")]
 	public class ObjectTrackingTests
 	{
 		private class Screener : IMatrixScreener
@@ -43,8 +44,7 @@ namespace Tests.GUISubjectTests
 		{
 			UiThread.Run(() =>
 			{
-				DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
-				DataManager.Instance.Init();
+				DataContainer.Connect();
 				// A bright 20 x 16 block at (8, 30) on a black 64 x 64 image.
 				DMImage image = DMImage.CreateNewImage("Tracking", "", GrayImage(64, 64));
 				using (MemoryAccess mem = image.GetMemory(true))
