@@ -176,6 +176,69 @@ namespace Tests.GUISubjectTests
 		}
 
 		[Fact]
+		public void MoveIntoAnImagesPlaceGoesToItsParentAndNeverToTheRoot()
+		{
+			UiThread.Run(() =>
+			{
+				DataContainer.Connect();
+				DMExperiment exp = NewExperiment();
+				DMCollection target = NewCollection(exp.ElementID);
+				DMCollection moved = NewCollection(exp.ElementID);
+				DMImageDescription desc = new DMImageDescription();
+				DMDimensionDescription x = new DMDimensionDescription();
+				x.DimID = EDimIdentifier.eDim_x;
+				x.NumberOfElements = 2;
+				x.Length = 2.0;
+				x.MemoryIncrement = new DMMemoryIncrement(1, 0);
+				desc.AddDimDescription(x, false);
+				desc.AddChannelDescription(new DMChannelDescription(), false);
+				DMImage image = DMImage.CreateNewImage("Target image", "", desc);
+				Assert.True(target.AddChild(image));
+
+				Command_MoveDMobject cmd = new Command_MoveDMobject();
+				cmd.SourceID = moved.ElementID;
+				cmd.DestinationID = image.ElementID;
+				Assert.True(cmd.MoveIsOK());
+				Assert.True(cmd.Do());
+				Assert.Equal(target.ElementID, moved.GetParentElement().ElementID);
+
+				cmd.DestinationID = 1;
+				Assert.False(cmd.MoveIsOK());
+				exp.Delete();
+			});
+		}
+
+		[Fact]
+		public void CloseAsksOnlyForChangesAndCancelKeepsTheExperiment()
+		{
+			UiThread.Run(() =>
+			{
+				DataContainer.Connect();
+				Notificator notificator = new Notificator();
+				DMExperiment untouched = NewExperiment();
+				Command_CloseDMExperiment cmd = new Command_CloseDMExperiment(notificator);
+				cmd.ID = untouched.ElementID;
+				Assert.True(cmd.Do());
+				Assert.Empty(notificator.Messages);
+				Assert.False(DataManager.Instance.Factory.ExistElement(cmd.ID));
+
+				DMExperiment changed = NewExperiment();
+				NewCollection(changed.ElementID);
+				notificator.Answer = MessageResult.Cancel;
+				cmd = new Command_CloseDMExperiment(notificator);
+				cmd.ID = changed.ElementID;
+				Assert.False(cmd.Do());
+				Assert.Single(notificator.Messages);
+				Assert.True(DataManager.Instance.Factory.ExistElement(cmd.ID));
+
+				notificator.Answer = MessageResult.No;
+				Assert.True(cmd.Do());
+				Assert.False(DataManager.Instance.Factory.ExistElement(cmd.ID));
+				Assert.Equal(0, ExpTreeSubjectNode.Instance.SelectedElementID.Value);
+			});
+		}
+
+		[Fact]
 		public void SaveWritesAChangedExperimentToItsFile()
 		{
 			string file = Path.Combine(Path.GetTempPath(), "i13_save_" + Guid.NewGuid().ToString("N") + ".lif");
