@@ -141,17 +141,17 @@ namespace MacroInterface
         /// <returns>ECanDoModeEP</returns>
         public static ECanDoModeEP CanDoEphys()
         {
-            ECanDoModeEP canDoModeEP = ECanDoModeEP.Disabled;
+            ECanDoModeEP canDoModeEP = ECanDoModeEP.eModeEPCannotDo;
             // Confocal capability takes precedence: with confocal the mode is DAQ, and EPhys is
             // chosen only when confocal is absent but DAQ is available; otherwise the mode stays
             // Disabled.
-            if (Root.Instance.Confocal.CanDoConfocal.Get())
+            if (Root.Instance.Confocal.CanDoConfocal.Value)
             {
-                canDoModeEP = ECanDoModeEP.DAQ;
+                canDoModeEP = ECanDoModeEP.eModeEPConfocal;
             }
-            else if (!Root.Instance.Confocal.CanDoConfocal.Get() && Root.Instance.DAQConfiguration.CanDoDAQ.Value)
+            else if (!Root.Instance.Confocal.CanDoConfocal.Value && Root.Instance.DAQConfiguration.CanDoDAQ.Value)
             {
-                canDoModeEP = ECanDoModeEP.EPhys;
+                canDoModeEP = ECanDoModeEP.eModeEPCamera;
             }
 
             return canDoModeEP;
@@ -181,30 +181,30 @@ namespace MacroInterface
 
             // Camera blocks are excluded below only when the ATL runs in DALNELIO mode and the system
             // reports DAQ mode.
-            bool isLDMatUsedForDALNELIO = ((uint)ELDMode.DALNELIO_AT_USED_FOR_DALNELIO == Root.Instance.Acquire.ATL.ATLMode.Get());
+            bool isLDMatUsedForDALNELIO = ((uint)ELDMode.DALNELIO_AT_USED_FOR_DALNELIO == Root.Instance.Acquire.ATL.ATLMode.Value);
 
             // fill filtered list
-            uint nCurPatternID = Root.Instance.Acquire.ATL.CurrentSequenceList.CurrentSequenceBlockID.Get();
+            uint nCurPatternID = Root.Instance.Acquire.ATL.CurrentSequenceList.CurrentSequenceBlockID.Value;
 
             ECanDoModeEP canDoModeEP = CanDoEphys();
 
             foreach (ServerStateNode_ATL_BlockInfo block in Root.Instance.Acquire.ATL.BlockList)
             {
-                uint nId = block.BlockID.Get();
+                uint nId = block.BlockID.Value;
 
                 var type = (TCSLIB.EATLBlockType)block.Type.Get();
                 // die aktive Job/Sequence aber nur wenn IgnoreActivePattern falsch ist.
                 if (IgnoreActivePattern || nCurPatternID != nId)
                 {
                     // jede Sequenz aber keine matrix drinn
-                    if ((TCSLIB.EATLBlockType.TYPE_MATRIX != type))
-                        if (block.IsVisible.Get())
+                    if ((TCSLIB.EATLBlockType.eATLBlockWellPlateScreening != type))
+                        if (block.IsVisible.Value)
                         {
                             // bei Ephys und Sequenz
                             // nur die Sequenzen mit Kamera dürfen in der DALNELIO nicht
                             // verwendet werden
                             if (!(isLDMatUsedForDALNELIO &&
-                              true == block.ContainsCameraSetting.Get() && canDoModeEP == ECanDoModeEP.DAQ))
+                              true == block.ContainsCameraSetting.Value && canDoModeEP == ECanDoModeEP.eModeEPConfocal))
                             {
                                 // UI soll standardmässig immer sichtbar sein
                                 // Ausserdem darf diese Version nur einmal existieren (hart kodiert in der LMAscii.ini)
@@ -302,7 +302,7 @@ namespace MacroInterface
         /// <returns>type matrix,camera,autofocus</returns>
         public static EvvaTra.ScanningTemplate.EJOBTYPE GetMatrixJobType(HWServerConnection.ServerStateNode_ATL_SequenceBlockInfo Block)
         {
-            EvvaTra.ScanningTemplate.EJOBTYPE ret = EvvaTra.ScanningTemplate.EJOBTYPE.eINVALID;
+            EvvaTra.ScanningTemplate.EJOBTYPE ret = EvvaTra.ScanningTemplate.EJOBTYPE.eIsUnknownJob;
 
             if (Block == null)
                 return ret;
@@ -315,7 +315,7 @@ namespace MacroInterface
             // eCAM.
             if (bContainsCamera)
             {
-                ret = EvvaTra.ScanningTemplate.EJOBTYPE.eCAM;
+                ret = EvvaTra.ScanningTemplate.EJOBTYPE.eIsCameraJob;
             }
             else
             {
@@ -323,11 +323,11 @@ namespace MacroInterface
                 // matrix.
                 if (Block.Type.Value == 1)
                 {
-                    ret = EvvaTra.ScanningTemplate.EJOBTYPE.eMATRIX_AF;
+                    ret = EvvaTra.ScanningTemplate.EJOBTYPE.eIsConfocalAFJob;
                 }
                 else
                 {
-                    ret = EvvaTra.ScanningTemplate.EJOBTYPE.eMATRIX;
+                    ret = EvvaTra.ScanningTemplate.EJOBTYPE.eIsConfocalJob;
                 }
             }
 
@@ -373,7 +373,7 @@ namespace MacroInterface
                 ret &= (Block.BlockID.Value != Root.Instance.Acquire.ATL.DALNELIODefaultPatternID.Value);
                 // Because && binds tighter than ||, this keeps the block if it has no camera and
                 // the mode is DAQ, or if the mode is EPhys regardless of camera.
-                ret &= Block.ContainsCameraSetting.Value == false && canDoModeEP == ECanDoModeEP.DAQ || canDoModeEP == ECanDoModeEP.EPhys;
+                ret &= Block.ContainsCameraSetting.Value == false && canDoModeEP == ECanDoModeEP.eModeEPConfocal || canDoModeEP == ECanDoModeEP.eModeEPCamera;
             }
             return ret;
         }
@@ -453,7 +453,7 @@ namespace MacroInterface
         public static uint GetBlockIDByName(string Name)
         {
             // Unlike GetBlockByName this searches the global block list; 0 doubles as "not found".
-            foreach (var Block in Root.Instance.Acquire.ATL.BlockList)
+            foreach (HWServerConnection.ServerStateNode_ATL_BlockInfo Block in Root.Instance.Acquire.ATL.BlockList)
             {
                 if (Block.Name.Value.ToLower() == Name.ToLower())
                     return Block.BlockID.Value;
@@ -523,7 +523,7 @@ namespace MacroInterface
         {
             // Runs the current sequence block rather than the selected element; the selected
             // element from the macro server travels as the DC object ID.
-            UInt32 blockId = (UInt32)Root.Instance.Acquire.ATL.CurrentSequenceList.CurrentSequenceBlockID.Get();
+            UInt32 blockId = (UInt32)Root.Instance.Acquire.ATL.CurrentSequenceList.CurrentSequenceBlockID.Value;
 
             HWServerConnection.Command_ATL_Block_RunBlock command = new HWServerConnection.Command_ATL_Block_RunBlock();
             command.CurrentDCObjectID = MacroServer.SelectedElementID.Value;

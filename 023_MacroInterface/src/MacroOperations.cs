@@ -26,8 +26,8 @@ namespace MacroInterface
         {
             EATLUIMode eATLUIMode = (EATLUIMode)ServerStateNode_Root.Instance.Acquire.ATL.ATLMode.Value;
 
-            if ((Activate && eATLUIMode != EATLUIMode.FCSScanMode) ||
-                (!Activate && eATLUIMode == EATLUIMode.FCSScanMode))
+            if ((Activate && eATLUIMode != EATLUIMode.eATLUIModeWizardFCS) ||
+                (!Activate && eATLUIMode == EATLUIMode.eATLUIModeWizardFCS))
             {
                 Command_ActivateFCSWizard command = new Command_ActivateFCSWizard();
                 command.bActivate = Activate;
@@ -96,7 +96,7 @@ namespace MacroInterface
 
             if (bAlrinorPath) return (string)ServerStateNode_Root.Instance.Acquire.AlrinorFilterSettingsPath.Get();
 
-            if ((eFCS_Step >= EFCS_Step.StepFCSWizard_PositonFound) && bDoFCS && (eATLUIMode == EATLUIMode.FCSScanMode))
+            if ((eFCS_Step >= EFCS_Step.eFCS_StepFCSSetup) && bDoFCS && (eATLUIMode == EATLUIMode.eATLUIModeWizardFCS))
             {
                 return AppEnvironment.GetUserSettingsPathFCS();
             }
@@ -229,7 +229,7 @@ namespace MacroInterface
 
             foreach (ServerStateNode_AOTF aotf in ServerStateNode_Root.Instance.Confocal.AOTFList)
             {
-                if ((int)aotf.AOTFeType.Get() == ((int)ETLAOTFType.Laser))
+                if ((int)aotf.AOTFeType.Get() == ((int)EAotfQualifier.eVisible))
                 {
                     foreach (ServerStateNode_AOTFLaserLine aotfLine in aotf)
                     {
@@ -244,7 +244,7 @@ namespace MacroInterface
         {
             foreach (ServerStateNode_AOTF aotf in ServerStateNode_Root.Instance.Confocal.AOTFList)
             {
-                if ((int)aotf.AOTFeType.Get() == ((int)ETLAOTFType.Laser))
+                if ((int)aotf.AOTFeType.Get() == ((int)EAotfQualifier.eVisible))
                 {
                     foreach (ServerStateNode_AOTFLaserLine aotfLine in aotf)
                     {

@@ -16,7 +16,7 @@ namespace MacroInterface
     public class MacroServer : IDisposable
     {
         // Observer.
-        private static IObserver m_Observer = SubjectManager.CreateObserver("MacroServer", EObserverUpdate.WPF);
+        private static IObserver m_Observer = SubjectManager.CreateObserver("MacroServer", EObserverUpdate.ePostponed);
         
         // Selected Element.
         public static ITSubjectEntry<int> SelectedElementID;
@@ -97,7 +97,7 @@ namespace MacroInterface
                 {
                     // Blocks on the step change, synchronising against CurrentFCSStep, before any
                     // point or IPS action runs.
-                    RALVONOCommand.DoSync(StepCommand, ServerStateNode_Root.Instance.Acquire.FCS.FCS_PicoQuant.CurrentFCSStep, 10000);
+                    LMSCommand.DoSync(StepCommand, ServerStateNode_Root.Instance.Acquire.FCS.FCS_PicoQuant.CurrentFCSStep, 10000);
                 }
 
                 return true;
@@ -123,16 +123,16 @@ namespace MacroInterface
         {
             switch (e.MatrixAction)
             {
-                case EMatrixAction.ecActionExecuteCAMCommand:
+                case EMatrixAction.OnCAMCommand:
                     switch (e.MatrixActionData.OnCAMCommand.ToDo)
                     {
-                        case ECAMCOMMANDTYPE.ecCAMAddPoint:
+                        case ECAMCOMMANDTYPE.eIsFCSAddPointCommand:
                             // A point is dropped without notice if AddPoint is unassigned or no
                             // step delegate is set.
                             if (AddPoint != null)
                             {
                                 // Change FCS Wizard to Control Page.
-                                if (ChangeWizardStep(EFCS_Step.FCS_Control))
+                                if (ChangeWizardStep(EFCS_Step.eFCS_StepMeasurement))
                                 {
                                     // Add FCS Point.
                                     AddPoint(
@@ -143,11 +143,11 @@ namespace MacroInterface
                             }
                             break;
 
-                        case ECAMCOMMANDTYPE.ecCAMClearPointList:
+                        case ECAMCOMMANDTYPE.eIsFCSRemoveAllCommand:
                             if (RemovePoints != null)
                             {
                                 // Change FCS Wizard to Control Page.
-                                if (ChangeWizardStep(EFCS_Step.FCS_Control))
+                                if (ChangeWizardStep(EFCS_Step.eFCS_StepMeasurement))
                                 {
                                     // Remove FCS Points.
                                     RemovePoints();
@@ -155,13 +155,13 @@ namespace MacroInterface
                             }
                             break;
 
-                        case ECAMCOMMANDTYPE.ecCAMRunFCS:
+                        case ECAMCOMMANDTYPE.eIsFCSStartFCSScanCommand:
                             if (RunFCS != null)
                             {
                                 // Run FCS.
 
                                 // Change FCS Wizard to Control Page.
-                                if (ChangeWizardStep(EFCS_Step.FCS_Control))
+                                if (ChangeWizardStep(EFCS_Step.eFCS_StepMeasurement))
                                 {
                                     RunFCS(true);
                                 }
@@ -170,28 +170,28 @@ namespace MacroInterface
 
                         // Unlike the other commands, cancel needs only ChangeFCSWizardStep and no
                         // UI delegate.
-                        case ECAMCOMMANDTYPE.ecCAMCancel:
+                        case ECAMCOMMANDTYPE.eIsFCSStopScanCommand:
                             // Stop Acquire.
 
                             // Change FCS Wizard to Control Page.
-                            if (ChangeWizardStep(EFCS_Step.FCS_Control))
+                            if (ChangeWizardStep(EFCS_Step.eFCS_StepMeasurement))
                             {
                                 MacroOperations.Execute(new HWServerConnection.Command_StopAcquiring());
                             }
                             break;
 
-                        case ECAMCOMMANDTYPE.ecCAMLoadPointHistory:
+                        case ECAMCOMMANDTYPE.eIsFCSLoadFCSFileCommand:
                             // History and settings loads go through ExecuteFCSIPS, so each one
                             // first switches to its own wizard page.
-                            ExecuteFCSIPS(EFCS_Step.FCS_History, e.MatrixActionData.OnCAMCommand.FCSLoadObject.FileName);
+                            ExecuteFCSIPS(EFCS_Step.eFCS_StepImagingSetup, e.MatrixActionData.OnCAMCommand.FCSLoadObject.FileName);
                             break;
                         
-                        case ECAMCOMMANDTYPE.ecCAMLoadCorrectionHistory:
-                            ExecuteFCSIPS(EFCS_Step.FCS_Correction, e.MatrixActionData.OnCAMCommand.FCSLoadObject.FileName);
+                        case ECAMCOMMANDTYPE.eIsFCSLoadCORFileCommand:
+                            ExecuteFCSIPS(EFCS_Step.eFCS_StepCorring, e.MatrixActionData.OnCAMCommand.FCSLoadObject.FileName);
                             break;
 
-                        case ECAMCOMMANDTYPE.ecCAMLoadSettings:
-                            ExecuteFCSIPS(EFCS_Step.FCS_Settings, e.MatrixActionData.OnCAMCommand.FCSLoadObject.FileName);
+                        case ECAMCOMMANDTYPE.eIsFCSLoadIMGFileCommand:
+                            ExecuteFCSIPS(EFCS_Step.eFCS_StepFCSSetup, e.MatrixActionData.OnCAMCommand.FCSLoadObject.FileName);
                             break;
                     }
                     
@@ -387,7 +387,7 @@ namespace MacroInterface
             if (m_Observer.HasEntryChanged(ServerStateNode_Root.Instance.Acquire.ScanState))
             {
                 // New ScanState.
-                EScanState ScanState = ServerStateNode_Root.Instance.Acquire.ScanState;
+                EScanState ScanState = (EScanState)ServerStateNode_Root.Instance.Acquire.ScanState.Value;
             }
         }
 
