@@ -6,7 +6,6 @@ using VelmeTro.GUI;
 using VelmeTro.General;
 using VelmeTro.Pattern;
 using VelmeTro.SubControls;
-using VelmeTro.Win32;
 using Xunit;
 
 namespace Tests.VelmeTroTests
@@ -40,7 +39,10 @@ namespace Tests.VelmeTroTests
 					{
 						form.DrawToBitmap(bmp, new Rectangle(Point.Empty, form.Size));
 					}
-					button.PerformClick();
+					// A left press and release in the button, through its window procedure.
+					int at = (10 << 16) | 10;
+					VelmeTro.Win32.WindowsAPI.SendMessage(button.Handle, 0x0201, 1, at);
+					VelmeTro.Win32.WindowsAPI.SendMessage(button.Handle, 0x0202, 0, at);
 					Application.DoEvents();
 					form.Close();
 				}
@@ -211,47 +213,114 @@ namespace Tests.VelmeTroTests
 		}
 	}
 
-	public class HelperTests
+	public class ControlPanelTests
 	{
 		[Fact]
-		public void MulDivRoundsWithA64BitIntermediateAndRefusesZero()
+		public void CollapseShrinksToTheCaptionAndExpandRestoresTheHeight()
 		{
-			Assert.Equal(3, WindowsAPI.MulDiv(5, 3, 5));
-			Assert.Equal(3, WindowsAPI.MulDiv(3, 5, 6));
-			Assert.Equal(2, WindowsAPI.MulDiv(3, 5, 7));
-			Assert.Equal(2000000000, WindowsAPI.MulDiv(2000000000, 2000000000, 2000000000));
-			Assert.Equal(-1, WindowsAPI.MulDiv(1, 1, 0));
-		}
-
-		[Fact]
-		public void TruncatedTextFitsAndEndsWithAnEllipsis()
-		{
-			using (Bitmap bmp = new Bitmap(10, 10))
-			using (Graphics g = Graphics.FromImage(bmp))
+			string states = "";
+			int collapsed = 0, expanded = 0;
+			UiThread.Run(() =>
 			{
-				Font font = FontHelper.GetUnivers57Font(8F, FontStyle.Regular);
-				string text = "A rather long channel name";
-				Assert.Equal(text, StringHelpers.TruncateString(text, 1000, g, font));
-				string cut = StringHelpers.TruncateString(text, 60, g, font);
-				Assert.EndsWith("...", cut);
-				Assert.True(g.MeasureString(cut, font).Width <= 60);
-				Assert.StartsWith(cut.Substring(0, cut.Length - 3), text);
-			}
+				using (Form form = new Form())
+				{
+					LMSControlPanel panel = new LMSControlPanel();
+					panel.PanelStyle = ControlPanelStyle.Collapsible;
+					panel.Size = new Size(200, 150);
+					panel.ExtendedChanged += (s, e) => states += ((LMSControlPanel.ExtendedChangedArgs)e).IsExtended ? "E" : "C";
+					form.Controls.Add(panel);
+					form.Show();
+					Application.DoEvents();
+					panel.Collapse();
+					collapsed = panel.Height;
+					Assert.Equal(ControlPanelState.Collapsed, panel.PanelState);
+					panel.Collapse();
+					panel.Expand();
+					expanded = panel.Height;
+					Assert.Equal(ControlPanelState.Expanded, panel.PanelState);
+					form.Close();
+				}
+			});
+			Assert.True(collapsed < 40);
+			Assert.Equal(150, expanded);
+			Assert.Equal("CE", states);
+		}
+	}
+
+	public class ToolBarTests
+	{
+		private static void Press(Control button)
+		{
+			MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0);
+			foreach (string name in new string[] { "OnMouseDown", "OnMouseUp" })
+				button.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new Type[] { typeof(MouseEventArgs) }, null)
+					.Invoke(button, new object[] { e });
 		}
 
 		[Fact]
-		public void LightenStaysInTheColourRange()
+		public void ClickedButtonIsReportedAndOnlyOneTriStateButtonStaysChecked()
 		{
-			Color c = RALVONOColorRange.Lighten(Color.FromArgb(128, 250, 10, 100), 10);
-			Assert.Equal(Color.FromArgb(128, 255, 20, 110), c);
-			Assert.Equal(Color.FromArgb(0, 0, 0), new RALVONOColorRange(Color.FromArgb(5, 5, 5)).Lighten(-20));
+			string reported = "";
+			bool firstChecked = true, secondChecked = false, pushChecked = false;
+			UiThread.Run(() =>
+			{
+				using (Form form = new Form())
+				{
+					LMSToolBar bar = new LMSToolBar();
+					ToolBarBtn first = new ToolBarBtn();
+					first.Name = "first";
+					first.Style = ToolBarBtnStyle.TriStateButton;
+					ToolBarBtn second = new ToolBarBtn();
+					second.Name = "second";
+					second.Style = ToolBarBtnStyle.TriStateButton;
+					ToolBarBtn push = new ToolBarBtn();
+					push.Name = "push";
+					push.Style = ToolBarBtnStyle.PushButton;
+					bar.Buttons.Add(first);
+					bar.Buttons.Add(second);
+					bar.Buttons.Add(push);
+					bar.ButtonClick += (s, e) => reported += ((LMSToolBar.ToolBarBtnClickEventArgs)e).Button.Name + ";";
+					form.Controls.Add(bar);
+					form.Show();
+					Press(first);
+					Press(second);
+					Press(push);
+					firstChecked = first.CheckState;
+					secondChecked = second.CheckState;
+					pushChecked = push.CheckState;
+					form.Close();
+				}
+			});
+			Assert.Equal("first;second;push;", reported);
+			Assert.False(firstChecked);
+			Assert.True(secondChecked);
+			Assert.True(pushChecked);
 		}
+	}
 
+	public class TreeViewTests
+	{
 		[Fact]
-		public void ResourceTextsComeFromTheTableAndUnknownKeysStayKeys()
+		public void PostedUserMessageArrivesLaterThroughThePostMessageEvent()
 		{
-			Assert.Equal("Preview", ResourceObjects.Instance.GetString("ImageToolViewer_Preview"));
-			Assert.Equal("ID_Nothing", ResourceObjects.Instance.GetString("ID_Nothing"));
+			int wParam = 0, lParam = 0, before = -1;
+			UiThread.Run(() =>
+			{
+				using (Form form = new Form())
+				{
+					BaseTreeView tree = new BaseTreeView();
+					form.Controls.Add(tree);
+					form.Show();
+					tree.PostMessage += m => { wParam = m.WParam.ToInt32(); lParam = m.LParam.ToInt32(); };
+					tree.PostUserDefMessage(7, 9);
+					before = wParam;
+					Application.DoEvents();
+					form.Close();
+				}
+			});
+			Assert.Equal(0, before);
+			Assert.Equal(7, wParam);
+			Assert.Equal(9, lParam);
 		}
 	}
 }

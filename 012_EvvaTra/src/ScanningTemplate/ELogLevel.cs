@@ -28,6 +28,32 @@ namespace EvvaTra.ScanningTemplate
         FATAL = 3,
         [Description("A warning has been detected")]
         WARN = 5,
+
+        // Spellings of the members above used by the callers.
+        eError = ERROR,
+        Error = ERROR,
+        LOG_ERROR = ERROR,
+        LOG_IS_EXCEPTION = ERROR,
+        eFATAL_ERROR = FATAL,
+        Warning = WARN,
+        Application = INFO,
+        ELLERR = ERROR,
+        Exception = ERROR,
+        FATAL_ERROR = FATAL,
+        Fatal = FATAL,
+        eERROR = ERROR,
+        eException = ERROR,
+        eFatal = FATAL,
+        eInfo = INFO,
+        eIsError = ERROR,
+        eLogError = ERROR,
+        eLogLevelError = ERROR,
+        eLogLevel_ERROR = ERROR,
+        elogEnter = DEBUG,
+        fatal = FATAL,
+        fseLogLevelError = ERROR,
+        logFATAL = FATAL,
+        log_error = ERROR
     }
     #endregion // Distribution of the message calls
 }

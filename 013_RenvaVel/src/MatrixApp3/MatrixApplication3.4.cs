@@ -12,25 +12,12 @@ using System.Xml.Serialization;
 using EvvaTra.ScanningTemplate;
 using EvvaTra;
 using EvvaTra.GUILibrary.ScanningTemplate.EventArgs;
-using EvvaTra.Panel;
-using EvvaTra.Timer;
 using EvvaTra.Button;
-using EvvaTra.UpDown;
-using EvvaTra.ComboBox;
-using EvvaTra.CheckBox;
-using EvvaTra.Regions;
-using EvvaTra.pictureBox;
-using EvvaTra.TrackBar;
-using EvvaTra.CAMProtocol;
 using EvvaTra.ScanningTemplate;
-using EvvaTra.ScanningTemplate.EventArgs;
-using EvvaTra.ScanningTemplate.FSXMLSerializer;
-using EvvaTra.ScanningTemplate.MosaicGenerator;
-using EvvaTra.GUILibraryCOM;
+using static EvvaTra.ScanningTemplate.FSXMLSerializer;
 using EvvaTra.GUILibrary.ScanningTemplate.ValneNix;
 
 
-using EvvaTra.Licence;
 #endregion
 
 namespace RenvaVel.MatrixApp3
@@ -568,7 +555,7 @@ namespace RenvaVel.MatrixApp3
 			this.scanningTemplate.CAMCommandReceived = "";
 			this.scanningTemplate.CAMPathToLastImageBatchSaved = "";
 			this.scanningTemplate.ColorActiveScanField = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-			this.scanningTemplate.ColorDesign = EvvaTra.ScanningTemplate.ColorDesigns.COLOR_STANDARD_FAXITRONBIOOPTICS;
+			this.scanningTemplate.ColorDesign = EvvaTra.ScanningTemplate.ColorDesigns.UserDesign;
 			this.scanningTemplate.ColorInActiveScanField = System.Drawing.Color.Red;
 			this.scanningTemplate.ColorRubberBand = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
 			this.scanningTemplate.ColorScanFieldForAutomaticWaterRefill = System.Drawing.Color.LimeGreen;

@@ -2,14 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using EvvaTra.Button;
-using EvvaTra.Container.Native;
-using EvvaTra.DlgFileAction;
-using EvvaTra.Label;
-using EvvaTra.PictureBox;
 using RenvaVel.Common;
 using Button = EvvaTra.Button.Button;
-using TabControl = EvvaTra.Container.Native.TabControl;
-using TextBox = EvvaTra.TextBox.TextBox;
 
 namespace RenvaVel.MatrixApp3 {
     [Designer(@"System.Windows.Forms.Design.ParentControlDesigner, System.Design",
