@@ -2,7 +2,7 @@
 // had here and cannot be activated without COM. It simulates a system with a "Simulator" camera:
 // it serves the node tree of SimulatedSystem.xml (values read and written through ServerNodes),
 // answers the XML commands of SendCommand/SendCommand2 (acquisition start and stop, ATL mode,
-// scan mode, UI update) and raises the events of _ITCSEvents at the sinks advised at its
+// scan mode, UI update, remote-care data items) and raises the events of _ITCSEvents at the sinks advised at its
 // connection point. Written from the callers in 017_HWServerConnection and 007_ObraDex.
 using System;
 using System.Collections;
@@ -206,6 +206,11 @@ namespace HardwareServer
           break;
         case "Scanner/ScanMode":
           SetValue(FindNode("Acquire/ActiveScanMode"), Command.GetAttribute("ScanMode"), Changed);
+          break;
+        case "RemoteCare/SendDataItem":
+          // The last data item handed on to the remote-care agent.
+          SetValue(FindNode("RemoteCare/DataItemID"), int.Parse(Command.GetAttribute("DataItemID"), CultureInfo.InvariantCulture), Changed);
+          SetValue(FindNode("RemoteCare/DataItemValue"), Command.GetAttribute("DataItemValue"), Changed);
           break;
         case "ForceUIUpdate/":
           Node Counter = FindNode("ForceUIUpdate");
