@@ -82,6 +82,15 @@ namespace EvvaTra.ScanningTemplate
         // Spellings of the members above used by the callers.
         clut_Hot = LUT_RED_FIRE,
         LUT03a = LUT_BLUE_FIRE,
+        // Heat map spellings of the other applications; names that tell no colour take MosaicApp4's heat map.
+        e8Bit = LUT_STANDARD,
+        eRainbowA = LUT_SPECTRUM,
+        JetLightHeatmap = LUT_JET,
+        fseLUTBlueToRed = LUT_JET,
+        BELVIREX7 = LUT_BLUE_FIRE,
+        HLS2 = LUT_BLUE_FIRE,
+        HeatLUT = LUT_BLUE_FIRE,
+        eAutoDiscoveryLUT = LUT_BLUE_FIRE,
     };
     #endregion // Global LUT definitions
 }

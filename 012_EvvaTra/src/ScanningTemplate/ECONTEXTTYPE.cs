@@ -14,5 +14,28 @@ namespace EvvaTra.ScanningTemplate
         ctOnObjectivePositions = eMatrixContextStripe,
         eContextAutofocusMoveHere = eMatrixContextStripe,
         MosaicImageScanning = eMosaicContextStripe,
+        // Spellings of the other matrix applications.
+        SCANFIELD = eMatrixContextStripe,
+        ScanField = eMatrixContextStripe,
+        DEFAULT = eMatrixContextStripe,
+        eAutoFocusPoints = eMatrixContextStripe,
+        STANDARD = eMatrixContextStripe,
+        eAll = eMatrixContextStripe,
+        eScanFieldContext = eMatrixContextStripe,
+        ECT_STANDARD = eMatrixContextStripe,
+        GENERIC = eMatrixContextStripe,
+        eSCANDESIGN = eMatrixContextStripe,
+        CAMELOT = eMatrixContextStripe,
+        eJobsProtocolBarcodeAfDz = eMatrixContextStripe,
+        eLocalScanFieldCount = eMatrixContextStripe,
+        // Spellings of the other mosaic applications.
+        GLOBAL = eMosaicContextStripe,
+        fseFlyback = eMosaicContextStripe,
+        CONTEXT_SUNRISE = eMosaicContextStripe,
+        eMosaicScanField = eMosaicContextStripe,
+        Cluster = eMosaicContextStripe,
+        NoContext = eMosaicContextStripe,
+        NONE = eMosaicContextStripe,
+        cForeignControlContext = eMosaicContextStripe,
     };
 }

@@ -24,6 +24,10 @@ namespace EvvaTra.ScanningTemplate
         // Spellings of the members above used by the callers.
         eShortMatrix = eIsMatrixApplicationType,
         MosaicApplication3 = eIsMosaicApplicationType,
+        eMatrixApp = eIsMatrixApplicationType,
+        eMATRIXSYSTEMAPP = eIsMatrixApplicationType,
+        eMatrixApplication1 = eIsMatrixApplicationType,
+        eMatrixApplication2 = eIsMatrixApplicationType,
     };
 
     [IsTested()]
@@ -59,6 +63,22 @@ namespace EvvaTra.ScanningTemplate
         MatrixMarkAndFind = eMatrixApp4,
         MosaicImageApplication = eMosaicApp4,
         amAgendaExperimentDesigner = eUnknownApp,
+        // Spellings of the other applications, each naming the application that sets it.
+        DESIGNMODE = eMatrixApp0,
+        EST = eMatrixApp0,
+        HIGHCONTENTSCREENING = eMatrixApp1,
+        MATRIXSCREENER = eMatrixApp2,
+        eLWAScanning = eMatrixApp2,
+        ZEBRAFISH = eMatrixApp3,
+        EAT_RESIDENTIAL_USE_FORCED_ALLOWED = eMatrixApp3,
+        MfM = eMatrixApp5,
+        MOSAIC = eMosaicApp0,
+        fseMosaicScan = eMosaicApp0,
+        eMOSAIC = eMosaicApp1,
+        APPLICATION_SUNRISE_MATRIX_AUTOFOCUS = eMosaicApp1,
+        MosaicScreener = eMosaicApp2,
+        SP5DUALWITHTHUMBNAILS = eMosaicApp3,
+        appMatrixScreenIntelligent = eMosaicApp3,
     };
     public enum ECAMAPPLICATION
     {

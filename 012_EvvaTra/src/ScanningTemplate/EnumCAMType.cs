@@ -66,6 +66,24 @@ namespace EvvaTra.ScanningTemplate
         DO_PAUSE_ON_NEXT_FIELD = eIsPauseScanCommand,
         eCreateFocusMap = eIsAutoFocusScanCommand,
         DO_AUTOFOCUS_ON_NEXT_FIELD = eIsAutoFocusScanCommand,
+        // Spellings of the other applications: the focus map and pause commands they handle themselves.
+        eIsAssignJob = eIsAssignJobCommand,
+        ecmd_AssignJob = eIsAssignJobCommand,
+        eIsCreateFocusMap = eIsAutoFocusScanCommand,
+        ecmd_FocusMapCreate = eIsAutoFocusScanCommand,
+        eGotoFocusmap = eIsAutoFocusScanCommand,
+        eStartAutoFocusProcess = eIsAutoFocusScanCommand,
+        eFocusMap = eIsAutoFocusScanCommand,
+        eStartScanning = eIsAutoFocusScanCommand,
+        eCommandTESTBlock = eIsAutoFocusScanCommand,
+        CreateFocus = eIsAutoFocusScanCommand,
+        eIsPauseToggle = eIsPauseScanCommand,
+        ecmd_Pause = eIsPauseScanCommand,
+        eGotoRunning = eIsPauseScanCommand,
+        ePauseScanningProcess = eIsPauseScanCommand,
+        ePauseScanning = eIsPauseScanCommand,
+        eCommandPAUSEBlock = eIsPauseScanCommand,
+        CondesorTop = eIsPauseScanCommand,
     };
 
     public enum ECAMDEVICE
