@@ -87,6 +87,7 @@ namespace EvvaTra.ScanningTemplate
         eRainbowA = LUT_SPECTRUM,
         JetLightHeatmap = LUT_JET,
         fseLUTBlueToRed = LUT_JET,
+        colJetLUT = LUT_JET,
         BELVIREX7 = LUT_BLUE_FIRE,
         HLS2 = LUT_BLUE_FIRE,
         HeatLUT = LUT_BLUE_FIRE,

@@ -28,6 +28,8 @@ namespace EvvaTra.ScanningTemplate
         CAMELOT = eMatrixContextStripe,
         eJobsProtocolBarcodeAfDz = eMatrixContextStripe,
         eLocalScanFieldCount = eMatrixContextStripe,
+        eWithOutConfigDevices = eMatrixContextStripe,
+        eContextMixed = eMatrixContextStripe,
         // Spellings of the other mosaic applications.
         GLOBAL = eMosaicContextStripe,
         fseFlyback = eMosaicContextStripe,
@@ -37,5 +39,6 @@ namespace EvvaTra.ScanningTemplate
         NoContext = eMosaicContextStripe,
         NONE = eMosaicContextStripe,
         cForeignControlContext = eMosaicContextStripe,
+        eWells = eMosaicContextStripe,
     };
 }

@@ -28,6 +28,8 @@ namespace EvvaTra.ScanningTemplate
         eMATRIXSYSTEMAPP = eIsMatrixApplicationType,
         eMatrixApplication1 = eIsMatrixApplicationType,
         eMatrixApplication2 = eIsMatrixApplicationType,
+        eMatrixApplication0 = eIsMatrixApplicationType,
+        eMosaicApplication1 = eIsMosaicApplicationType,
     };
 
     [IsTested()]
@@ -67,6 +69,7 @@ namespace EvvaTra.ScanningTemplate
         DESIGNMODE = eMatrixApp0,
         EST = eMatrixApp0,
         HIGHCONTENTSCREENING = eMatrixApp1,
+        eMatrixPlus = eMatrixApp1,
         MATRIXSCREENER = eMatrixApp2,
         eLWAScanning = eMatrixApp2,
         ZEBRAFISH = eMatrixApp3,

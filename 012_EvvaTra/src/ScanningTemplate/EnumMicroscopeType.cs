@@ -76,6 +76,7 @@ namespace EvvaTra.ScanningTemplate
         EZM_MANUAL = eUseMicFineFocus,
         FOCUSEFFECT = eUseMicFineFocus,
         ZMODE_Z_DRIVE = eUseZWide,
+        eUseLinked = eUseBoth,
         EZUSEMODE_ONZERO = eUseNothing,
         UNLIMITED = eUseNothing,
         ZIGNORE = eUseNothing,
@@ -94,6 +95,7 @@ namespace EvvaTra.ScanningTemplate
         ezAutoFocus = eUseNothing,
         fsUSEUPDATE = eUseNothing,
         zUse_FromCamera = eUseNothing,
+        VIRTZ = eUseNothing,
     };
 
 

@@ -76,7 +76,7 @@ namespace RenvaVel.MatrixApp0
 				// Redraw is held off while the grid values are read and switched on again before
 				// the refresh, so the template repaints once.
 				this.scanningTemplate.EnableControlRedraw = false;
-				this.scanningTemplate.MatrixMainAppType = ScanningTemplate.EMATRIXMAINAPPTYPE.eMatrixApplication0;
+				this.scanningTemplate.MatrixMainAppType = EvvaTra.ScanningTemplate.EMATRIXMAINAPPTYPE.eMatrixApplication0;
 				this.scanningTemplate.DrawText = false;
 				this.numCountFieldsX.Value = this.scanningTemplate.CountOfScanFieldsX;
 				this.numCountFieldsX.Value = this.scanningTemplate.CountOfScanFieldsX;
@@ -138,14 +138,14 @@ namespace RenvaVel.MatrixApp0
 				if (canDoPump)
 					this.chkPumpEnabled.Checked = this.scanningTemplate.EnablePump;
 				EnablePumpControls(this.chkPumpEnabled.Checked);
-				if (this.scanningTemplate.AutoFocusPattern == ScanningTemplate.AutoFocusPatternMethod.eIndividual)
+				if (this.scanningTemplate.AutoFocusPattern == EvvaTra.ScanningTemplate.AutoFocusPatternMethod.eIndividual)
 				{
 					this.btnCornerPointAFScanFieldPattern.ButtonOn = false;
 					this.btnStandardAFScanFieldPattern.ButtonOn = false;
 					this.btnIndividualAFScanFieldPattern.ButtonOn = true;
 					EnableIndividualAFPoints(false);
 				}
-				this.scanningTemplate.ContextType = ScanningTemplate.ECONTEXTTYPE.eWithOutConfigDevices;
+				this.scanningTemplate.ContextType = EvvaTra.ScanningTemplate.ECONTEXTTYPE.eWithOutConfigDevices;
 				this.scanningTemplate.EnableContextMenu = true;
 				this.scanningTemplate.ColorInActiveScanField = Color.Gray;
 				string countOfAssignedJobs = this.scanningTemplate.TotalAssignedJobs.ToString();
@@ -154,12 +154,12 @@ namespace RenvaVel.MatrixApp0
 					"{0} assigned / {1} total", countOfAssignedJobs, countOfAllFields
 				);
 				monitor.CurrentStatusBarMaximum = (double)this.scanningTemplate.TotalAssignedJobs;
-				if (this.scanningTemplate.ScanFieldShapeDesign == ScanningTemplate.ScanFieldShape.eRound)
+				if (this.scanningTemplate.ScanFieldShapeDesign == EvvaTra.ScanningTemplate.ScanFieldShape.eRound)
 				{
 					this.btnDrawStyle2.ButtonOn = false;
 					this.btnDrawStyle.ButtonOn = false;
 				}
-				if (this.scanningTemplate.ScanFieldShapeDesign == ScanningTemplate.ScanFieldShape.eRectangle)
+				if (this.scanningTemplate.ScanFieldShapeDesign == EvvaTra.ScanningTemplate.ScanFieldShape.eRectangle)
 				{
 					this.btnDrawStyle2.ButtonOn = true;
 					this.btnDrawStyle.ButtonOn = true;
@@ -229,7 +229,7 @@ namespace RenvaVel.MatrixApp0
 			{
 				// The matrix is indexed slide, well x, well y, field x, field y; an index out of
 				// range throws and is swallowed by the empty catch.
-				ScanningTemplate.ScanField scanField = scanningTemplate.Matrix.Data[slideNo][xWell][yWell][xField][yField];
+				EvvaTra.ScanningTemplate.ScanField scanField = scanningTemplate.Matrix.Data[slideNo][xWell][yWell][xField][yField];
 				if (monitor.MonitorUpdateEnabled)
 				{
 					monitor.ValueScanStatus = status;
@@ -707,7 +707,7 @@ namespace RenvaVel.MatrixApp0
 			{
 				for (int loopsCount = 0; loopsCount < (int)this.numCountLoops.Value; loopsCount++)
 				{
-					Monitor.LoopStatusBar.Value = loopsCount + 1;
+					Monitor.LoopStatusBarValue = loopsCount + 1;
 					Application.DoEvents();
 					for (int xWell = 0; xWell < countOfWells; xWell++)
 					{
@@ -715,7 +715,7 @@ namespace RenvaVel.MatrixApp0
 						{
 							// The per-well progress bar restarts at zero for each well.
 							acquiredFields = 0;
-							Monitor.CurrentStatusBar.Value = acquiredFields;
+							Monitor.CurrentStatusBarValue = acquiredFields;
 							for (int yField = 0; yField < countOfYFields; yField++)
 							{
 								for (int xField = 0; xField < countOfXFields; xField++)
@@ -736,7 +736,7 @@ namespace RenvaVel.MatrixApp0
 										return;
 									}
 									acquiredFields++;
-									Monitor.CurrentStatusBar.Value = acquiredFields;
+									Monitor.CurrentStatusBarValue = acquiredFields;
 									Application.DoEvents();
 								} // for (int xField = 0; xField < countOfXFields; xField++)
 							} // for (int yField = 0; yField < countOfYFields; yField++)
@@ -789,7 +789,7 @@ namespace RenvaVel.MatrixApp0
 			this.curScanState = scanstate;
 			if (scanstate == EScanState.eScanIdle)
 			{
-				this.scanningTemplate.ScanStatus = ScanningTemplate.ESCANSTATE.eESCANSTATE_IDLE;
+				this.scanningTemplate.ScanStatus = EvvaTra.ScanningTemplate.ESCANSTATE.eESCANSTATE_IDLE;
 				this.monitor.MonitorUpdateEnabled = true;
 				EnableControlsIfScanSeries(true);
 				this.scanningTemplate.EnableRubberBand = true;
@@ -825,7 +825,7 @@ namespace RenvaVel.MatrixApp0
 			}
 			if (scanstate == EScanState.eScanContinuous)
 			{
-				this.scanningTemplate.ScanStatus = ScanningTemplate.ESCANSTATE.eESCANSTATE_LIVE;
+				this.scanningTemplate.ScanStatus = EvvaTra.ScanningTemplate.ESCANSTATE.eESCANSTATE_LIVE;
 				this.monitor.MonitorUpdateEnabled = true;
 				EnableControlsIfScanLife(false);
 				this.btnLive2.ButtonOn = true;
@@ -834,7 +834,7 @@ namespace RenvaVel.MatrixApp0
 			}
 			if (scanstate == EScanState.eScanSeries)
 			{
-				this.scanningTemplate.ScanStatus = ScanningTemplate.ESCANSTATE.eESCANSTATE_SERIES;
+				this.scanningTemplate.ScanStatus = EvvaTra.ScanningTemplate.ESCANSTATE.eESCANSTATE_SERIES;
 				// During series and single scans the monitor is not updated by field callbacks.
 				this.monitor.MonitorUpdateEnabled = false;
 				EnableControlsIfScanSeries(false);
@@ -843,7 +843,7 @@ namespace RenvaVel.MatrixApp0
 			}
 			if (scanstate == EScanState.eScanSingle)
 			{
-				this.scanningTemplate.ScanStatus = ScanningTemplate.ESCANSTATE.eESCANSTATE_SINGLE;
+				this.scanningTemplate.ScanStatus = EvvaTra.ScanningTemplate.ESCANSTATE.eESCANSTATE_SINGLE;
 				this.monitor.MonitorUpdateEnabled = false;
 				EnableControlsIfScanSeries(false);
 				this.chkEnableTracking.Enabled = false;

@@ -200,7 +200,7 @@ namespace RenvaVel.MatrixApp1
         {
 
             // In virtual Z mode setting all Z values to zero is never offered.
-            this.btnSetAllZZero.Enabled = scanningTemplate.ZUseModus==ScanningTemplate.EZUSEMODE.VIRTZ ? false : status;
+            this.btnSetAllZZero.Enabled = scanningTemplate.ZUseModus==EvvaTra.ScanningTemplate.EZUSEMODE.VIRTZ ? false : status;
             this.btnSetZCurrentToAll.Enabled = status;
             this.btnSetZCurrentToWell.Enabled = status;
             this.btnLearnCurrentXYZ.Enabled = status;
@@ -781,11 +781,11 @@ namespace RenvaVel.MatrixApp1
 
             if (!status)
             {
-                this.scanningTemplate.ScanFieldShapeDesign = ScanningTemplate.ScanFieldShape.RECTANGLE;
+                this.scanningTemplate.ScanFieldShapeDesign = EvvaTra.ScanningTemplate.ScanFieldShape.RECTANGLE;
             }
             else
             {
-                this.scanningTemplate.ScanFieldShapeDesign = ScanningTemplate.ScanFieldShape.ROUND;
+                this.scanningTemplate.ScanFieldShapeDesign = EvvaTra.ScanningTemplate.ScanFieldShape.ROUND;
             }
 
             this.scanningTemplate.EnableControlRedraw = true;
@@ -909,7 +909,7 @@ namespace RenvaVel.MatrixApp1
             {
 
                 Console.WriteLine(ex);
-                this.scanningTemplate.OnLogDetailsEvent(ScanningTemplate.ELogLevel.eLogError, "SetFreeSpaceOnDriveToMonitor", ex, new StackTrace(0, true));
+                this.scanningTemplate.OnLogDetailsEvent(EvvaTra.ScanningTemplate.ELogLevel.eLogError, "SetFreeSpaceOnDriveToMonitor", ex, new StackTrace(0, true));
 
             }
 

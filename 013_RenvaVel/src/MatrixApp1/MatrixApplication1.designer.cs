@@ -211,29 +211,29 @@ namespace RenvaVel.MatrixApp1
 
 	        if (pbtn == btnStandardAFScanFieldPattern)
 	        {
-	            scanningTemplate.AutoFocusPattern = ScanningTemplate.AutoFocusPatternMethod.StandardAFScanField;
+	            scanningTemplate.AutoFocusPattern = EvvaTra.ScanningTemplate.AutoFocusPatternMethod.StandardAFScanField;
 	            scanningTemplate.AutoFocusScanFieldInterval = (int) numAFPointDesity.Value;
 	            EnableIndividualAFPoints(true);
 	        }
 	        if (pbtn == btnCornerPointAFScanFieldPattern)
 	        {
-	            scanningTemplate.AutoFocusPattern = ScanningTemplate.AutoFocusPatternMethod.CornerPointAFScanField;
+	            scanningTemplate.AutoFocusPattern = EvvaTra.ScanningTemplate.AutoFocusPatternMethod.CornerPointAFScanField;
 	            EnableIndividualAFPoints(true);
 	        }
 	        if (pbtn == btnStandardAFWellPattern)
 	        {
-	            scanningTemplate.AutoFocusPattern = ScanningTemplate.AutoFocusPatternMethod.StandardAFWell;
+	            scanningTemplate.AutoFocusPattern = EvvaTra.ScanningTemplate.AutoFocusPatternMethod.StandardAFWell;
 	            scanningTemplate.AutoFocusScanFieldInterval = (int) numAFPointDesity.Value;
 	            EnableIndividualAFPoints(true);
 	        }
 	        if (pbtn == btnCornerPointAFWellPattern)
 	        {
-	            scanningTemplate.AutoFocusPattern = ScanningTemplate.AutoFocusPatternMethod.CornerPointAFWell;
+	            scanningTemplate.AutoFocusPattern = EvvaTra.ScanningTemplate.AutoFocusPatternMethod.CornerPointAFWell;
 	            EnableIndividualAFPoints(true);
 	        }
 	        if (pbtn == btnIndividualAFScanFieldPattern)
 	        {
-	            scanningTemplate.AutoFocusPattern = ScanningTemplate.AutoFocusPatternMethod.IndividualAFScanField;
+	            scanningTemplate.AutoFocusPattern = EvvaTra.ScanningTemplate.AutoFocusPatternMethod.IndividualAFScanField;
 	            EnableIndividualAFPoints(false);
 	        }
 	    }
@@ -297,14 +297,14 @@ namespace RenvaVel.MatrixApp1
         {
             CanDoMsgBox = false;
 
-		    scanningTemplate.ColorDesign = ScanningTemplate.ColorDesigns.eColorPicker;
+		    scanningTemplate.ColorDesign = EvvaTra.ScanningTemplate.ColorDesigns.eColorPicker;
 
-            scanningTemplate.HeatMapLUT = ScanningTemplate.BELVIREX.colJetLUT;
+            scanningTemplate.HeatMapLUT = EvvaTra.ScanningTemplate.BELVIREX.colJetLUT;
 		    scanningTemplate.DrawRandomizedTestHeatMap = false;
 		    scanningTemplate.DrawRandomizedTestFocusMap = false;
 			scanningTemplate.LUTBarInHeight = 100;
-		    scanningTemplate.ApplicationType = ScanningTemplate.EAPPLICATIONTYPE.eMatrixPlus;
-		    scanningTemplate.ContextType = ScanningTemplate.ECONTEXTTYPE.eContextMixed;
+		    scanningTemplate.ApplicationType = EvvaTra.ScanningTemplate.EAPPLICATIONTYPE.eMatrixPlus;
+		    scanningTemplate.ContextType = EvvaTra.ScanningTemplate.ECONTEXTTYPE.eContextMixed;
 			scanningTemplate.EnableContextMenu = true;
 
             scanningTemplate.ColorInActiveScanField = Color.Gray;
@@ -330,7 +330,7 @@ namespace RenvaVel.MatrixApp1
             CheckWhatCanTheApplicationDo();
             CanDoMsgBox = true;
             countOfLoopsPanel.Parent = experimentPanel2;
-			btnSetAllZZero.Enabled = !(scanningTemplate.ZUseModus == ScanningTemplate.EZUSEMODE.eUseLinked);
+			btnSetAllZZero.Enabled = !(scanningTemplate.ZUseModus == EvvaTra.ScanningTemplate.EZUSEMODE.eUseLinked);
 			HelpFileName = GlobalVariable.HelpFileLocation;
 			OnExperimentButtonClick(btnLearnStartPtXY, new EventArgs());
 			LoadIndividualSystemData();
@@ -574,7 +574,7 @@ namespace RenvaVel.MatrixApp1
                 countOfLoopsPanel.Parent = experimentPanel2;
                 tp.Refresh();
                 tp.Show();
-				btnSetAllZZero.Enabled = !(scanningTemplate.ZUseModus == ScanningTemplate.EZUSEMODE.eUseLinked);
+				btnSetAllZZero.Enabled = !(scanningTemplate.ZUseModus == EvvaTra.ScanningTemplate.EZUSEMODE.eUseLinked);
 				timer.Enabled = true;
 				MatrixHelper.UpdateMonitorSmartIcons(ref scanningTemplate, ref monitor, true);
 				scanningTemplate.SendOnSyncronizeAllBlocksForZ();
@@ -716,7 +716,7 @@ namespace RenvaVel.MatrixApp1
             catch (Exception ex)
             {
                 System.Console.WriteLine(ex);
-                scanningTemplate.OnLogDetailsEvent(ScanningTemplate.ELogLevel.eLogError, "CheckScanningTemplateSaved", ex, new StackTrace(0, true));
+                scanningTemplate.OnLogDetailsEvent(EvvaTra.ScanningTemplate.ELogLevel.eLogError, "CheckScanningTemplateSaved", ex, new StackTrace(0, true));
             }
         }
 		#endregion

@@ -353,7 +353,7 @@ namespace RenvaVel.MatrixApp1 {
 			scanningTemplate.BackColor = System.Drawing.Color.Transparent;
 			scanningTemplate.BlinkerEnabled = false;
 			EvvaTra.ScanningTemplate.ScanField scanField1 = new EvvaTra.ScanningTemplate.ScanField();
-			scanField1.AFJobId = ((uint)(0u));
+			scanField1.AFJobId = 0;
 			scanField1.AFScanRange = 0;
 			scanField1.AFScore = 0;
 			scanField1.AFSliceCount = 0;

@@ -309,7 +309,7 @@ namespace RenvaVel.MatrixApp3
 			{
 				chkCAMEnabled.Visible = false;
 				// CAM is also switched off on the monitor, not only in this control's UI.
-				Monitor.CanDoCAM = false;
+				monitor.CanDoCAM = false;
 			}
 		}
 

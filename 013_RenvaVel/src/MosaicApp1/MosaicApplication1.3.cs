@@ -619,7 +619,7 @@ namespace RenvaVel.MosaicApp1
                     // enabled only while the scan state is Init, so it cannot be changed during a
                     // running scan.
                     this.chkShowLiveJob.Checked = selectLiveJobChecked;
-                    if (curScanState == eScanState.Init)
+                    if (curScanState == EScanState.eScanModeInit)
                     {
                         this.chkShowLiveJob.Enabled = true;
                     }

@@ -441,7 +441,7 @@ namespace RenvaVel.MosaicApp1
         {
             try
             {
-                ZenneVan driveSpace = new ZenneVan();
+                FSDriveSpace driveSpace = new FSDriveSpace();
                 RenvaDex fStr = new RenvaDex();
                 // Only the drive root of the media path is queried.
                 string roothPathName = Path.GetPathRoot(theMediaPath);

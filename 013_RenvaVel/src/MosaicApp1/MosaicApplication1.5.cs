@@ -87,7 +87,7 @@ namespace RenvaVel.MosaicApp1
                 // end.
                 scanningTemplate.EnableControlRedraw = false;
 
-                scanningTemplate.MatrixMainAppType = ScanningTemplate.EMATRIXMAINAPPTYPE.eMosaicApplication1;
+                scanningTemplate.MatrixMainAppType = EvvaTra.ScanningTemplate.EMATRIXMAINAPPTYPE.eMosaicApplication1;
 
                 this.CalibrationDataToNumFields(0, 0, 0);
                 
@@ -161,7 +161,7 @@ namespace RenvaVel.MosaicApp1
                 
                 // Only the individual autofocus pattern is applied here. Any other pattern leaves
                 // the buttons in the state the designer gave them.
-                if( scanningTemplate.AutoFocusPattern == ScanningTemplate.AutoFocusPatternMethod.eIndividual )
+                if( scanningTemplate.AutoFocusPattern == EvvaTra.ScanningTemplate.AutoFocusPatternMethod.eIndividual )
                 {
                     this.btnStandardAFScanFieldPattern.ButtonOn     =
                     this.btnCornerPointAFScanFieldPattern.ButtonOn  =
@@ -179,7 +179,7 @@ namespace RenvaVel.MosaicApp1
                 this.numAFOffset.Value = (decimal)scanningTemplate.AutoFocusDzOffset;
                 this.chkDzOffset.Checked = scanningTemplate.EnableAutoFocusDZOffset; // here we need to know if the offset is used or not
 
-                scanningTemplate.ContextType = ScanningTemplate.ECONTEXTTYPE.eWells;
+                scanningTemplate.ContextType = EvvaTra.ScanningTemplate.ECONTEXTTYPE.eWells;
                 scanningTemplate.EnableContextMenu = true;
                 scanningTemplate.ColorInActiveScanField = System.Drawing.Color.Gray;
 
@@ -262,7 +262,7 @@ namespace RenvaVel.MosaicApp1
             
                 if( GlobalVariable.SetZUSEModeInApplication )
                 {
-                    scanningTemplate.ZUseMode = (int)ScanningTemplate.EZUseMode.eZUSE_SP5_MosaicOverview;
+                    scanningTemplate.ZUseMode = 1;
                 }
 
                 // first init of the measure time for the mosaic pts --- mosac
@@ -281,7 +281,7 @@ namespace RenvaVel.MosaicApp1
             {
                 Console.WriteLine(ex);
 
-                this.scanningTemplate.OnLogDetailsEvent( ScanningTemplate.ELogLevel.Error, "InitControl", ex, new StackTrace( 0, true ) );
+                this.scanningTemplate.OnLogDetailsEvent( EvvaTra.ScanningTemplate.ELogLevel.Error, "InitControl", ex, new StackTrace( 0, true ) );
             }
         }
         #endregion

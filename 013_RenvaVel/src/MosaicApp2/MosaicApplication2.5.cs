@@ -116,7 +116,7 @@ namespace RenvaVel.MosaicApp2
         EnableMosaicButtons(mosaicMeasPt1Active && mosaicMeasPt2Active);
         if (GlobalVariable.SetZUSEModeInApplication == true)
         {
-          scanningTemplate.ZUseMode = ZUSEMode.Job;
+          scanningTemplate.ZUseMode = 1;
         }
         CheckSelectedItemsInListbox();
         // Called directly for the same reason as the percent overlap handler above.
