@@ -287,7 +287,7 @@ namespace RenvaVel.MosaicApp0
             "51",
             "52"};
       scanningTemplate.TrackAdaptiveThreshold = 3;
-      scanningTemplate.TrackingJobID = 0u;
+      scanningTemplate.TrackingJobID = 0;
       scanningTemplate.TrackRepeatInterval = 1;
       scanningTemplate.TrackSizeOfSmallObject = 15;
       scanningTemplate.TriggerIN = 0;

@@ -904,7 +904,7 @@ namespace RenvaVel.MosaicApp0
                     chkShowLiveJob.Checked = selectLiveJobChecked;
                     // The checkbox is re-enabled only when no scan is running. While a scan runs
                     // it keeps whatever enabled state it had.
-                    if (curScanState == MOSAIC_SCANSTATE.IDLE)
+                    if (curScanState == RenvaVel.Common.Enumerations.EScanState.eIdle)
                     {
                         this.chkShowLiveJob.Enabled = true;
                     }

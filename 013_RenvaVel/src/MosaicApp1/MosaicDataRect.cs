@@ -1,3 +1,5 @@
+using EvvaTra.ScanningTemplate;
+
 namespace RenvaVel.MosaicApp1
 {
     class MosaicDataRect

@@ -8,6 +8,7 @@ using RenvaVel.Common;
 using RenvaVel.Common.Enumerations;
 using EvvaTra.Button;
 using System.Drawing.Drawing2D;
+using XYPoint = EvvaTra.ScanningTemplate.XYPoint;
 
 
 namespace RenvaVel.MosaicApp2

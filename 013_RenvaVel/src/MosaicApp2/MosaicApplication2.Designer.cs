@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
+using XYPoint = EvvaTra.ScanningTemplate.XYPoint;
 using Microsoft.Win32;
 namespace RenvaVel.MosaicApp2 {
   public partial class MosaicApplication2 : System.Windows.Forms.UserControl {
