@@ -277,7 +277,7 @@ namespace RenvaVel.MosaicApp3
             if (canDoCAM == false)
             {
                 chkCAMEnabled.Visible = false;
-                Monitor.CanDoCAM = false;
+                monitor.CanDoCAM = false;
 
             }
         }
