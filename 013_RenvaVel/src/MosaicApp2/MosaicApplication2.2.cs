@@ -487,7 +487,7 @@ namespace RenvaVel.MosaicApp2
 
                     // The live job checkbox is enabled only when the scanner is ready; in any
                     // other state it keeps its previous Enabled value.
-                    if (curScanState == EScanittyState.ScanittyReady)
+                    if (curScanState == EScanState.eScanReady)
                     {
                         chkShowLiveJob.Enabled = true;
                     }

@@ -127,7 +127,7 @@ namespace RenvaVel.MosaicApp2
 			{
 				// The calibration button is only touched while idle, so a running scan keeps its
 				// own button state.
-				if (curScanState == StageProcessingState.Idle)
+				if (curScanState == EScanState.eIdle)
 				{
 					if ( scanningTemplate.TotalCountOfCalibrationFields == 0 )
 					{
