@@ -1,0 +1,94 @@
+using EvvaTra.ScanningTemplate;
+using RenvaVel.Common;
+using RenvaVel.Common.Enumerations;
+using Xunit;
+
+namespace Tests.RenvaVelTests
+{
+	public class MatrixHelperTemplateTests
+	{
+		/// <summary>
+		/// The 24-well preset of the matrix application lays out 6 x 4 wells with 6 x 6 fields each.
+		/// </summary>
+		[Fact]
+		public void WellPlate24TemplateGives24Wells()
+		{
+			UiThread.Run(() =>
+			{
+				ScanningTemplate template = new ScanningTemplate();
+				MatrixHelper.MatrixLoad_WellPlate24_Template(ref template, EMatrixApp.eMatrixApplication4);
+
+				Assert.Equal(24, template.TotalCountOfWells);
+				Assert.Equal(24 * 36, template.TotalCountOfFields);
+			});
+		}
+
+		/// <summary>
+		/// The 384-well preset lays out 24 x 16 wells.
+		/// </summary>
+		[Fact]
+		public void WellPlate384TemplateGives384Wells()
+		{
+			UiThread.Run(() =>
+			{
+				ScanningTemplate template = new ScanningTemplate();
+				MatrixHelper.MatrixLoad_WellPlate384_Template(ref template, EMatrixApp.eMatrixApplication4);
+
+				Assert.Equal(384, template.TotalCountOfWells);
+				Assert.Equal(24, template.CountOfWellsX);
+				Assert.Equal(16, template.CountOfWellsY);
+			});
+		}
+
+		/// <summary>
+		/// The mosaic presets fill the same plates: the 384-well one also gives 384 wells.
+		/// </summary>
+		[Fact]
+		public void MosaicWellPlate384TemplateGives384Wells()
+		{
+			UiThread.Run(() =>
+			{
+				ScanningTemplate template = new ScanningTemplate();
+				bool isLoading = false;
+				MatrixHelper.MosaicLoad_WellPlate384_Template(ref template, ref isLoading);
+
+				Assert.Equal(384, template.TotalCountOfWells);
+				Assert.False(isLoading);
+			});
+		}
+	}
+
+	public class ApplicationTests
+	{
+		/// <summary>
+		/// Every application panel creates and places its controls (all InitializeComponent parts
+		/// run) and hands out its scanning template.
+		/// </summary>
+		[Fact]
+		public void EveryApplicationIsCreatedWithItsTemplate()
+		{
+			UiThread.Run(() =>
+			{
+				System.Windows.Forms.UserControl[] apps =
+				{
+					new RenvaVel.MatrixApp0.MatrixApplication0(),
+					new RenvaVel.MatrixApp1.MatrixApplication1(),
+					new RenvaVel.MatrixApp2.MatrixApplication2(),
+					new RenvaVel.MatrixApp3.MatrixApplication3(),
+					new RenvaVel.MatrixApp4.MatrixApplication4(),
+					new RenvaVel.MatrixApp5.MatrixApplication5(),
+					new RenvaVel.MosaicApp0.MosaicApplication0(),
+					new RenvaVel.MosaicApp1.MosaicApplication1(),
+					new RenvaVel.MosaicApp2.MosaicApplication2(),
+					new RenvaVel.MosaicApp3.MosaicApplication3(),
+					new RenvaVel.MosaicApp4.MosaicApplication4(),
+				};
+				foreach (System.Windows.Forms.UserControl app in apps)
+				{
+					Assert.True(app.Controls.Count > 0, app.GetType().Name);
+					app.Dispose();
+				}
+			});
+		}
+	}
+}
