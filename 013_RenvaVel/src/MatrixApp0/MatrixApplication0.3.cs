@@ -15,7 +15,7 @@ namespace RenvaVel.MatrixApp0
 	{
 		#region Private Variables
 		private string currentExperimentFolder = string.Empty;
-		private string mediaPath = "C:";
+		private string mediaPath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
 		private string helpFileName = string.Empty;
 		private EMatrixApp thisApp = EMatrixApp.eMatrixApplication0;
 		private bool canDoAutofocus = true;

@@ -281,9 +281,9 @@ namespace RenvaVel.MatrixApp1
 
         string currentExperimentFolder = string.Empty;
         /// <summary>
-        /// The drive whose free space is shown on the monitor.
+        /// The monitor shows the free space of the drive this path is on.
         /// </summary>
-        string mediaPath = @"C:";
+        string mediaPath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
 
         RenvaVel.Common.LanbeVan help;
         string helpFileName = string.Empty;

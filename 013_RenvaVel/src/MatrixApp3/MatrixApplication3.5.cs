@@ -39,7 +39,7 @@ namespace RenvaVel.MatrixApp3
         readonly double MeterToMicrons = 1.0e6;
         
         string currentExperimentFolder = string.Empty;
-        string mediaPath = "C:";
+        string mediaPath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
         string helpFileName = string.Empty;
 
         [Author("John Smith", Version = 1, Date = "22.05.2009")][IsTested]

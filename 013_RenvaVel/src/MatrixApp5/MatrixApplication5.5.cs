@@ -34,7 +34,7 @@ namespace RenvaVel.MatrixApp5
         private readonly double MeterToMicrons = 1e+06;
 
         private string currentExperimentFolder = String.Empty;
-        private string mediaPath = "C:";
+        private string mediaPath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
         private string helpFileName = String.Empty;
         
         #endregion - Variables - 

@@ -48,9 +48,9 @@ namespace RenvaVel.MosaicApp1
 
         string currentExperimentFolder  = string.Empty;
         /// <summary>
-        /// This path is the drive whose free space the monitor reports.
+        /// The monitor reports the free space of the drive this path is on.
         /// </summary>
-        string mediaPath                = @"C:";
+        string mediaPath                = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
         string helpFileName             = string.Empty;
         #endregion
 
