@@ -779,6 +779,14 @@ namespace RenvaVel.MatrixApp5
             this.btnStandardAFScanFieldPattern.ShadowThickness = 3;
             this.btnStandardAFScanFieldPattern.Size = new System.Drawing.Size(52, 52);
             this.btnStandardAFScanFieldPattern.TabIndex = 13;
+            // 
+            // tabPage11: the autofocus pattern buttons, on the page of the autofocus tabs that no
+            // other part fills (the sibling applications hold them on a page of these tabs)
+            // 
+            this.tabPage11.Controls.Add(this.btnStandardAFScanFieldPattern);
+            this.tabPage11.Controls.Add(this.btnCornerPointAFScanFieldPattern);
+            this.tabPage11.Controls.Add(this.btnStandardAFWellPattern);
+            this.tabPage11.Controls.Add(this.btnCornerPointAFWellPattern);
         }
     }
 }
