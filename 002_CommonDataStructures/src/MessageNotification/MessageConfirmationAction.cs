@@ -10,6 +10,8 @@ namespace CommonDataStructures.MessageNotification
         Cancel = 2,
         OK = 3,
         OKCancel = 4,
+        Ok = OK,
+        OkCancel = OKCancel,
         YesNo = 5,
         YesNoCancel = 6,
         AbortRetryIgnore = 7,

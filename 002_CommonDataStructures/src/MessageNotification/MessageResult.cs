@@ -8,6 +8,7 @@ namespace CommonDataStructures.MessageNotification
     {
         None = 0,
         OK = 1,
+        Ok = OK,
         Cancel = 2,
         Yes = 6,
         No = 7,

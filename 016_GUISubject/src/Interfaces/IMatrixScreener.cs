@@ -1,4 +1,3 @@
-using CommonDataStructures.Space;
 
 namespace GUISubject.Interfaces
 {
