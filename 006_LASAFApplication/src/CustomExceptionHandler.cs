@@ -2,13 +2,8 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using System.IO;
-using GUILibrary;
 using CommonDataStructures;
-using Alrinor.LASAF.Core;
 using SoftwarePatterns;
-using Alrinor.LASAF.Kernel;
-using Alrinor.LASAF.TaskScheduling;
-using Alrinor.LASAF.ImageLogic;
 using System.Diagnostics;
 using System.Xml;
 

@@ -337,8 +337,10 @@ namespace LASAFApplication
         static void MainSTAInner(string[] args, bool bLite, string LogFilePath)
         {
             // The apartment state can only be set before a thread enters COM. This thread was
-            // already started as STA, so this call changes nothing.
-            System.Threading.Thread.CurrentThread.SetApartmentState(System.Threading.ApartmentState.STA);
+            // already started as STA, so it is set only if it is not (Mono throws on setting it
+            // on a running thread).
+            if (System.Threading.Thread.CurrentThread.GetApartmentState() != System.Threading.ApartmentState.STA)
+                System.Threading.Thread.CurrentThread.SetApartmentState(System.Threading.ApartmentState.STA);
 
             DataManager.SetLogFileName(LogFilePath + "DCLogFile.log");
 
@@ -853,7 +855,7 @@ namespace LASAFApplication
                             }
                             else
                             {
-                                LMSLicense license = LMSLicense.GetCachedLicense(ProductCodes.BaseLicense);
+                                LMSLicense license = LMSLicense.GetCachedLicense(ProductCodes.LASAFBaseLicense);
                                 string lastError = license.GetLastError();
                                 string licenseString = LicenseLiveTimeChecker.Instance().CreateLicenseString();
                                 string msg = ResLibrary.ResObj.Instance.GetString("ID_MainLicenseChecker_MessageBox2")

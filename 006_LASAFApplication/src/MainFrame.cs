@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Windows.Forms;
+using SoftwarePatterns;
+
+namespace LASLife
+{
+    /// <summary>
+    /// The main window the program runs in. A second start of the program hands its file names
+    /// over as window messages (1026 starts a name, 1027 carries one character in lParam, 1028
+    /// ends it; wParam is the sender's process id); the frame opens each file it receives.
+    /// </summary>
+    public class MainFrame : Form
+    {
+        public const int WM_FILENAME_START = 1026;
+        public const int WM_FILENAME_CHAR = 1027;
+        public const int WM_FILENAME_END = 1028;
+
+        static MainFrame m_Instance = null;
+
+        /// <summary>
+        /// The names being received, one per sending process.
+        /// </summary>
+        private Dictionary<int, StringBuilder> m_ReceivedFileNames = new Dictionary<int, StringBuilder>();
+
+        public static MainFrame CreateInstance()
+        {
+            m_Instance = new MainFrame();
+            return m_Instance;
+        }
+
+        public static MainFrame Instance
+        {
+            get { return m_Instance; }
+        }
+
+        MainFrame()
+        {
+            Text = "LAS AF";
+            if (CommonDataStructures.License.LicenseHelper.IsFreeVersion)
+            {
+                Text = "LAS AF Lite";
+            }
+            LASLife.GUI.GUIManager.LayoutMainFrame(this);
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            // The startup dialog stays on screen while the frame is made.
+            Forms.FormStartUp startUp = Forms.FormStartUp.Instance;
+            if (startUp != null && !startUp.IsDisposed)
+            {
+                startUp.Close();
+            }
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            switch (m.Msg)
+            {
+                case WM_FILENAME_START:
+                case WM_FILENAME_CHAR:
+                case WM_FILENAME_END:
+                    ReceiveFileNameMessage(m.Msg, m.WParam.ToInt32(), m.LParam.ToInt32());
+                    return;
+            }
+            base.WndProc(ref m);
+        }
+
+        /// <summary>
+        /// Collects a file name sent by another process and opens it when its end message
+        /// arrives. A character or end without a start is dropped.
+        /// </summary>
+        public void ReceiveFileNameMessage(int msg, int senderProcessId, int value)
+        {
+            StringBuilder name;
+            if (msg == WM_FILENAME_START)
+            {
+                m_ReceivedFileNames[senderProcessId] = new StringBuilder();
+            }
+            else if (m_ReceivedFileNames.TryGetValue(senderProcessId, out name))
+            {
+                if (msg == WM_FILENAME_CHAR)
+                {
+                    name.Append((char)value);
+                }
+                else if (msg == WM_FILENAME_END)
+                {
+                    m_ReceivedFileNames.Remove(senderProcessId);
+                    OpenFile(name.ToString());
+                }
+            }
+        }
+
+        /// <summary>
+        /// Loads the file into the data container, under the experiment root, and brings the
+        /// frame to the front.
+        /// </summary>
+        public void OpenFile(string fileName)
+        {
+            DebugTracer t = new DebugTracer();
+            t.Write("Open file: " + fileName);
+            t.Trace();
+            try
+            {
+                int resultID;
+                TaldeVel.DataContainerClient client = TaldeVel.DataContainerClient.Instance();
+                if (client == null || !client.LoadElement(1, fileName, null, out resultID) || resultID == 0)
+                {
+                    throw new Exception("Could not load \"" + fileName + "\".");
+                }
+            }
+            catch (Exception e)
+            {
+                t.Write(e);
+                t.Trace();
+                VelmeTro.GUI.LMSMessageBox.Show(this, e.Message, "LAS AF", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            Activate();
+        }
+    }
+}
