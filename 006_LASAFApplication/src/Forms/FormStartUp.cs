@@ -109,6 +109,7 @@ namespace LASLife.Forms
                 return;
             }
             m_bServerStarted = true;
+            Refresh();
 
             SetStatus("Connecting to the hardware server...");
             if (ServerInterface.Init() != EInitServerResult.eOK)

@@ -51,7 +51,8 @@ namespace VelmeTro.GUI
 			m_Label.Text = text ?? string.Empty;
 			m_Label.TextAlign = ContentAlignment.MiddleLeft;
 			Size textSize;
-			using (Graphics g = CreateGraphics())
+			using (Bitmap bitmap = new Bitmap(1, 1))
+			using (Graphics g = Graphics.FromImage(bitmap))
 			{
 				textSize = Size.Ceiling(g.MeasureString(m_Label.Text, m_Label.Font, c_MaxTextWidth));
 			}
