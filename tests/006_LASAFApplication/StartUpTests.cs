@@ -1,0 +1,149 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+using CommonDataStructures.License;
+using CommonDataStructures.MessageNotification;
+using CommonlLifeToolStuctures;
+using GUISubject;
+using GUISubject.HWServerSyncMessageProcessors;
+using HWServerConnection;
+using LASLife;
+using LASLife.Forms;
+using TaldeVel;
+using Xunit;
+
+namespace Tests.LASAFApplicationTests
+{
+	public class StartUpTests
+	{
+		/// <summary>
+		/// Answers every question with the result it was given and remembers the buttons asked for.
+		/// </summary>
+		private class AnsweringNotificator : IMessageNotificator
+		{
+			public MessageResult Answer;
+			public MessageConfirmationAction Asked;
+
+			public void ShowMessage(string message) { }
+			public void ShowMessage(string message, string caption) { }
+			public MessageResult ShowMessage(string message, MessageConfirmationAction action) { Asked = action; return Answer; }
+			public MessageResult ShowMessage(string message, string caption, MessageConfirmationAction action) { Asked = action; return Answer; }
+			public MessageResult ShowMessage(string message, string caption, MessageConfirmationAction action, MessageIcon icon) { Asked = action; return Answer; }
+		}
+
+		/// <summary>
+		/// The start sequence from the startup dialog to the licence decision: the dialog starts
+		/// the hardware server and closes with OK, the main frame is made, the version goes to the
+		/// server, and without a dongle (the stand-in refuses) and without /freeversion the base
+		/// licence gate refuses.
+		/// </summary>
+		[Fact]
+		public void StartUpDialogStartsTheServerAndTheLicenceGateRefusesWithoutDongle()
+		{
+			UiThread.Run(() =>
+			{
+				ServerInterface.DeInit();
+				LicenseLiveTimeChecker.Init();
+				FormStartUp dlg = FormStartUp.CreateInstance();
+				try
+				{
+					dlg.ShowDialog();
+					Assert.Equal(DialogResult.OK, dlg.DialogResult);
+					Assert.NotNull(ServerInterface.Instance());
+					Assert.Equal(1, ServerStateNode_Root.Instance.Camera.CameraList.Count);
+
+					MainFrame frame = MainFrame.CreateInstance();
+					Assert.Same(frame, MainFrame.Instance);
+					ServerStateNode_Root.Instance.Acquire.LASAFversion.Value = dlg.GetLasafVersion();
+					Assert.Equal(Application.ProductVersion, ServerStateNode_Root.Instance.Acquire.LASAFversion.Value);
+
+					Assert.False(BaseLicenseHelper.IsSystemTypeWideField());
+					Assert.False(LicenseHelper.IsFreeVersion);
+					Assert.False(BaseLicenseHelper.HasMinimalBaseLicense());
+					Assert.NotEqual("", LMSLicense.GetCachedLicense(ProductCodes.LASAFBaseLicense).GetLastError());
+					frame.Dispose();
+				}
+				finally
+				{
+					dlg.Dispose();
+					ServerInterface.DeInit();
+					LicenseLiveTimeChecker.Exit();
+				}
+			});
+		}
+
+		/// <summary>
+		/// A sync message of the hardware server goes to the first processor that takes it, and
+		/// the answer goes back as the server's result code; a message nobody takes gives 0.
+		/// </summary>
+		[Fact]
+		public void SyncMessageGoesToTheProcessorThatTakesItAndItsAnswerComesBack()
+		{
+			UiThread.Run(() =>
+			{
+				AnsweringNotificator notificator = new AnsweringNotificator();
+				notificator.Answer = MessageResult.Cancel;
+				HWServerSyncMessageHandler handler = HWServerSyncMessageHandler.Instance;
+				handler.HWServerSyncMessageProcessors.Add(new HWServerSyncMessageInitDeviceProcessor());
+				handler.HWServerSyncMessageProcessors.Add(new HWServerSyncMessageErrorProcessor(notificator));
+				try
+				{
+					XmlDocument doc = new XmlDocument();
+					doc.LoadXml("<Error Text=\"Stage?\" Caption=\"\" Type=\"2\" />");
+					// LMB_OKCANCEL asks OK/Cancel; Cancel is LMBCANCEL (21)
+					Assert.Equal(21, handler.ProcessMessage(doc.DocumentElement));
+					Assert.Equal(MessageConfirmationAction.OKCancel, notificator.Asked);
+
+					doc.LoadXml("<Unknown />");
+					Assert.Equal(0, handler.ProcessMessage(doc.DocumentElement));
+				}
+				finally
+				{
+					handler.HWServerSyncMessageProcessors.Clear();
+				}
+			});
+		}
+
+		/// <summary>
+		/// A second start hands a file name over as messages 1026 (start), 1027 (one character
+		/// each) and 1028 (end); the frame then loads the file into the data container. Characters
+		/// of another sender without a start are dropped.
+		/// </summary>
+		[Fact]
+		public void FileNameSentAsWindowMessagesIsLoadedIntoTheDataContainer()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "LASAFStartUpTest_" + Guid.NewGuid().ToString("N") + ".lif");
+			UiThread.Run(() =>
+			{
+				DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
+				DataManager.Instance.Init();
+				DataContainerClient dc = DataManager.Instance.DataContainer;
+				MainFrame frame = MainFrame.CreateInstance();
+				try
+				{
+					DMExperiment exp = DMExperiment.CreateNewExperiment("Sent");
+					Assert.True(dc.SaveElement(exp.ElementID, file, null));
+					int before = DataManager.GetElement(1).GetNumberOfChildren();
+
+					frame.ReceiveFileNameMessage(MainFrame.WM_FILENAME_CHAR, 77, 'x');
+					frame.ReceiveFileNameMessage(MainFrame.WM_FILENAME_START, 42, 0);
+					foreach (char c in file)
+						frame.ReceiveFileNameMessage(MainFrame.WM_FILENAME_CHAR, 42, c);
+					frame.ReceiveFileNameMessage(MainFrame.WM_FILENAME_END, 77, 0);
+					Assert.Equal(before, DataManager.GetElement(1).GetNumberOfChildren());
+					frame.ReceiveFileNameMessage(MainFrame.WM_FILENAME_END, 42, 0);
+
+					DMObject root = DataManager.GetElement(1);
+					Assert.Equal(before + 1, root.GetNumberOfChildren());
+					Assert.Equal("Sent", root.GetChild(before).Name);
+				}
+				finally
+				{
+					frame.Dispose();
+					File.Delete(file);
+				}
+			});
+		}
+	}
+}
