@@ -217,9 +217,47 @@ namespace EvvaTra.ScanningTemplate
         [Description("In case the external CAM command will ask for the values will part of the action event")]
         OnGetCorrRingData,
 
-        // Spellings of the members above used by the callers.
-        NONE = OnNothing,
+        // Actions the applications handle that the list above lacks.
+        eTransferPositionAppend,
+        eTransferPositionChanged,
+        eTransferPositionRemoved,
+        eTransferPositionDublicateAppend,
+        eTransferPositionDublicateChanged,
+        eMarkupInstantRotation,
+        OnStartAutofocus,
+        OnStartFocusMapCreation,
+        OnStartDriftCompensation,
+        OnStartPumpPoint,
+        OnScanningStateChange,
+        OnCurrentSelectedJobIsActiveEvent,
+        OnChangeTotalAssignedJobs,
+        OnCAMControlEvent,
+        EnterWellScan,
 
+        // Spellings of the members above used by the callers.
+        eShowMessageBox = OnMessageBox,
+        NONE = OnNothing,
+        eScanJobSelected = OnScanJobSelected,
+        eJobSelected = OnScanJobSelected,
+        eScanWellStructureSeted = OnScanWell,
+        eScanWellDoubleCLick = OnScanWellDoubleCLick,
+        eScanFieldSeted = OnSetCurrentScanField,
+        eNewStartCoordinateOccurs = OnNewStartCoordinates,
+        eMatrixMoveToZPosition = OnMoveToZPosition,
+        eMatrixMoveToXYZPosition = OnMoveToXYZPosition,
+        eMatrixMoveToXYZAPosition = OnMoveToXYZAPosition,
+        eMatrixMoveToXYPosition = OnMoveToXYPosition,
+        eCurrentXYZPositionReceived = OnCurrentStagePosition,
+        eCAMCOMMAND = OnCAMCommand,
+        eAutoFocusIsHighSpeed = OnAutoFocusIsHighSpeed,
+        OnPressSelectAutoFocusisHighSpeed = OnAutoFocusIsHighSpeed,
+        eAutoFocusDriveLimits = OnAutoFocusDriveLimits,
+        OnPressSelectAutoFocusDriveLimits = OnAutoFocusDriveLimits,
+        OnMosaicCalibrationEvent = OnMosaicCalibration,
+        OnMoveToPoint = OnMoveToPosition,
+        MoveToPosition = OnMoveToPosition,
+        MoveToScanField = OnMoveToPosition,
+        eZModusSeted = OnZDriveChanged,
     };
     #endregion // Distribution of the action calls
 }

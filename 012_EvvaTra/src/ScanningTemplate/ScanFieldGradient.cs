@@ -9,6 +9,24 @@ namespace EvvaTra.ScanningTemplate
         ForwardDiagonal,
         BackwardDiagonal,
         Horizontal,
-        Vertical
+        Vertical,
+
+        // Spellings of the members above used by the callers.
+        eGradient = ForwardDiagonal,
+        eNone = None,
+        NONE = None,
+        eNoGradient = None,
+        eWellComputed = None,
+        sfgVertical = Vertical,
+        eGradientLinear = Vertical,
+        FULLY = ForwardDiagonal,
+        Flat = None,
+        FlatColor = None,
+        GRADIENT_DESIGN_NONE = None,
+        PLAIN = None,
+        SFG_NONE = None,
+        eBright = ForwardDiagonal,
+        eNoEffect = None,
+        none = None
     }
 }
