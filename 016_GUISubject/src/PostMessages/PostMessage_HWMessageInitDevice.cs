@@ -3,13 +3,11 @@ using SoftwarePatterns;
 namespace GUISubject.PostMessages
 {
     /// <summary>
-    /// Carries the text of a hardware-server "InitDevice" message to whoever shows the
-    /// device initialisation progress.
+    /// Posted for each "InitDevice" message of the hardware server; Message is its text.
     /// </summary>
     public class PostMessage_HWMessageInitDevice : TPostMessage<PostMessage_HWMessageInitDevice>
     {
-        public string Message = "";
-
+        public string Message;
         public PostMessage_HWMessageInitDevice() { }
     };
 }
