@@ -6,6 +6,7 @@ using CommonDataStructures.License;
 using CommonDataStructures.MessageNotification;
 using CommonlLifeToolStuctures;
 using GUISubject;
+using DataManager = GUISubject.DataManager;
 using GUISubject.HWServerSyncMessageProcessors;
 using HWServerConnection;
 using LASLife;
