@@ -97,7 +97,7 @@ namespace GUISubject.Commands
 
 				DebugSystem.Trace("Analyse MMAF Path");
 				string appPath = GetMMAfPath();
-				if (appPath == null)
+				if (appPath == null || appPath.Length == 0)
 				{
 					DebugSystem.Trace("No MMAF path found");
 					return false;
