@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml;
 using CommonDataStructures.License;
 using CommonDataStructures.MessageNotification;
-using CommonlLifeToolStuctures;
 using GUISubject;
 using GUISubject.HWServerSyncMessageProcessors;
 using HWServerConnection;
