@@ -5,6 +5,7 @@ using System.Xml;
 using CommonDataStructures.License;
 using CommonDataStructures.MessageNotification;
 using GUISubject;
+using DataManager = GUISubject.DataManager;
 using GUISubject.HWServerSyncMessageProcessors;
 using HWServerConnection;
 using LASLife;
