@@ -8,6 +8,10 @@ namespace TCSLIB
 		/// reads as one of these.
 		/// </summary>
 		eFindDefinite = 200,
-		eLiveDataMode
+		eLiveDataMode,
+		ATL_ATL,
+		ATL_FLIM_DELPHI_XY,
+		EAtlMode_ManualACQ,
+		ATL_RECORD_START,
 	}
 }

@@ -10,6 +10,14 @@ namespace TCSLIB
         eGIST_StepPreview = 1,
         eGIST_StepPump = 2,
         eGIST_StepAcquire = 3,
-        eGIST_StepProcessing = 4
+        eGIST_StepProcessing = 4,
+        EGIST_STEP_ACQUIRE = eGIST_StepAcquire,
+        Pump = eGIST_StepPump,
+        Imaging = eGIST_StepPreview,
+        SetupImage = eGIST_StepPreview,
+        EGISTS_Analyze = eGIST_StepProcessing,
+        // States, modes and steps the client code tests for that this server never reports
+        EIdle = 200,
+        EDone,
     }
 }

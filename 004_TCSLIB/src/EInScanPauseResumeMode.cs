@@ -7,6 +7,8 @@ namespace TCSLIB
     public enum EInScanPauseResumeMode
     {
         eInScanPauseModeResumeManualResume = 0,
-        eInScanPauseModeResumeAutomaticResume = 1
+        eInScanPauseModeResumeAutomaticResume = 1,
+        // States, modes and steps the client code tests for that this server never reports
+        ERUNMODE_UNDEFINED = 200,
     }
 }

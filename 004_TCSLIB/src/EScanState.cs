@@ -28,5 +28,15 @@ namespace TCSLIB
 		scanstate_capturing = eScanSingle,
 		Running = eScanSeries,
 		SCAN_ACQUIRING = eScanSeries,
+		// States, modes and steps the client code tests for that this server never reports
+		ESS_FRAP = 200,
+		ESS_Cancelling,
+		Starting,
+		Stopping,
+		ESS_ScanFCS,
+		EScanState_ScanWaitConfirmation,
+		EStart = Starting,
+		EStop = Stopping,
+		EScanning = eScanSeries,
 	}
 }

@@ -210,6 +210,12 @@ namespace TCSLIB
         eATLBlockCalibrationAlignment,
         // Spellings the callers use
         TYPE_JOBSEQUENCE = eATLBlockSequence,
+        // States, modes and steps the client code tests for that this server never reports
+        atlBlockType_bleach = 200,
+        atlBlockType_astigmatism_focus,
+        ABT_Marker,
+        ABT_Fret,
+        ABT_PMT_Shutter,
     }
     
     public enum EATLCalibrationAlignmentType
@@ -271,6 +277,12 @@ namespace TCSLIB
         atl_UI_ATLHasNoGUI = eATLUIModeOff,
 
         eAtlActiveMode = eATLUIModeATL,
+        // States, modes and steps the client code tests for that this server never reports
+        atlUIMode_FRAP = eATLUIModeWizardFRAP,
+        atlUIMode_FRAP_FAST = eATLUIModeWizardFRAP_XT,
+        EPhotostim = 200,
+        ELiveDataMode,
+        EPattern,
     }
     
     public enum EATLWaitReason
@@ -1112,6 +1124,12 @@ namespace TCSLIB
         EXPERIMENT_CAMERA = eDataSourceCamera,
         confocal = eDataSourceConfocal,
         EXPERIMENT_OLYMPUS_CONFOCAL_SCAN = eDataSourceConfocal,
+        // States, modes and steps the client code tests for that this server never reports
+        eATL = 200,
+        eMDA,
+        EFile,
+        EHardware,
+        DST_None,
     }
     
     public enum EDetectorAcquisitionMode
@@ -1166,6 +1184,11 @@ namespace TCSLIB
         eFCS_StepFCSSetup,
 
         eFCS_StepMeasurement,
+        Imaging = eFCS_StepImagingSetup,
+        SetCorrPoint = eFCS_StepCorring,
+        // States, modes and steps the client code tests for that this server never reports
+        EFCSS_Ready = 200,
+        EFCSS_Running,
     }
     
     public enum EFLIM_Step
@@ -1247,6 +1270,9 @@ namespace TCSLIB
         eFRET_ABStepAcquire,
 
         eFRET_ABStepEvaluation,
+        eBleach = eFRET_ABStepBleach,
+        // States, modes and steps the client code tests for that this server never reports
+        EStopped = 200,
     }
     
     public enum EFRET_SEStep
@@ -1272,6 +1298,8 @@ namespace TCSLIB
         eFRET_SEStepAcquire,
 
         eFRET_SEStepEvaluation,
+        // States, modes and steps the client code tests for that this server never reports
+        EIdle = 200,
     }
     
     public enum EFRET_SE_CorrectionType

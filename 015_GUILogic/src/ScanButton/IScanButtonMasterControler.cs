@@ -5,9 +5,7 @@ using GUISubject.SubjectNodes;
 using SoftwarePatterns;
 using HWServerConnection;
 using GUISubject;
-using GUILogic.Properties;
 
-using Objectiv = HWServerConnection.Node.Acquire.Confocal.Objective10xAutoFocus_Node;
 
 using TCSLIB;
 

@@ -35,7 +35,7 @@ namespace GUILogic.ScanButton
             {
                 CurrentDCObjectID = ExpTreeSubjectNode.Instance.SelectedElementID.Value,
                 ID =
-                    selectedBlock.Type.Value == (uint) EATL_BlockType.ABT_Marker
+                    selectedBlock.Type.Value == (uint) EATLBlockType.ABT_Marker
                         ? selectedBlock.BlockID.Value
                         : ServerStateNode_Root.Instance.Acquire.ATL.CurrentBlock.BlockID.Value
             };
@@ -69,12 +69,12 @@ namespace GUILogic.ScanButton
             bool bEnabled =
                 !ScanStateChecker.Instance.SendChange.Value
                 && selectedBlock != null
-                && selectedBlock.Type.Value != (uint) EATL_BlockType.ABT_Fret
-                && selectedBlock.Type.Value != (uint) EATL_BlockType.ABT_PMT_Shutter
+                && selectedBlock.Type.Value != (uint) EATLBlockType.ABT_Fret
+                && selectedBlock.Type.Value != (uint) EATLBlockType.ABT_PMT_Shutter
                 && (!isCurrentRunningBlock)
-                && ServerStateNode_Root.Instance.Acquire.ATL.ATLMode.Value != (uint) EATL_AtlModeCommand.ATL_RECORD_START
+                && ServerStateNode_Root.Instance.Acquire.ATL.ATLMode.Value != (uint) EATLMode.ATL_RECORD_START
                 &&
-                ServerStateNode_Root.Instance.Acquire.ATL.ATLMode.Value == (uint) EATL_Mode.ATL_ATL
+                ServerStateNode_Root.Instance.Acquire.ATL.ATLMode.Value == (uint) EATLMode.ATL_ATL
                 || scanState == EScanState.SCAN_ACQUIRING;
 
 
@@ -89,9 +89,9 @@ namespace GUILogic.ScanButton
 
             // FALSE for DELPHI_PMT
             bool bVisible =
-                ServerStateNode_Root.Instance.Acquire.ATL.ATLMode.Value == (uint) EATL_Mode.ATL_ATL ||
-                ServerStateNode_Root.Instance.Acquire.ATL.ATLMode.Value == (uint)EATL_Mode.ATL_FLIM_DELPHI_XY ||
-                ServerStateNode_Root.Instance.Acquire.DataSourceType.CurrentType.Value == (uint) EDataSourceType.DST_None ||
+                ServerStateNode_Root.Instance.Acquire.ATL.ATLMode.Value == (uint) EATLMode.ATL_ATL ||
+                ServerStateNode_Root.Instance.Acquire.ATL.ATLMode.Value == (uint)EATLMode.ATL_FLIM_DELPHI_XY ||
+                ServerStateNode_Root.Instance.Acquire.DataSourceType.CurrentType.Value == (uint) EDataSource.DST_None ||
                 GUISubjectNode.Instance.ElectroPhysiologyCanDoMode.Value == ECanDoModeEP.CANDO_MODE_FOR_EP_WIDEFIELD;
 
             // Always unchecked with start text, so a click here always takes the start branch

@@ -1,8 +1,6 @@
 using GUISubject.SubjectNodes;
 using HWServerConnection;
 using ResLibrary;
-using LMSRoutedInterfaces.SubjectNodes;
-using ApcRoutedInterface.ApcGroup;
 
 namespace GUILogic.ScanButton
 {

@@ -13,8 +13,8 @@ namespace GUILogic.ScanButton
         }
         protected override void OnClick()
         {
-            using (Command_ATL_Block_StopAllBlocks stopCommand = new Command_ATL_Block_StopAllBlocks())
-                stopCommand.PostDo();
+            Command_ATL_Block_StopAllBlocks stopCommand = new Command_ATL_Block_StopAllBlocks();
+            stopCommand.PostDo();
         }
 
         public override void Validate(bool bAcquisitionAllowed)

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 
-using GUILogic.Forms.GenericForms;
 
 using GUISubject.SubjectNodes;
 using SoftwarePatterns;

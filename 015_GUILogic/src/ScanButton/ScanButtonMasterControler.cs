@@ -19,18 +19,6 @@ namespace GUILogic.ScanButton
     /// </summary>
     /// 
 
-    public interface IScanButtonMasterControler
-    {
-        void Validate();
-        void Dispose();
-
-        /// <summary>
-        /// InitGetWantedSubjectEntries is called at program startup to initialize all State-Nodes
-        /// which are map to the control elements with all its rules.
-        /// </summary>
-        ArrayList InitGetWantedSubjectEntries(ScanButtonsSubjectNode node);
-    }
-	
 	/// <summary>
 	/// Subclasses fill in the buttons through CreateControlers and add master-level entries through
 	/// RegisterMaster. Validate applies IsScanAllowed to every button.

@@ -3,8 +3,6 @@ using ResLibrary;
 using HWServerConnection;
 using TCSLIB;
 
-using LMSRoutedInterfaces.SubjectNodes;
-using ApcRoutedInterface.ApcGroup;
 
 namespace GUILogic.ScanButton
 {

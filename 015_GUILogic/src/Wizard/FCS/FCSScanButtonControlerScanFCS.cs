@@ -26,7 +26,7 @@ namespace GUILogic.Wizard.FCS
         protected override void StartJob()
         {
             var startCommand = new Command_FCS_Image();
-            int currentDCObjectId = ExpTreeSubjectNode.Instance.SelectedElementID.Get();
+            int currentDCObjectId = (int)ExpTreeSubjectNode.Instance.SelectedElementID.Get();
             // The selected tree element is mapped to its experiment id before the command is sent.
             currentDCObjectId = Command_StartAcquiring_Base.GetCurrentExperimentID(currentDCObjectId);
             startCommand.CurrentDCObjectID = currentDCObjectId;

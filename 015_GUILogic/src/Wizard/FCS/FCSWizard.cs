@@ -4,11 +4,7 @@ using SoftwarePatterns;
 
 using ResLibrary;
 
-using ApplicationLogic.ServerInterface;
 
-using GUIModuleMain;
-using GUIModuleMain.Interfaces;
-using GUIModuleMain.Forms.Wizards;
 
 using HWServerConnection;
 using GUILogic.ScanButton;
@@ -16,13 +12,9 @@ using TCSLIB;
 
 using GUISubject.SubjectNodes;
 
-using Quantification.Forms;
 
-using ImgProcessTools;
 
 using Viewer;
-using GUILogic.Base.AcquisionControl;
-using GUILogic.Forms.GenericForms;
 
 namespace GUILogic.Wizard.FCS
 {

@@ -1,9 +1,6 @@
-using GUILogic.Base;
 using CommonDataStructures;
 using TaldeVel;
 
-using ProgressStatusbar;
-using Quantification.Forms;
 using Quantification;
 
 namespace GUILogic.Wizard.FRAPWizard

@@ -2,11 +2,7 @@ using System;
 using SoftwarePatterns;
 
 using ResLibrary;
-using ApplicationLogic.ServerInterface;
 
-using GUIModuleMain;
-using GUIModuleMain.Interfaces;
-using GUIModuleMain.Forms.Wizards;
 
 using HWServerConnection;
 using GUILogic.ScanButton;
@@ -16,7 +12,6 @@ using CommonDataStructures.ROIs;
 
 using GUISubject.SubjectNodes;
 
-using GUILogic.Personalization.WizardSelect;
 using TaldeVel;
 using Quantification;
 

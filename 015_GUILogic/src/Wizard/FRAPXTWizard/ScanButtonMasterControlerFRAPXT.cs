@@ -1,5 +1,4 @@
 using GUILogic.ScanButton;
-using GUILogic.Wizard.FRAPXT;
 using GUISubject;
 using GUISubject.SubjectNodes;
 using HWServerConnection;

@@ -1,6 +1,3 @@
-using GUIModuleMain;
-using GUIModuleMain.Interfaces;
-using GUIModuleMain.Forms.Wizards;
 
 using HWServerConnection;
 using GUILogic.ScanButton;
@@ -12,9 +9,7 @@ using GUISubject.SubjectNodes;
 
 using Quantification;
 
-using Viewer.Commands;
 using TaldeVel;
-using LMSRoutedInterfaces.SubjectNodes;
 
 namespace GUILogic.Wizard.FRETAB
 {

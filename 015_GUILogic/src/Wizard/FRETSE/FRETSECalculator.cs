@@ -4,7 +4,6 @@ using CommonDataStructures.ROIs;
 using GUISubject.SubjectNodes;
 using TaldeVel;
 using Quantification;
-using Quantification.Forms;
 
 namespace GUILogic.Wizard.FRETSE
 {

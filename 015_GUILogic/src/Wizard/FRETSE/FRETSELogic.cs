@@ -8,7 +8,6 @@ using GUISubject.Helper;
 using GUISubject.PostMessages;
 using GUISubject.SubjectNodes;
 using HWServerConnection;
-using HWServerConnection.Commands;
 using ImageProcessing;
 using VelmeTro.GUI;
 using TaldeVel;

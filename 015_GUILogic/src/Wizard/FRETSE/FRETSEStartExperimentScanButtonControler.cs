@@ -18,7 +18,7 @@ namespace GUILogic.Wizard.FRETSE
             Node.CheckedRW.Value = !Node.CheckedRW.Value;
             if (Node.CheckedRW.Value)
             {
-                int currentCollectionElementId = FRETSESubjectNode.Instance.CurrentCollectionId.Get();
+                int currentCollectionElementId = (int)FRETSESubjectNode.Instance.CurrentCollectionId.Get();
                 var doToProtocol = new Command_ATL_Block_RunBlock();
                 if (currentCollectionElementId != 0)
                 {
@@ -46,10 +46,10 @@ namespace GUILogic.Wizard.FRETSE
                 // The fallback id goes to CurrentDCObjectID while a valid collection id goes to
                 // ExactCurrentDCObjectID; the two are kept apart.
                 if (currentCollectionElementId == 0)
-                    doToProtocol.CurrentDCObjectID = GUISubject.ExpTreeSubjectNode.Instance.SelectedElementID.Get();
+                    doToProtocol.CurrentDCObjectID = (int)GUISubject.ExpTreeSubjectNode.Instance.SelectedElementID.Get();
                 else
                     doToProtocol.ExactCurrentDCObjectID = currentCollectionElementId;
-                doToProtocol.ID = ServerStateNode_Root.Instance.Acquire.ATL.CurrentBlock.BlockID.Get();
+                doToProtocol.ID = (uint)ServerStateNode_Root.Instance.Acquire.ATL.CurrentBlock.BlockID.Get();
                 doToProtocol.Do();
             }
             else

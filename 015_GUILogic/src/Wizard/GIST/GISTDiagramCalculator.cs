@@ -10,7 +10,6 @@ using ChartControl;
 using VelmeTro.General;
 using VelmeTro.GUI;
 using Quantification;
-using Quantification.Forms;
 using ResLibrary;
 using SoftwarePatterns;
 

@@ -86,7 +86,7 @@ namespace GUILogic.Wizard.GIST
 		{
 			// The button is shown only in manual ATL acquisition mode and only when the current
 			// GIST step is in the given list.
-			bool bVisible = Convert.ToBoolean(ServerStateNode_Root.Instance.Acquire.ATL.ATLMode.Value == (uint)EAtlMode.EAtlMode_ManualACQ);
+			bool bVisible = Convert.ToBoolean(ServerStateNode_Root.Instance.Acquire.ATL.ATLMode.Value == (uint)EATLMode.EAtlMode_ManualACQ);
 			EGIST_Step currentStep = (EGIST_Step)ServerStateNode_Root.Instance.Acquire.GIST.CurrentGISTStep.Value;
 		
 			bool currentStepMatch = false;

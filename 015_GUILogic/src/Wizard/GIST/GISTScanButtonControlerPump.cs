@@ -1,26 +1,14 @@
 using ResLibrary;
-using ApplicationLogic.ServerInterface;
 
-using GUIModuleMain;
-using GUIModuleMain.Interfaces;
-using GUIModuleMain.Forms.Wizards;
 
 using HWServerConnection;
 using GUILogic.ScanButton;
 using TCSLIB;
 using GUISubject.SubjectNodes;
 
-using GUILogic.Personalization.WizardSelect;
 using TaldeVel;
 using Viewer;
-using GUILogic.Base.AcquisionControl;
-using GUILogic.Forms.GenericForms;
-using LMSRoutedInterfaces.SubjectNodes;
-using GUILogic.ViewerCreator.ImageVisual2D;
-using ContextMenuTCSLIB;
 
-using GUILogic.Forms;
-using ApcRoutedInterface.ApcGroup;
 
 namespace GUILogic.Wizard.GIST
 {
