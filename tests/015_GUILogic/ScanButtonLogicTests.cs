@@ -1,0 +1,81 @@
+using System;
+using System.Threading;
+using GUILogic.ScanButton;
+using GUISubject.Interfaces;
+using GUISubject.SubjectNodes;
+using CommonDataStructures.License;
+using HWServerConnection;
+using SoftwarePatterns;
+using TCSLIB;
+using Xunit;
+
+namespace Tests.GUILogicTests
+{
+	public class ScanButtonLogicTests
+	{
+		/// <summary>
+		/// Runs Check on the UI thread until it holds; posted server messages are handled between
+		/// the runs.
+		/// </summary>
+		private static bool WaitFor(Func<bool> Check)
+		{
+			for (int i = 0; i < 100; i++)
+			{
+				bool done = false;
+				UiThread.Run(() => done = Check());
+				if (done)
+					return true;
+				Thread.Sleep(20);
+			}
+			return false;
+		}
+
+		private static int ScanState
+		{
+			get { return ServerStateNode_Root.Instance.Acquire.ScanState.Value; }
+		}
+
+		[Fact]
+		public void LiveThenStopThroughTheNormalMasterChangeTheScanState()
+		{
+			ScanButtonLogic logic = null;
+			IScanButtonSubjectNode live = null;
+			UiThread.Run(() =>
+			{
+				LicenseLiveTimeChecker.Init();
+				Assert.Equal(EInitServerResult.eOK, ServerInterface.Init());
+				Assert.True(ServerInterface.Instance().InitServerTree());
+
+				logic = new ScanButtonLogic();
+				logic.SetMasterControler(new ScanButtonMasterControlerNormal());
+				live = CurrentScanButtonsSubjectNode.Instance.Live;
+
+				// The dongle stand-in grants no acquisition licence: every scan button stays disabled.
+				Assert.True(live.Visible.Value);
+				Assert.False(live.Enabled.Value);
+				Assert.False(CurrentScanButtonsSubjectNode.Instance.Capture.Enabled.Value);
+				Assert.False(live.Checked.Value);
+				Assert.Equal((int)EScanState.eScanIdle, ScanState);
+
+				// Behind the licence check: the click goes through the controller to the server.
+				live.OnClick();
+			});
+
+			Assert.True(WaitFor(() => ScanState == (int)EScanState.eScanContinuous && live.Checked.Value));
+			UiThread.Run(() =>
+			{
+				Assert.Equal(ResLibrary.ResObj.Instance.GetString("ID_ModuleScanButtons_Stop"), live.Text.Value);
+				live.OnClick();
+			});
+
+			Assert.True(WaitFor(() => ScanState == (int)EScanState.eScanIdle && !live.Checked.Value));
+			UiThread.Run(() =>
+			{
+				Assert.Equal(ResLibrary.ResObj.Instance.GetString("ID_ModuleScanButtons_Live"), live.Text.Value);
+				logic.Dispose();
+				ServerInterface.DeInit();
+				LicenseLiveTimeChecker.Exit();
+			});
+		}
+	}
+}
