@@ -22,6 +22,8 @@ namespace HWServerConnection
         /// as they connect, so whatever is left after parsing was never reported by the server.
         /// </summary>
         private Hashtable m_Connections = new Hashtable();
+        // The names to connect as first declared; a parse after DeInit and Init starts from them again.
+        private Hashtable m_AllConnections;
         
         /// <summary>
         /// Stays 0 until the first ParseAndConnectNode call. RemoveChildNode matches children by
@@ -123,6 +125,16 @@ namespace HWServerConnection
             if (m_ServerNodeID == 0)
             {
                 m_ServerNodeID = Node.NodeID;
+            }
+
+            if (m_AllConnections == null)
+            {
+                m_AllConnections = (Hashtable)m_Connections.Clone();
+            }
+            else
+            {
+                m_Connections = (Hashtable)m_AllConnections.Clone();
+                Clear();
             }
 
             // Only nodes that declared a repeating child type register here. This presumably lets

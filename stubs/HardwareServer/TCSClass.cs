@@ -39,6 +39,8 @@ namespace HardwareServer
     private static readonly string[] s_TypeNames = { "", "bool", "int", "uint", "double", "string", "int[]", "uint[]", "string[]" };
 
     private Dictionary<int, Node> m_Nodes = new Dictionary<int, Node>();
+    // Writable values as they were when the running series was paused; Undo goes back to them.
+    private Dictionary<Node, object> m_PauseSettings;
     private Dictionary<int, TCSLIB._ITCSEvents> m_Sinks = new Dictionary<int, TCSLIB._ITCSEvents>();
     private int m_NextCookie = 1;
     private string m_Version;
@@ -201,6 +203,28 @@ namespace HardwareServer
         case "Acquire/StopAcquiring":
           StopScan(Changed);
           break;
+        case "Acquire/ToggleInSeriesPause":
+          // A series can be paused and resumed; other scans have no pause.
+          Node Pause = FindNode("Acquire/IsInSeriesPauseActive");
+          if ((int)FindNode("Acquire/AcquisitionState").Value == (int)EScanState.eScanSeries)
+          {
+            SetValue(Pause, !(bool)Pause.Value, Changed);
+            m_PauseSettings = null;
+            if ((bool)Pause.Value)
+            {
+              m_PauseSettings = new Dictionary<Node, object>();
+              foreach (Node Setting in m_Nodes.Values)
+                if (Setting.TypeID > 0 && Setting.Access == EServerNodeUIAccess.eServerNodeUIReadWrite)
+                  m_PauseSettings.Add(Setting, Setting.Value);
+            }
+          }
+          break;
+        case "Acquire/UndoInSeriesPauseChanges":
+          if (m_PauseSettings != null)
+            foreach (KeyValuePair<Node, object> Setting in m_PauseSettings)
+              if (!Equals(Setting.Key.Value, Setting.Value))
+                SetValue(Setting.Key, Setting.Value, Changed);
+          break;
         case "ATL/ATL_Activate_ATL_Mode":
           SetValue(FindNode("Acquire/ATL/ATLMode"), int.Parse(Command.GetAttribute("Attribute"), CultureInfo.InvariantCulture), Changed);
           break;
@@ -236,6 +260,10 @@ namespace HardwareServer
         return;
 
       SetValue(ScanState, (int)EScanState.eScanIdle, Changed);
+      Node Pause = FindNode("Acquire/IsInSeriesPauseActive");
+      if ((bool)Pause.Value)
+        SetValue(Pause, false, Changed);
+      m_PauseSettings = null;
       Node Counter = FindNode("Acquire/AcquisitionFinishedCounter");
       SetValue(Counter, (uint)Counter.Value + 1, Changed);
     }
