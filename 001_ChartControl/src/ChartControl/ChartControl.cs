@@ -4,9 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 
-using GUILib;
-using ResLib;
-using SPLib;
 using CommonDataStructures;
 using CommonDataStructures.SISystem;
 

@@ -10,7 +10,7 @@ namespace ChartControl
 	/// <summary>
 	/// Summary description for ChartScalingDialog.
 	/// </summary>
-	public class ChartScalingDialog : VelmeTro.GUI.RALVONOForm
+	public class ChartScalingDialog : VelmeTro.GUI.LMSForm
 	{
 		#region Constructor / Destructor
 		/// <summary>
@@ -21,7 +21,7 @@ namespace ChartControl
 		public ChartScalingDialog(bool bSetTimer)
 		{
 			Text = ResLibrary.ResObj.Instance.GetString("ID_ChartScalingDialog_Caption");
-			m_Quantity = new CommonDataStructures.SISystem.RALVONOQuantity();
+			m_Quantity = new CommonDataStructures.SISystem.LMSQuantity();
 			this.Resizeable = false;
 			this.MaximizeButton = false;
 			this.MinimizeButton = false;
@@ -146,8 +146,8 @@ namespace ChartControl
 		#endregion
 		#region gui elements
 		protected ChartScalingPanel m_PanelScaling;
-		private VelmeTro.GUI.RALVONOButton m_BtnAccept;
-		private VelmeTro.GUI.RALVONOButton m_BtnCancel;
+		private VelmeTro.GUI.LMSButton m_BtnAccept;
+		private VelmeTro.GUI.LMSButton m_BtnCancel;
 		#endregion
 		#region private methods
 		private void InstallControls()
@@ -161,11 +161,11 @@ namespace ChartControl
 			this.m_PanelScaling.m_NumUpDown_Ymin.TextSubmitted +=new EventHandler(OnYminTextSubmitted);
 			this.m_PanelScaling.m_NumUpDown_Ymax.TextSubmitted +=new EventHandler(OnYmaxTextSubmitted);
 
-			this.m_BtnAccept = new VelmeTro.GUI.RALVONOButton();
+			this.m_BtnAccept = new VelmeTro.GUI.LMSButton();
 			this.m_BtnAccept.Text = ResLibrary.ResObj.Instance.GetString("ID_STRING_Ok");
 			this.m_BtnAccept.Click += new System.EventHandler(this.OnAccept);
 
-			this.m_BtnCancel = new VelmeTro.GUI.RALVONOButton();
+			this.m_BtnCancel = new VelmeTro.GUI.LMSButton();
 			this.m_BtnCancel.Text = ResLibrary.ResObj.Instance.GetString("ID_STRING_Cancel");
 			this.m_BtnCancel.Click +=new EventHandler(OnCancel);
 
@@ -295,7 +295,7 @@ namespace ChartControl
 		#endregion
 		#endregion
 		#region protected declarations
-		protected CommonDataStructures.SISystem.RALVONOQuantity m_Quantity;
+		protected CommonDataStructures.SISystem.LMSQuantity m_Quantity;
 		private System.Windows.Forms.Timer m_Timer;
 		#endregion
 

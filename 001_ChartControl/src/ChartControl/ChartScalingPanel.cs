@@ -32,14 +32,14 @@ namespace ChartControl
 		private RALVONOFrameLabel	m_FrameLabel_X;
 		private RALVONOFrameLabel	m_FrameLabel_Y;
 
-		private RALVONOLabel		m_LabelXmin;
-		private RALVONOLabel		m_LabelXmax;
-		private RALVONOLabel		m_LabelYmin;
-		private RALVONOLabel		m_LabelYmax;
-		private RALVONOLabel		m_LabelScalingType_X;
-		private RALVONOLabel		m_LabelScalingType_Y;
-        private RALVONOLabel        m_LabelAutoScaling_X;
-        private RALVONOLabel        m_LabelAutoScaling_Y;
+		private LMSLabel		m_LabelXmin;
+		private LMSLabel		m_LabelXmax;
+		private LMSLabel		m_LabelYmin;
+		private LMSLabel		m_LabelYmax;
+		private LMSLabel		m_LabelScalingType_X;
+		private LMSLabel		m_LabelScalingType_Y;
+        private LMSLabel        m_LabelAutoScaling_X;
+        private LMSLabel        m_LabelAutoScaling_Y;
 		private bool			bShowScalingType = false;
 
 
@@ -156,7 +156,7 @@ namespace ChartControl
 			m_CheckAutoScaling_X.Name		= "XScaling";
 			// The Tag starts as "no autoscaling" so the properties that cast it are valid before
 			// any user action.
-			m_CheckAutoScaling_X.Tag		= CommonDataStructures.EAutoScalingType.eNO_AUTOSCALING;
+			m_CheckAutoScaling_X.Tag		= EAutoScalingType.eNO_AUTOSCALING;
 
 			// Checkbox Autoscaling y
 			this.m_CheckAutoScaling_Y		= new RALVONOCheckBox();
@@ -164,7 +164,7 @@ namespace ChartControl
 			m_CheckAutoScaling_Y.Checked	= false;
 			m_CheckAutoScaling_Y.CheckStateChanged += new EventHandler( OnCheckAutoScalingChanged );
 			m_CheckAutoScaling_Y.Name		= "YScaling";
-			m_CheckAutoScaling_Y.Tag		= CommonDataStructures.EAutoScalingType.eNO_AUTOSCALING;
+			m_CheckAutoScaling_Y.Tag		= EAutoScalingType.eNO_AUTOSCALING;
 
 			// FrameLabel X
 			this.m_FrameLabel_X			= new RALVONOFrameLabel();
@@ -175,31 +175,31 @@ namespace ChartControl
 			m_FrameLabel_Y.Text			= ResLibrary.ResObj.Instance.GetString("ID_ChartScalingDialog_YAxis");
 
 			// Label: Xmin
-			this.m_LabelXmin			= new RALVONOLabel();
+			this.m_LabelXmin			= new LMSLabel();
 			m_LabelXmin.Text			= ResLibrary.ResObj.Instance.GetString("ID_ChartScalingDialog_Min");
 			m_LabelXmin.Size			= new Size( 50, 20 );
 			m_LabelXmin.TextAlign		= System.Drawing.ContentAlignment.MiddleLeft;
 
 			// Label: Xmax
-			this.m_LabelXmax			= new RALVONOLabel();
+			this.m_LabelXmax			= new LMSLabel();
 			m_LabelXmax.Text			= ResLibrary.ResObj.Instance.GetString("ID_ChartScalingDialog_Max");
 			m_LabelXmax.Size			= new Size(50,20);
 			m_LabelXmax.TextAlign		= System.Drawing.ContentAlignment.MiddleLeft;
 
 			// Label: Ymin
-			this.m_LabelYmin			= new RALVONOLabel();
+			this.m_LabelYmin			= new LMSLabel();
 			m_LabelYmin.Text			= ResLibrary.ResObj.Instance.GetString("ID_ChartScalingDialog_Min");
 			m_LabelYmin.Size			= new Size(50, 20);
 			m_LabelYmin.TextAlign		= System.Drawing.ContentAlignment.MiddleLeft;
 
 			// LabelYmax
-			this.m_LabelYmax			= new RALVONOLabel();
+			this.m_LabelYmax			= new LMSLabel();
 			m_LabelYmax.Text			= ResLibrary.ResObj.Instance.GetString("ID_ChartScalingDialog_Max");
 			m_LabelYmax.Size			= new Size(50,20);
 			m_LabelYmax.TextAlign		= System.Drawing.ContentAlignment.MiddleLeft;
 
 			// Label: Scaling: Type (x-axis)
-			this.m_LabelScalingType_X	= new RALVONOLabel();
+			this.m_LabelScalingType_X	= new LMSLabel();
 			// The zero size keeps the hidden type label from widening maxLabelWidth.
 			m_LabelScalingType_X.Size	= new Size( 0, 0 );
 			m_LabelScalingType_X.Text	= ResLibrary.ResObj.Instance.GetString("ID_ChartScalingDialog_Type");
@@ -207,20 +207,20 @@ namespace ChartControl
 			m_LabelScalingType_X.Visible	= bShowScalingType;
 
 			// Label: Scaling: Type (y-axis)
-			this.m_LabelScalingType_Y	= new RALVONOLabel();
+			this.m_LabelScalingType_Y	= new LMSLabel();
 			m_LabelScalingType_Y.Text	= ResLibrary.ResObj.Instance.GetString("ID_ChartScalingDialog_Type");
 			m_LabelScalingType_Y.Size	= new Size(0,0);
 			m_LabelScalingType_Y.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			m_LabelScalingType_Y.Visible	= bShowScalingType;
 
 			// Label: Autoscaling (x-Achse)
-			this.m_LabelAutoScaling_X	= new RALVONOLabel();
+			this.m_LabelAutoScaling_X	= new LMSLabel();
 			m_LabelAutoScaling_X.Text	= ResLibrary.ResObj.Instance.GetString("ID_ChartScalingDialog_Auto");
 			m_LabelAutoScaling_X.Size	 = new Size( 50, 20 );
 			m_LabelAutoScaling_X.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
 			// Label: Autoscaling (y-axis)
-			this.m_LabelAutoScaling_Y	= new RALVONOLabel();
+			this.m_LabelAutoScaling_Y	= new LMSLabel();
 			m_LabelAutoScaling_Y.Text	= ResLibrary.ResObj.Instance.GetString("ID_ChartScalingDialog_Auto");
 			m_LabelAutoScaling_Y.Size	= new Size(50,20);
 			m_LabelAutoScaling_Y.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -358,13 +358,13 @@ namespace ChartControl
 				{
 					m_NumUpDown_Xmax.Enabled	= false;
 					m_NumUpDown_Xmin.Enabled	= false;
-					senderChkbox.Tag = CommonDataStructures.EAutoScalingType.eX_AUTOSCALING;
+					senderChkbox.Tag = EAutoScalingType.eX_AUTOSCALING;
 				}
 				else
 				{
 					m_NumUpDown_Xmax.Enabled	= true;
 					m_NumUpDown_Xmin.Enabled	= true;
-					senderChkbox.Tag = CommonDataStructures.EAutoScalingType.eNO_AUTOSCALING;
+					senderChkbox.Tag = EAutoScalingType.eNO_AUTOSCALING;
 				}
 			}
 				// y-scaling
@@ -374,13 +374,13 @@ namespace ChartControl
 				{
 					m_NumUpDown_Ymax.Enabled	= false;
 					m_NumUpDown_Ymin.Enabled	= false;
-					senderChkbox.Tag = CommonDataStructures.EAutoScalingType.eY_AUTOSCALING;
+					senderChkbox.Tag = EAutoScalingType.eY_AUTOSCALING;
 				}
 				else
 				{
 					m_NumUpDown_Ymax.Enabled	= true;
 					m_NumUpDown_Ymin.Enabled	= true;
-					senderChkbox.Tag	= CommonDataStructures.EAutoScalingType.eNO_AUTOSCALING;
+					senderChkbox.Tag	= EAutoScalingType.eNO_AUTOSCALING;
 				}
 			}
             
@@ -466,30 +466,30 @@ namespace ChartControl
 		/// <summary>
 		/// Property get/set AutoScaling in x direction.
 		/// </summary>
-		public CommonDataStructures.EAutoScalingType XAutoScaling
+		public EAutoScalingType XAutoScaling
 		{
 			get
 			{
 				// The Tag always holds an EAutoScalingType, either from InstallControls, the
 				// handler or the setter.
-				return (CommonDataStructures.EAutoScalingType) m_CheckAutoScaling_X.Tag;
+				return (EAutoScalingType) m_CheckAutoScaling_X.Tag;
 			}
 			set
 			{
 				// value is tested as a bit flag, so a combined X|Y value also turns x autoscaling
 				// on. Any value without the X bit turns it off.
-				if(  ((int) CommonDataStructures.EAutoScalingType.eX_AUTOSCALING & (int)value ) != 0 )
+				if(  ((int) EAutoScalingType.eX_AUTOSCALING & (int)value ) != 0 )
 				{
 					// Checked raises CheckStateChanged only when the state actually changes. The
 					// handler then sets the Tag and raises EventAutoScalingState. The Tag is also
 					// set explicitly so it is correct when the state did not change.
 					m_CheckAutoScaling_X.Checked = true;
-					m_CheckAutoScaling_X.Tag	 = CommonDataStructures.EAutoScalingType.eX_AUTOSCALING;
+					m_CheckAutoScaling_X.Tag	 = EAutoScalingType.eX_AUTOSCALING;
 				}
 				else
 				{
 					m_CheckAutoScaling_X.Checked = false;
-					m_CheckAutoScaling_X.Tag = CommonDataStructures.EAutoScalingType.eNO_AUTOSCALING;
+					m_CheckAutoScaling_X.Tag = EAutoScalingType.eNO_AUTOSCALING;
 				}
 			}
 		}// XAutoScaling()   
@@ -497,14 +497,14 @@ namespace ChartControl
 		/// <summary>
 		/// Property get: AutoScaling compiled from x and y direction
 		/// </summary>
-		public CommonDataStructures.EAutoScalingType eAutoScale
+		public EAutoScalingType eAutoScale
 		{
 			get
 			{
 				// The result is the bitwise OR of the two Tags, e.g. X only, Y only, both, or
 				// none. Both Tags are set during construction, so the casts never see null.
-				CommonDataStructures.EAutoScalingType auto = (CommonDataStructures.EAutoScalingType)m_CheckAutoScaling_X.Tag |
-					(CommonDataStructures.EAutoScalingType)m_CheckAutoScaling_Y.Tag;
+				EAutoScalingType auto = (EAutoScalingType)m_CheckAutoScaling_X.Tag |
+					(EAutoScalingType)m_CheckAutoScaling_Y.Tag;
 				return auto;
 			}
 		}// autoscaling()
@@ -512,24 +512,24 @@ namespace ChartControl
 		/// <summary>
 		/// Property get/set AutoScaling in y direction.
 		/// </summary>
-		public CommonDataStructures.EAutoScalingType YAutoScaling
+		public EAutoScalingType YAutoScaling
 		{
 			get
 			{
-				return (CommonDataStructures.EAutoScalingType)m_CheckAutoScaling_Y.Tag;
+				return (EAutoScalingType)m_CheckAutoScaling_Y.Tag;
 			}
 			set
 			{
-				if(((int) CommonDataStructures.EAutoScalingType.eY_AUTOSCALING & (int)value) != 0)
+				if(((int) EAutoScalingType.eY_AUTOSCALING & (int)value) != 0)
 				{
 					// The Tag is written before Checked here. Either order ends with the same Tag,
 					// because the CheckStateChanged handler writes the same value.
-					m_CheckAutoScaling_Y.Tag = CommonDataStructures.EAutoScalingType.eY_AUTOSCALING;
+					m_CheckAutoScaling_Y.Tag = EAutoScalingType.eY_AUTOSCALING;
 					m_CheckAutoScaling_Y.Checked = true;
 				}
 				else
 				{
-					m_CheckAutoScaling_Y.Tag = CommonDataStructures.EAutoScalingType.eNO_AUTOSCALING;
+					m_CheckAutoScaling_Y.Tag = EAutoScalingType.eNO_AUTOSCALING;
 					m_CheckAutoScaling_Y.Checked = false;
 				}
 			}

@@ -1,4 +1,5 @@
 using System;
+using CommonDataStructures;
 
 
 namespace ChartControl
@@ -54,12 +55,14 @@ namespace ChartControl
         /// <summary>
         /// Sets bits above eAuto_z as well, so test single axes with HasFlag rather than equality.
         /// </summary>
-        e_all = 65535
+        e_all = 65535,
+        eNO_AUTOSCALING = eNone,
+        eX_AUTOSCALING = eAuto_x,
+        eY_AUTOSCALING = eAuto_y,
+        eAutoScale_X = eAuto_x,
+        eAutoScale_Y = eAuto_y,
+        eAutoScale_Z = eAuto_z,
+        eAutoScale_All = e_all
     }
 
-    public enum EScalingType
-    {
-        eNormal = 0,
-        eLog = 1
-    }
 }

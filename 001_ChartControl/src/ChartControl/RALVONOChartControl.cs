@@ -75,7 +75,7 @@ namespace ChartControl
 		protected CrossMarker m_CrossMark;
 		protected Zoom m_Zoom;
 		protected Rectangle m_ChartArea;
-		protected RALVONOMultipleRangeBar m_RangeSelectionBar;
+		protected LMSMultipleRangeBar m_RangeSelectionBar;
 		protected ArrayList m_ListSelections;
 		private RALVONOContextMenu m_ChartMenu;
 		private RALVONOContextMenu m_ContextMenu;
@@ -804,7 +804,7 @@ namespace ChartControl
 		/// </summary>
 		protected virtual void DoScaling()
 		{
-			CommonDataStructures.SISystem.RALVONOQuantity quantity = new CommonDataStructures.SISystem.RALVONOQuantity();
+			CommonDataStructures.SISystem.LMSQuantity quantity = new CommonDataStructures.SISystem.LMSQuantity();
 			quantity.GetNiceExponent(XAxisMax - XAxisMin);
 			quantity.GetNiceExponent(YAxisMax - YAxisMin);
 
@@ -2299,7 +2299,7 @@ namespace ChartControl
 		{
 			if (m_RangeSelectionBar == null)
 			{
-				m_RangeSelectionBar = new RALVONOMultipleRangeBar();
+				m_RangeSelectionBar = new LMSMultipleRangeBar();
 				m_RangeSelectionBar.Height = m_RangeSelectionBar.MinHeight;
 				m_RangeSelectionBar.AllowMouseWheel = false;
 				m_RangeSelectionBar.EventDataChanged += new EventHandler(OnRangeSelectionEventDataChanged);
@@ -2320,7 +2320,7 @@ namespace ChartControl
 
 		private void GenerateSelectionBarEvent(double x1, double x2, int index)
 		{
-			RALVONOMultipleRangeBar.RangeDataArgs args = new RALVONOMultipleRangeBar.RangeDataArgs();
+			LMSMultipleRangeBar.RangeDataArgs args = new LMSMultipleRangeBar.RangeDataArgs();
 			args.X1 = x1;
 			args.X2 = x2;
 			args.index = index;

@@ -59,7 +59,7 @@ namespace ChartControl
 		private StringAlignment				m_TextAlignmentUnit = StringAlignment.Far;
 		private StringAlignment				m_TextAlignmentXDescription;
 
-	protected CommonDataStructures.SISystem.RALVONOQuantity m_Quantity;				// class for intelligent drawing of axis
+	protected CommonDataStructures.SISystem.LMSQuantity m_Quantity;				// class for intelligent drawing of axis
 	protected ChartAxisCalculator m_AxisCalculator;
 
 
@@ -108,7 +108,7 @@ namespace ChartControl
 			m_UnitTextFont = new Font("Arial", 10, FontStyle.Regular);
 			m_LabelTextFont = new Font("Arial", 7, FontStyle.Regular);	
 			
-			m_Quantity = new CommonDataStructures.SISystem.RALVONOQuantity(); 
+			m_Quantity = new CommonDataStructures.SISystem.LMSQuantity(); 
 
 			UnitText = "";
 		}

@@ -1,3 +1,4 @@
+using TaldeVel;
 using System.Drawing;
 
 namespace ChartControl

@@ -85,7 +85,7 @@ namespace ChartControl
 		private StringAlignment m_TextAlignmentUnit = StringAlignment.Far;
 
 		// quantity for nice exponents etc...
-		protected RALVONOQuantity m_Quantity;
+		protected LMSQuantity m_Quantity;
 
 		protected ChartAxisCalculator m_AxisCalculator;
 
@@ -101,7 +101,7 @@ namespace ChartControl
 		public YAxis()
 		{
 			m_eAxisFormat = EAxisFormat.eScientific;
-			m_Quantity = new RALVONOQuantity();
+			m_Quantity = new LMSQuantity();
 			m_AxisCalculator = new ChartAxisCalculator();
 
 			m_StartPoint = new PointF(0, 0);
