@@ -20,7 +20,7 @@ namespace Viewer.Forms
         private Color m_TextColour = SingleROI.DefaultAnnotationColour;
         private Font m_TextFont = new Font("Arial", 10);
         private bool m_CounterMode;
-        private LMSTextBox TextBoxValue;
+        private RALVONOTextBox TextBoxValue;
         private int m_MinTextBoxHeight = 20;
         private Container components;
         private LMSButton lmsButtonFont;
@@ -96,7 +96,7 @@ namespace Viewer.Forms
         /// </summary>
         private void InitializeComponent()
         {
-            TextBoxValue = new VelmeTro.GUI.LMSTextBox();
+            TextBoxValue = new VelmeTro.GUI.RALVONOTextBox();
             lmsButtonFont = new LMSButton();
             lmsButtonColour = new LMSButton();
             fontDialog1 = new System.Windows.Forms.FontDialog();
@@ -131,7 +131,7 @@ namespace Viewer.Forms
             this.TextBoxValue.BorderColorTop = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(39)))), ((int)(((byte)(46)))));
             this.TextBoxValue.Font = new System.Drawing.Font("Arial", 8F);
             this.TextBoxValue.ForeColor = System.Drawing.Color.Black;
-            this.TextBoxValue.LMSContextMenu = null;
+            this.TextBoxValue.RALVONOContextMenu = null;
             this.TextBoxValue.Location = new System.Drawing.Point(8, 24);
             this.TextBoxValue.Name = "TextBoxValue";
             this.TextBoxValue.Size = new System.Drawing.Size(332, 20);
@@ -148,7 +148,7 @@ namespace Viewer.Forms
             this.lmsButtonFont.FixButtonSize = VelmeTro.GUI.ButtonSize.Small;
             this.lmsButtonFont.Font = new System.Drawing.Font("UniversCond", 8F);
             this.lmsButtonFont.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.lmsButtonFont.LMSContextMenu = null;
+            this.lmsButtonFont.RALVONOContextMenu = null;
             this.lmsButtonFont.Location = new System.Drawing.Point(244, 80);
             this.lmsButtonFont.Name = "lmsButtonFont";
             this.lmsButtonFont.SecondTextLine = "";
@@ -167,7 +167,7 @@ namespace Viewer.Forms
             this.lmsButtonColour.FixButtonSize = VelmeTro.GUI.ButtonSize.Small;
             this.lmsButtonColour.Font = new System.Drawing.Font("UniversCond", 8F);
             this.lmsButtonColour.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.lmsButtonColour.LMSContextMenu = null;
+            this.lmsButtonColour.RALVONOContextMenu = null;
             this.lmsButtonColour.Location = new System.Drawing.Point(156, 80);
             this.lmsButtonColour.Name = "lmsButtonColour";
             this.lmsButtonColour.SecondTextLine = "";
@@ -187,7 +187,7 @@ namespace Viewer.Forms
             this.lmsButtonOK.FixButtonSize = VelmeTro.GUI.ButtonSize.Small;
             this.lmsButtonOK.Font = new System.Drawing.Font("UniversCond", 8F);
             this.lmsButtonOK.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.lmsButtonOK.LMSContextMenu = null;
+            this.lmsButtonOK.RALVONOContextMenu = null;
             this.lmsButtonOK.Location = new System.Drawing.Point(156, 112);
             this.lmsButtonOK.Name = "lmsButtonOK";
             this.lmsButtonOK.SecondTextLine = "";
@@ -206,7 +206,7 @@ namespace Viewer.Forms
             this.lmsButtonCancel.FixButtonSize = VelmeTro.GUI.ButtonSize.Small;
             this.lmsButtonCancel.Font = new System.Drawing.Font("UniversCond", 8F);
             this.lmsButtonCancel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.lmsButtonCancel.LMSContextMenu = null;
+            this.lmsButtonCancel.RALVONOContextMenu = null;
             this.lmsButtonCancel.Location = new System.Drawing.Point(244, 112);
             this.lmsButtonCancel.Name = "lmsButtonCancel";
             this.lmsButtonCancel.SecondTextLine = "";
@@ -219,7 +219,7 @@ namespace Viewer.Forms
             // 
             this.lmsLabelValue.AutoSize = true;
             this.lmsLabelValue.Font = new System.Drawing.Font("UniversCond", 8F);
-            this.lmsLabelValue.LMSContextMenu = null;
+            this.lmsLabelValue.RALVONOContextMenu = null;
             this.lmsLabelValue.Location = new System.Drawing.Point(40, 32);
             this.lmsLabelValue.Name = "lmsLabelValue";
             this.lmsLabelValue.Size = new System.Drawing.Size(9, 16);

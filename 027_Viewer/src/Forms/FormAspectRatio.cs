@@ -4,22 +4,20 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ResLibrary;
 using SoftwarePatterns;
-using Common.GUI;
-using GUILibrary;
 
 namespace Viewer.Forms
 {
 	/// <summary>
 	/// Dialog to edit the aspect ratio.
 	/// </summary>
-	public class FormAspectRatio : VelmeTro.GUI.RALVONOForm
+	public class FormAspectRatio : VelmeTro.GUI.LMSForm
 	{
 		private System.ComponentModel.Container components=null;
-		private VelmeTro.GUI.RALVONOButton ralvonoButtonOK;
-		private VelmeTro.GUI.RALVONOButton ralvonoButtonCancel;
+		private VelmeTro.GUI.LMSButton ralvonoButtonOK;
+		private VelmeTro.GUI.LMSButton ralvonoButtonCancel;
 		private ITSubjectEntry<double> m_ratio;
 		private VelmeTro.GUI.RALVONOTextBox ralvonoTextBoxRatio;
-		private VelmeTro.GUI.RALVONOLabel ralvonoLabelRatio;
+		private VelmeTro.GUI.LMSLabel ralvonoLabelRatio;
 		/// <summary>
 		/// The entry passed in is written only when OK is clicked; Cancel leaves it untouched.
 		/// </summary>
@@ -56,9 +54,9 @@ namespace Viewer.Forms
 		private void InitializeComponent()
 		{
 			this.ralvonoTextBoxRatio = new VelmeTro.GUI.RALVONOTextBox();
-			this.ralvonoButtonOK = new VelmeTro.GUI.RALVONOButton();
-			this.ralvonoButtonCancel = new VelmeTro.GUI.RALVONOButton();
-			this.ralvonoLabelRatio = new VelmeTro.GUI.RALVONOLabel();
+			this.ralvonoButtonOK = new VelmeTro.GUI.LMSButton();
+			this.ralvonoButtonCancel = new VelmeTro.GUI.LMSButton();
+			this.ralvonoLabelRatio = new VelmeTro.GUI.LMSLabel();
 			this.SuspendLayout();
 			// 
 			// MinimizeBtnBox
