@@ -5,6 +5,7 @@ using ImageProcessing;
 using ImageConversion;
 using Quantification;
 using SoftwarePatterns;
+using GUISubject.SubjectNodes;
 
 namespace Viewer.Commands
 {
@@ -24,7 +25,7 @@ namespace Viewer.Commands
         {
             if (m_Filter != null)
             {
-                FilterPlugin[] fpArray = ViewerControlMultiple.SubjectNode.Instance.FilterPlugins.Get();
+                FilterPlugin[] fpArray = MultipleViewerSubjectNode.Instance.FilterPlugins.Value;
                 System.Collections.ArrayList ppArray = new System.Collections.ArrayList();
                 for (int i = 0; i < fpArray.Length; i++)
                 {
@@ -37,7 +38,7 @@ namespace Viewer.Commands
                 // removed.
                 if (ppArray.Count < fpArray.Length)
                 {
-                    ViewerControlMultiple.SubjectNode.Instance.FilterPlugins.Set(ppArray.ToArray(typeof(FilterPlugin)) as FilterPlugin[]);
+                    MultipleViewerSubjectNode.Instance.FilterPlugins.Set(ppArray.ToArray(typeof(FilterPlugin)) as FilterPlugin[]);
                     SubjectManager.Update();
                 }
                 // Returns true even when the filter was not in the list; it returns false only for

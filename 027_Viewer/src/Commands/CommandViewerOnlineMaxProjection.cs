@@ -14,9 +14,9 @@ namespace Viewer.Commands
 	/// </summary>
 	public class CommandViewerOnlineMaxProjection : Command
 	{
-		private ViewerControl.SubjectNode m_ViewerSubject;
+		private GUISubject.SubjectNodes.ViewerSubjectNode m_ViewerSubject;
 				
-		public CommandViewerOnlineMaxProjection(ViewerControl.SubjectNode ViewerControlSubject)
+		public CommandViewerOnlineMaxProjection(GUISubject.SubjectNodes.ViewerSubjectNode ViewerControlSubject)
 		{
 			m_ViewerSubject = ViewerControlSubject;
 		}
@@ -28,7 +28,7 @@ namespace Viewer.Commands
 		/// </summary>
 		protected override bool DoCommand()
 		{
-			int ImageID = (int)m_ViewerSubject.CurrentImageID.Get();
+			int ImageID = (int)m_ViewerSubject.CurrentImageID.Value;
 			if (ImageID > 0)
 			{
 				try
@@ -36,13 +36,13 @@ namespace Viewer.Commands
 					DMObject image = DataManager.Instance.Factory.GetElement (ImageID);
 					if ((image != null) && (image is DMImage))
 					{
-						uint DCImageID = (uint)HWServerConnection.ServerStateNode_Root.Instance.Acquire.ScanUpdate.CurrentOnlineProjectionDCImageID.Get();
+						uint DCImageID = (uint)HWServerConnection.ServerStateNode_Root.Instance.Acquire.ScanUpdate.CurrentOnlineProjectionDCImageID.Value;
 						DMImage DCImage = (DMImage)DataManager.Instance.Factory.GetElement ((int)DCImageID);
 						if (DCImage != null)
 						{
 							// The current input is saved first so the viewer can return to it
 							// later.
-							m_ViewerSubject.PreviousInputElementID.Set((int)m_ViewerSubject.InputElementID.Get());
+							m_ViewerSubject.PreviousInputElementID.Set((int)m_ViewerSubject.InputElementID.Value);
 							m_ViewerSubject.InputElementID.Set(DCImage.GetElementID());
 							SubjectManager.Update();
 							return true;

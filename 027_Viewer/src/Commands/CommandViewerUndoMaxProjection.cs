@@ -2,7 +2,7 @@ using System;
 using TaldeVel;
 using GUISubject;
 using SoftwarePatterns;
-using ViewerControl;
+using GUISubject.SubjectNodes;
 
 namespace Viewer.Commands
 {
@@ -12,13 +12,13 @@ namespace Viewer.Commands
     public class CommandViewerUndoMaxProjection
         : Command
     {
-        private SubjectNode m_ViewerSubject;
+        private ViewerSubjectNode m_ViewerSubject;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="CommandViewerUndoMaxProjection"/> class.
         /// </summary>
         /// <param name="ViewerControlSubject">the viewer control's subject node</param>
-        public CommandViewerUndoMaxProjection(SubjectNode ViewerControlSubject)
+        public CommandViewerUndoMaxProjection(ViewerSubjectNode ViewerControlSubject)
         {
             m_ViewerSubject = ViewerControlSubject;
         }
@@ -29,10 +29,10 @@ namespace Viewer.Commands
         /// <returns>true if update needed</returns>
         protected override bool DoCommand()
         {
-            Factory fct = GUISubject.DataManager.Instance.Factory;
+            DMObjectFactory fct = GUISubject.DataManager.Instance.Factory;
 
             // delete online generated max projection
-            int currImageId = m_ViewerSubject.InputElementID.Get();
+            int currImageId = m_ViewerSubject.InputElementID.Value;
             // Same rule as the online variant: ids of 0 or below are never looked up or deleted.
             if (currImageId > 0)
             {
@@ -57,10 +57,10 @@ namespace Viewer.Commands
             }
 
             // jump to previously processed image
-            m_ViewerSubject.InputElementID.Set(m_ViewerSubject.PreviousInputElementID.Get());
+            m_ViewerSubject.InputElementID.Set(m_ViewerSubject.PreviousInputElementID.Value);
             // The frame index is restored together with the image id so the viewer returns to the
             // same frame it showed before.
-            m_ViewerSubject.CurrentImageFrameIndex.Set(m_ViewerSubject.PreviousImageFrameIndex.Get());
+            m_ViewerSubject.CurrentImageFrameIndex.Set(m_ViewerSubject.PreviousImageFrameIndex.Value);
             // -1 marks that no previous frame is stored; unlike the online variant, the previous
             // image id is not reset here.
             m_ViewerSubject.PreviousImageFrameIndex.Set(-1);

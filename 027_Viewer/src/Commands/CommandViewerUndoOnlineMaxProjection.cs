@@ -1,6 +1,6 @@
 using System;
 using TaldeVel;
-using ViewerControl;
+using GUISubject.SubjectNodes;
 using SoftwarePatterns;
 using GUISubject;
 
@@ -12,13 +12,13 @@ namespace Viewer.Commands
     public class CommandViewerUndoOnlineMaxProjection
         : Command
     {
-        private SubjectNode m_ViewerSubject;
+        private ViewerSubjectNode m_ViewerSubject;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="CommandViewerUndoOnlineMaxProjection"/> class.
         /// </summary>
         /// <param name="ViewerControlSubject">the viewer control's subject node</param>
-        public CommandViewerUndoOnlineMaxProjection(SubjectNode ViewerControlSubject)
+        public CommandViewerUndoOnlineMaxProjection(ViewerSubjectNode ViewerControlSubject)
         {
             m_ViewerSubject = ViewerControlSubject;
         }
@@ -31,7 +31,7 @@ namespace Viewer.Commands
         {
 
             // delete online generated max projection
-            int currImageId = m_ViewerSubject.InputElementID.Get();
+            int currImageId = m_ViewerSubject.InputElementID.Value;
             // Ids of 0 or below mean no image is shown, so only a positive id is looked up.
             if (currImageId > 0)
             {
@@ -58,7 +58,7 @@ namespace Viewer.Commands
             }
 
             // jump to previously processed image
-            m_ViewerSubject.InputElementID.Set(m_ViewerSubject.PreviousInputElementID.Get());
+            m_ViewerSubject.InputElementID.Set(m_ViewerSubject.PreviousInputElementID.Value);
             // Clearing the previous id to 0 makes a second undo land on 0 and skip the delete
             // branch.
             m_ViewerSubject.PreviousInputElementID.Set(0);

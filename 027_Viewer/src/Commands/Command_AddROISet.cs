@@ -1,6 +1,7 @@
 using System;
 using SoftwarePatterns;
-using ViewerControl;
+using GUISubject;
+using GUISubject.SubjectNodes;
 using CommonDataStructures.ROIs;
 
 namespace Viewer.Commands
@@ -28,7 +29,7 @@ namespace Viewer.Commands
         {
             // Only the first entry counts as the current set, so a set already listed further down
             // still needs the command to move it to the front.
-            ActiveROISetInfo[] roiSets = ViewerControlMultiple.SubjectNode.Instance.ActiveROISets.Get();
+            ActiveROISetInfo[] roiSets = MultipleViewerSubjectNode.Instance.ActiveROISets.Value;
 
             // if no ROIset is set then we need to issue a command
             if (roiSets.Length == 0)
@@ -51,7 +52,7 @@ namespace Viewer.Commands
         /// <returns>true if update needed</returns>
         protected override bool DoCommand()
         {
-            ActiveROISetInfo[] roiSets = ViewerControlMultiple.SubjectNode.Instance.ActiveROISets.Get();
+            ActiveROISetInfo[] roiSets = MultipleViewerSubjectNode.Instance.ActiveROISets.Value;
 
             // check whether the new RoiSet is already active
             int len = roiSets.Length;
@@ -86,7 +87,7 @@ namespace Viewer.Commands
                     ++count;
                 }
 
-            ViewerControlMultiple.SubjectNode.Instance.ActiveROISets.Set(newRoiSets);
+            MultipleViewerSubjectNode.Instance.ActiveROISets.Set(newRoiSets);
 
             SubjectManager.Update();
 
@@ -95,7 +96,7 @@ namespace Viewer.Commands
             // been published, followed by a second update.
             if (ROISetID == ROIRepository.ROISetID_ConfocalZoomIn)
             {
-                ViewerControlMultiple.SubjectNode.Instance.RoiButtons.CurrentRoiAction.Value = global::Viewer.Decorator.EViewerROIMode.eCreateRectangle;
+                MultipleViewerSubjectNode.Instance.RoiButtons.CurrentRoiAction.Value = GUISubject.Enums.EViewerROIMode.eCreateRectangle;
                 SubjectManager.Update();
             }
             return true;

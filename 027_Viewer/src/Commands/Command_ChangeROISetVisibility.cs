@@ -1,6 +1,7 @@
 using System;
 using SoftwarePatterns;
-using ViewerControl;
+using GUISubject;
+using GUISubject.SubjectNodes;
 
 namespace Viewer.Commands
 {
@@ -27,7 +28,7 @@ namespace Viewer.Commands
         {
             // Needed only when the set is listed and its flag differs; an unknown id never
             // triggers the command.
-            ActiveROISetInfo[] roiSets = ViewerControlMultiple.SubjectNode.Instance.ActiveROISets.Get();
+            ActiveROISetInfo[] roiSets = MultipleViewerSubjectNode.Instance.ActiveROISets.Value;
             for (int i = 0; i < roiSets.Length; ++i)
                 if (roiSets[i].ROISetID == ROISetID)
                     return roiSets[i].bShow != bShow;
@@ -41,7 +42,7 @@ namespace Viewer.Commands
         /// <returns>true if update needed</returns>
         protected override bool DoCommand()
         {
-            ActiveROISetInfo[] roiSets = ViewerControlMultiple.SubjectNode.Instance.ActiveROISets.Get();
+            ActiveROISetInfo[] roiSets = MultipleViewerSubjectNode.Instance.ActiveROISets.Value;
 
             // Set the new visibility flag.
             int len = roiSets.Length;
@@ -52,7 +53,7 @@ namespace Viewer.Commands
 
             // The array is edited in place and then set again so the change is published through
             // the subject.
-            ViewerControlMultiple.SubjectNode.Instance.ActiveROISets.Set(roiSets);
+            MultipleViewerSubjectNode.Instance.ActiveROISets.Set(roiSets);
 
             SubjectManager.Update();
             return true;

@@ -1,7 +1,9 @@
 using System;
 using SoftwarePatterns;
-using ViewerControl;
-using ViewerControlMultiple;
+using GUISubject;
+using GUISubject.SubjectNodes;
+using GUISubject;
+using GUISubject.SubjectNodes;
 
 namespace Viewer.Commands
 {
@@ -21,7 +23,7 @@ namespace Viewer.Commands
         /// <returns></returns>
         public override bool IsCommandNeeded()
         {
-            ActiveROISetInfo[] roiSets = ViewerControlMultiple.SubjectNode.Instance.ActiveROISets.Get();
+            ActiveROISetInfo[] roiSets = MultipleViewerSubjectNode.Instance.ActiveROISets.Value;
 
             int len = roiSets.Length;
             for (int i = 0; i < len; ++i)
@@ -37,7 +39,7 @@ namespace Viewer.Commands
         /// <returns>true if update needed</returns>
         protected override bool DoCommand()
         {
-            ActiveROISetInfo[] roiSets = ViewerControlMultiple.SubjectNode.Instance.ActiveROISets.Get();
+            ActiveROISetInfo[] roiSets = MultipleViewerSubjectNode.Instance.ActiveROISets.Value;
 
             // if the RoiSet is already active then remove it
             int len = roiSets.Length;
@@ -65,12 +67,12 @@ namespace Viewer.Commands
                     ++count;
                 }
 
-            ViewerControlMultiple.SubjectNode.Instance.ActiveROISets.Set(newRoiSets);
+            MultipleViewerSubjectNode.Instance.ActiveROISets.Set(newRoiSets);
 
             SubjectManager.Update();
 
             // After a removal the ROI tool always falls back to edit mode.
-            ViewerControlMultiple.SubjectNode.Instance.RoiButtons.CurrentRoiAction.Value = global::Viewer.Decorator.EViewerROIMode.eEdit ;
+            MultipleViewerSubjectNode.Instance.RoiButtons.CurrentRoiAction.Value = GUISubject.Enums.EViewerROIMode.eEdit ;
             SubjectManager.Update();
 
             return true;
