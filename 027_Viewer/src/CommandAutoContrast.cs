@@ -32,12 +32,12 @@ namespace Viewer
 			protected override bool DoCommand()
 			{
 				// The active partition index is read here but not used below.
-				int frameIndex = (int) ViewerControlMultiple.SubjectNode.Instance.ActivePartitionIndex.Get();
-				bool useROIScaling = (bool) ViewerControlMultiple.SubjectNode.Instance.ROIScalingEnabled.Get();
+				int frameIndex = (int) GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.ActivePartitionIndex.Get();
+				bool useROIScaling = (bool) GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.ROIScalingEnabled.Get();
 
 				try
 				{
-					DMImage dmImage = GUISubject.DataManager.RetrieveImage((int) ViewerControlMultiple.SubjectNode.Instance.CurrentImageID.Get());
+					DMImage dmImage = GUISubject.DataManager.RetrieveImage((int) GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.CurrentImageID.Get());
 					m_FrameFilter.InputImage = dmImage;
 
 					if (dmImage != null)
@@ -50,7 +50,7 @@ namespace Viewer
 						// scaling is off; otherwise only the first ROI in the set counts.
 						if (roiSet.Count == 0 || !useROIScaling)
 						{
-							TaldeVel.IImage image = m_FrameFilter.GetFrame((long)(int) ViewerControlMultiple.SubjectNode.Instance.CurrentImageFrameIndex.Get());
+							TaldeVel.IImage image = m_FrameFilter.GetFrame((long)(int) GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.CurrentImageFrameIndex.Get());
 							
 							double fVBitMax;
 							// Resolution of channel 0 sets the scale for all channels; 12 bits
@@ -58,7 +58,7 @@ namespace Viewer
 							int iResolution = (int) image.GetImageDescription().GetChannelDescription(0).Resolution;
 							fVBitMax = (1 << iResolution) - 1;
 
-							uint channelsBitMask = (uint) ViewerControlMultiple.SubjectNode.Instance.FocusedChannelMask.Get();
+							uint channelsBitMask = (uint) GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.FocusedChannelMask.Get();
 							// The returned channel list is discarded; every channel is adjusted,
 							// not just the focused ones.
 							ViewerControl.ExtractBits(channelsBitMask);
@@ -97,7 +97,7 @@ namespace Viewer
 
 								// In states below 2 the display range snaps to the new min and
 								// max; otherwise the user's range is kept.
-								if (ViewerControlMultiple.SubjectNode.Instance.AutoScalingState.Value < 2)
+								if (GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.AutoScalingState.Value < 2)
 								{
 									settingsOld[iChn].RangeBegin = settingsOld[iChn].Min;
 									settingsOld[iChn].RangeEnd = settingsOld[iChn].Max;
@@ -106,14 +106,14 @@ namespace Viewer
 						}
 						else // handle ROIscale (other statement above)
 						{ 
-								TaldeVel.IImage image = m_FrameFilter.GetFrame((long)(int) ViewerControlMultiple.SubjectNode.Instance.CurrentImageFrameIndex.Get());
+								TaldeVel.IImage image = m_FrameFilter.GetFrame((long)(int) GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.CurrentImageFrameIndex.Get());
 								
 								//found rectangle to consider -> consider this ROI only
 								double fVBitMax;
 								int iResolution = (int) image.GetImageDescription().GetChannelDescription(0).Resolution;
 								fVBitMax = (1 << iResolution) - 1;
 
-								uint channelsBitMask = (uint) ViewerControlMultiple.SubjectNode.Instance.FocusedChannelMask.Get();
+								uint channelsBitMask = (uint) GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.FocusedChannelMask.Get();
 								ViewerControl.ExtractBits(channelsBitMask);
 
 								//check for ROI in current channel
@@ -137,7 +137,7 @@ namespace Viewer
 										settingsOld[iChn].Min = statistics.Min/fVBitMax;
 										settingsOld[iChn].Max = statistics.Max/fVBitMax;
 
-										if (ViewerControlMultiple.SubjectNode.Instance.AutoScalingState.Value < 2)
+										if (GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.AutoScalingState.Value < 2)
 										{
 											settingsOld[iChn].RangeBegin = settingsOld[iChn].Min;
 											settingsOld[iChn].RangeEnd = settingsOld[iChn].Max;
@@ -149,7 +149,7 @@ namespace Viewer
 
 
 						//adjust the filter images
-						ImageProcessing.FilterPlugin[] plugins  = (FilterPlugin[]) ViewerControlMultiple.SubjectNode.Instance.FilterPlugins.Value;
+						ImageProcessing.FilterPlugin[] plugins  = (FilterPlugin[]) GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.FilterPlugins.Value;
 
 						for (int index = 0; index < plugins.Length; ++index)
 						{
@@ -180,7 +180,7 @@ namespace Viewer
 									settingsOld[0].Min = statistics.Min/dVBitMax;
 									settingsOld[0].Max = statistics.Max/dVBitMax;
 
-									if (ViewerControlMultiple.SubjectNode.Instance.AutoScalingState.Value < 2)
+									if (GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.AutoScalingState.Value < 2)
 									{
 										settingsOld[0].RangeBegin = settingsOld[0].Min;
 										settingsOld[0].RangeEnd = settingsOld[0].Max;
@@ -191,7 +191,7 @@ namespace Viewer
 						} //end for
 
 						// redraw images
-						ViewerControlMultiple.SubjectNode.Instance.LUTSettingsStatus.Set(1 + (int) ViewerControlMultiple.SubjectNode.Instance.LUTSettingsStatus.Get());
+						GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.LUTSettingsStatus.Set(1 + (int) GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.LUTSettingsStatus.Get());
 						SubjectManager.Update();
 						return true;
 

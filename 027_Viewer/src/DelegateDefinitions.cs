@@ -1,6 +1,6 @@
 using System;
 using System.Drawing;
-using ContextMenu = VelmeTro.GUI.LMSContextMenu;
+using ContextMenu = VelmeTro.GUI.RALVONOContextMenu;
 
 namespace Viewer
 {

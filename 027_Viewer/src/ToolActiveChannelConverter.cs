@@ -1,5 +1,4 @@
 using System;
-using GUILibrary;
 using SoftwarePatterns;
 
 namespace Viewer {
@@ -23,7 +22,7 @@ namespace Viewer {
             sn = new SubjectNode();
             
             if(bMultiple) {
-                ViewerControlMultiple.SubjectNode sn2 = ViewerControlMultiple.SubjectNode.Instance;
+                ViewerControlMultiple.SubjectNode sn2 = GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance;
                 contr = new ViewerControlMultiple();
                 m_viewerSubject = sn2;
             } else {

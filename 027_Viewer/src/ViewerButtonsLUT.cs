@@ -10,7 +10,6 @@ using CommonDataStructures.Attachments;
 using SoftwarePatterns;
 using CommonDataStructures.License;
 using CommonDataStructures.SISystem;
-using VelmeTro.GUI.DialogBoxes;
 using CommonDataStructures.Debug;
 using CommonDataStructures.ROIs;
 using GUISubject;
@@ -27,7 +26,7 @@ namespace Viewer
     /// <summary>
     /// Display window of the CViewer in MultipleChannel views. Contains a LMSToolBar with buttons.
     /// </summary>
-    public class ViewerButtonsLUT : LMSBufferedPanel
+    public class ViewerButtonsLUT : RALVONOBufferedPanel
     {
         #region Members
 
@@ -133,7 +132,7 @@ namespace Viewer
             m_BtnQLUT.Font = VelmeTro.General.FontHelper.DefaultFont;
             m_BtnQLUT.ForeColor = Color.FromArgb(255, 255, 255);
             m_BtnQLUT.Image = (Image)ResLibrary.ResObj.Instance.GetBitmap("ID_ICON_LUT_COLOR_BUTTON");
-            m_BtnQLUT.LMSContextMenu = null;
+            m_BtnQLUT.RALVONOContextMenu = null;
             m_BtnQLUT.Name = "BtnQLUT";
             m_BtnQLUT.Style = ToolBarBtnStyle.eOneState;
             m_BtnQLUT.Click += new System.EventHandler(OnClickBtnQLUT);

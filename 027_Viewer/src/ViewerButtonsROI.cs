@@ -407,7 +407,7 @@ namespace Viewer
 			{
 				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eCreateCount);
 				// Starting the counter tool resets the shared annotation count to 1.
-				ViewerControlMultiple.SubjectNode.Instance.AnnotationCountValue.Set(1u);
+				GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.AnnotationCountValue.Set(1u);
 			}
 			else
 			{
@@ -604,7 +604,7 @@ namespace Viewer
 			{
 				ROISet roiSet = ROIRepository.Instance.GetROISet(ROIRepository.ROISetID_Annotation);
 
-                ViewerControlMultiple.SubjectNode.Instance.CurrentROISetID.Set(roiSet.ID);
+                GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.CurrentROISetID.Set(roiSet.ID);
             	SubjectManager.Update();
 			}
 		}
@@ -710,7 +710,7 @@ namespace Viewer
                 // The range tool is shown on x-t images, or on x-y images when the viewer option
                 // allows it.
                 if ((IsROITypeActive(EROIType.Range) == true) 
-                     && (IsImageXT() == true || ViewerControlMultiple.SubjectNode.Instance.ShowRangeRoiOnXY.Value == true))
+                     && (IsImageXT() == true || GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.ShowRangeRoiOnXY.Value == true))
                         AddRangeButton(ref buttonList);
 
                 Object[] buttonArray = buttonList.ToArray();

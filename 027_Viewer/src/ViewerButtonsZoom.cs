@@ -21,7 +21,7 @@ namespace Viewer
     {
         #region --- Members ---
 
-        protected RALVONOToolBar m_ToolBar;
+        protected LMSToolBar m_ToolBar;
         protected ToolBarBtn BtnZoomIn;
         protected ToolBarBtn BtnZoomOut;
         protected ToolBarBtn BtnZoomOneToOne;
@@ -101,7 +101,7 @@ namespace Viewer
         {
             m_ZoomSubject = subjectNode;
 
-            m_ToolBar = new RALVONOToolBar();
+            m_ToolBar = new LMSToolBar();
             m_ToolBar.ButtonClick += new EventHandler(OnToolBarClicked);
             Controls.Add(m_ToolBar);
 
@@ -255,7 +255,7 @@ namespace Viewer
         /// </summary>
         private void OnToolBarClicked(object sender, EventArgs e)
         {
-            RALVONOToolBar.ToolBarBtnClickEventArgs args = (RALVONOToolBar.ToolBarBtnClickEventArgs)e;
+            LMSToolBar.ToolBarBtnClickEventArgs args = (LMSToolBar.ToolBarBtnClickEventArgs)e;
             ToolBarBtn button = args.Button;
 
             // Every button's Tag holds an EZoomType, so the cast relies on each button added to
@@ -338,9 +338,9 @@ namespace Viewer
         {
             // Each click toggles the target flag on the viewer's own subject; the button's check
             // state is not changed here.
-            bool bValue = ViewerControlMultiple.SubjectNode.Instance.IsFRAPtargetActive.Get();
+            bool bValue = GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.IsFRAPtargetActive.Get();
 
-            ViewerControlMultiple.SubjectNode.Instance.IsFRAPtargetActive.Set(!bValue);
+            GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.IsFRAPtargetActive.Set(!bValue);
 
             SubjectManager.Update();
         }

@@ -14,7 +14,7 @@ using System.Linq;
 
 namespace Viewer
 {
-    public class ViewerControl : LMSBufferedUserControl
+    public class ViewerControl : RALVONOBufferedUserControl
     {
         #region Fields
 

@@ -15,7 +15,7 @@ namespace Viewer
 	/// <summary>
 	/// Process Viewer Double is viewer, that consists of two image puddles, RightImageViewControl and LeftImageViewControl.
 	/// </summary>
-	public class ViewerControlDouble : RALVONOImageToolViewer
+	public class ViewerControlDouble : LMSImageToolViewer
 	{
 		private SoftwarePatterns.IValidator m_Validator = null;
 		private SoftwarePatterns.IValidator m_ScannerValidator = null;

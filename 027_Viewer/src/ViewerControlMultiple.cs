@@ -1242,7 +1242,7 @@ namespace Viewer
 				ratioParameters.rescale				= false;
 				m_RatioFilter.Parameters			= ratioParameters;
 
-				int imageID							= (int)ViewerControlMultiple.SubjectNode.Instance.CurrentImageID;
+				int imageID							= (int)GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.CurrentImageID;
 				DMImage CurrentImage				= GUISubject.DataManager.RetrieveImage(imageID);
 				
 				if ( m_ViewerSubject.RatioActive )

@@ -14,7 +14,7 @@ using TaldeVel;
 using HWServerConnection;
 
 namespace Viewer {
-    public class ViewerControlSingle : LMSPanel {
+    public class ViewerControlSingle : RALVONOPanel {
         private int m_nRadius = 18;
         private int m_LeftSpace = 50;
         private int m_TopSpace = 32;
@@ -22,13 +22,13 @@ namespace Viewer {
         private int m_RightSpace = 74;
         private ViewerToolBarRight m_ToolBarRight;
         private ViewerToolBarBottom m_ToolBarBottom;
-        private LMSBufferedPanel m_ToolBarLeft;
+        private RALVONOBufferedPanel m_ToolBarLeft;
         private ViewerButtonsROI m_ROIButtons;
         private ViewerButtonsZoom m_ZoomButtons;
         private EViewerControlSingleFlags m_ViewerFlags;
         private LMSLabel m_DisplayLabel;
 
-        protected LMSBufferedPanel m_DisplayAreaPanel;
+        protected RALVONOBufferedPanel m_DisplayAreaPanel;
         protected ViewerPartition m_Partition;
         protected ViewerDisplayObserverEnabled m_Display;
         protected ViewerControlSingle.SubjectNode m_ViewerSubject;
@@ -62,14 +62,14 @@ namespace Viewer {
 
         /// Contains ToolBars for buttons
         public void InitializeViewerFrame() {
-            LMSColor lmsColor = new LMSColor(Enabled);
+            RALVONOColor lmsColor = new RALVONOColor(Enabled);
 
             m_DisplayLabel = new LMSLabel();
             m_DisplayLabel.Text = ResObj.Instance.GetString("ImageToolViewer_Original");
             m_DisplayLabel.TextAlign = ContentAlignment.MiddleCenter;
             m_DisplayLabel.Font = FontHelper.GetUnivers57Font(12.0f, FontStyle.Regular);
 
-            m_ToolBarLeft = new LMSBufferedPanel();
+            m_ToolBarLeft = new RALVONOBufferedPanel();
             m_ToolBarLeft.BackColor = lmsColor.GetBlackBlue();
 
             m_ToolBarRight = new ViewerToolBarRight();
@@ -118,7 +118,7 @@ namespace Viewer {
 
         /// Contains images
         public void InitializeDisplayArea() {
-            m_DisplayAreaPanel = new LMSBufferedPanel();
+            m_DisplayAreaPanel = new RALVONOBufferedPanel();
             m_DisplayAreaPanel.Name = "m_DisplayAreaPanel";
             m_DisplayAreaPanel.TabIndex = 0;
 
@@ -382,7 +382,7 @@ namespace Viewer {
             base.OnCreateControl();
 
             // change colors to enabled setting
-            LMSColor lmsColor = new LMSColor(Enabled);
+            RALVONOColor lmsColor = new RALVONOColor(Enabled);
             // Colours depend on Enabled, so they are set again here and in OnEnabledChanged rather
             // than only at construction.
             m_DisplayAreaPanel.BackColor = lmsColor.GetBlackBlue();
@@ -393,7 +393,7 @@ namespace Viewer {
         protected override void OnEnabledChanged(EventArgs e) {
             base.OnEnabledChanged(e);
             // change colors to enabled setting
-            LMSColor lmsColor = new LMSColor(Enabled);
+            RALVONOColor lmsColor = new RALVONOColor(Enabled);
             m_DisplayAreaPanel.BackColor = lmsColor.GetBlackBlue();
             m_DisplayLabel.BackColor = lmsColor.GetBlackBlue();
             m_DisplayLabel.ForeColor = lmsColor.GetWhite();
@@ -447,7 +447,7 @@ namespace Viewer {
         protected override void OnPaint(PaintEventArgs e) {
             base.OnPaint(e);
 
-            LMSColor lmsColor = new LMSColor(Enabled);
+            RALVONOColor lmsColor = new RALVONOColor(Enabled);
             Graphics g = e.Graphics;
             g.SmoothingMode = SmoothingMode.AntiAlias;
 
@@ -496,7 +496,7 @@ namespace Viewer {
         
         /// Drawing Methods
         private void OnPaintDisplayAreaPanel(object sender, PaintEventArgs e) {
-            LMSColor lmsColor = new LMSColor(Enabled);
+            RALVONOColor lmsColor = new RALVONOColor(Enabled);
             Graphics g = e.Graphics;
 
             g.DrawRectangle(new Pen(lmsColor.GetWhite()), 

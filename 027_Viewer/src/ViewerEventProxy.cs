@@ -357,7 +357,7 @@ namespace Viewer
 			// eContextMenu, in which case only that decorator fills the menu.
 			relevantListeners = GetRelevantListeners(EDecoratorEvent.eContextMenu, EDecoratorEventSet.eMouse);
 
-			VelmeTro.GUI.LMSContextMenu menu = (m_AssociatedControl as IViewerContextMenuOwner).CustomContextMenu;
+			VelmeTro.GUI.RALVONOContextMenu menu = (m_AssociatedControl as IViewerContextMenuOwner).CustomContextMenu;
 			// The same menu object is reused, so the commands of the previous right click are
 			// disposed and removed before the current listeners refill it.
 			foreach(VelmeTro.SubControls.MenuCommand menuComand in menu.MenuCommands)

@@ -24,7 +24,7 @@ namespace Viewer
 	/// <summary>
 	/// Shows all frames in a lms project as thumbnail images.
 	/// </summary>		
-	public class ViewerGallery : LMSPanel, IGalleryThumbnailCollection
+	public class ViewerGallery : RALVONOPanel, IGalleryThumbnailCollection
 	{
 		private const int m_defaultImageWidth = 150;
 		private const int m_defaultImageHeight = 150;

@@ -134,7 +134,7 @@ namespace Viewer
 			// Closing is always cancelled here. Only a Yes answer closes the whole application
 			// through the main form.
 			e.Cancel = true;
-			if ( RALVONOMessageBox.Show("Do you want to close LAS AF?","LAS AF",MessageBoxButtons.YesNo) == DialogResult.Yes)
+			if ( LMSMessageBox.Show("Do you want to close LAS AF?","LAS AF",MessageBoxButtons.YesNo) == DialogResult.Yes)
 			{
 				MainWindow.Instance.MainForm.Close();
 			}

@@ -104,7 +104,7 @@ namespace Viewer
 			if(m_InitParams.StretchFactorZ!=null) 
 				m_Observer.Register(m_InitParams.StretchFactorZ);
 			// Registered always, so a colour-table change also reloads and rescales the image.
-			m_Observer.Register(ViewerControlMultiple.SubjectNode.Instance.LUTSettingsStatus);
+			m_Observer.Register(GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.LUTSettingsStatus);
 
 			MouseWheel+=new MouseEventHandler(ViewerTopo3D_MouseWheel);
 			MouseDown+=new MouseEventHandler(ViewerTopo3D_MouseDown);
@@ -229,7 +229,7 @@ namespace Viewer
 		{
 			// Set image if input image ID changed
 			if(m_Observer.HasEntryChanged(m_InitParams.Topo3DInputImageID)
-				|| m_Observer.HasEntryChanged(ViewerControlMultiple.SubjectNode.Instance.LUTSettingsStatus))
+				|| m_Observer.HasEntryChanged(GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.LUTSettingsStatus))
 			{
 					// retrieve image from data manager
 				if(m_InitParams.Topo3DInputImageID.Get() != 0)

@@ -35,7 +35,8 @@ namespace TaldeVel
         /// The kinds whose outline is closed.
         /// </summary>
         CLOSEDMASK = Polygon | Ellipse | MeasROI | SignalROI | Scanfield | TimingSquareROI,
-        All = 0x7FFFFFFF
+        All = 0x7FFFFFFF,
+        Rectangle = Polygon, eRectangle = Polygon, eSquare = Polygon
     }
 
     /// <summary>
@@ -52,7 +53,8 @@ namespace TaldeVel
         Delete = 0x8,
         Add = 0x10,
         AddMoveResize = Add | MoveResize,
-        All = 0xFF
+        All = 0xFF,
+        eUndefined = None
     }
 
     /// <summary>
@@ -77,7 +79,8 @@ namespace TaldeVel
         Single = 0,
         AddSingle = Single,
         Multiple = 1,
-        AddMultiple = Multiple
+        AddMultiple = Multiple,
+        eMultiContainerSet = Multiple
     }
 
     #endregion

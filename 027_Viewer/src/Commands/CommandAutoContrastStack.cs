@@ -20,10 +20,10 @@ namespace Viewer.Commands
     {
         protected override bool DoCommand()
         {
-            int activePartitionIndex = (int)ViewerControlMultiple.SubjectNode.Instance.ActivePartitionIndex.Get();
+            int activePartitionIndex = (int)GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.ActivePartitionIndex.Get();
 
             try {
-                DMImage image = GUISubject.DataManager.RetrieveImage( ( int )ViewerControlMultiple.SubjectNode.Instance.DisplayArray[ activePartitionIndex ].OutputImageID.Get() );
+                DMImage image = GUISubject.DataManager.RetrieveImage( ( int )GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.DisplayArray[ activePartitionIndex ].OutputImageID.Get() );
                 //set source image:
                 m_FrameFilter.InputImage = image;
                 
@@ -34,7 +34,7 @@ namespace Viewer.Commands
                 // resolution is read, for every channel.
                 double max = ( 1 << resolution ) - 1.0;
 
-                uint channelMask = ( uint )ViewerControlMultiple.SubjectNode.Instance.FocusedChannelMask.Get();
+                uint channelMask = ( uint )GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.FocusedChannelMask.Get();
                 int[] activeChannel = ViewerControl.ExtractBits(channelMask);
 
                 //set operator:
@@ -79,7 +79,7 @@ namespace Viewer.Commands
     
                 GUISubject.GUISubjectNode.Instance.Progress.Set(1.0);
                 // Incrementing the status makes observers reload the changed LUT ranges.
-                ViewerControlMultiple.SubjectNode.Instance.LUTSettingsStatus.Set(1+(int)ViewerControlMultiple.SubjectNode.Instance.LUTSettingsStatus.Get());
+                GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.LUTSettingsStatus.Set(1+(int)GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.LUTSettingsStatus.Get());
                 SubjectManager.Update();
 
                 return true;

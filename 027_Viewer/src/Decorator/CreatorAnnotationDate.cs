@@ -14,7 +14,6 @@ using TaldeVel;
 
 using SoftwarePatterns;
 
-using GUILibrary;
 
 using Viewer.Forms;
 
@@ -93,7 +92,7 @@ namespace Viewer.Decorator
             m_AssociatedControl.Update();
 
             // Bumping the counter is what tells observers that the annotations changed.
-            ViewerControlMultiple.SubjectNode.Instance.AnnotationStatus.Set( ( ulong )ViewerControlMultiple.SubjectNode.Instance.AnnotationStatus.Get() + 1 );
+            GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.AnnotationStatus.Set( ( ulong )GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.AnnotationStatus.Get() + 1 );
 
             SubjectManager.Update();
 

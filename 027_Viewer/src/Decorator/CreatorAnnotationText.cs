@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using CommonDataStructures;
 using CommonDataStructures.ROIs;
 using ImageProcessing;
-using ImageProcessing.Alignment;
 using SoftwarePatterns;
 using TaldeVel;
 using GUISubject;
@@ -114,8 +113,8 @@ namespace Viewer.Decorator
 				m_AssociatedControl.Update();	
 
 				// anzahl elemente im Annotation-Buffer ver?ndern
-				ViewerControlMultiple.SubjectNode.Instance.AnnotationStatus.Set(
-					((ulong)ViewerControlMultiple.SubjectNode.Instance.AnnotationStatus.Get() + 1));
+				GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.AnnotationStatus.Set(
+					((ulong)GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.AnnotationStatus.Get() + 1));
 				SubjectManager.Update();
 			
 				base.OnMouseUp (sender, e);

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using SoftwarePatterns;
+using GUISubject.Enums;
 using CommonDataStructures;
 
 namespace Viewer.Decorator
@@ -124,8 +125,8 @@ namespace Viewer.Decorator
                 m_AssociatedControl.Invalidate();
                 m_AssociatedControl.Update();
 
-                ulong annotationEventCounter = ViewerControlMultiple.SubjectNode.Instance.AnnotationStatus.Value + 1;
-                ViewerControlMultiple.SubjectNode.Instance.AnnotationStatus.Set(annotationEventCounter);
+                ulong annotationEventCounter = GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.AnnotationStatus.Value + 1;
+                GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.AnnotationStatus.Set(annotationEventCounter);
 
                 SubjectManager.Update();
                 base.OnMouseUp(sender, e);

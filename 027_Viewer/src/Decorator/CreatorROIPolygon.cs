@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Collections;
 
 using SoftwarePatterns;
+using GUISubject.Enums;
 using CommonDataStructures;
 
 namespace Viewer.Decorator
@@ -176,8 +177,8 @@ namespace Viewer.Decorator
 
             // The annotation counter is increased to signal that an ROI was added; its value only
             // counts events.
-            ulong annotationEventCounter = ViewerControlMultiple.SubjectNode.Instance.AnnotationStatus.Value + 1;
-            ViewerControlMultiple.SubjectNode.Instance.AnnotationStatus.Set(annotationEventCounter);
+            ulong annotationEventCounter = GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.AnnotationStatus.Value + 1;
+            GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.AnnotationStatus.Set(annotationEventCounter);
 
             SubjectManager.Update();
             base.OnDoubleClick(sender, e);

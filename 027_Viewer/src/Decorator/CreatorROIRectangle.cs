@@ -4,11 +4,11 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 using SoftwarePatterns;
+using GUISubject.Enums;
 
 using CommonDataStructures;
 using CommonDataStructures.ROIs;
 using ImageProcessing;
-using ImageProcessing.Alignment;
 using TaldeVel;
 
 namespace Viewer.Decorator
@@ -174,7 +174,7 @@ namespace Viewer.Decorator
 						m_NewROI.ROIColor = Color.LightSeaGreen;
 						m_NewROI.PenDashStyle = DashStyle.Dot;
 						m_NewROI.PenWidth = 1.5f;
-						m_NewROI.Channel = (int)ViewerControlMultiple.SubjectNode.Instance.ActivePartitionIndex.Get();
+						m_NewROI.Channel = (int)GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.ActivePartitionIndex.Get();
 					}
 					else if (m_RoiSet.ID == ROIRepository.ROISetID_ConfocalZoomIn)
 					{
@@ -194,8 +194,8 @@ namespace Viewer.Decorator
 
 				// AnnotationStatus is bumped on every left mouse-up, even when no ROI was added,
 				// so observers always refresh.
-				ViewerControlMultiple.SubjectNode.Instance.AnnotationStatus.Set(
-				((ulong)ViewerControlMultiple.SubjectNode.Instance.AnnotationStatus.Get() + 1));
+				GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.AnnotationStatus.Set(
+				((ulong)GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.AnnotationStatus.Get() + 1));
 				SubjectManager.Update();
 				base.OnMouseUp (sender, e);
 			}

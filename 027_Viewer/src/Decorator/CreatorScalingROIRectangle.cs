@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using SoftwarePatterns;
+using GUISubject.Enums;
 using CommonDataStructures;
 
 namespace Viewer.Decorator
@@ -65,14 +66,14 @@ namespace Viewer.Decorator
 
                     // Channel Visibilities
                     m_NewROI.UseChannelMask = true;
-                    int displayedChannel = ViewerControlMultiple.SubjectNode.Instance.ActivePartitionIndex.Value;
+                    int displayedChannel = GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.ActivePartitionIndex.Value;
                     int selectedChannel = -1;
-                    int nro = (int)ViewerControlMultiple.SubjectNode.Instance.ChannelCount.Value;
+                    int nro = (int)GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.ChannelCount.Value;
 
                     // The unsigned value is cast through uint to int; an offset at or beyond the
                     // channel count selects the live acquisition channel instead of the displayed
                     // one.
-                    int liveChannelOffset = (int)(uint)ViewerControlMultiple.SubjectNode.Instance.LiveAcquisitionChannelOffset.Value;
+                    int liveChannelOffset = (int)(uint)GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.LiveAcquisitionChannelOffset.Value;
                     if (liveChannelOffset >= nro)
                         selectedChannel = liveChannelOffset;
                     else

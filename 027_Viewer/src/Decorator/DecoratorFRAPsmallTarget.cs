@@ -27,7 +27,7 @@ namespace Viewer.Decorator
 		{
 			m_Observer = SubjectManager.CreateObserver("DecoratorFRAPsmallTarget");
 			m_Observer.UpdateEvent += new ObserverUpdateHandler(OnUpdateObserver);
-			m_Observer.Register(ViewerControlMultiple.SubjectNode.Instance.IsFRAPtargetActive);
+			m_Observer.Register(GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.IsFRAPtargetActive);
 			m_Observer.Register(GUISubjectNode.Instance.IsFRAPtargetEnabled);
 		}
 		#endregion
@@ -43,7 +43,7 @@ namespace Viewer.Decorator
 		{
 			// The target is drawn only when both the viewer flag and the GUI flag are true; either
 			// one changing triggers a repaint.
-			if (ViewerControlMultiple.SubjectNode.Instance.IsFRAPtargetActive.Value && GUISubject.GUISubjectNode.Instance.IsFRAPtargetEnabled.Value)
+			if (GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.IsFRAPtargetActive.Value && GUISubject.GUISubjectNode.Instance.IsFRAPtargetEnabled.Value)
 			{
 				Pen line = new Pen(Color.Aquamarine, 1);
 				line.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDotDot;
@@ -84,7 +84,7 @@ namespace Viewer.Decorator
 		{
 			// Either registered entry changing is enough to repaint, since the drawing depends on
 			// both.
-			if (m_Observer.HasEntryChanged(ViewerControlMultiple.SubjectNode.Instance.IsFRAPtargetActive) ||
+			if (m_Observer.HasEntryChanged(GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.IsFRAPtargetActive) ||
 				m_Observer.HasEntryChanged(GUISubjectNode.Instance.IsFRAPtargetEnabled))
 			{
 				if (m_AssociatedControl != null)
@@ -102,7 +102,7 @@ namespace Viewer.Decorator
 		{
 			// Both entries registered in the constructor are unregistered before the observer is
 			// disposed.
-			m_Observer.UnRegister(ViewerControlMultiple.SubjectNode.Instance.IsFRAPtargetActive);
+			m_Observer.UnRegister(GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.IsFRAPtargetActive);
 			m_Observer.UnRegister(GUISubjectNode.Instance.IsFRAPtargetEnabled);
 			m_Observer.Dispose();
 			base.Dispose();

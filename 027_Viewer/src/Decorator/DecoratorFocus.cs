@@ -91,7 +91,7 @@ namespace Viewer.Decorator {
         /// Draws a dotted frame inside the associated control when it holds the selection.
         /// </summary>
         public override void OnDecoratorPaint(object sender, Graphics g) {
-            if (m_SelectedIDEntry.Get() == m_ID) {
+            if (m_SelectedIDEntry.Value == m_ID) {
                 Pen pen = new Pen(Color.White);
                 pen.DashStyle = DashStyle.Dot;
                 Rectangle rect = m_AssociatedControl.ClientRectangle;

@@ -31,7 +31,7 @@ namespace Viewer.Decorator
 		/// <param name="g"> graphics object of the calling object </param>
 		public override void OnDecoratorPaint(object sender, Graphics g)
 		{
-			IImage img = GUISubject.DataManager.RetrieveImage( (int) ViewerControlMultiple.SubjectNode.Instance.CurrentImageID.Get());
+			IImage img = GUISubject.DataManager.RetrieveImage( (int) GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.CurrentImageID.Get());
 			if (img != null)
 			{
 				Pen pen = new Pen (Color.LightGray);
@@ -52,7 +52,7 @@ namespace Viewer.Decorator
 				double cordY =  (double)m_AssociatedControl.ClientSize.Height;
 
 				// get each color change as x, y, diameter sequence (the double array represents unit coordinates)
-				double[] GISTList = ViewerControlMultiple.SubjectNode.Instance.GISTEvents.Value;
+				double[] GISTList = GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.GISTEvents.Value;
 
 				if (GISTList != null)
 				{

@@ -8,7 +8,6 @@ using System.Reflection;
 using SoftwarePatterns;
 using TaldeVel;
 using ResLibrary;
-using ImageProcessing.Alignment;
 
 namespace Viewer.Decorator
 {

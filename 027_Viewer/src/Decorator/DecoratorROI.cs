@@ -170,9 +170,9 @@ namespace Viewer.Decorator
 				// Delete is signalled by bumping a counter, not by deleting directly. Every
 				// observer of EraseRoiCommand, including this one, sees the change and removes its
 				// selection.
-				int RoiDeleted = (int) ViewerControlMultiple.SubjectNode.Instance.RoiButtons.EraseRoiCommand.Get();
+				int RoiDeleted = (int) GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.RoiButtons.EraseRoiCommand.Get();
 				RoiDeleted++;
-				ViewerControlMultiple.SubjectNode.Instance.RoiButtons.EraseRoiCommand.Set(RoiDeleted);
+				GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.RoiButtons.EraseRoiCommand.Set(RoiDeleted);
 				SoftwarePatterns.SubjectManager.Update();
 			}
 		}
@@ -609,7 +609,7 @@ namespace Viewer.Decorator
 							LUTSetting[] settings = LUTRepository.Instance.GetLUTSettings((int)m_DisplaySubject.OutputImageID.Get());
 							((GraphicsObjectLUT)obj).RoiLut = settings[m_channelIndex];
 
-							int imageID = (int)ViewerControlMultiple.SubjectNode.Instance.CurrentImageID.Get();
+							int imageID = (int)GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.CurrentImageID.Get();
 							DMObject dmImage = DataContainerClient.Instance().GetFactory().GetElement(imageID);
 							string unit = "";
 							if (dmImage is DMImage)
@@ -622,7 +622,7 @@ namespace Viewer.Decorator
 						{
 							if (isRGB)
 							{
-								int imageID = (int)ViewerControlMultiple.SubjectNode.Instance.CurrentImageID.Get();
+								int imageID = (int)GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.CurrentImageID.Get();
 								DMObject dmImage = DataContainerClient.Instance().GetFactory().GetElement(imageID);
 
 								if (dmImage.HasAttachment("RGBLUT", "LAS AF"))
@@ -686,7 +686,7 @@ namespace Viewer.Decorator
 			// Check for range ROI
 			if (roi.ROIType == EROIType.eRangeROI)
 			{
-				return ViewerControlMultiple.SubjectNode.Instance.ShowRangeRoiOnXY.Value;
+				return GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.ShowRangeRoiOnXY.Value;
 			}
 
 			return true;
@@ -929,7 +929,7 @@ namespace Viewer.Decorator
 				// observers refresh.
 				if (currentROISetID == CommonDataStructures.ROIs.ROIRepository.ROISetID_Annotation)
 				{
-					ViewerControlMultiple.SubjectNode.Instance.AnnotationStatus.Set((ulong) ViewerControlMultiple.SubjectNode.Instance.AnnotationStatus.Get() + 1);
+					GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.AnnotationStatus.Set((ulong) GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.AnnotationStatus.Get() + 1);
 					SoftwarePatterns.SubjectManager.Update();
 				}
 			}
@@ -1335,7 +1335,7 @@ namespace Viewer.Decorator
 
 				if (!compatible)
 				{
-					RALVONOMessageBox.Show("Cannot load ROIs file \"" + FileName + "\". The ROI Set is not compatible", "Load ROIs", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					LMSMessageBox.Show("Cannot load ROIs file \"" + FileName + "\". The ROI Set is not compatible", "Load ROIs", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					return;
 				}
 
@@ -1366,7 +1366,7 @@ namespace Viewer.Decorator
 
 				if (toBeDeleted.Count != 0)
 				{
-					RALVONOMessageBox.Show("Warning: some ROIs are not compatible and could not be loaded.", "Load ROIs", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					LMSMessageBox.Show("Warning: some ROIs are not compatible and could not be loaded.", "Load ROIs", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 
 				SoftwarePatterns.SubjectManager.Update();
@@ -1838,7 +1838,7 @@ namespace Viewer.Decorator
 					// The name must end in ".rri" in any letter case; otherwise nothing is saved.
 					if (fileName.ToLower().IndexOf(".rri") != (fileName.Length - 4))
 					{
-						RALVONOMessageBox.Show("File name is not valid", "Save Reference ROI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						LMSMessageBox.Show("File name is not valid", "Save Reference ROI", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						return;
 					}
 
@@ -1861,7 +1861,7 @@ namespace Viewer.Decorator
 				trace.Write(exp);
 				trace.Trace();
 
-				RALVONOMessageBox.Show("Cannot save reference ROI." + "\r\n" +
+				LMSMessageBox.Show("Cannot save reference ROI." + "\r\n" +
 								   "Details: " + exp.Message, "Save Reference ROI", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
@@ -1923,7 +1923,7 @@ namespace Viewer.Decorator
 
 				if (!compatible)
 				{
-					RALVONOMessageBox.Show("Cannot load ROIs file \"" + FileName + "\". The ROI Set is not compatible", "Load ROIs", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					LMSMessageBox.Show("Cannot load ROIs file \"" + FileName + "\". The ROI Set is not compatible", "Load ROIs", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					return;
 				}
 
@@ -2020,9 +2020,9 @@ namespace Viewer.Decorator
 					}
 					else
 					{
-						int nChannels = (int) ViewerControlMultiple.SubjectNode.Instance.ChannelCount.Get();
-						int activeChannel = (int) ViewerControlMultiple.SubjectNode.Instance.ActivePartitionIndex.Get();
-						int offset = (int) (uint) ViewerControlMultiple.SubjectNode.Instance.LiveAcquisitionChannelOffset.Get();
+						int nChannels = (int) GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.ChannelCount.Get();
+						int activeChannel = (int) GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.ActivePartitionIndex.Get();
+						int offset = (int) (uint) GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.LiveAcquisitionChannelOffset.Get();
 
 						// An offset at or past the channel count means a single live channel is
 						// shown. Only objects whose Channel equals that offset are drawn;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using VelmeTro.GUI;
-using VelmeTro.GUI.Tools;
 using TaldeVel;
 using SoftwarePatterns;
 
@@ -22,7 +21,7 @@ namespace Viewer.Decorator
             m_Text = text;
         }
 
-        public override void FillContextMenu(LMSContextMenu contextMenu)
+        public override void FillContextMenu(RALVONOContextMenu contextMenu)
         {
             // The menu entry is offered only for controls that can produce a snapshot; the click
             // handler casts on that basis.

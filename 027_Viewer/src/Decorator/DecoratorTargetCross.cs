@@ -24,7 +24,7 @@ namespace Viewer.Decorator
         {
             m_Observer = SubjectManager.CreateObserver("DecoratorTargetCross");
             m_Observer.UpdateEvent += new ObserverUpdateHandler(OnUpdateObserver);
-            m_Observer.Register(ViewerControlMultiple.SubjectNode.Instance.IsCrosshairActive);
+            m_Observer.Register(GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.IsCrosshairActive);
         }
         #endregion
 
@@ -39,7 +39,7 @@ namespace Viewer.Decorator
         {
             // The crosshair is drawn only while the shared flag is set; the observer repaints on
             // each change so toggling shows at once.
-            if (ViewerControlMultiple.SubjectNode.Instance.IsCrosshairActive.Value)
+            if (GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.IsCrosshairActive.Value)
             {
                 Pen line = new Pen(Color.White, 1);
                 System.Drawing.Drawing2D.DashStyle temp = System.Drawing.Drawing2D.DashStyle.Solid;
@@ -71,7 +71,7 @@ namespace Viewer.Decorator
             // there is none.
             if (m_AssociatedControl !=null)
             {
-                if (m_Observer.HasEntryChanged(ViewerControlMultiple.SubjectNode.Instance.IsCrosshairActive))
+                if (m_Observer.HasEntryChanged(GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.IsCrosshairActive))
                 {
                     m_AssociatedControl.Invalidate();
                     // Update forces the paint to happen now rather than waiting for the message
@@ -88,7 +88,7 @@ namespace Viewer.Decorator
         {
             // The entry is unregistered before the observer is disposed so no update arrives on a
             // disposed observer.
-            m_Observer.UnRegister(ViewerControlMultiple.SubjectNode.Instance.IsCrosshairActive);
+            m_Observer.UnRegister(GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.IsCrosshairActive);
             m_Observer.Dispose();
             base.Dispose();
         }

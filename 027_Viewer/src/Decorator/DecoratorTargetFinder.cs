@@ -208,7 +208,7 @@ namespace Viewer.Decorator
             m_ImageToScreenTransformation.DrawingArea = drawingRect;
         }
 
-        public override void FillContextMenu(LMSContextMenu contextMenu)
+        public override void FillContextMenu(RALVONOContextMenu contextMenu)
         {
             VelmeTro.SubControls.MenuCommand mc = new VelmeTro.SubControls.MenuCommand();
             // The click toggles visibility, so this same entry also shows the overlay again

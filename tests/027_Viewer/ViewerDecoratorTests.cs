@@ -1,0 +1,66 @@
+using System.Drawing;
+using System.Windows.Forms;
+using CommonDataStructures;
+using CommonDataStructures.ROIs;
+using GUISubject.Enums;
+using SoftwarePatterns;
+using TaldeVel;
+using Viewer;
+using Viewer.Decorator;
+using Xunit;
+
+namespace Tests.ViewerTests
+{
+	public class ViewerDecoratorTests
+	{
+		/// <summary>
+		/// A display whose mouse events the test raises, as the window system does.
+		/// </summary>
+		private class TestDisplay : ViewerDisplayImage
+		{
+			public void Mouse(string what, int x, int y)
+			{
+				MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+				if (what == "down") OnMouseDown(e);
+				else if (what == "move") OnMouseMove(e);
+				else OnMouseUp(e);
+			}
+		}
+
+		[Fact]
+		public void RectangleDrawnWithTheMouseLandsInTheROISetInWorldCoordinates()
+		{
+			UiThread.Run(() =>
+			{
+				ROISet set = ROIRepository.Instance.CreateROISet(EROIType.Polygon, EROIAction.All, EROITransformationType.None, EROISetType.Multiple);
+				ScaleTransform transform = new ScaleTransform();
+				transform.DrawingArea = new RectangleF(0, 0, 100, 100);
+				transform.WorldCoordinates = new RectangleF(0, 0, 10, 10);
+				ITSubjectEntry<EViewerROIMode> mode = GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.RoiButtons.CurrentRoiAction;
+
+				using (TestDisplay display = new TestDisplay())
+				{
+					display.Size = new Size(100, 100);
+					CreatorROIRectangle creator = new CreatorROIRectangle(display, transform, set.ID, mode, 0.0);
+					display.EventProxy.RegisterDecoratorWithEventSet(creator, EDecoratorEventSet.eMouse | EDecoratorEventSet.ePainting);
+
+					display.Mouse("down", 40, 10);
+					display.Mouse("move", 30, 30);
+					display.Mouse("up", 20, 50);
+
+					Assert.Equal(1, set.Count);
+					PointF[] v = ((SingleROI)set[0]).TransformedVertices;
+					Assert.Equal(new PointF(2, 1), v[0]);
+					Assert.Equal(new PointF(4, 1), v[1]);
+					Assert.Equal(new PointF(4, 5), v[2]);
+					Assert.Equal(new PointF(2, 5), v[3]);
+
+					// a click without dragging adds nothing
+					display.Mouse("down", 60, 60);
+					display.Mouse("up", 60, 60);
+					Assert.Equal(1, set.Count);
+				}
+			});
+		}
+	}
+}
