@@ -1,8 +1,4 @@
 using System;
-using SubjectImpl = VelmeTro.ProcessingUnit.GUISubject;
-using ProcessImage = VelmeTro.ImageProcessing;
-using ROI = VelmeTro.ProcessingUnit.ROIs;
-using DMStructures = LMS.Imagecontainer.Definitions;
 using CommonDataStructures.LUTs;
 using ImageConversion;
 using ImageProcessing;

@@ -65,6 +65,14 @@ namespace Viewer
 		}
 
 		/// <summary>
+		/// Size of the whole image at the current zoom.
+		/// </summary>
+		public Size VirtualSize
+		{
+			get { return m_VirtualRectangle.Size; }
+		}
+
+		/// <summary>
 		/// The part of the virtual rectangle shown; its location is the scroll offset.
 		/// </summary>
 		public Rectangle VisibleRectangle

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SoftwarePatterns;
 
 using TaldeVel;
-using TaldeVel.Query;
 
 using ImageProcessing;
 

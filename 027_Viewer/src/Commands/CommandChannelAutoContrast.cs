@@ -11,9 +11,7 @@ using Viewer;
 using System.Windows.Forms;
 
 using GUISubject;
-using DPFViewer;
 using Quantification;
-using TaldeVel.TCSLIB;
 
 namespace Viewer.Commands
 {

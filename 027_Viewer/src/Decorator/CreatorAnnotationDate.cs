@@ -13,6 +13,7 @@ using ImageProcessing;
 using TaldeVel;
 
 using SoftwarePatterns;
+using GUISubject.Enums;
 
 
 using Viewer.Forms;

@@ -7,6 +7,7 @@ using CommonDataStructures;
 using CommonDataStructures.ROIs;
 using ImageProcessing;
 using SoftwarePatterns;
+using GUISubject.Enums;
 using TaldeVel;
 using GUISubject;
 

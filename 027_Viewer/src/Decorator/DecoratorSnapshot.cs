@@ -35,7 +35,7 @@ namespace Viewer.Decorator
         }
         private void mcSnapshot_Click(object sender, EventArgs e)
         {
-            int nSelectedID = GUISubject.ExpTreeSubjectNode.Instance.SelectedElementID.Get();
+            int nSelectedID = GUISubject.ExpTreeSubjectNode.Instance.SelectedElementID.Value;
             DMObject pObject = GUISubject.DataManager.GetElement(nSelectedID);
             if (pObject != null)
             {
