@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using CommonDataStructures;
 using GUISubject;
+using GUISubject.SubjectNodes;
 using HWServerConnection;
 using ImageProcessing;
 using VelmeTro.Drawing;
@@ -20,7 +21,7 @@ namespace Viewer
 
         protected DMImage m_CurrentImage;
         private DMImageDescription m_PreviousImageDescr;
-        private SubjectNode m_ViewerControlSubject;
+        private ViewerSubjectNode m_ViewerControlSubject;
         private IValidator m_ViewerControlValidator;
         private bool m_bAllowParsingOfCollections;
         private ArrayList m_ImageIDSequence = new ArrayList();
@@ -31,7 +32,7 @@ namespace Viewer
         #endregion
 
         #region Constructor, Destructor
-        public ViewerControl(SubjectNode ViewerControlSubject)
+        public ViewerControl(ViewerSubjectNode ViewerControlSubject)
         {
             BackColor = Color.Black;
             this.Name = "ViewerControl";
@@ -56,7 +57,7 @@ namespace Viewer
             m_StatusImagesChangedHelper = new SubjectEntryListHelper(m_ViewerControlValidator);
 
             // do what needs to be done for the initial remote elementID
-            int initial = m_ViewerControlSubject.InputElementID.Get();
+            int initial = m_ViewerControlSubject.InputElementID.Value;
             // This runs after all registrations, so an element that is already set is shown at
             // once and not only after the next change.
             this.SwitchCurrentElementTo(initial);
@@ -187,7 +188,7 @@ namespace Viewer
                         {
                             if (this.AllowParsingOfCollections)
                             {
-                                int currentImageID = m_ViewerControlSubject.CurrentImageID.Get();
+                                int currentImageID = m_ViewerControlSubject.CurrentImageID.Value;
 
                                 foreach (DCNode childNode in node.Children)
                                 {
@@ -216,7 +217,7 @@ namespace Viewer
                                             // same frame when that image is a child of the new
                                             // collection. The index is kept only if it falls
                                             // within the frames counted so far.
-                                            int[] dimPositions = this.CalculateDimPositions(m_CurrentImage, m_ViewerControlSubject.CurrentImageFrameIndex.Get());
+                                            int[] dimPositions = this.CalculateDimPositions(m_CurrentImage, m_ViewerControlSubject.CurrentImageFrameIndex.Value);
                                             int horzIndex = this.CalculateHorizIndex(m_CurrentImage, dimPositions);
 
                                             if (horzIndex < newHorizontalCount)
@@ -242,7 +243,7 @@ namespace Viewer
                             {
                                 m_ViewerControlSubject.HorizontalFrames.Index.Value = defaultHorizontalIndex;
                             }
-                            int oldHorizontalFrame = m_ViewerControlSubject.HorizontalFrames.Index.Get();
+                            int oldHorizontalFrame = m_ViewerControlSubject.HorizontalFrames.Index.Value;
                             // The count may have shrunk, so an index left over from the previous
                             // element is put back to 0 before CheckSliders resolves it to an
                             // image.
@@ -324,7 +325,7 @@ namespace Viewer
                 m_PreviousImageDescr = (DMImageDescription)m_CurrentImage.GetImageDescription().Clone();
 
                 // compute slider values
-                if (m_ViewerControlSubject.PreviousImageFrameIndex.Get() == -1 || HWServerConnection.ServerStateNode_Root.Instance.
+                if (m_ViewerControlSubject.PreviousImageFrameIndex.Value == -1 || HWServerConnection.ServerStateNode_Root.Instance.
                     Acquire.ScanUpdate.PreventViewerFrameNumberControl.Value)
                 {
                     // complete recalculation
@@ -333,7 +334,7 @@ namespace Viewer
                     m_ViewerControlSubject.VerticalFrames.Label.Set(this.DetermineVerticalTrackbarLabel(m_CurrentImage));
                     m_ViewerControlSubject.HorizontalFrames.Label.Set(this.DetermineHorizontalTrackbarLabel(m_CurrentImage));
 
-                    int[] dimPositions = this.CalculateDimPositions(this.m_CurrentImage, m_ViewerControlSubject.CurrentImageFrameIndex.Get());
+                    int[] dimPositions = this.CalculateDimPositions(this.m_CurrentImage, m_ViewerControlSubject.CurrentImageFrameIndex.Value);
                     m_ViewerControlSubject.CurrentDimPositions.Set(dimPositions);
                     m_ViewerControlSubject.VerticalFrames.Index.Set(this.CalculateVertIndex(this.m_CurrentImage, dimPositions));
                     m_ViewerControlSubject.HorizontalFrames.Index.Set(this.CalculateHorizIndex(this.m_CurrentImage, dimPositions));
@@ -353,7 +354,7 @@ namespace Viewer
                         m_ViewerControlSubject.VerticalFrames.Label.Set(this.DetermineVerticalTrackbarLabel(m_CurrentImage));
                         m_ViewerControlSubject.HorizontalFrames.Label.Set(this.DetermineHorizontalTrackbarLabel(m_CurrentImage));
 
-                        int[] vertA = this.CalculateDimPositions((IImage)m_CurrentImage, horizFrameIndex, (int)m_ViewerControlSubject.VerticalFrames.Index.Get());
+                        int[] vertA = this.CalculateDimPositions((IImage)m_CurrentImage, horizFrameIndex, (int)m_ViewerControlSubject.VerticalFrames.Index.Value);
                         m_ViewerControlSubject.CurrentDimPositions.Set(vertA);
                     }
                 }
@@ -365,8 +366,8 @@ namespace Viewer
 
                 frameFilter.InputImage = m_CurrentImage;
                 frameCount = frameFilter.GetFrameCount();
-                int horizontalFrames = Math.Max(1, m_ViewerControlSubject.HorizontalFrames.Count.Get());
-                int verticalFrames = Math.Max(1, m_ViewerControlSubject.VerticalFrames.Count.Get());
+                int horizontalFrames = Math.Max(1, m_ViewerControlSubject.HorizontalFrames.Count.Value);
+                int verticalFrames = Math.Max(1, m_ViewerControlSubject.VerticalFrames.Count.Value);
 
                 timeStampList = m_CurrentImage.GetTimeStampList();
 
@@ -386,7 +387,7 @@ namespace Viewer
 
                 // get the number of available channels - adjusted for RGB images!
                 channelCount = m_CurrentImage.GetImageDescription().NumberOfChannels;
-                channelCountProp = m_ViewerControlSubject.ChannelCount.Get();
+                channelCountProp = m_ViewerControlSubject.ChannelCount.Value;
 
                 if (m_CurrentImage.GetImageDescription().IsRGBImage())
                 {
@@ -469,9 +470,9 @@ namespace Viewer
             for (int n = 2; n < Desc.NumberOfDimensions; n++)
                 if (this.m_horizontalDims.Contains(Desc.GetDimDescription(n).DimID))
                     if (nFrames == 0)
-                        nFrames = Desc.GetDimDescription(n).NumberOfElements;
+                        nFrames = (long)Desc.GetDimDescription(n).NumberOfElements;
                     else
-                        nFrames = nFrames * Desc.GetDimDescription(n).NumberOfElements;
+                        nFrames = nFrames * (long)Desc.GetDimDescription(n).NumberOfElements;
 
             return nFrames;
         }
@@ -484,9 +485,9 @@ namespace Viewer
             for (int n = 2; n < Desc.NumberOfDimensions; n++)
                 if (this.m_verticalDims.Contains(Desc.GetDimDescription(n).DimID))
                     if (nFrames == 0)
-                        nFrames = Desc.GetDimDescription(n).NumberOfElements;
+                        nFrames = (long)Desc.GetDimDescription(n).NumberOfElements;
                     else
-                        nFrames *= Desc.GetDimDescription(n).NumberOfElements;
+                        nFrames *= (long)Desc.GetDimDescription(n).NumberOfElements;
 
             return (int)nFrames;
         }
@@ -752,7 +753,7 @@ namespace Viewer
         {
             int imageID, i;
 
-            imageID = m_ViewerControlSubject.CurrentImageID.Get();
+            imageID = m_ViewerControlSubject.CurrentImageID.Value;
 
             if (m_ImageIDSequence.Count == 1 && m_CurrentImage != null)
             {
@@ -760,7 +761,7 @@ namespace Viewer
                 DMImageDescription desc;
                 int horizIndex, horizMultiplier;
 
-                dimPositions = this.CalculateDimPositions((IImage)m_CurrentImage, m_ViewerControlSubject.HorizontalFrames.Index.Get(), m_ViewerControlSubject.VerticalFrames.Index.Get());
+                dimPositions = this.CalculateDimPositions((IImage)m_CurrentImage, m_ViewerControlSubject.HorizontalFrames.Index.Value, m_ViewerControlSubject.VerticalFrames.Index.Value);
                 desc = m_CurrentImage.GetImageDescription();
                 horizIndex = 0;
                 horizMultiplier = 1;
@@ -790,7 +791,7 @@ namespace Viewer
             int cim;
             int[] positions;
 
-            cim = m_ViewerControlSubject.CurrentImageID.Get();
+            cim = m_ViewerControlSubject.CurrentImageID.Value;
             if (m_ImageIDSequence.Count == 1)
             {
                 if (cim != (int)m_ImageIDSequence[0])
@@ -798,7 +799,7 @@ namespace Viewer
                     this.SwitchCurrentImageTo((int)m_ImageIDSequence[0], 0, false);
                 }
 
-                positions = this.CalculateDimPositions(m_CurrentImage, m_ViewerControlSubject.HorizontalFrames.Index.Get(), m_ViewerControlSubject.VerticalFrames.Index.Get());
+                positions = this.CalculateDimPositions(m_CurrentImage, m_ViewerControlSubject.HorizontalFrames.Index.Value, m_ViewerControlSubject.VerticalFrames.Index.Value);
                 m_ViewerControlSubject.CurrentDimPositions.Set(positions);
                 m_ViewerControlSubject.CurrentImageFrameIndex.Set(CalculateImageFrameIndex(m_CurrentImage, positions));
             }
@@ -807,8 +808,8 @@ namespace Viewer
                 int teilbilderMax, horizIndex, horzFrameCount;
                 bool found;
 
-                teilbilderMax = m_ViewerControlSubject.HorizontalFrames.Count.Get();
-                horizIndex = m_ViewerControlSubject.HorizontalFrames.Index.Get();
+                teilbilderMax = m_ViewerControlSubject.HorizontalFrames.Count.Value;
+                horizIndex = m_ViewerControlSubject.HorizontalFrames.Index.Value;
 
                 found = true;
                 // Finds the image that holds the global horizontal index by subtracting each
@@ -833,7 +834,7 @@ namespace Viewer
                         }
                         else
                         {
-                            positions = this.CalculateDimPositions(m_CurrentImage, horizIndex, m_ViewerControlSubject.VerticalFrames.Index.Get());
+                            positions = this.CalculateDimPositions(m_CurrentImage, horizIndex, m_ViewerControlSubject.VerticalFrames.Index.Value);
                             m_ViewerControlSubject.CurrentDimPositions.Set(positions);
                             m_ViewerControlSubject.CurrentImageFrameIndex.Set(CalculateImageFrameIndex(m_CurrentImage, positions));
                         }
@@ -853,8 +854,8 @@ namespace Viewer
             {
                 return;
             }
-            int horizontalFrames = Math.Max(1, m_ViewerControlSubject.HorizontalFrames.Count.Get());
-            int verticalFrames = Math.Max(1, m_ViewerControlSubject.VerticalFrames.Count.Get());
+            int horizontalFrames = Math.Max(1, m_ViewerControlSubject.HorizontalFrames.Count.Value);
+            int verticalFrames = Math.Max(1, m_ViewerControlSubject.VerticalFrames.Count.Value);
             ArrayList timeStampList = m_CurrentImage.GetTimeStampList();
 
             if (timeStampList.Count > 1)
@@ -878,90 +879,6 @@ namespace Viewer
 
         #endregion
 
-        #region Inner Class SubjectNode
-
-        public class SubjectNode : SoftwarePatterns.SubjectNode
-        {
-            public ViewerFrameNavigator.SubjectNode HorizontalFrames = new ViewerFrameNavigator.SubjectNode();
-            public ViewerFrameNavigator.SubjectNode VerticalFrames = new ViewerFrameNavigator.SubjectNode();
-            public ViewerButtonsROI.SubjectNode RoiButtons = new ViewerButtonsROI.SubjectNode();
-            public ViewerButtonsZoom.SubjectNode Zoom = new ViewerButtonsZoom.SubjectNode();
-
-            public ITSubjectEntry<int> InputElementID;
-            public ITSubjectEntry<int> PreviousInputElementID;
-            public ITSubjectEntry<int> CurrentImageID;
-            public ITSubjectEntry<int> CurrentImageFrameIndex;
-            public ITSubjectEntry<int> PreviousImageFrameIndex;
-            public ITSubjectEntry<int[]> CurrentDimPositions;
-            public ITSubjectEntry<ulong> CurrentROISetID;
-            public ITSubjectEntry<ulong> CurrentROISetStatus;
-            public ITSubjectEntry<ulong> CurrentBGROISetID;
-            public ITSubjectEntry<double> ROIZoomFactorLiveScan;
-            public ITSubjectEntry<ActiveROISetInfo[]> ActiveROISets;
-            public ITSubjectEntry<uint> ActiveChannels;
-            public ITSubjectEntry<int> ChannelCount;
-            public ITSubjectEntry<bool> SplitRGBChannels;
-            public ITSubjectEntry<bool> AllowSplitRGBChannels;
-            public ITSubjectEntry<bool> IsRGBImage;
-            public ITSubjectEntry<bool> Overlay;
-            public ITSubjectEntry<bool> MaxProjection;
-            public ITSubjectEntry<bool> MaxProjectionButtonEnabled;
-            public ITSubjectEntry<bool> OrthoSectioning;
-            public ITSubjectEntry<bool> ShowChannelButtons;
-            public ITSubjectEntry<int> MeasurementArea;
-            public ITSubjectEntry<System.Drawing.Point> CrosshairPosition;
-            public ITSubjectEntry<double> OrthoRatio;
-            public ITSubjectEntry<uint> LiveAcquisitionChannelOffset;
-            public ITSubjectEntry<bool> ShowRangeRoiOnXY;
-            public ITSubjectEntry<int> ManualFrameIndexChange;
-
-            public SubjectNode()
-                : base("ViewerControl.SubjectNode")
-            {
-                this.InitializeEntries();
-            }
-
-            public SubjectNode(string Name)
-                : base(Name)
-            {
-                this.InitializeEntries();
-            }
-
-            private void InitializeEntries()
-            {
-                InputElementID = m_Subject.CreateEntryWithLogFileTrace<int>("InputElementID", 0);
-                PreviousInputElementID = m_Subject.CreateEntry<int>("PreviousInputElementID", 0);
-                CurrentImageID = m_Subject.CreateEntryWithLogFileTrace<int>("CurrentImageID", 0);
-                CurrentImageFrameIndex = m_Subject.CreateEntry<int>("CurrentImageFrameIndex", 0);
-                PreviousImageFrameIndex = m_Subject.CreateEntry<int>("PreviousImageFrameIndex", 0);
-                // The default holds one position, so the length check in OnUpdateValidator rejects
-                // it for any image that does not have exactly one extra dimension.
-                CurrentDimPositions = m_Subject.CreateEntry<int[]>("CurrentDimPositions", new int[1]);
-                CurrentROISetID = m_Subject.CreateEntry<ulong>("CurrentROISetID", 0);
-                CurrentROISetStatus = m_Subject.CreateEntry<ulong>("CurrentROISetStatus", 0);
-                CurrentBGROISetID = m_Subject.CreateEntry<ulong>("CurrentBGROISetID", 0);
-                ROIZoomFactorLiveScan = m_Subject.CreateEntry<double>("ROIZoomFactorLiveScan", 1.0);
-                ActiveROISets = m_Subject.CreateEntry<ActiveROISetInfo[]>("ActiveROISets", new ActiveROISetInfo[0]);
-                ActiveChannels = m_Subject.CreateEntry<uint>("ActiveChannels", 0);
-                ChannelCount = m_Subject.CreateEntry<int>("ChannelCount", 0);
-                SplitRGBChannels = m_Subject.CreateEntry<bool>("SplitRGBChannels", false);
-                AllowSplitRGBChannels = m_Subject.CreateEntry<bool>("AllowSplitRGBChannels", true);
-                IsRGBImage = m_Subject.CreateEntry<bool>("IsRGBImage", false);
-                Overlay = m_Subject.CreateEntryWithLogFileTrace<bool>("Overlay", false);
-                OrthoSectioning = m_Subject.CreateEntry<bool>("OrthoSectioning", false);
-                MaxProjection = m_Subject.CreateEntry<bool>("MaxProjection", false);
-                MaxProjectionButtonEnabled = m_Subject.CreateEntry<bool>("MaxProjectionButtonEnabled", false);
-                ShowChannelButtons = m_Subject.CreateEntry<bool>("ShowChannelButtons", true);
-                MeasurementArea = m_Subject.CreateEntry<int>("MeasurementArea", 10);
-                CrosshairPosition = m_Subject.CreateEntry<Point>("CrosshairPosition", new Point(0, 0));
-                OrthoRatio = m_Subject.CreateEntry<double>("OrthoRatio", 1.0);
-                LiveAcquisitionChannelOffset = m_Subject.CreateEntry<uint>("LiveAcquisitionChannelOffset", 0);
-                ShowRangeRoiOnXY = m_Subject.CreateEntry<bool>("ShowRangeRoiOnXY", true);
-                ManualFrameIndexChange = m_Subject.CreateEntry<int>("ManualFrameIndexChange", 0);
-
-            }
-        }
-        #endregion
 
         #region Events
 
@@ -984,7 +901,7 @@ namespace Viewer
             }
             else if (m_ViewerControlValidator.HasEntryChanged(m_ViewerControlSubject.CurrentImageFrameIndex))
             {
-                int[] dimPositions = this.CalculateDimPositions((IImage)m_CurrentImage, m_ViewerControlSubject.CurrentImageFrameIndex.Get());
+                int[] dimPositions = this.CalculateDimPositions((IImage)m_CurrentImage, m_ViewerControlSubject.CurrentImageFrameIndex.Value);
 
                 m_ViewerControlSubject.CurrentDimPositions.Set(dimPositions);
                 m_ViewerControlSubject.HorizontalFrames.Index.Set(CalculateHorizIndex(this.m_CurrentImage, dimPositions));
@@ -1004,7 +921,7 @@ namespace Viewer
 
             if (checkSwitchElementID == true)
             {
-                int newID = m_ViewerControlSubject.InputElementID.Get();
+                int newID = m_ViewerControlSubject.InputElementID.Value;
                 this.SwitchCurrentElementTo(newID);
             }
 
@@ -1019,7 +936,7 @@ namespace Viewer
             {
                 if (this.m_CurrentImage != null)
                 {
-                    int[] pos = m_ViewerControlSubject.CurrentDimPositions.Get();
+                    int[] pos = m_ViewerControlSubject.CurrentDimPositions.Value;
                     this.SwitchCurrentImageTo(m_CurrentImage.ElementID, this.CalculateImageFrameIndex(this.m_CurrentImage, pos));
                 }
             }
@@ -1028,7 +945,7 @@ namespace Viewer
             {
                 int[] positions;
 
-                positions = m_ViewerControlSubject.CurrentDimPositions.Get();
+                positions = m_ViewerControlSubject.CurrentDimPositions.Value;
                 if (m_CurrentImage != null)
                     if (positions.Length == m_CurrentImage.GetImageDescription().NumberOfDimensions - 2)
                         m_ViewerControlSubject.CurrentImageFrameIndex.Set(CalculateImageFrameIndex(m_CurrentImage, positions));
