@@ -8,6 +8,8 @@ namespace TCSLIB
     {
         EFrapBleachModeROI = 0,
         EFrapBleachModePoint = 1,
-        EFrapBleachModeCurve = 2
+        EFrapBleachModeCurve = 2,
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
+        eFrapBleachMode_none = 200,
     }
 }

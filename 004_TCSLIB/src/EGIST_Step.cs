@@ -16,8 +16,10 @@ namespace TCSLIB
         Imaging = eGIST_StepPreview,
         SetupImage = eGIST_StepPreview,
         EGISTS_Analyze = eGIST_StepProcessing,
-        // States, modes and steps the client code tests for that this server never reports
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
         EIdle = 200,
         EDone,
+        eGIST_Step_Preview = eGIST_StepPreview,
+        eGIST_Step_Focus = 202,
     }
 }

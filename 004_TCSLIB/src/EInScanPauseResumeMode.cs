@@ -8,7 +8,7 @@ namespace TCSLIB
     {
         eInScanPauseModeResumeManualResume = 0,
         eInScanPauseModeResumeAutomaticResume = 1,
-        // States, modes and steps the client code tests for that this server never reports
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
         ERUNMODE_UNDEFINED = 200,
     }
 }

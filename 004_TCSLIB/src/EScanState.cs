@@ -28,7 +28,7 @@ namespace TCSLIB
 		scanstate_capturing = eScanSingle,
 		Running = eScanSeries,
 		SCAN_ACQUIRING = eScanSeries,
-		// States, modes and steps the client code tests for that this server never reports
+		// Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
 		ESS_FRAP = 200,
 		ESS_Cancelling,
 		Starting,
@@ -38,5 +38,8 @@ namespace TCSLIB
 		EStart = Starting,
 		EStop = Stopping,
 		EScanning = eScanSeries,
+		eNone = eScanIdle,
+		eScanState_GridOrContinuous = eScanSeries,
+		eScanState_QuicksnapAF = eScanBusy,
 	}
 }

@@ -210,7 +210,7 @@ namespace TCSLIB
         eATLBlockCalibrationAlignment,
         // Spellings the callers use
         TYPE_JOBSEQUENCE = eATLBlockSequence,
-        // States, modes and steps the client code tests for that this server never reports
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
         atlBlockType_bleach = 200,
         atlBlockType_astigmatism_focus,
         ABT_Marker,
@@ -277,12 +277,22 @@ namespace TCSLIB
         atl_UI_ATLHasNoGUI = eATLUIModeOff,
 
         eAtlActiveMode = eATLUIModeATL,
-        // States, modes and steps the client code tests for that this server never reports
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
         atlUIMode_FRAP = eATLUIModeWizardFRAP,
         atlUIMode_FRAP_FAST = eATLUIModeWizardFRAP_XT,
         EPhotostim = 200,
         ELiveDataMode,
         EPattern,
+        eATLUIMode_ConfoFRAP = eATLUIModeWizardFRAP,
+        eATLUIMode_ConfoFRAP_xt = eATLUIModeWizardFRAP_XT,
+        eATLUIMode_FRET = eATLUIModeWizardFRET_AB,
+        eATLUIMode_FRET_SE = eATLUIModeWizardFRET_SE,
+        eATLUIMode_ATLCM = eATLUIModeCellManipulation,
+        eATLUI_Postprocess_None = 203,
+        eATLUIMode_AlrinorDynamicHT,
+        eATLUIMode_AlrinorDynamicLambda,
+        eATLUIMode_iPALM,
+        eATLUIMode_FRAPBooster,
     }
     
     public enum EATLWaitReason
@@ -1124,7 +1134,7 @@ namespace TCSLIB
         EXPERIMENT_CAMERA = eDataSourceCamera,
         confocal = eDataSourceConfocal,
         EXPERIMENT_OLYMPUS_CONFOCAL_SCAN = eDataSourceConfocal,
-        // States, modes and steps the client code tests for that this server never reports
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
         eATL = 200,
         eMDA,
         EFile,
@@ -1186,7 +1196,7 @@ namespace TCSLIB
         eFCS_StepMeasurement,
         Imaging = eFCS_StepImagingSetup,
         SetCorrPoint = eFCS_StepCorring,
-        // States, modes and steps the client code tests for that this server never reports
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
         EFCSS_Ready = 200,
         EFCSS_Running,
     }
@@ -1253,6 +1263,7 @@ namespace TCSLIB
         eFRAPStepAcquire,
         
         eFRAPStepEvaluation,
+        FRAP_eQuantify = eFRAPStepEvaluation,
     }
     
     public enum EFRET_ABStep
@@ -1271,8 +1282,9 @@ namespace TCSLIB
 
         eFRET_ABStepEvaluation,
         eBleach = eFRET_ABStepBleach,
-        // States, modes and steps the client code tests for that this server never reports
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
         EStopped = 200,
+        FRET_eQuantify = eFRET_ABStepEvaluation,
     }
     
     public enum EFRET_SEStep
@@ -1298,8 +1310,9 @@ namespace TCSLIB
         eFRET_SEStepAcquire,
 
         eFRET_SEStepEvaluation,
-        // States, modes and steps the client code tests for that this server never reports
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
         EIdle = 200,
+        FRET_SE_eQuantify = eFRET_SEStepEvaluation,
     }
     
     public enum EFRET_SE_CorrectionType

@@ -23,6 +23,7 @@ namespace GUILogic
     using SoftwarePatterns;
     using TCSLIB;
     using Viewer.Commands;
+    using EROIType = TaldeVel.EROIType;
 
     public class ApplicationLogic : IDisposable
     {
@@ -403,7 +404,7 @@ namespace GUILogic
             int checkedId = this.CheckSelectedElement(selectedElementId);
             if ((checkedId != selectedElementId) && (ServerStateNode_Root.Instance.Acquire.GIST.CurrentGISTStep.Value == (uint)TCSLIB.EGIST_Step.eGIST_Step_Focus))
             {
-                uint previewImageID = GISTSubjectNode.Instance.PreviewImageID.Value;
+                int previewImageID = GISTSubjectNode.Instance.PreviewImageID.Value;
                 ExpTreeSubjectNode.Instance.SelectedElementID.Set(previewImageID);
                 this.checkSelectedElementTimer.Stop();
                 SubjectManager.Update();
@@ -640,7 +641,7 @@ namespace GUILogic
 
                 Command_AddROISet cmdAddScaleBox = new Command_AddROISet();
                 cmdAddScaleBox.ROISetID = ROIRepository.ROISetIDScaleBar;
-                ICommand cmdAddCmdScaleBox = cmdAddScaleBox;
+                Command cmdAddCmdScaleBox = cmdAddScaleBox;
 
                 if (cmdAddCmdScaleBox.IsCommandNeeded())
                 {
@@ -652,7 +653,7 @@ namespace GUILogic
                 {
                     Command_RemoveROISet cmdRemoveConfocal = new Command_RemoveROISet();
                     cmdRemoveConfocal.ROISetID = ROIRepository.ROISetID_ConfocalROIScan;
-                    ICommand cmdRemove = cmdRemoveConfocal;
+                    Command cmdRemove = cmdRemoveConfocal;
                     if (cmdRemove.IsCommandNeeded())
                     {
                         cmdSeq.AddCommand(cmdRemove);
@@ -660,28 +661,28 @@ namespace GUILogic
 
                     Command_AddROISet cmdAddCamera = new Command_AddROISet();
                     cmdAddCamera.ROISetID = ROIRepository.ROISetID_Camera;
-                    ICommand cmdAdd = cmdAddCamera;
+                    Command cmdAdd = cmdAddCamera;
                     cmdSeq.AddCommand(cmdAdd);
                 }
                 if (this.systemType == EDataSource.EXPERIMENT_OLYMPUS_CONFOCAL_SCAN)
                 {
                     Command_RemoveROISet cmdRemoveCamera = new Command_RemoveROISet();
                     cmdRemoveCamera.ROISetID = ROIRepository.ROISetID_Camera;
-                    ICommand cmdRemove = cmdRemoveCamera;
+                    Command cmdRemove = cmdRemoveCamera;
                     if (cmdRemove.IsCommandNeeded())
                     {
                         cmdSeq.AddCommand(cmdRemove);
                     }
                     Command_AddROISet cmdAddConfocal = new Command_AddROISet();
                     cmdAddConfocal.ROISetID = ROIRepository.ROISetID_ConfocalROIScan;
-                    ICommand cmdAdd = cmdAddConfocal;
+                    Command cmdAdd = cmdAddConfocal;
                     cmdSeq.AddCommand(cmdAdd);
 
                     Command_ChangeROISetVisibility cmdShowConfocalRois = new Command_ChangeROISetVisibility();
                     cmdShowConfocalRois.ROISetID = ROIRepository.ROISetID_ConfocalROIScan;
                     cmdShowConfocalRois.bShow =
                         ServerStateNode_Root.Instance.Confocal.ROIScan.EnableRoiScan.Value;
-                    ICommand cmdShow = cmdShowConfocalRois;
+                    Command cmdShow = cmdShowConfocalRois;
                     cmdSeq.AddCommand(cmdShow);
                 }
 
@@ -701,7 +702,7 @@ namespace GUILogic
                 {
                     Command_AddROISet cmdAddZoomIn = new Command_AddROISet();
                     cmdAddZoomIn.ROISetID = ROIRepository.ROISetID_ConfocalZoomIn;
-                    ICommand cmdAdd = cmdAddZoomIn;
+                    Command cmdAdd = cmdAddZoomIn;
                     if (cmdAdd.IsCommandNeeded())
                     {
                         cmdAdd.PostDo();
@@ -711,7 +712,7 @@ namespace GUILogic
                 {
                     Command_RemoveROISet cmdRemoveZoomIn = new Command_RemoveROISet();
                     cmdRemoveZoomIn.ROISetID = ROIRepository.ROISetID_ConfocalZoomIn;
-                    ICommand cmdRemove = cmdRemoveZoomIn;
+                    Command cmdRemove = cmdRemoveZoomIn;
                     if (cmdRemove.IsCommandNeeded())
                     {
                         cmdRemove.PostDo();
@@ -1128,7 +1129,7 @@ namespace GUILogic
             Command_ChangeROISetVisibility cmd = new Command_ChangeROISetVisibility();
             cmd.ROISetID = ROIRepository.ROISetID_Camera;
             cmd.bShow = show;
-            ICommand boss = cmd;
+            Command boss = cmd;
             if (boss.IsCommandNeeded())
             {
                 boss.Do();
@@ -1804,7 +1805,7 @@ namespace GUILogic
             Quantification.QuanificationLogic.Instance.LiveUpdateEnabled = isQuantifyActive;
             if (isQuantifyActive)
             {
-                ICommand cmd = new Command_AddROISet { ROISetID = ROIRepository.ROISetID_Quantification };
+                Command cmd = new Command_AddROISet { ROISetID = ROIRepository.ROISetID_Quantification };
                 if (cmd.IsCommandNeeded())
                 {
                     cmd.Do();
@@ -1812,7 +1813,7 @@ namespace GUILogic
             }
             else
             {
-                ICommand cmd = new Command_RemoveROISet { ROISetID = ROIRepository.ROISetID_Quantification };
+                Command cmd = new Command_RemoveROISet { ROISetID = ROIRepository.ROISetID_Quantification };
                 if (cmd.IsCommandNeeded())
                 {
                     cmd.Do();

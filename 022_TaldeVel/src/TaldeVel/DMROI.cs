@@ -36,7 +36,9 @@ namespace TaldeVel
         /// </summary>
         CLOSEDMASK = Polygon | Ellipse | MeasROI | SignalROI | Scanfield | TimingSquareROI,
         All = 0x7FFFFFFF,
-        Rectangle = Polygon, eRectangle = Polygon, eSquare = Polygon
+        Rectangle = Polygon, eRectangle = Polygon, eSquare = Polygon, eShapeRectangle = Polygon,
+        // ROI-set shapes the confocal ROI scan switches between (line for xt, rounded rectangle for xy)
+        eShapeLine = 0x10000, eShapeRectangleRound = 0x20000
     }
 
     /// <summary>
@@ -54,7 +56,7 @@ namespace TaldeVel
         Add = 0x10,
         AddMoveResize = Add | MoveResize,
         All = 0xFF,
-        eUndefined = None
+        eUndefined = None, eActionAll = All
     }
 
     /// <summary>
