@@ -11,5 +11,8 @@ namespace TCSLIB
         EFrapBleachModeCurve = 2,
         // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
         eFrapBleachMode_none = 200,
+        EFRAP_BLEACH_MODE_FIX_ROI,
+        EFRAP_BLEACH_MODE_MANUAL,
+        EFRAP_BLEACH_MODE_MANUAL_AND_AUTO,
     }
 }

@@ -23,5 +23,6 @@ namespace TCSLIB
         e_QUANTIFY_LAST = 9,
         // Spellings the callers use
         eProfile = e_QUANTIFY_PROFILE,
+        EQUANTIFICATION_LSM = e_QUANTIFY_LIVECELL,
     };
 }

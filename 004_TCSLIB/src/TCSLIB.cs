@@ -1264,6 +1264,16 @@ namespace TCSLIB
         
         eFRAPStepEvaluation,
         FRAP_eQuantify = eFRAPStepEvaluation,
+        EFRAP_STEP_SCAN_PRE_BLEACH = eFRAPStepPrePost,
+        EFRAP_STEP_BLEACHING = eFRAPStepBleach,
+        eBleach = eFRAPStepBleach,
+        EFRAP_STEP_FINISHED = eFRAPStepEvaluation,
+        FRAP_ShowFRAPRegionTC = eFRAPStepAcquire,
+        fsAcquiring = eFRAPStepAcquire,
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
+        EFRAP_STEP_SCAN_NOISE = 200,
+        eAfterBleach,
+        eTweakROI,
     }
     
     public enum EFRET_ABStep
@@ -1285,6 +1295,8 @@ namespace TCSLIB
         // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
         EStopped = 200,
         FRET_eQuantify = eFRET_ABStepEvaluation,
+        FRETAB_DBCorrection = eFRET_ABStepBleach,
+        FRETAB_EvalCells = eFRET_ABStepEvaluation,
     }
     
     public enum EFRET_SEStep

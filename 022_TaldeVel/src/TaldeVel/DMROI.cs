@@ -38,7 +38,9 @@ namespace TaldeVel
         All = 0x7FFFFFFF,
         Rectangle = Polygon, eRectangle = Polygon, eSquare = Polygon, eShapeRectangle = Polygon,
         // ROI-set shapes the confocal ROI scan switches between (line for xt, rounded rectangle for xy)
-        eShapeLine = 0x10000, eShapeRectangleRound = 0x20000
+        eShapeLine = 0x10000, eShapeRectangleRound = 0x20000,
+        EROIType_Rectangle = Polygon, EROIType_Ellipse_Shaped_Point = Point, Elliptic = Ellipse,
+        ESelectionROIType_Polygon = Polygon, ESelectionROIType_Ellipse = Ellipse, ESelectionROIType_Circumference = CLOSEDMASK
     }
 
     /// <summary>
@@ -56,7 +58,7 @@ namespace TaldeVel
         Add = 0x10,
         AddMoveResize = Add | MoveResize,
         All = 0xFF,
-        eUndefined = None, eActionAll = All
+        eUndefined = None, eActionAll = All, EROIAction_All = All, Unspecified = None
     }
 
     /// <summary>

@@ -10,6 +10,7 @@ using ApplicationLogic = GUILogic.ApplicationLogic;
 using SoftwarePatterns;
 using GUISubject;
 using Viewer.Commands;
+using EROIType = TaldeVel.EROIType;
 
 using TCSLIB;
 using Quantification;

@@ -19,6 +19,7 @@ using System.Drawing;
 using GUILogic.Wizard.FRAPWizard;
 
 using Viewer.Commands;
+using EROIType = TaldeVel.EROIType;
 
 namespace GUILogic.Wizard.FRAPXTWizard
 {
