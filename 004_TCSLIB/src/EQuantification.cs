@@ -24,5 +24,7 @@ namespace TCSLIB
         // Spellings the callers use
         eProfile = e_QUANTIFY_PROFILE,
         EQUANTIFICATION_LSM = e_QUANTIFY_LIVECELL,
+        // Evaluation of the FRET SE wizard; no quantification type of the server
+        FRET = 200,
     };
 }

@@ -1325,6 +1325,12 @@ namespace TCSLIB
         // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
         EIdle = 200,
         FRET_SE_eQuantify = eFRET_SEStepEvaluation,
+        FRET_SE_SBS2_CAPTURE = eFRET_SEStepAcquire,
+        FRET_SE_Step_CAPTURE = eFRET_SEStepAcquire,
+        FRET_SE_SBS3_MANUAL_ACC_REFINE = eFRET_SEStepCorrection,
+        FRET_SE_Step_MANUAL_ACC_REFINE = eFRET_SEStepCorrection,
+        FRET_SE_Step_DONER_ACC_REFINE = eFRET_SEStepCorrectionFactors,
+        FRET_SE_SBS6_AUTHORIZE = eFRET_SEStepEvaluation,
     }
     
     public enum EFRET_SE_CorrectionType

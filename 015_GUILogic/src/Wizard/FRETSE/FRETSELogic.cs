@@ -265,15 +265,15 @@ namespace GUILogic.Wizard.FRETSE
 
             FRETReportParametersTable parametersTable = new FRETReportParametersTable();
 
-            parametersTable.FactorAlpha.SetDouble(FRETSESubjectNode.Instance.FactorAlpha.Get(), "");
-            parametersTable.FactorBeta.SetDouble(FRETSESubjectNode.Instance.FactorBeta.Get(), "");
-            parametersTable.FactorGamma.SetDouble(FRETSESubjectNode.Instance.FactorGamma.Get(), "");
-            parametersTable.FactorDelta.SetDouble(FRETSESubjectNode.Instance.FactorDelta.Get(), "");
-            parametersTable.BKValueChannel1.SetDouble(FRETSESubjectNode.Instance.BKValueChannel1.Get(), "");
-            parametersTable.BKValueChannel2.SetDouble(FRETSESubjectNode.Instance.BKValueChannel2.Get(), "");
-            parametersTable.BKValueChannel3.SetDouble(FRETSESubjectNode.Instance.BKValueChannel3.Get(), "");
+            parametersTable.FactorAlpha.SetDouble(FRETSESubjectNode.Instance.FactorAlpha.Value, "");
+            parametersTable.FactorBeta.SetDouble(FRETSESubjectNode.Instance.FactorBeta.Value, "");
+            parametersTable.FactorGamma.SetDouble(FRETSESubjectNode.Instance.FactorGamma.Value, "");
+            parametersTable.FactorDelta.SetDouble(FRETSESubjectNode.Instance.FactorDelta.Value, "");
+            parametersTable.BKValueChannel1.SetDouble(FRETSESubjectNode.Instance.BKValueChannel1.Value, "");
+            parametersTable.BKValueChannel2.SetDouble(FRETSESubjectNode.Instance.BKValueChannel2.Value, "");
+            parametersTable.BKValueChannel3.SetDouble(FRETSESubjectNode.Instance.BKValueChannel3.Value, "");
 
-            FRETMethod fretMethod = FRETSESubjectNode.Instance.FRETCalculationMode.Get();
+            FRETMethod fretMethod = FRETSESubjectNode.Instance.FRETCalculationMode.Value;
             // "Method 1" is the fallback for any FRETMethod value not handled below.
             string method = "Method 1";
             switch (fretMethod)
@@ -401,7 +401,7 @@ namespace GUILogic.Wizard.FRETSE
                 FRETSESubjectNode.Instance.LastFRETImageId.Set(0);
                 FRETSESubjectNode.Instance.LastShadingImageId.Set(0);
 
-                int selectedElementId = ExpTreeSubjectNode.Instance.SelectedElementID.Get();
+                int selectedElementId = ExpTreeSubjectNode.Instance.SelectedElementID.Value;
 
                 // 0 is no selection and 1 is the image root, so there is no container to search.
                 if (selectedElementId == 0 || selectedElementId == 1) // = Image Root
@@ -497,7 +497,7 @@ namespace GUILogic.Wizard.FRETSE
                 }
 
                 // shadingImageUpdated is worked out here but not used afterwards.
-                int currentShadingMatrixImageId = FRETSESubjectNode.Instance.SourceShadingImageId.Get();
+                int currentShadingMatrixImageId = FRETSESubjectNode.Instance.SourceShadingImageId.Value;
                 bool shadingImageUpdated = false;
                 if (currentShadingMatrixImageId != 0)
                 {
@@ -534,19 +534,19 @@ namespace GUILogic.Wizard.FRETSE
             if (currentSBSStep != EFRET_SEStep.FRET_SE_Step_DONER_ACC_REFINE)
                 return;
 
-            EFRETSECorrectionMode correctionMode = FRETSESubjectNode.Instance.CurrentCorrectionMode.Get();
+            EFRETSECorrectionMode correctionMode = FRETSESubjectNode.Instance.CurrentCorrectionMode.Value;
             int currentImageId = 0;
 
-            if (correctionMode == EFRETSECorrectionMode.ShadingImage)
+            if (correctionMode == EFRETSECorrectionMode.DefineShadingImage)
             {
-                currentImageId = FRETSESubjectNode.Instance.LastShadingImageId.Get();
+                currentImageId = FRETSESubjectNode.Instance.LastShadingImageId.Value;
             }
             else
             {
                 FRETSECorrectionSubjectNode subjectNode = FRETSESubjectNode.Instance.GetCurrentCorrectionSubjectNode();
                 
                 if(subjectNode != null)
-                    currentImageId = subjectNode.LastImageId.Get();
+                    currentImageId = subjectNode.LastImageId.Value;
             }                
             if (currentImageId == 0)
                 return;
@@ -565,7 +565,7 @@ namespace GUILogic.Wizard.FRETSE
         /// </summary>
         private void CreateShadingImageMatrix()
         {
-            int sourceImageId = FRETSESubjectNode.Instance.SourceShadingImageId.Get();
+            int sourceImageId = FRETSESubjectNode.Instance.SourceShadingImageId.Value;
             int imageId = 0;
             
             if (shadingMatrixImage != null)
@@ -601,7 +601,7 @@ namespace GUILogic.Wizard.FRETSE
 
                 // Unlike the other handlers, this failure is shown to the user, because the
                 // shading correction then stays off.
-                RALVONOMessageBox.Show("Cannot create shading image matrix!" + Environment.NewLine + Environment.NewLine + "Details: " + ex.Message);
+                VelmeTro.GUI.LMSMessageBox.Show("Cannot create shading image matrix!" + Environment.NewLine + Environment.NewLine + "Details: " + ex.Message);
             }
 
             shadingFilter.ShadingMatrix = shadingMatrixImage;
@@ -616,7 +616,7 @@ namespace GUILogic.Wizard.FRETSE
         /// </summary>
         private static void CheckCurrentImageShadingMatrix()
         {
-            DMImage currentImage = GUISubject.DataManager.RetrieveImage(MultipleViewerSubjectNode.Instance.CurrentImageID.Get());
+            DMImage currentImage = GUISubject.DataManager.RetrieveImage(MultipleViewerSubjectNode.Instance.CurrentImageID.Value);
             bool is3ChannelImage = false;
             if (currentImage != null)
             {
@@ -627,7 +627,7 @@ namespace GUILogic.Wizard.FRETSE
 
             int matrixId = 0;
             if (is3ChannelImage)
-                matrixId = FRETSESubjectNode.Instance.ShadingImageMatrixId.Get();
+                matrixId = FRETSESubjectNode.Instance.ShadingImageMatrixId.Value;
             QuanificationLogic.Instance.ShadingMatrixIDEntry.Set(matrixId);
         }
 
@@ -645,14 +645,14 @@ namespace GUILogic.Wizard.FRETSE
 
             if (currentSBSStep == EFRET_SEStep.FRET_SE_Step_DONER_ACC_REFINE)
             {
-                EFRETSECorrectionMode correctionMode = FRETSESubjectNode.Instance.CurrentCorrectionMode.Get();
+                EFRETSECorrectionMode correctionMode = FRETSESubjectNode.Instance.CurrentCorrectionMode.Value;
 
                 switch(correctionMode) 
                 {
-                    case EFRETSECorrectionMode.DonorFRETEvaluate:   rsid = ROIRepository.ROISetID_FRETCalc_DonorSignal; break;
-                    case EFRETSECorrectionMode.DonorOnlyEvaluate:   rsid = ROIRepository.ROISetID_FRETCalc_DonorBG; break;
-                    case EFRETSECorrectionMode.AcceptorFRETEvaluate:rsid = ROIRepository.ROISetID_FRETCalc_AcceptorSignal; break;
-                    case EFRETSECorrectionMode.AcceptorOnlyEvaluate:rsid = ROIRepository.ROISetID_FRETCalc_AcceptorBG; break;
+                    case EFRETSECorrectionMode.DonorOnlySignal:   rsid = ROIRepository.ROISetID_FRETCalc_DonorSignal; break;
+                    case EFRETSECorrectionMode.DonorOnlyBackground:   rsid = ROIRepository.ROISetID_FRETCalc_DonorBG; break;
+                    case EFRETSECorrectionMode.AcceptorOnlySignal:rsid = ROIRepository.ROISetID_FRETCalc_AcceptorSignal; break;
+                    case EFRETSECorrectionMode.AcceptorOnlyBackground:rsid = ROIRepository.ROISetID_FRETCalc_AcceptorBG; break;
                     default:
                         rsid = 0;
                         break;
@@ -664,13 +664,13 @@ namespace GUILogic.Wizard.FRETSE
             // EvaluationROISet value not handled here keeps rsid at 0.
             if (currentSBSStep == EFRET_SEStep.FRET_SE_SBS6_AUTHORIZE)
             {
-                EFRETSEEvaluationROISet roiSet = FRETSESubjectNode.Instance.EvaluationROISet.Get();
+                EFRETSEEvaluationROISet roiSet = FRETSESubjectNode.Instance.EvaluationROISet.Value;
                 switch(roiSet) 
                 {
-                    case EFRETSEEvaluationROISet.FRET:
+                    case EFRETSEEvaluationROISet.EQuantify:
                         rsid = 0;
                         break;
-                    case EFRETSEEvaluationROISet.Background:
+                    case EFRETSEEvaluationROISet.EBackground:
                         rsid = ROIRepository.ROISetID_FRETApp_Background;
                         break;
                 }
@@ -714,7 +714,7 @@ namespace GUILogic.Wizard.FRETSE
         /// </summary>
         private static void CheckSystemType()
         {
-            Array steps = HWServerConnection.ServerStateNode_Root.Instance.Acquire.FRET_SE.AvailableStepsList.Get();
+            Array steps = HWServerConnection.ServerStateNode_Root.Instance.Acquire.FRET_SE.AvailableStepsList.Value;
             bool assumeConfocal = true;
             for (int i = 0; i < steps.Length; ++i)
             {
@@ -734,7 +734,7 @@ namespace GUILogic.Wizard.FRETSE
         /// </summary>
         private static IImage CreateSubImage()
         {
-            int imageId = MultipleViewerSubjectNode.Instance.CurrentImageID.Get();
+            int imageId = MultipleViewerSubjectNode.Instance.CurrentImageID.Value;
 
             DMObject obj = DataManager.RetrieveImage(imageId);
 
@@ -745,7 +745,7 @@ namespace GUILogic.Wizard.FRETSE
                 return null;
             }
 
-            int[] dimPos = MultipleViewerSubjectNode.Instance.CurrentDimPositions.Get();
+            int[] dimPos = MultipleViewerSubjectNode.Instance.CurrentDimPositions.Value;
 
             DMImageDescription srcDesc = image.GetImageDescription();            
             int nod = srcDesc.NumberOfDimensions;            
@@ -799,7 +799,7 @@ namespace GUILogic.Wizard.FRETSE
 
                 // Only the first ROI in the set is measured.
                 ROI roi = currentROISet.Count > 0 ? (ROI)currentROISet[0] : null;
-                int shadingImageId = FRETSESubjectNode.Instance.ShadingImageMatrixId.Get();
+                int shadingImageId = FRETSESubjectNode.Instance.ShadingImageMatrixId.Value;
                 DMImage shadingMatrix = shadingImageId != 0 ? DataManager.RetrieveImage(shadingImageId) : null;
 
                 if (roi == null)
@@ -873,7 +873,7 @@ namespace GUILogic.Wizard.FRETSE
                 bool somethingChanged = false;
 
 
-                DMImage currentImage = GUISubject.DataManager.RetrieveImage(MultipleViewerSubjectNode.Instance.CurrentImageID.Get());
+                DMImage currentImage = GUISubject.DataManager.RetrieveImage(MultipleViewerSubjectNode.Instance.CurrentImageID.Value);
 
                 bool selectedElementChanged = roiObserver.HasEntryChanged(MultipleViewerSubjectNode.Instance.CurrentImageID);
 
@@ -921,18 +921,18 @@ namespace GUILogic.Wizard.FRETSE
 
                         FRETFilter.ParameterSet parameters = new FRETFilter.ParameterSet
                         {
-                            Min = thisNode.Min.Get(),
-                            Max = thisNode.Max.Get(),
-                            Alpha = FRETSESubjectNode.Instance.FactorAlpha.Get(),
-                            Beta = FRETSESubjectNode.Instance.FactorBeta.Get(),
-                            Gamma = FRETSESubjectNode.Instance.FactorGamma.Get(),
-                            Delta = FRETSESubjectNode.Instance.FactorDelta.Get(),
-                            Method = FRETSESubjectNode.Instance.FRETCalculationMode.Get() 
+                            Min = thisNode.Min.Value,
+                            Max = thisNode.Max.Value,
+                            Alpha = FRETSESubjectNode.Instance.FactorAlpha.Value,
+                            Beta = FRETSESubjectNode.Instance.FactorBeta.Value,
+                            Gamma = FRETSESubjectNode.Instance.FactorGamma.Value,
+                            Delta = FRETSESubjectNode.Instance.FactorDelta.Value,
+                            Method = FRETSESubjectNode.Instance.FRETCalculationMode.Value 
                         };
                         // Background intensities are indexed 0 to 2 to match channels 1 to 3.
-                        parameters.ChannelBackgroundIntensities[0] = FRETSESubjectNode.Instance.BKValueChannel1.Get();
-                        parameters.ChannelBackgroundIntensities[1] = FRETSESubjectNode.Instance.BKValueChannel2.Get();
-                        parameters.ChannelBackgroundIntensities[2] = FRETSESubjectNode.Instance.BKValueChannel3.Get();
+                        parameters.ChannelBackgroundIntensities[0] = FRETSESubjectNode.Instance.BKValueChannel1.Value;
+                        parameters.ChannelBackgroundIntensities[1] = FRETSESubjectNode.Instance.BKValueChannel2.Value;
+                        parameters.ChannelBackgroundIntensities[2] = FRETSESubjectNode.Instance.BKValueChannel3.Value;
 
                         fretFilter.Parameters = parameters;
 
@@ -964,13 +964,13 @@ namespace GUILogic.Wizard.FRETSE
                             FRETFilter.ParameterSet parameters = fretFilter.Parameters;
                             parameters.ChannelBackgroundIntensities = new[]
                             {
-                                thisNode.BKValueChannel1.Get(),
-                                thisNode.BKValueChannel2.Get(),
-                                thisNode.BKValueChannel3.Get()
+                                thisNode.BKValueChannel1.Value,
+                                thisNode.BKValueChannel2.Value,
+                                thisNode.BKValueChannel3.Value
                             };
-                            parameters.Min = thisNode.Min.Get();
-                            parameters.Max = thisNode.Max.Get();
-                            parameters.Method = thisNode.FRETCalculationMode.Get();
+                            parameters.Min = thisNode.Min.Value;
+                            parameters.Max = thisNode.Max.Value;
+                            parameters.Method = thisNode.FRETCalculationMode.Value;
 
                             fretFilter.Parameters = parameters;
                         }
