@@ -26,9 +26,11 @@ namespace GUILogic.Wizard.FRAPWizard
             observer = SubjectManager.CreateObserver(GetType().ToString());
             // Watches only the main results subject; any change there resyncs all analysers.
             observer.Register(sourceResults.SubjectEntry);
-            observer.UpdateEvent += ObserverUpdateEvent;
 
+            // Subscribed only after the first pass: the analysers it creates update the subject
+            // manager, which would otherwise re-enter Update while the first pass adds them.
             Update();
+            observer.UpdateEvent += ObserverUpdateEvent;
         }
 
         public void Dispose()
