@@ -125,11 +125,11 @@ namespace GUILogic.Wizard.FRAPXTWizard
                     var fretSe = new FRAPTable();
                     // preCount is never zero here only if some point before the trigger had an
                     // index below takeoutLoop; otherwise this divides zero by zero and yields NaN.
-                    fretSe.Pre.SetDouble(preData / preCount);
-                    fretSe.FirstPre.SetDouble(graph[0].Value);
-                    fretSe.LastPre.SetDouble(lastPreVal);
-                    fretSe.FirstPost.SetDouble(firstPostVal);
-                    fretSe.LastPost.SetDouble(graph[graph.Count - 1].Value);
+                    fretSe.Pre.SetDouble(preData / preCount, "");
+                    fretSe.FirstPre.SetDouble(graph[0].Value, "");
+                    fretSe.LastPre.SetDouble(lastPreVal, "");
+                    fretSe.FirstPost.SetDouble(firstPostVal, "");
+                    fretSe.LastPost.SetDouble(graph[graph.Count - 1].Value, "");
                     if (tableResult == null)
                     {
                         // The table result is created once and then reused, so updates overwrite
