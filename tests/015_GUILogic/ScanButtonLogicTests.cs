@@ -1,5 +1,8 @@
 using System;
 using System.Threading;
+using System.Linq;
+using System.Windows.Forms;
+using GUILogic.Forms;
 using GUILogic.ScanButton;
 using GUISubject.Interfaces;
 using GUISubject.SubjectNodes;
@@ -40,6 +43,8 @@ namespace Tests.GUILogicTests
 		{
 			ScanButtonLogic logic = null;
 			IScanButtonSubjectNode live = null;
+			ScanToolBar toolBar = null;
+			CheckBox liveButton = null;
 			UiThread.Run(() =>
 			{
 				LicenseLiveTimeChecker.Init();
@@ -49,10 +54,13 @@ namespace Tests.GUILogicTests
 				logic = new ScanButtonLogic();
 				logic.SetMasterControler(new ScanButtonMasterControlerNormal());
 				live = CurrentScanButtonsSubjectNode.Instance.Live;
+				toolBar = new ScanToolBar(CurrentScanButtonsSubjectNode.Instance);
+				liveButton = toolBar.Buttons.First();
 
 				// The dongle stand-in grants no acquisition licence: every scan button stays disabled.
 				Assert.True(live.Visible.Value);
 				Assert.False(live.Enabled.Value);
+				Assert.False(liveButton.Enabled);
 				Assert.False(CurrentScanButtonsSubjectNode.Instance.Capture.Enabled.Value);
 				Assert.False(live.Checked.Value);
 				Assert.Equal((int)EScanState.eScanIdle, ScanState);
@@ -65,6 +73,9 @@ namespace Tests.GUILogicTests
 			UiThread.Run(() =>
 			{
 				Assert.Equal(ResLibrary.ResObj.Instance.GetString("ID_ModuleScanButtons_Stop"), live.Text.Value);
+				// The toolbar shows what the node says.
+				Assert.True(liveButton.Checked);
+				Assert.Equal(live.Text.Value, liveButton.Text);
 				live.OnClick();
 			});
 
@@ -72,6 +83,8 @@ namespace Tests.GUILogicTests
 			UiThread.Run(() =>
 			{
 				Assert.Equal(ResLibrary.ResObj.Instance.GetString("ID_ModuleScanButtons_Live"), live.Text.Value);
+				Assert.False(liveButton.Checked);
+				toolBar.Dispose();
 				logic.Dispose();
 				ServerInterface.DeInit();
 				LicenseLiveTimeChecker.Exit();

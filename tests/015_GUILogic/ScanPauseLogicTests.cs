@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using GUILogic.Forms;
 using GUILogic.ScanButton;
 using GUISubject.Interfaces;
 using GUISubject.SubjectNodes;
@@ -34,6 +35,7 @@ namespace Tests.GUILogicTests
 		{
 			ScanButtonLogic logic = null;
 			IScanPauseNode pause = null;
+			ScanPauseDialogs dialogs = null;
 			double zBefore = 0;
 			UiThread.Run(() =>
 			{
@@ -41,6 +43,8 @@ namespace Tests.GUILogicTests
 				Assert.True(ServerInterface.Instance().InitServerTree());
 				logic = new ScanButtonLogic();
 				pause = CurrentScanButtonsSubjectNode.Instance.ScanPause;
+				dialogs = new ScanPauseDialogs(pause);
+				Assert.False(dialogs.PauseForm.Visible);
 				zBefore = ServerStateNode_Root.Instance.Acquire.ZPosition.Value;
 				Assert.True(new Command_StartAcquiring().Do());
 			});
@@ -51,6 +55,7 @@ namespace Tests.GUILogicTests
 			UiThread.Run(() =>
 			{
 				Assert.True(pause.PauseEnabled.Value);
+				Assert.True(dialogs.PauseForm.Visible);
 				Assert.False(pause.ShowWaitDialog.Value);
 				Assert.NotEqual(DateTime.MinValue, pause.PauseStartTime.Value);
 
@@ -71,11 +76,13 @@ namespace Tests.GUILogicTests
 				Assert.True(pause.ShowPauseDialog.Value);
 			});
 			Assert.True(WaitFor(() => !pause.ShowPauseDialog.Value, 6));
+			UiThread.Run(() => Assert.False(dialogs.PauseForm.Visible));
 
 			UiThread.Run(() => Assert.True(new Command_StopAcquiring().Do()));
 			Assert.True(WaitFor(() => ServerStateNode_Root.Instance.Acquire.ScanState.Value == (int)EScanState.eScanIdle && !ScanStateChecker.Instance.SendChange.Value, 2));
 			UiThread.Run(() =>
 			{
+				dialogs.Dispose();
 				logic.Dispose();
 				ServerInterface.DeInit();
 			});
