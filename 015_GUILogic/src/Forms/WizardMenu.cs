@@ -1,0 +1,93 @@
+using System;
+using System.Windows.Forms;
+using GUILogic.ScanButton;
+using GUILogic.Wizard.FCS;
+using GUILogic.Wizard.FLIMWizard;
+using GUILogic.Wizard.FRAPWizard;
+using GUILogic.Wizard.FRAPXTWizard;
+using GUILogic.Wizard.FRETAB;
+using GUILogic.Wizard.GIST;
+using GUISubject;
+using SoftwarePatterns;
+
+namespace GUILogic.Forms
+{
+    /// <summary>
+    /// One checkable entry per wizard. Choosing an entry puts the program into that wizard: its
+    /// GUISubjectNode flag is set and its logic is created, which installs the wizard's scan
+    /// buttons; the logic follows the wizard's step on the server node. Choosing the checked entry
+    /// again leaves the wizard and gives the scan buttons back to the normal master controller.
+    /// </summary>
+    public class WizardMenu : ToolStripMenuItem
+    {
+        private ToolStripMenuItem currentItem;
+        private IDisposable currentLogic;
+
+        public WizardMenu()
+            : base("Wizards")
+        {
+            AddWizard("FCS", GUISubjectNode.Instance.IsFCSwizard, delegate { return new FCSLogic(); });
+            AddWizard("FLIM", GUISubjectNode.Instance.IsFFLIMwizard, delegate { return new FLIMLogic(); });
+            AddWizard("FRAP", GUISubjectNode.Instance.IsFRAPwizard, delegate { return new FRAPLogic(); });
+            AddWizard("FRAP-XT", GUISubjectNode.Instance.IsFRAPXTwizard, delegate { return new FRAPXTLogic(); });
+            AddWizard("FRET AB", GUISubjectNode.Instance.IsFRETABwizard, delegate { return new FRETABLogic(); });
+            // GIST has no logic class of its own: its master controller is the whole of it.
+            AddWizard("GIST", null, delegate
+            {
+                ApplicationLogic.Instance.ScanButtonLogic.SetMasterControler(new GISTScanButtonMasterControler());
+                return null;
+            });
+        }
+
+        public bool IsInWizard
+        {
+            get { return currentItem != null; }
+        }
+
+        private void AddWizard(string name, ITSubjectEntry<bool> flag, Func<IDisposable> createLogic)
+        {
+            ToolStripMenuItem item = new ToolStripMenuItem(name);
+            item.Click += delegate
+            {
+                bool enter = item != currentItem;
+                Leave();
+                if (enter)
+                {
+                    currentItem = item;
+                    item.Checked = true;
+                    item.Tag = flag;
+                    if (flag != null)
+                        flag.Value = true;
+                    currentLogic = createLogic();
+                }
+                SubjectManager.Update();
+            };
+            DropDownItems.Add(item);
+        }
+
+        /// <summary>
+        /// Leaves the current wizard, if any.
+        /// </summary>
+        public void Leave()
+        {
+            if (currentItem == null)
+                return;
+            if (currentLogic != null)
+                currentLogic.Dispose();
+            currentLogic = null;
+            ITSubjectEntry<bool> flag = currentItem.Tag as ITSubjectEntry<bool>;
+            if (flag != null)
+                flag.Value = false;
+            currentItem.Checked = false;
+            currentItem = null;
+            ApplicationLogic.Instance.ScanButtonLogic.SetMasterControler(new ScanButtonMasterControlerNormal());
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                Leave();
+            base.Dispose(disposing);
+        }
+    }
+}
