@@ -90,5 +90,36 @@ namespace Tests.GUILogicTests
 				LicenseLiveTimeChecker.Exit();
 			});
 		}
+
+		[Fact]
+		public void FLIMWizardHidesStartSeriesAndBestFocusUntilItEnds()
+		{
+			UiThread.Run(() =>
+			{
+				LicenseLiveTimeChecker.Init();
+				Assert.Equal(EInitServerResult.eOK, ServerInterface.Init());
+				Assert.True(ServerInterface.Instance().InitServerTree());
+				ScanButtonLogic logic = new ScanButtonLogic();
+				logic.SetMasterControler(new ScanButtonMasterControlerNormal());
+				ICurrentScanButtonsSubjectNode buttons = CurrentScanButtonsSubjectNode.Instance;
+				Assert.True(buttons.StartSeries.Visible.Value);
+				Assert.True(buttons.BestFocus.Visible.Value);
+
+				GUILogic.Wizard.FLIMWizard.FLIMLogic flim = new GUILogic.Wizard.FLIMWizard.FLIMLogic();
+				SubjectManager.Update();
+				Assert.False(buttons.StartSeries.Visible.Value);
+				Assert.False(buttons.BestFocus.Visible.Value);
+				Assert.True(buttons.Live.Visible.Value);
+
+				flim.Dispose();
+				SubjectManager.Update();
+				Assert.True(buttons.StartSeries.Visible.Value);
+				Assert.True(buttons.BestFocus.Visible.Value);
+
+				logic.Dispose();
+				ServerInterface.DeInit();
+				LicenseLiveTimeChecker.Exit();
+			});
+		}
 	}
 }
