@@ -1,0 +1,55 @@
+using System.Linq;
+using System.Windows.Forms;
+using CommonDataStructures.License;
+using GUILogic;
+using GUILogic.Forms;
+using GUISubject;
+using GUISubject.Interfaces;
+using GUISubject.SubjectNodes;
+using HWServerConnection;
+using SoftwarePatterns;
+using Xunit;
+
+namespace Tests.GUILogicTests
+{
+	public class ApplicationLogicTests
+	{
+		[Fact]
+		public void WizardEntryEntersAndLeavesTheWizardOnTheRunningLogic()
+		{
+			UiThread.Run(() =>
+			{
+				LicenseLiveTimeChecker.Init();
+				DataManager.Instance.Init();
+				Assert.Equal(EInitServerResult.eOK, ServerInterface.Init());
+				Assert.True(ServerInterface.Instance().InitServerTree());
+				ApplicationLogic.InitInstance();
+				try
+				{
+					ICurrentScanButtonsSubjectNode buttons = CurrentScanButtonsSubjectNode.Instance;
+					WizardMenu menu = new WizardMenu();
+					ToolStripItem flim = menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "FLIM");
+
+					flim.PerformClick();
+					Assert.True(menu.IsInWizard);
+					Assert.True(GUISubjectNode.Instance.IsFFLIMwizard.Value);
+					Assert.False(buttons.StartSeries.Visible.Value);
+
+					flim.PerformClick();
+					Assert.False(menu.IsInWizard);
+					Assert.False(GUISubjectNode.Instance.IsFFLIMwizard.Value);
+					Assert.True(buttons.StartSeries.Visible.Value);
+					// Without an acquisition licence the buttons stay disabled.
+					Assert.False(buttons.StartSeries.Enabled.Value);
+					menu.Dispose();
+				}
+				finally
+				{
+					ApplicationLogic.DeleteInstance();
+					ServerInterface.DeInit();
+					LicenseLiveTimeChecker.Exit();
+				}
+			});
+		}
+	}
+}
