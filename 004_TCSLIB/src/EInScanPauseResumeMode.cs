@@ -7,6 +7,8 @@ namespace TCSLIB
     public enum EInScanPauseResumeMode
     {
         eInScanPauseModeResumeManualResume = 0,
-        eInScanPauseModeResumeAutomaticResume = 1
+        eInScanPauseModeResumeAutomaticResume = 1,
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
+        ERUNMODE_UNDEFINED = 200,
     }
 }

@@ -23,5 +23,8 @@ namespace TCSLIB
         e_QUANTIFY_LAST = 9,
         // Spellings the callers use
         eProfile = e_QUANTIFY_PROFILE,
+        EQUANTIFICATION_LSM = e_QUANTIFY_LIVECELL,
+        // Evaluation of the FRET SE wizard; no quantification type of the server
+        FRET = 200,
     };
 }

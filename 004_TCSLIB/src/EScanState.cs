@@ -28,5 +28,18 @@ namespace TCSLIB
 		scanstate_capturing = eScanSingle,
 		Running = eScanSeries,
 		SCAN_ACQUIRING = eScanSeries,
+		// Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
+		ESS_FRAP = 200,
+		ESS_Cancelling,
+		Starting,
+		Stopping,
+		ESS_ScanFCS,
+		EScanState_ScanWaitConfirmation,
+		EStart = Starting,
+		EStop = Stopping,
+		EScanning = eScanSeries,
+		eNone = eScanIdle,
+		eScanState_GridOrContinuous = eScanSeries,
+		eScanState_QuicksnapAF = eScanBusy,
 	}
 }

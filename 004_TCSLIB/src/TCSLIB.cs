@@ -210,6 +210,12 @@ namespace TCSLIB
         eATLBlockCalibrationAlignment,
         // Spellings the callers use
         TYPE_JOBSEQUENCE = eATLBlockSequence,
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
+        atlBlockType_bleach = 200,
+        atlBlockType_astigmatism_focus,
+        ABT_Marker,
+        ABT_Fret,
+        ABT_PMT_Shutter,
     }
     
     public enum EATLCalibrationAlignmentType
@@ -271,6 +277,22 @@ namespace TCSLIB
         atl_UI_ATLHasNoGUI = eATLUIModeOff,
 
         eAtlActiveMode = eATLUIModeATL,
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
+        atlUIMode_FRAP = eATLUIModeWizardFRAP,
+        atlUIMode_FRAP_FAST = eATLUIModeWizardFRAP_XT,
+        EPhotostim = 200,
+        ELiveDataMode,
+        EPattern,
+        eATLUIMode_ConfoFRAP = eATLUIModeWizardFRAP,
+        eATLUIMode_ConfoFRAP_xt = eATLUIModeWizardFRAP_XT,
+        eATLUIMode_FRET = eATLUIModeWizardFRET_AB,
+        eATLUIMode_FRET_SE = eATLUIModeWizardFRET_SE,
+        eATLUIMode_ATLCM = eATLUIModeCellManipulation,
+        eATLUI_Postprocess_None = 203,
+        eATLUIMode_AlrinorDynamicHT,
+        eATLUIMode_AlrinorDynamicLambda,
+        eATLUIMode_iPALM,
+        eATLUIMode_FRAPBooster,
     }
     
     public enum EATLWaitReason
@@ -1112,6 +1134,12 @@ namespace TCSLIB
         EXPERIMENT_CAMERA = eDataSourceCamera,
         confocal = eDataSourceConfocal,
         EXPERIMENT_OLYMPUS_CONFOCAL_SCAN = eDataSourceConfocal,
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
+        eATL = 200,
+        eMDA,
+        EFile,
+        EHardware,
+        DST_None,
     }
     
     public enum EDetectorAcquisitionMode
@@ -1166,6 +1194,11 @@ namespace TCSLIB
         eFCS_StepFCSSetup,
 
         eFCS_StepMeasurement,
+        Imaging = eFCS_StepImagingSetup,
+        SetCorrPoint = eFCS_StepCorring,
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
+        EFCSS_Ready = 200,
+        EFCSS_Running,
     }
     
     public enum EFLIM_Step
@@ -1230,6 +1263,17 @@ namespace TCSLIB
         eFRAPStepAcquire,
         
         eFRAPStepEvaluation,
+        FRAP_eQuantify = eFRAPStepEvaluation,
+        EFRAP_STEP_SCAN_PRE_BLEACH = eFRAPStepPrePost,
+        EFRAP_STEP_BLEACHING = eFRAPStepBleach,
+        eBleach = eFRAPStepBleach,
+        EFRAP_STEP_FINISHED = eFRAPStepEvaluation,
+        FRAP_ShowFRAPRegionTC = eFRAPStepAcquire,
+        fsAcquiring = eFRAPStepAcquire,
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
+        EFRAP_STEP_SCAN_NOISE = 200,
+        eAfterBleach,
+        eTweakROI,
     }
     
     public enum EFRET_ABStep
@@ -1247,6 +1291,12 @@ namespace TCSLIB
         eFRET_ABStepAcquire,
 
         eFRET_ABStepEvaluation,
+        eBleach = eFRET_ABStepBleach,
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
+        EStopped = 200,
+        FRET_eQuantify = eFRET_ABStepEvaluation,
+        FRETAB_DBCorrection = eFRET_ABStepBleach,
+        FRETAB_EvalCells = eFRET_ABStepEvaluation,
     }
     
     public enum EFRET_SEStep
@@ -1272,6 +1322,15 @@ namespace TCSLIB
         eFRET_SEStepAcquire,
 
         eFRET_SEStepEvaluation,
+        // Spellings the client code uses; values from 200 on are states, modes and steps this server never reports
+        EIdle = 200,
+        FRET_SE_eQuantify = eFRET_SEStepEvaluation,
+        FRET_SE_SBS2_CAPTURE = eFRET_SEStepAcquire,
+        FRET_SE_Step_CAPTURE = eFRET_SEStepAcquire,
+        FRET_SE_SBS3_MANUAL_ACC_REFINE = eFRET_SEStepCorrection,
+        FRET_SE_Step_MANUAL_ACC_REFINE = eFRET_SEStepCorrection,
+        FRET_SE_Step_DONER_ACC_REFINE = eFRET_SEStepCorrectionFactors,
+        FRET_SE_SBS6_AUTHORIZE = eFRET_SEStepEvaluation,
     }
     
     public enum EFRET_SE_CorrectionType

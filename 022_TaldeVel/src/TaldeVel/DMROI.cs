@@ -35,7 +35,12 @@ namespace TaldeVel
         /// The kinds whose outline is closed.
         /// </summary>
         CLOSEDMASK = Polygon | Ellipse | MeasROI | SignalROI | Scanfield | TimingSquareROI,
-        All = 0x7FFFFFFF
+        All = 0x7FFFFFFF,
+        Rectangle = Polygon, eRectangle = Polygon, eSquare = Polygon, eShapeRectangle = Polygon,
+        // ROI-set shapes the confocal ROI scan switches between (line for xt, rounded rectangle for xy)
+        eShapeLine = 0x10000, eShapeRectangleRound = 0x20000,
+        EROIType_Rectangle = Polygon, EROIType_Ellipse_Shaped_Point = Point, Elliptic = Ellipse,
+        ESelectionROIType_Polygon = Polygon, ESelectionROIType_Ellipse = Ellipse, ESelectionROIType_Circumference = CLOSEDMASK
     }
 
     /// <summary>
@@ -52,7 +57,8 @@ namespace TaldeVel
         Delete = 0x8,
         Add = 0x10,
         AddMoveResize = Add | MoveResize,
-        All = 0xFF
+        All = 0xFF,
+        eUndefined = None, eActionAll = All, EROIAction_All = All, Unspecified = None
     }
 
     /// <summary>
@@ -77,7 +83,8 @@ namespace TaldeVel
         Single = 0,
         AddSingle = Single,
         Multiple = 1,
-        AddMultiple = Multiple
+        AddMultiple = Multiple,
+        eMultiContainerSet = Multiple
     }
 
     #endregion
