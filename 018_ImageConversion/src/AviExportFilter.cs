@@ -8,7 +8,6 @@ namespace ImageConversion
 	using System.Windows.Forms;
 	using TaldeVel;
 	using ImageProcessing;
-	using ImageProcessing.Charts;
     using ImageConversion.GraphicsObjects;
 	using ImageConversion.AviFile;
 	using SoftwarePatterns;
@@ -573,7 +572,7 @@ namespace ImageConversion
 				((DMObject)image).GetAttachment(annotationsAttachment);
 				if (annotationsAttachment.AnnotationArray != null && annotationsAttachment.AnnotationArray.Count >0)
 				{
-					int maxUserROICounter = annotations.ID;
+					int maxUserROICounter = (int)annotations.ID;
 
 					foreach (CommonDataStructures.ROIs.SingleROI singleAnnotation in annotationsAttachment.AnnotationArray)
 					{
@@ -594,10 +593,10 @@ namespace ImageConversion
 
 						switch (singleAnnotation.ROIType)
 						{
-							case TaldeVel.EROIType.USER_ROI_TYPE_LINE:
-							case TaldeVel.EROIType.USER_ROI_TYPE_POLYLINE:
-							case TaldeVel.EROIType.USER_ROI_TYPE_FREE_HAND_LINE:
-							case TaldeVel.EROIType.USER_ROI_TYPE_ARROW:
+							case TaldeVel.EROIType.eLineROI:
+							case TaldeVel.EROIType.ePolyLineROI:
+							case TaldeVel.EROIType.eFreeHandLineROI:
+							case TaldeVel.EROIType.eArrowROI:
 							{
 								// Line-like annotations are always drawn in the default annotation
 								// colour, whatever colour they were stored with.

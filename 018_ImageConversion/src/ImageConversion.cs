@@ -183,10 +183,10 @@ namespace ImageConversion
                     // The pixel length is width × height × frames and does not include the 2-byte
                     // factor applied below for resolutions above 8 bits. Example: 512×512 with 10
                     // frames gives 2,621,440, and 2,621,448 once the 8 header bytes are added.
-                    binaryStream.Write((uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * frameNumber)+8);
+                    binaryStream.Write((uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber)+8);
                     binaryStream.Write((short)0x7FE0);//GroupNumber
                     binaryStream.Write((short)(0x10));//ElementNumber
-                    UintLength              = (uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * frameNumber);
+                    UintLength              = (uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber);
                     binaryStream.Write(UintLength);
                     
                     FrameFilter frameFilter = new FrameFilter();
@@ -307,7 +307,7 @@ namespace ImageConversion
             }
             else
             {
-                RALVONOMessageBox.Show(ResObj.Instance.GetString("ID_ImageExportFilter_MsgBox_ToLarge"));
+                LMSMessageBox.Show(ResObj.Instance.GetString("ID_ImageExportFilter_MsgBox_ToLarge"));
             }
         }
 
@@ -383,10 +383,10 @@ namespace ImageConversion
                 binaryStream.Write(UintLength);
                 // The pixel length written here is width × height × frames, without the ×3 for the
                 // RGB samples that are actually streamed below.
-                binaryStream.Write((uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * frameNumber)+8);
+                binaryStream.Write((uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber)+8);
                 binaryStream.Write((short)0x7FE0);//GroupNumber
                 binaryStream.Write((short)(0x10));//ElementNumber
-                UintLength              = (uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * frameNumber);
+                UintLength              = (uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber);
                 binaryStream.Write(UintLength);
 
                 FrameFilter frameFilter = new FrameFilter();
@@ -499,10 +499,10 @@ namespace ImageConversion
                     binaryStream.Write((short)0);//ElementNumber
                     UintLength = (uint)sizeof(uint);
                     binaryStream.Write(UintLength);
-                    binaryStream.Write((uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * frameNumber) + 8);
+                    binaryStream.Write((uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber) + 8);
                     binaryStream.Write((short)0x7FE0);//GroupNumber
                     binaryStream.Write((short)(0x10));//ElementNumber
-                    UintLength = (uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * frameNumber);
+                    UintLength = (uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber);
                     binaryStream.Write(UintLength);
 
                     BitmapFilter.ParameterSet p = new BitmapFilter.ParameterSet();

@@ -892,7 +892,7 @@ namespace ImageConversion
                 image.GetAttachment(annoAttachment);
                 if (annoAttachment.AnnotationArray != null && annoAttachment.AnnotationArray.Count > 0)
                 {
-                    String setName = storedAnnoSet.ID;
+                    String setName = storedAnnoSet.ID.ToString();
                     foreach (SingleROI roi in annoAttachment.AnnotationArray)
                     {
                         String name = roi.Name;

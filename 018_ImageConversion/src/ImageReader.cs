@@ -149,6 +149,18 @@ namespace ImageConversion
 			}
 		}
 		
+        /// <summary>
+        /// All pixels of the frame, indexed [x, y]; the counterpart of SetFrame.
+        /// </summary>
+        public ulong[,] GetFrame()
+		{
+			ulong[,] values = new ulong[m_width, m_height];
+			for(int y = 0; y < (int)m_height; y++)
+				for(int x = 0; x < (int)m_width; x++)
+					values[x, y] = GetPixel(x, y);
+			return values;
+		}
+		
         unsafe public void SetFrame(ulong[,] values)
 		{
 			byte* tmp = m_maptr;

@@ -205,7 +205,7 @@ namespace ImageConversion
 
 				  if (File.Exists(m_imageName))
 				  {
-					  DialogResult result = RALVONOMessageBox.Show(m_imageName + " " + ResObj.Instance.GetString("ID_AviExportFilter_MsgBox_FileExist"),
+					  DialogResult result = LMSMessageBox.Show(m_imageName + " " + ResObj.Instance.GetString("ID_AviExportFilter_MsgBox_FileExist"),
 						  "LAS AF", MessageBoxButtons.YesNo);
 					  if (result != DialogResult.Yes)
 						  return;
@@ -280,7 +280,7 @@ namespace ImageConversion
 						channelFileName = Path.Combine(Path.GetDirectoryName(m_imageName), channelFileName);
 						if (File.Exists(channelFileName))
 						{
-							DialogResult result = RALVONOMessageBox.Show(channelFileName + " " + ResObj.Instance.GetString("ID_AviExportFilter_MsgBox_FileExist"),
+							DialogResult result = LMSMessageBox.Show(channelFileName + " " + ResObj.Instance.GetString("ID_AviExportFilter_MsgBox_FileExist"),
 								"LAS AF", MessageBoxButtons.YesNo);
 							if (result != DialogResult.Yes)
 								return;
@@ -362,7 +362,7 @@ namespace ImageConversion
 
 			if (!exportSucceeded)
 			{
-				RALVONOMessageBox.Show(ResObj.Instance.GetString("ID_Export_File_Error")
+				LMSMessageBox.Show(ResObj.Instance.GetString("ID_Export_File_Error")
 					+ "\r\nDetails: " + details, ResObj.Instance.GetString("ID_Export_File_Error_Title"),
 					MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
@@ -444,7 +444,7 @@ namespace ImageConversion
 						filterFileName = Path.Combine(Path.GetDirectoryName(m_imageName), filterFileName);
 						if (File.Exists(filterFileName))
 						{
-							DialogResult result = RALVONOMessageBox.Show(filterFileName + " " + ResObj.Instance.GetString("ID_AviExportFilter_MsgBox_FileExist"),
+							DialogResult result = LMSMessageBox.Show(filterFileName + " " + ResObj.Instance.GetString("ID_AviExportFilter_MsgBox_FileExist"),
 								"LAS AF", MessageBoxButtons.YesNo);
 							if (result != DialogResult.Yes)
 								return;
@@ -486,7 +486,7 @@ namespace ImageConversion
 
 			if (!exportSucceeded)
 			{
-				RALVONOMessageBox.Show(ResObj.Instance.GetString("ID_AviExportFilter_MsgBox_ExportError")
+				LMSMessageBox.Show(ResObj.Instance.GetString("ID_AviExportFilter_MsgBox_ExportError")
 					+ details, ResObj.Instance.GetString("ID_AviExportFilter_MsgBox_ExportError_Caption"),
 					MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
@@ -639,11 +639,11 @@ namespace ImageConversion
 						{
 							// Label, text, rectangle and ellipse ROIs are all set to the default
 							// annotation colour. ROIs of other types keep their stored colour.
-							case EROIType.ROIType_Label:
-							case EROIType.ROIType_Text:
+							case EROIType.eClipRegionTextROI:
+							case EROIType.eTextROI:
 
-							case EROIType.ROIType_Rectangle:
-							case EROIType.ROIType_Ellipse:
+							case EROIType.eRectROI:
+							case EROIType.eEllipseROI:
 								// Text ROIs
 								roi.ROIColor = SingleROI.DefaultAnnotationColour;
 								break;

@@ -9,7 +9,6 @@ using ImageConversion;
 
 using CommonDataStructures.ROIs;
 using CommonDataStructures.SISystem;
-using CommonDataStructures.Transformations;
 using CommonDataStructures.LUTs;
 
 using TaldeVel;
@@ -295,10 +294,10 @@ namespace ImageConversion.GraphicsObjects
 
 					// The bottom label shows the start of the range and the top one the end, both
 					// scaled by ScaleMax: ScaleMax 1000 with RangeBegin 0.2 shows 200 in RoiUnit.
-					g.DrawString(new RALVONOQuantity(RoiLut.ScaleMax * RoiLut.RangeBegin,RoiUnit).ToString(), FontLabelText, 
+					g.DrawString(new LMSQuantity(RoiLut.ScaleMax * RoiLut.RangeBegin,RoiUnit).ToString(), FontLabelText, 
 						new SolidBrush(m_ROI.ROIColor), new RectangleF(centerLab2, textSize), sformat);
 
-					g.DrawString(new RALVONOQuantity(RoiLut.ScaleMax * RoiLut.RangeEnd,RoiUnit).ToString(), FontLabelText, 
+					g.DrawString(new LMSQuantity(RoiLut.ScaleMax * RoiLut.RangeEnd,RoiUnit).ToString(), FontLabelText, 
 						new SolidBrush(m_ROI.ROIColor), new RectangleF(centerLab, textSize), sformat);
 				}
 				catch

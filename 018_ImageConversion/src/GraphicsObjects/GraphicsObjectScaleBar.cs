@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 
 using TaldeVel;
 using CommonDataStructures.ROIs;
-using CommonDataStructures.Calibration;
 using CommonDataStructures.SISystem;
 using Quantification;
 namespace ImageConversion.GraphicsObjects {

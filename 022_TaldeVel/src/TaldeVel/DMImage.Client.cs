@@ -49,6 +49,7 @@ namespace TaldeVel
     {
         DMImageDescription GetImageDescription();
         MemoryAccess GetMemory(bool bWriteAccess);
+        MemoryAccess GetMemory(UInt64 Offset, UInt64 Size, bool bWriteAccess);
         UInt64 GetMemorySize();
         SubImage GetSubImage(UInt64 ByteOffset, DMImageDescription SubImageDescription);
         MemoryLock LockMemory(bool bWriteAccess);
@@ -443,6 +444,14 @@ namespace TaldeVel
         public virtual MemoryAccess GetMemory(bool bWriteAccess)
         {
             return MemoryAccess.Create(Ref.ElementID, Ref.Offset, GetMemorySize(), bWriteAccess);
+        }
+
+        /// <summary>
+        /// Access to Size bytes of this part, from Offset (counted from this part's start) on.
+        /// </summary>
+        public virtual MemoryAccess GetMemory(UInt64 Offset, UInt64 Size, bool bWriteAccess)
+        {
+            return MemoryAccess.Create(Ref.ElementID, Ref.Offset + Offset, Size, bWriteAccess);
         }
 
         public virtual MemoryLock LockMemory(bool bWriteAccess)

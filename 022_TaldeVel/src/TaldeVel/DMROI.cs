@@ -32,6 +32,26 @@ namespace TaldeVel
         ROIText = 0x4000,
         ROIDateTime = 0x8000,
         /// <summary>
+        /// Kinds the drawing and export code (018 ImageConversion) names; the ones that match a
+        /// kind above share its value.
+        /// </summary>
+        ePointROI = Point,
+        ePolyROI = Polygon,
+        eEllipseROI = Ellipse,
+        eTextROI = Text,
+        eLineROI = GridLine,
+        eClipRegionTextROI = ROIText,
+        eRectROI = 0x10000,
+        eRect3DROI = 0x20000,
+        ePolyLineROI = 0x40000,
+        eTriangleROI = 0x80000,
+        eScaleBarROI = 0x100000,
+        eScaleBarSROI = 0x200000,
+        eArrowROI = 0x400000,
+        eImageLutROI = 0x800000,
+        eRangeIndicatorROI = 0x1000000,
+        eFreeHandLineROI = 0x2000000,
+        /// <summary>
         /// The kinds whose outline is closed.
         /// </summary>
         CLOSEDMASK = Polygon | Ellipse | MeasROI | SignalROI | Scanfield | TimingSquareROI,
