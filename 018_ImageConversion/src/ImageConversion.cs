@@ -682,7 +682,7 @@ namespace ImageConversion
                 frameElement.SetAttribute("Offset", frame.Offset.ToString());
             }
             XLifName    = ((DMObject)image).GetName() + ".xlif";
-            img.Save(Folder + "\\" + XLifName);
+            img.Save(Path.Combine(Folder, XLifName));
         }
         /// <summary>
         /// Returns null, so that no descriptor is written, unless the "RemoteStiching" license key
@@ -730,7 +730,7 @@ namespace ImageConversion
             }
             // Collections are saved as "<name>.xlcf". Experiments use ".xlef" below.
             XLifName                            = ((DMObject)Col).GetName() + ".xlcf";
-            img.Save(Folder + "\\" + XLifName);
+            img.Save(Path.Combine(Folder, XLifName));
         }
         protected override void GenerateXLIFExperimentFile(DMExperiment Exp, string Folder, List<string> ReferenceList)
         {
@@ -739,7 +739,7 @@ namespace ImageConversion
             {
                 return;
             }
-            img.Save(Folder + "\\" + ((DMObject)Exp).GetName() + ".xlef");
+            img.Save(Path.Combine(Folder, ((DMObject)Exp).GetName() + ".xlef"));
         }
     }
 }

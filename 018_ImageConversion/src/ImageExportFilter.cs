@@ -410,7 +410,7 @@ namespace ImageConversion
             String origFolder = m_outputFolder;
             if (m_useDirectories)
             {
-                m_outputFolder = String.Format("{0}\\{1}", m_outputFolder, Path.GetFileNameWithoutExtension(experiment.Name));
+                m_outputFolder = Path.Combine(m_outputFolder, Path.GetFileNameWithoutExtension(experiment.Name));
                 DirectoryInfo di = new DirectoryInfo(m_outputFolder);
                 if (!di.Exists)
                 {
@@ -480,7 +480,7 @@ namespace ImageConversion
             String origFile = m_imageName;
             if (m_useDirectories)
             {
-                m_outputFolder = String.Format("{0}\\{1}", m_outputFolder, Name);
+                m_outputFolder = Path.Combine(m_outputFolder, Name);
                 DirectoryInfo di = new DirectoryInfo(m_outputFolder);
                 if (!di.Exists)
                 {
@@ -596,7 +596,7 @@ namespace ImageConversion
 
         private String GenerateImageFileName(String OutputFolder, String ImageName, long index)
         {
-            String filename = String.Format("{0}\\{1}{2}", OutputFolder, ImageName, FileDimName(index));
+            String filename = Path.Combine(OutputFolder, ImageName + FileDimName(index));
             return filename;
         }
 
@@ -730,14 +730,14 @@ namespace ImageConversion
 
                         // One legend file per channel: a 100x500 colour strip with the top and
                         // bottom values written to its right.
-                        String filename = String.Format("{0}\\{1}ch{2}LUT.tif", m_outputFolder, m_imageName, i);
+                        String filename = Path.Combine(m_outputFolder, String.Format("{0}ch{1}LUT.tif", m_imageName, i));
                         bmap.Save(filename);
                     }
 
                     String exporterInfo = "<?xml version=\"1.0\"?>\r\n";
                     exporterInfo += image.GetXMLAsString();
 
-                    String finfopath = String.Format("{0}\\{1}.xml", m_outputFolder, m_imageName);
+                    String finfopath = Path.Combine(m_outputFolder, m_imageName + ".xml");
 
                     FileStream fStreamInfo = new FileStream(finfopath, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                     StreamWriter swInfo = new StreamWriter(fStreamInfo);
@@ -770,7 +770,7 @@ namespace ImageConversion
                     // DICOM receives the whole image and the frame count in one call instead of
                     // separate frames. It returns early, which skips writing the XLIF file and
                     // restoring m_imageName.
-                    m_ImageSaver(image, String.Format("{0}\\{1}", m_outputFolder, m_imageName), (int)frameContainer.GetFrameCount(), new List<SFrameInfo>());
+                    m_ImageSaver(image, Path.Combine(m_outputFolder, m_imageName), (int)frameContainer.GetFrameCount(), new List<SFrameInfo>());
                     m_progressDisplay.Set(1.0);
                     SubjectManager.Update();
                     WindowsAPI.DoPaintEvents();
