@@ -73,6 +73,41 @@ namespace ImageConversion
 		}
 
 		/// <summary>
+		/// A packed copy of a one-channel frame, so that its memory holds exactly
+		/// the frame's samples, row by row.
+		/// </summary>
+		private static DMImage CopyFrame(IImage frame)
+		{
+			DMImageDescription desc = frame.GetImageDescription();
+			DMChannelDescription channelDesc = (DMChannelDescription)desc.GetChannelDescription(0).Clone();
+			ulong bytes = (ulong)(channelDesc.Resolution <= 8 ? 1 : 2);
+			DMDimensionDescription dimX = (DMDimensionDescription)desc.GetDimDescription(0).Clone();
+			DMDimensionDescription dimY = (DMDimensionDescription)desc.GetDimDescription(1).Clone();
+			dimX.MemoryIncrement.BytesInc = bytes;
+			dimY.MemoryIncrement.BytesInc = bytes * dimX.NumberOfElements;
+			channelDesc.MemoryOffset.BytesInc = 0;
+
+			DMImageDescription copyDesc = new DMImageDescription();
+			copyDesc.AddDimDescription(dimX, true);
+			copyDesc.AddDimDescription(dimY, true);
+			copyDesc.AddChannelDescription(channelDesc, true);
+			DMImage copy = DMImage.CreateNewImage("DimensionFilterFrame", "", copyDesc);
+
+			ImageReader source = new ImageReader(frame);
+			ImageReader target = new ImageReader(copy, true);
+			try
+			{
+				target.SetFrame(source.GetFrame());
+			}
+			finally
+			{
+				source.Dispose();
+				target.Dispose();
+			}
+			return copy;
+		}
+
+		/// <summary>
 		/// Walks through all channels and frames
 		/// </summary>
 		/// <param name="progressDisplay">progress from 0 to 1, may be null</param>
@@ -96,11 +131,18 @@ namespace ImageConversion
 					for (long frame = 0; frame < frames; frame++)
 					{
 						channelFilter.InputImage = frameFilter.GetFrame(frame);
-						IImage channelImage = channelFilter.GetChannel(channel);
-						using (MemoryAccess memory = channelImage.GetMemory(false))
+						DMImage frameCopy = CopyFrame(channelFilter.GetChannel(channel));
+						try
 						{
-							if (m_FrameProcessor != null)
-								m_FrameProcessor(memory);
+							using (MemoryAccess memory = frameCopy.GetMemory(false))
+							{
+								if (m_FrameProcessor != null)
+									m_FrameProcessor(memory);
+							}
+						}
+						finally
+						{
+							frameCopy.Delete();
 						}
 						if (progressDisplay != null)
 							progressDisplay.Set((double)(channel * frames + frame + 1) / (double)(channels * frames));

@@ -2,7 +2,12 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using CommonDataStructures;
+using CommonDataStructures.ROIs;
 using ImageConversion;
+using ImageConversion.GraphicsObjects;
+using ImageConversion.Markers;
+using ImageProcessing;
 using SoftwarePatterns;
 using TaldeVel;
 using Xunit;
@@ -111,6 +116,182 @@ namespace Tests.ImageConversionTests
 								Assert.Equal(gray[Sample(z, c, x, y)].R, bmp.GetPixel(x, y).R);
 					}
 				}
+		}
+
+		private static DMImage MakeSingleFrame()
+		{
+			return MakeTestImage(1);
+		}
+
+		[Fact]
+		public void JpegExportOfOneFrameIsReadBack()
+		{
+			JpegExportFilter filter = new JpegExportFilter(m_Folder, "", 100);
+			filter.UseOverlay = false;
+			filter.ImageSource = MakeSingleFrame();
+			Save(filter);
+
+			string[] files = Directory.GetFiles(m_Folder, "*_ch01.jpg");
+			Assert.Single(files);
+			using (Bitmap bmp = new Bitmap(files[0]))
+			{
+				Assert.Equal(new Size(4, 3), bmp.Size);
+				Assert.Equal(ImageFormat.Jpeg, bmp.RawFormat);
+				// Lossy: the darkest and the brightest corner keep their order.
+				Assert.True(bmp.GetPixel(0, 0).G < bmp.GetPixel(3, 2).G);
+			}
+		}
+
+		[Fact]
+		public void RawExportWritesTheChannelBytes()
+		{
+			RawExportFilter filter = new RawExportFilter(m_Folder, "raw");
+			filter.ImageSource = MakeSingleFrame();
+			Directory.CreateDirectory(m_Folder);
+			UiThread.Run(() => filter.Save(null));
+			filter.Dispose();
+
+			for (int c = 0; c < 2; c++)
+			{
+				byte[] bytes = File.ReadAllBytes(Path.Combine(m_Folder, string.Format("raw_ch0{0}.lrs", c)));
+				Assert.Equal(12, bytes.Length);
+				for (int y = 0; y < 3; y++)
+					for (int x = 0; x < 4; x++)
+						Assert.Equal(Sample(0, c, x, y), bytes[x + 4 * y]);
+			}
+		}
+
+		[Fact]
+		public void AsciiExportWritesThePixelValues()
+		{
+			ASCIIExportFilter filter = new ASCIIExportFilter(m_Folder, "");
+			filter.ImageSource = MakeSingleFrame();
+			Save(filter);
+
+			string[] files = Directory.GetFiles(m_Folder, "*_ch01.txt");
+			Assert.Single(files);
+			string[] lines = File.ReadAllLines(files[0]);
+			Assert.Equal(3, lines.Length);
+			Assert.Equal("7\t8\t9\t10", lines[1]);
+			Assert.Empty(Directory.GetFiles(m_Folder, "*.xml"));
+		}
+
+		[Fact]
+		public void MicronBarIsDrawnAtTheRoundedLength()
+		{
+			ExportMarkerMicron micron = new ExportMarkerMicron();
+			micron.MarkerEntryDockingLocation = MarkerEntryDockingLocations.BottomLeft;
+			ExportMarkers markers = new ExportMarkers();
+			markers.Add(micron);
+			// 0.5 um pixels: 120 px would be 60 um, rounded down to 50 um, i.e. 100 px.
+			markers.PixelSize = 0.5e-6;
+			markers.ImageWidth = 300;
+
+			using (Bitmap bmp = new Bitmap(300, 100))
+			{
+				using (Graphics g = Graphics.FromImage(bmp))
+					g.Clear(Color.Black);
+				markers.DrawToBitmap(bmp);
+				// The bar is the bottom row of the 36 px high marker, 5 px above the image edge.
+				int first = -1, last = -1;
+				for (int x = 0; x < 300; x++)
+				{
+					if (bmp.GetPixel(x, 100 - 5 - 1).R > 128)
+					{
+						if (first < 0) first = x;
+						last = x;
+					}
+				}
+				Assert.Equal(5, first);
+				// The line ends may lose a pixel to rasterising.
+				Assert.InRange(last - first + 1, 99, 100);
+			}
+		}
+
+		[Fact]
+		public void CropKeepsTheChosenRangeOfEachDimension()
+		{
+			DMImage image = MakeTestImage(3);
+			CropTool crop = null;
+			IImage output = null;
+			UiThread.Run(() =>
+			{
+				crop = new CropTool(null);
+				crop.InputImage = image;
+				crop.ParamSet.UseChannel = new bool[] { false, true };
+				crop.ParamSet.StartDim = new ulong[] { 2, 2, 2 };
+				crop.ParamSet.StopDim = new ulong[] { 3, 3, 3 };
+				crop.ParamSet.EveryDim = new ulong[] { 1, 1, 1 };
+				crop.ParamSet.UseEveryDim = new bool[] { false, false, false };
+				crop.GenerateOutputData();
+				output = crop.OutputImage;
+			});
+			DMImageDescription desc = output.GetImageDescription();
+			Assert.Equal(2UL, desc.GetDimDescription(0).NumberOfElements);
+			Assert.Equal(2UL, desc.GetDimDescription(1).NumberOfElements);
+			Assert.Equal(2UL, desc.GetDimDescription(2).NumberOfElements);
+			Assert.Equal(1, desc.NumberOfChannels);
+			using (FrameFilter frames = new FrameFilter())
+			{
+				frames.InputImage = output;
+				ImageReader reader = new ImageReader(frames.GetFrame(1));
+				// Output (0, 0) of plane 1 is input (1, 1) of plane 2, channel 1.
+				Assert.Equal((ulong)Sample(2, 1, 1, 1), reader.GetPixel(0, 0));
+				reader.Dispose();
+			}
+		}
+
+		[Fact]
+		public void ResizeGivesTheNewSize()
+		{
+			DMImage image = MakeTestImage(1);
+			IImage output = null;
+			UiThread.Run(() =>
+			{
+				ResizeTool resize = new ResizeTool(null);
+				resize.InputImage = image;
+				ResizeTool.ParameterSet param = new ResizeTool.ParameterSet();
+				param.NewWidth = 8;
+				param.NewHeight = 6;
+				param.NewBitDepth = 8;
+				resize.ParamSet = param;
+				resize.GenerateOutputData();
+				output = resize.OutputImage;
+			});
+			DMImageDescription desc = output.GetImageDescription();
+			Assert.Equal(8UL, desc.GetDimDescription(0).NumberOfElements);
+			Assert.Equal(6UL, desc.GetDimDescription(1).NumberOfElements);
+			Assert.Equal(2, desc.NumberOfChannels);
+		}
+
+		[Fact]
+		public void PolygonROIIsDrawnThroughTheConverter()
+		{
+			SingleROI roi = new SingleROI(EROIType.Polygon, EROIAction.All, EROITransformationType.None);
+			roi.Vertices = new PointF[] { new PointF(2, 2), new PointF(8, 2), new PointF(8, 8), new PointF(2, 8) };
+			roi.ROIColor = Color.Red;
+			GraphicsObjectBase go = ROIGraphicsObjectConverter.ROIToGraphicsObject(roi);
+			Assert.IsType<GraphicsObjectPolygon>(go);
+
+			// World 0..10 onto a 100 x 100 drawing area.
+			ScaleTransform t = new ScaleTransform();
+			t.WorldCoordinates = new RectangleF(0, 0, 10, 10);
+			t.DrawingArea = new RectangleF(0, 0, 100, 100);
+			go.Transformation = t;
+			using (Bitmap bmp = new Bitmap(100, 100))
+			{
+				using (Graphics g = Graphics.FromImage(bmp))
+				{
+					g.Clear(Color.Black);
+					go.Draw(g);
+				}
+				Assert.True(bmp.GetPixel(50, 20).R > 128);
+				Assert.True(bmp.GetPixel(80, 50).R > 128);
+				Assert.True(bmp.GetPixel(50, 50).R < 128);
+				Assert.True(bmp.GetPixel(10, 10).R < 128);
+			}
+			Assert.Same(go, go.HitTest(new PointF(50, 20)));
+			Assert.Null(go.HitTest(new PointF(50, 50)));
 		}
 	}
 }
