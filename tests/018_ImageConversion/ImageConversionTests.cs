@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using CommonDataStructures;
 using CommonDataStructures.ROIs;
+using CommonlLifeToolStuctures;
 using ImageConversion;
 using ImageConversion.GraphicsObjects;
 using ImageConversion.Markers;
@@ -292,6 +293,48 @@ namespace Tests.ImageConversionTests
 			}
 			Assert.Same(go, go.HitTest(new PointF(50, 20)));
 			Assert.Null(go.HitTest(new PointF(50, 50)));
+		}
+
+		[Fact]
+		public void AviExportWritesOneVideoFramePerPlane()
+		{
+			string file = Path.Combine(m_Folder, "movie.avi");
+			Directory.CreateDirectory(m_Folder);
+			UiThread.Run(() =>
+			{
+				DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
+				DataManager.AllocVirtualMemoryForStartUp();
+				DataManager.Instance.Init();
+				ExperimentManager.Init();
+				try
+				{
+					DMExperiment experiment = DMExperiment.CreateNewExperiment("Movie experiment");
+					DMImage image = MakeTestImage(3);
+					Assert.True(experiment.AddChild(image));
+
+					AviExportFilter filter = new AviExportFilter(file);
+					filter.ImageSource = image;
+					ISubject subject = SubjectManager.CreateSubject("AviProgress" + Guid.NewGuid().ToString("N"));
+					filter.Save(true, false, 5.0, subject.CreateEntry<double>("Progress", 0.0));
+				}
+				finally
+				{
+					ExperimentManager.Exit();
+				}
+			});
+
+			ALRATO.IA.FSAVI avi = new ALRATO.IA.FSAVI(file, true);
+			try
+			{
+				ALRATO.IA.FSVideoStream stream = avi.GetVideoStream();
+				Assert.Equal(3, stream.CountFrames);
+				Assert.Equal(4, stream.Width);
+				Assert.Equal(3, stream.Height);
+			}
+			finally
+			{
+				avi.Close();
+			}
 		}
 	}
 }
