@@ -473,8 +473,8 @@ namespace ImageConversion
                 {
                     count++;
                     
-                    DMImage img = obj as DMImage;
-                    DMImageDescription desc = img.GetImageDescription();
+                    DMImage lambdaImage = obj as DMImage;
+                    DMImageDescription desc = lambdaImage.GetImageDescription();
                     // The resolution of the last matching scan is used. It stays 8 if none match.
                     resolution = desc.GetChannelDescription(0).Resolution;
 
@@ -487,7 +487,7 @@ namespace ImageConversion
                         contourDimExtent[3] = (int)(desc.GetDimDescription(2).Origin * 1e9 + desc.GetDimDescription(2).Length * 1e9);
 
 
-                    int wl=GetEmissionWavelength(img);
+                    int wl=GetEmissionWavelength(lambdaImage);
 
                     if (desc.GetDimDescription(2).NumberOfElements > 1)
                     {
@@ -505,7 +505,7 @@ namespace ImageConversion
                     if (wl > contourDimExtent[2])
                         contourDimExtent[2] = wl;
 
-                    m_totalFrames += (img as DMImage).GetImageDescription().GetDimDescription(2).NumberOfElements;
+                    m_totalFrames += (lambdaImage as DMImage).GetImageDescription().GetDimDescription(2).NumberOfElements;
                 }
             }
 
