@@ -336,5 +336,20 @@ namespace Tests.ImageConversionTests
 				avi.Close();
 			}
 		}
+
+		[Fact]
+		public void DelaunaySplitsASquareWithItsCentreIntoFourTriangles()
+		{
+			System.Collections.Generic.List<Triangulator.Geometry.Point> points = new System.Collections.Generic.List<Triangulator.Geometry.Point>();
+			points.Add(new Triangulator.Geometry.Point(0, 0));
+			points.Add(new Triangulator.Geometry.Point(10, 0));
+			points.Add(new Triangulator.Geometry.Point(10, 10));
+			points.Add(new Triangulator.Geometry.Point(0, 10));
+			points.Add(new Triangulator.Geometry.Point(5, 5));
+			System.Collections.Generic.List<Triangulator.Geometry.Triangle> triangles = Triangulator.Delauney.Triangulate(points);
+			Assert.Equal(4, triangles.Count);
+			foreach (Triangulator.Geometry.Triangle t in triangles)
+				Assert.True(t.p1 == 4 || t.p2 == 4 || t.p3 == 4);
+		}
 	}
 }
