@@ -151,12 +151,36 @@ namespace ImageConversion.GraphicsObjects
 	}
 
 	/// <summary>
-	/// Text annotation: the ROI's name written at its first vertex
+	/// Text annotation written at its first vertex: the annotation text (or
+	/// date) in its own font and colour, else the ROI's name
 	/// </summary>
 	public class GraphicsObjectText : GraphicsObjectSingle
 	{
 		public GraphicsObjectText(SingleROI roi) : base(roi)
 		{
+			AnnotationROI annotation = roi as AnnotationROI;
+			if (annotation != null)
+			{
+				if (annotation.AnnFont != null)
+					FontLabelText = annotation.AnnFont;
+				ColorLine = annotation.AnnTextColour;
+			}
+		}
+
+		/// <summary>
+		/// The text drawn
+		/// </summary>
+		public string Text
+		{
+			get
+			{
+				AnnotationROI annotation = m_ROI as AnnotationROI;
+				if (annotation == null)
+					return m_ROI.Name;
+				if (annotation.ROIType == TaldeVel.EROIType.ROIDateTime && annotation.AnnDateTimeFormat != null)
+					return annotation.AnnDateTime.ToString(annotation.AnnDateTimeFormat);
+				return annotation.AnnText;
+			}
 		}
 
 		protected override void DrawShape(Graphics g, Pen pen)
@@ -165,13 +189,14 @@ namespace ImageConversion.GraphicsObjects
 
 		protected override void DrawLabel(Graphics g)
 		{
-			if (m_ROI == null || m_ROI.Name == null || m_DataPoints.Length == 0)
+			string text = Text;
+			if (text == null || text.Length == 0 || m_DataPoints.Length == 0)
 				return;
-			SizeF size = g.MeasureString(m_ROI.Name, FontLabelText);
+			SizeF size = g.MeasureString(text, FontLabelText);
 			m_LabelRect = new RectangleF(m_DataPoints[0], size);
 			using (SolidBrush brush = new SolidBrush(ColorLine))
 			{
-				g.DrawString(m_ROI.Name, FontLabelText, brush, m_LabelRect);
+				g.DrawString(text, FontLabelText, brush, m_LabelRect);
 			}
 		}
 
