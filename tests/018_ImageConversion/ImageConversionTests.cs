@@ -351,5 +351,25 @@ namespace Tests.ImageConversionTests
 			foreach (Triangulator.Geometry.Triangle t in triangles)
 				Assert.True(t.p1 == 4 || t.p2 == 4 || t.p3 == 4);
 		}
+
+		[Fact]
+		public void ScalingStretchesTheChosenRangeToTheFullOutputRange()
+		{
+			// Channel 0 holds x + 4 * y, 0 to 11.
+			ScalingFilter scaling = new ScalingFilter(MakeTestImage(1), false);
+			scaling.ScaleImage(0.0, 11.0 / 255.0, false);
+			ImageReader reader = new ImageReader(scaling.m_Outimage);
+			try
+			{
+				Assert.Equal(0UL, reader.GetPixel(0, 0));
+				Assert.Equal(255UL, reader.GetPixel(3, 2));
+				// 5 of 11 gives 115.9, truncated.
+				Assert.Equal(115UL, reader.GetPixel(1, 1));
+			}
+			finally
+			{
+				reader.Dispose();
+			}
+		}
 	}
 }
