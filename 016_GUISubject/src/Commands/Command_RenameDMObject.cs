@@ -60,7 +60,7 @@ namespace GUISubject.Commands
                             ResObj.Instance.GetString("ID_Experiment_Rename_Error2"));
                         messageNotificator.ShowMessage(strMessage, 
                             ResObj.Instance.GetString("ID_Experiment_Rename_Title"),
-                            MessageConfirmationAction.Ok,
+                            MessageConfirmationAction.OK,
                             MessageIcon.Error);
                         bNameIsAvailable = false;
                         break;
@@ -108,7 +108,7 @@ namespace GUISubject.Commands
             bIsValidName &= (newName.IndexOf("&") < 0);
             if (!bIsValidName)
             {
-                VelmeTro.GUI.RALVONOMessageBox.Show("File name is not valid!\r\nDo not use: /, ?, *, (, ), [, ], \\, :, |, \" or &", "Error",
+                VelmeTro.GUI.LMSMessageBox.Show("File name is not valid!\r\nDo not use: /, ?, *, (, ), [, ], \\, :, |, \" or &", "Error",
                 System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return;
             }
@@ -154,7 +154,7 @@ namespace GUISubject.Commands
 
                     // inform user that there is already a exp with this name
                     string strMessage = "Cannot rename Experiment - file already exists.\r\n" + strNewPath;
-                    messageNotificator.ShowMessage(strMessage, "Error", MessageConfirmationAction.Ok, MessageIcon.Error);
+                    messageNotificator.ShowMessage(strMessage, "Error", MessageConfirmationAction.OK, MessageIcon.Error);
                     return;
                 }
             }
@@ -162,7 +162,7 @@ namespace GUISubject.Commands
             {
                 // restore original name
                 exp.Name = strExpOldName;
-                VelmeTro.GUI.RALVONOMessageBox.Show("File name is not valid!", "Error",
+                VelmeTro.GUI.LMSMessageBox.Show("File name is not valid!", "Error",
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return;
             }
