@@ -104,7 +104,34 @@ namespace EvvaTra.ScanningTemplate
 
         public string CurrentSelectedScanningTemplateFile { get; set; }
 
-        public string CAMCommandReceived { get; set; }
+        /// <summary>
+        /// The last CAM command text (/key:value pairs) handed in; once the interpreter is set up
+        /// it is parsed into its pairs.
+        /// </summary>
+        public string CAMCommandReceived
+        {
+            get { return this.camCommandReceived; }
+            set
+            {
+                this.camCommandReceived = value;
+                if (this.camInterpreter != null && value != null)
+                {
+                    this.camInterpreter.CommandLine = value;
+                }
+            }
+        }
+
+        private string camCommandReceived;
+
+        private SolveVia.CommandParser.CommandObject camInterpreter;
+
+        /// <summary>
+        /// Sets up the parser for the CAM commands that CAMCommandReceived hands in.
+        /// </summary>
+        public void InitCAMInterpreter()
+        {
+            this.camInterpreter = new SolveVia.CommandParser.CommandObject();
+        }
 
         public string CAMPathToLastImageBatchSaved { get; set; }
 
