@@ -62,7 +62,7 @@ namespace Viewer
 			Init();
 		}
 
-		public ThumbNailView(Size controlSize, ViewerControl.SubjectNode viewerSubject)
+		public ThumbNailView(Size controlSize, GUISubject.SubjectNodes.ViewerSubjectNode viewerSubject)
 		{
 			ClientSize = controlSize;
 			Init();

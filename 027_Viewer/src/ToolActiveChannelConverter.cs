@@ -12,7 +12,7 @@ namespace Viewer {
         private IObserver m_Observer;
         private IObserver m_Observer2;
         private TaldeVel.DMImageDescription m_idesc;
-        private ViewerControl.SubjectNode m_viewerSubject;
+        private GUISubject.SubjectNodes.ViewerSubjectNode m_viewerSubject;
         private ulong m_previousRoiSet;
 
         /// <summary>

@@ -66,7 +66,7 @@ namespace Viewer
 
         private ArrayList m_Buttons;
 
-        private ViewerControl.SubjectNode m_ViewerSubject;
+        private GUISubject.SubjectNodes.ViewerSubjectNode m_ViewerSubject;
 
         private EAvailableButtons m_AvailableButtons;
 
@@ -84,12 +84,12 @@ namespace Viewer
         /// Defaults to the overlay button only. Max projection, ortho sectioning and gallery must
         /// be requested through the flags.
         /// </summary>
-        public ViewerButtonsChannel(ViewerControl.SubjectNode viewerSubject)
+        public ViewerButtonsChannel(GUISubject.SubjectNodes.ViewerSubjectNode viewerSubject)
             : this(viewerSubject, EAvailableButtons.eOverlay)
         {
         }
 
-        public ViewerButtonsChannel(ViewerControl.SubjectNode viewerSubject, EAvailableButtons availableButtons)
+        public ViewerButtonsChannel(GUISubject.SubjectNodes.ViewerSubjectNode viewerSubject, EAvailableButtons availableButtons)
         {
             m_ViewerSubject = viewerSubject;
 

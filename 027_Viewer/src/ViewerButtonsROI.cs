@@ -47,7 +47,7 @@ namespace Viewer
         }
 
         protected SubjectNode m_RoiButtonsSubjectNode;
-        protected ViewerControl.SubjectNode m_ViewerSubject;
+        protected GUISubject.SubjectNodes.ViewerSubjectNode m_ViewerSubject;
 		protected EROIType m_LastROISetROIType;
 		private ROISet m_CurrentROISet;
         
@@ -58,7 +58,7 @@ namespace Viewer
 		/// last, so SubjectManager.Update in the first UpdateButtons call runs before the observer
 		/// exists.
 		/// </summary>
-		public ViewerButtonsROI(ViewerControl.SubjectNode subjectNode) : base()
+		public ViewerButtonsROI(GUISubject.SubjectNodes.ViewerSubjectNode subjectNode) : base()
 		{
             m_RoiButtonsSubjectNode = subjectNode.RoiButtons;
             m_ViewerSubject = subjectNode;

@@ -39,7 +39,7 @@ namespace Viewer
 		/// <summary>
 		/// SubjectNode of ProcessViewerDouble
 		/// </summary>
-		public sealed class SubjectNode : ViewerControl.SubjectNode
+		public sealed class SubjectNode : GUISubject.SubjectNodes.ViewerSubjectNode
 		{
 			#region SubjectNode implementation
 

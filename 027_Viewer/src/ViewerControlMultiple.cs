@@ -1333,7 +1333,7 @@ namespace Viewer
 		/// Singleton holding the shared viewer state. The validator and observer watch these
 		/// entries, and display subjects copy values from them.
 		/// </summary>
-		public sealed class SubjectNode : ViewerControl.SubjectNode
+		public sealed class SubjectNode : GUISubject.SubjectNodes.ViewerSubjectNode
 		{
 			private SubjectNode()
 			{

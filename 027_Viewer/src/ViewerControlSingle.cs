@@ -524,7 +524,7 @@ namespace Viewer {
 
         /// SubjectNode
         public class SubjectNode:
-            ViewerControl.SubjectNode {
+            GUISubject.SubjectNodes.ViewerSubjectNode {
             public ViewerDisplay.SubjectNode Display = new ViewerDisplay.SubjectNode();
             public ITSubjectEntry<ImageProcessing.Rotation3D> Rotation;
             public ITSubjectEntry<double> StretchFactorZ;

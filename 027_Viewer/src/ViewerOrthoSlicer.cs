@@ -882,7 +882,7 @@ namespace Viewer
         /// Holds the subjects owned by this viewer: the two section displays, three zoom nodes and
         /// the two section crosshairs.
         /// </summary>
-        public new sealed class SubjectNode : ViewerControl.SubjectNode
+        public new sealed class SubjectNode : GUISubject.SubjectNodes.ViewerSubjectNode
         {
             public ViewerDisplay.SubjectNode XZDisplay = new ViewerDisplay.SubjectNode();
             public ViewerDisplay.SubjectNode ZYDisplay = new ViewerDisplay.SubjectNode();

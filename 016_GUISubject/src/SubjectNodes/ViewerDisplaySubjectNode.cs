@@ -8,11 +8,34 @@ namespace GUISubject.SubjectNodes
     /// </summary>
     public class ViewerDisplaySubjectNode : SubjectNode
     {
+        /// <summary>Image shown by the display, before its filters.</summary>
+        public ITSubjectEntry<int> InputImageID;
+        /// <summary>Image the display draws, after its filters.</summary>
+        public ITSubjectEntry<int> OutputImageID;
+        /// <summary>Frame of the image shown.</summary>
+        public ITSubjectEntry<int> FrameIndex;
+        /// <summary>Channels shown, one bit per channel.</summary>
+        public ITSubjectEntry<uint> ActiveChannels;
+        /// <summary>Name of the quick LUT used, empty for the image's own LUTs.</summary>
+        public ITSubjectEntry<string> QLUT;
+        /// <summary>Counter raised whenever the LUT settings change.</summary>
+        public ITSubjectEntry<int> LUTSettingsStatus;
+        public ITSubjectEntry<byte[,]> ScatterplotMatrix;
+        public ITSubjectEntry<ImageProcessing.EScatterplotLookupMode> ColocDisplayMode;
+
         /// <summary>
         /// Default constructor
         /// </summary>
         public ViewerDisplaySubjectNode() : base("ViewerDisplay")
         {
+            InputImageID        = m_Subject.CreateEntry<int>("InputImageID", 0);
+            OutputImageID       = m_Subject.CreateEntry<int>("OutputImageID", 0);
+            FrameIndex          = m_Subject.CreateEntry<int>("FrameIndex", 0);
+            ActiveChannels      = m_Subject.CreateEntry<uint>("ActiveChannels", 0);
+            QLUT                = m_Subject.CreateEntry<string>("QLUT", "");
+            LUTSettingsStatus   = m_Subject.CreateEntry<int>("LUTSettingsStatus", 0);
+            ScatterplotMatrix   = m_Subject.CreateEntry<byte[,]>("ScatterplotMatrix", null);
+            ColocDisplayMode    = m_Subject.CreateEntry<ImageProcessing.EScatterplotLookupMode>("ColocDisplayMode", default(ImageProcessing.EScatterplotLookupMode));
         }
     }
 }

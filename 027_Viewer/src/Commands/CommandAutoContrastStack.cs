@@ -43,7 +43,7 @@ namespace Viewer.Commands
                 // Frames are every combination of the dimensions past the image plane, e.g. 10 Z
                 // steps by 5 time points give 50 frames.
                 for(int i=2; i<image.GetImageDescription().NumberOfDimensions; i++) {
-                    frameCount *= image.GetImageDescription().GetDimDescription(i).NumberOfElements;
+                    frameCount *= (long)image.GetImageDescription().GetDimDescription(i).NumberOfElements;
                 }
                 long totalIterations = frameCount * activeChannel.Length;
                 int currentIteration = 0;

@@ -31,7 +31,7 @@ namespace Viewer.Decorator
 		private SoftwarePatterns.IObserver m_Observer;
 		private SoftwarePatterns.IObserver m_ROIObserver;
 		private ViewerDisplay.SubjectNode m_DisplaySubject;
-		private ViewerControl.SubjectNode m_ViewerSubject;
+		private GUISubject.SubjectNodes.ViewerSubjectNode m_ViewerSubject;
 		private bool m_isDisposed;
 		private BDecorator m_ActiveChildDecorator;
 		private BDecorator m_BackgroundCrossHairDecorator;
@@ -45,17 +45,17 @@ namespace Viewer.Decorator
 		private CommonDataStructures.ScaleTransform m_RealTransformation = new CommonDataStructures.ScaleTransform();
 		private int m_channelIndex = -1;
 
-		public DecoratorROI(System.Windows.Forms.Control associatedControl, ViewerControl.SubjectNode viewerSubject, ViewerDisplay.SubjectNode displaySubject)
+		public DecoratorROI(System.Windows.Forms.Control associatedControl, GUISubject.SubjectNodes.ViewerSubjectNode viewerSubject, ViewerDisplay.SubjectNode displaySubject)
 			 : this(associatedControl, viewerSubject, displaySubject, 0)
 		{
 		}
 
-		public DecoratorROI(System.Windows.Forms.Control associatedControl, ViewerControl.SubjectNode viewerSubject, ViewerDisplay.SubjectNode displaySubject, int channelIndex)
+		public DecoratorROI(System.Windows.Forms.Control associatedControl, GUISubject.SubjectNodes.ViewerSubjectNode viewerSubject, ViewerDisplay.SubjectNode displaySubject, int channelIndex)
 			 : this(associatedControl, viewerSubject, displaySubject, channelIndex, 0)
 		{
 		}
 
-		public DecoratorROI(System.Windows.Forms.Control associatedControl, ViewerControl.SubjectNode viewerSubject, ViewerDisplay.SubjectNode displaySubject, int channelIndex, ulong ROISetID)
+		public DecoratorROI(System.Windows.Forms.Control associatedControl, GUISubject.SubjectNodes.ViewerSubjectNode viewerSubject, ViewerDisplay.SubjectNode displaySubject, int channelIndex, ulong ROISetID)
 			 : base(associatedControl)
 		{
 			m_channelIndex = channelIndex;
