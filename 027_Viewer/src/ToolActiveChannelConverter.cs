@@ -213,7 +213,7 @@ namespace Viewer {
         }
 
         public sealed class SubjectNode : SoftwarePatterns.SubjectNode {
-            public ITSubjectEntry<Decorator.EViewerROIMode> ROIMode;
+            public ITSubjectEntry<GUISubject.Enums.EViewerROIMode> ROIMode;
             public ITSubjectEntry<uint> ROIType;
             public ITSubjectEntry<uint> ROIAction;
             public ITSubjectEntry<int> EraseRoiCommand;

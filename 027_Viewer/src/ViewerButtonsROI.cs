@@ -16,37 +16,8 @@ namespace Viewer
 {
 	public class ViewerButtonsROI : LMSROIButtons
 	{
-        /// <summary>
-        /// These are the shared entries through which the buttons send tool modes and commands to
-        /// the viewer. The command entries start at 0 and the mode starts at none.
-        /// </summary>
-        public new class SubjectNode : SoftwarePatterns.SubjectNode
-		{
-			public ITSubjectEntry<int>										EraseRoiCommand;
-			public ITSubjectEntry<int>										GroupRoiCommand;
-			public ITSubjectEntry<int>										UngroupRoiCommand;
-			public ITSubjectEntry<int>                                      SelectAllRoiCommand;
-			public ITSubjectEntry<Viewer.Decorator.EViewerROIMode>	        CurrentRoiAction;
-            public ITSubjectEntry<bool> IsBGCrossHairActive;
 
-			public SubjectNode() : base("Viewer")
-			{
-				InitializeEntries();
-			}
-
-			private void InitializeEntries()
-			{
-				EraseRoiCommand           = m_Subject.CreateEntry<int>("ROIEraseCommand", 0);
-				GroupRoiCommand           = m_Subject.CreateEntry<int>("ROIGroupCommand", 0);
-				UngroupRoiCommand         = m_Subject.CreateEntry<int>("ROIUngroupCommand", 0);
-				SelectAllRoiCommand       = m_Subject.CreateEntry<int>("ROISelectAllCommand", 0);
-				CurrentRoiAction          = m_Subject.CreateEntry<Viewer.Decorator.EViewerROIMode>("CurrentRoiAction", Viewer.Decorator.EViewerROIMode.eNone);
-                IsBGCrossHairActive       = m_Subject.CreateEntry<bool>("IsBGCrossHairActive", false);
-			}
-
-        }
-
-        protected SubjectNode m_RoiButtonsSubjectNode;
+        protected GUISubject.SubjectNodes.ViewerButtonsROISubjectNode m_RoiButtonsSubjectNode;
         protected GUISubject.SubjectNodes.ViewerSubjectNode m_ViewerSubject;
 		protected EROIType m_LastROISetROIType;
 		private ROISet m_CurrentROISet;
@@ -110,11 +81,11 @@ namespace Viewer
         {
             if (this.BtnRoiSquare.CheckState == true)
             {
-                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eCreateSquare);
+                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eCreateSquare);
             }
             else
             {
-                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eNone);
+                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eNone);
             }
 
             SubjectManager.Update(m_Observer);
@@ -148,51 +119,51 @@ namespace Viewer
             }
             else if (m_Observer.HasEntryChanged(m_RoiButtonsSubjectNode.CurrentRoiAction) == true)
             {
-                Viewer.Decorator.EViewerROIMode eROIMode = (Viewer.Decorator.EViewerROIMode)m_RoiButtonsSubjectNode.CurrentRoiAction.Get();
+                GUISubject.Enums.EViewerROIMode eROIMode = (GUISubject.Enums.EViewerROIMode)m_RoiButtonsSubjectNode.CurrentRoiAction.Get();
                 // This keeps the checked button in step with a mode set from elsewhere. Modes
                 // without a case here (none, cross hair, range) leave the check state as it is.
                 switch (eROIMode)
                 {
-                    case Viewer.Decorator.EViewerROIMode.eEdit:
+                    case GUISubject.Enums.EViewerROIMode.eEdit:
                         this.SetButtonChecked(this.BtnRoiEdit);
                         break;
-                    case Viewer.Decorator.EViewerROIMode.eCreatePoint:
+                    case GUISubject.Enums.EViewerROIMode.eCreatePoint:
                         this.SetButtonChecked(this.BtnRoiPoint);
                         break;
-                    case Viewer.Decorator.EViewerROIMode.eCreateLine:
+                    case GUISubject.Enums.EViewerROIMode.eCreateLine:
                         this.SetButtonChecked(this.BtnRoiLine);
                         break;
-                    case Viewer.Decorator.EViewerROIMode.eCreateScaleBar:
+                    case GUISubject.Enums.EViewerROIMode.eCreateScaleBar:
                         this.SetButtonChecked(this.BtnRoiScalebar);
                         break;
-                    case Viewer.Decorator.EViewerROIMode.eCreatePolyline:
+                    case GUISubject.Enums.EViewerROIMode.eCreatePolyline:
                         this.SetButtonChecked(this.BtnRoiPolyline);
                         break;
-                    case Viewer.Decorator.EViewerROIMode.eCreatePolygon:
+                    case GUISubject.Enums.EViewerROIMode.eCreatePolygon:
                         this.SetButtonChecked(this.BtnRoiPolygon);
                         break;
-                    case Viewer.Decorator.EViewerROIMode.eCreateEllipse:
+                    case GUISubject.Enums.EViewerROIMode.eCreateEllipse:
                         this.SetButtonChecked(this.BtnRoiEllipsis);
                         break;
-                    case Viewer.Decorator.EViewerROIMode.eCreateRectangle:
+                    case GUISubject.Enums.EViewerROIMode.eCreateRectangle:
                         this.SetButtonChecked(this.BtnRoiRect);
                         break;
-                    case Viewer.Decorator.EViewerROIMode.eCreateSquare:
+                    case GUISubject.Enums.EViewerROIMode.eCreateSquare:
                         this.SetButtonChecked(this.BtnRoiSquare);
                         break;
-                    case Viewer.Decorator.EViewerROIMode.eCreateArrow:
+                    case GUISubject.Enums.EViewerROIMode.eCreateArrow:
                         this.SetButtonChecked(this.BtnAnnArrow);
                         break;
-                    case Viewer.Decorator.EViewerROIMode.eCreateText:
+                    case GUISubject.Enums.EViewerROIMode.eCreateText:
                         this.SetButtonChecked(this.BtnAnnText);
                         break;
-                    case Viewer.Decorator.EViewerROIMode.eCreateDate:
+                    case GUISubject.Enums.EViewerROIMode.eCreateDate:
                         this.SetButtonChecked(this.BtnAnnDate);
                         break;
-                    case Viewer.Decorator.EViewerROIMode.eCreateDistanceLine:
+                    case GUISubject.Enums.EViewerROIMode.eCreateDistanceLine:
                         this.SetButtonChecked(this.BtnAnnDistance);
                         break;
-                    case Viewer.Decorator.EViewerROIMode.eCreateCount:
+                    case GUISubject.Enums.EViewerROIMode.eCreateCount:
                         this.SetButtonChecked(this.BtnAnnCounter);
                         break;
                 }
@@ -254,11 +225,11 @@ namespace Viewer
 		{
             if (this.BtnRoiEdit.CheckState == true)
             {
-                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eEdit);
+                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eEdit);
             }
             else
             {
-                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eNone);
+                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eNone);
             }
 
 			SubjectManager.Update(m_Observer);
@@ -307,11 +278,11 @@ namespace Viewer
 		{
             if (this.BtnRoiEllipsis.CheckState == true)
             {
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eCreateEllipse);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eCreateEllipse);
             }
             else
             {
-                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eNone);
+                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eNone);
             }
 
 			SubjectManager.Update(m_Observer);
@@ -321,11 +292,11 @@ namespace Viewer
 		{
             if (this.BtnRoiCrossHair.CheckState == true)
             {
-                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eCreateCrossHair);
+                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eCreateCrossHair);
             }
             else
             {
-                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eNone);
+                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eNone);
             }
 
 			SubjectManager.Update(m_Observer);
@@ -335,11 +306,11 @@ namespace Viewer
 		{
             if (this.BtnRoiRect.CheckState == true)
             {
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eCreateRectangle);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eCreateRectangle);
             }
             else
             {
-                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eNone);
+                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eNone);
             }
 
 			SubjectManager.Update(m_Observer);
@@ -349,11 +320,11 @@ namespace Viewer
 		{
             if (this.BtnRoiPoint.CheckState == true)
             {
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eCreatePoint);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eCreatePoint);
             }
             else
             {
-                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eNone);
+                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eNone);
             }
 
 			SubjectManager.Update(m_Observer);
@@ -363,11 +334,11 @@ namespace Viewer
 		{
             if (this.BtnRoiLine.CheckState == true)
             {
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eCreateLine);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eCreateLine);
             }
             else
             {
-                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eNone);
+                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eNone);
             }
 
 			SubjectManager.Update(m_Observer);
@@ -377,11 +348,11 @@ namespace Viewer
 		{
  			if (this.BtnAnnArrow.CheckState == true)
  			{
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eCreateArrow);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eCreateArrow);
  			}
  			else
  			{
- 				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eNone);
+ 				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eNone);
  			}
 
 			SubjectManager.Update(m_Observer);
@@ -391,11 +362,11 @@ namespace Viewer
 		{
  			if (this.BtnAnnText.CheckState == true)
  			{
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eCreateText);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eCreateText);
  			}
  			else
  			{
- 				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eNone);
+ 				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eNone);
  			}
 
 			SubjectManager.Update(m_Observer);
@@ -405,13 +376,13 @@ namespace Viewer
 		{
 			if (this.BtnAnnCounter.CheckState == true)
 			{
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eCreateCount);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eCreateCount);
 				// Starting the counter tool resets the shared annotation count to 1.
 				GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.AnnotationCountValue.Set(1u);
 			}
 			else
 			{
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eNone);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eNone);
 			}
 
 			SubjectManager.Update(m_Observer);
@@ -421,11 +392,11 @@ namespace Viewer
 		{
 			if (this.BtnAnnDate.CheckState == true)
 			{
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eCreateDate);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eCreateDate);
 			}
 			else
 			{
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eNone);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eNone);
 			}
 
 
@@ -436,11 +407,11 @@ namespace Viewer
 		{
 			if (this.BtnRoiScalebar.CheckState == true)
 			{
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eCreateScaleBar);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eCreateScaleBar);
 			}
 			else
 			{
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eNone);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eNone);
 			}
 
 
@@ -452,11 +423,11 @@ namespace Viewer
 		{
 			if (this.BtnRoiRange.CheckState == true)
 			{
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eCreateRange);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eCreateRange);
 			}
 			else
 			{
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eNone);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eNone);
 			}
 
 			SubjectManager.Update(m_Observer);
@@ -466,11 +437,11 @@ namespace Viewer
 		{
 			if (this.BtnAnnDistance.CheckState == true)
 			{
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eCreateDistanceLine);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eCreateDistanceLine);
 			}
 			else
 			{
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eNone);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eNone);
 			}
 			SubjectManager.Update(m_Observer);
 		}
@@ -479,11 +450,11 @@ namespace Viewer
 		{
             if (this.BtnRoiPolygon.CheckState == true)
             {
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eCreatePolygon);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eCreatePolygon);
             }
             else
             {
-                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eNone);
+                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eNone);
             }
 
 			SubjectManager.Update(m_Observer);
@@ -493,11 +464,11 @@ namespace Viewer
 		{
             if (this.BtnRoiPolyline.CheckState == true)
             {
-				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eCreatePolyline);
+				this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eCreatePolyline);
             }
             else
             {
-                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eNone);
+                this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eNone);
             }
 
 			SubjectManager.Update(m_Observer);
@@ -747,12 +718,12 @@ namespace Viewer
                     {
 						// This assigns Value directly rather than calling Set, unlike the edit
 						// branch below.
-						m_RoiButtonsSubjectNode.CurrentRoiAction.Value = Viewer.Decorator.EViewerROIMode.eCreateCrossHair;
+						m_RoiButtonsSubjectNode.CurrentRoiAction.Value = GUISubject.Enums.EViewerROIMode.eCreateCrossHair;
 						this.SetButtonChecked(this.BtnRoiCrossHair);
                     }
                     else
                     {
-						this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(Viewer.Decorator.EViewerROIMode.eEdit);
+						this.m_RoiButtonsSubjectNode.CurrentRoiAction.Set(GUISubject.Enums.EViewerROIMode.eEdit);
                         this.SetButtonChecked(this.BtnRoiEdit);
                     }
 				}

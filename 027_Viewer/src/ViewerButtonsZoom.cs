@@ -29,11 +29,11 @@ namespace Viewer
         protected IObserver m_Observer;
         protected ToolTip m_ToolTip;
         
-        protected SubjectNode m_ZoomSubject;
+        protected GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode m_ZoomSubject;
         #endregion
 
 
-        #region --- SubjectNode ---
+        #region --- GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode ---
         
         /// <summary>
         /// An enumeration that provides the different zoom types contained in the zoom control.
@@ -59,37 +59,6 @@ namespace Viewer
         }
 
 
-        /// <summary>
-        /// Provides the SubjectEntries for the zoom module.
-        /// </summary>
-        public class SubjectNode : SoftwarePatterns.SubjectNode
-        {
-            public ITSubjectEntry<bool> OneToOne;
-            public ITSubjectEntry<double> RelativeFactor;
-            public ITSubjectEntry<PointF> Coordinates;
-
-            public SubjectNode()
-                : base("ViewerZoom")
-            {
-                InitializeEntries();
-            }
-
-            #region --- Init Methods ---
-
-            /// <summary>
-            /// Initializes members and entries.
-            /// </summary>
-            private void InitializeEntries()
-            {
-                // Defaults: not 1:1, relative factor 1.0, and the coordinates at the centre of the
-                // image in relative units.
-                OneToOne = m_Subject.CreateEntry<bool>("OneToOne", false);
-                RelativeFactor = m_Subject.CreateEntry<double>("RelativeFactor", 1.0);
-                Coordinates = m_Subject.CreateEntry<PointF>("Coordinates", new PointF(0.5f, 0.5f));
-            }
-
-            #endregion
-        }
 
         #endregion
 
@@ -97,7 +66,7 @@ namespace Viewer
         /// <summary>
         /// Initializes a new instance of the ViewerButtonsZoom class.
         /// </summary>
-        public ViewerButtonsZoom(SubjectNode subjectNode)
+        public ViewerButtonsZoom(GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode subjectNode)
         {
             m_ZoomSubject = subjectNode;
 
@@ -154,7 +123,7 @@ namespace Viewer
             // shows in the check state.
             if (m_Observer.HasEntryChanged(m_ZoomSubject.OneToOne))
             {
-                this.BtnZoomOneToOne.CheckState = m_ZoomSubject.OneToOne.Get();
+                this.BtnZoomOneToOne.CheckState = m_ZoomSubject.OneToOne.Value;
             }
             if (m_Observer.HasEntryChanged(GUISubjectNode.Instance.IsFRAPtargetEnabled))
             {              
@@ -171,7 +140,7 @@ namespace Viewer
                     this.BtnMaxZoomTarget.Image = ResObj.Instance.GetBitmap("ID_ICON_MaxZoomTarget");
                     this.BtnMaxZoomTarget.Name = "BtnMaxZoomTarget";
                     this.BtnMaxZoomTarget.Tag = EZoomType.eMaxZoomTarget;
-                    this.BtnMaxZoomTarget.Style = ToolBarBtnStyle.eThreeStep;
+                    this.BtnMaxZoomTarget.Style = ToolBarBtnStyle.TriStateButton;
                     // The button is appended, so it always sits below the zoom 1:1 button.
                     this.m_ToolBar.Buttons.Add(this.BtnMaxZoomTarget);
                     this.m_ToolTip.SetToolTip(this.BtnMaxZoomTarget, "crosshairs with max. zoom");
@@ -200,7 +169,7 @@ namespace Viewer
             this.BtnZoomIn.Image = ResObj.Instance.GetBitmap("ID_ICON_ZOOM_IN_24x24");
             this.BtnZoomIn.Name = "BtnZoomIn";
             this.BtnZoomIn.Tag = EZoomType.eZoomIn;
-            this.BtnZoomIn.Style = ToolBarBtnStyle.eThreeStep;
+            this.BtnZoomIn.Style = ToolBarBtnStyle.TriStateButton;
             this.m_ToolBar.Buttons.Add(this.BtnZoomIn);
             this.m_ToolTip.SetToolTip(this.BtnZoomIn, "Zoom in");
             // 
@@ -213,7 +182,7 @@ namespace Viewer
             this.BtnZoomOut.Image = ResObj.Instance.GetBitmap("ID_ICON_ZOOM_OUT_24x24");
             this.BtnZoomOut.Name = "BtnZoomOut";
             this.BtnZoomOut.Tag = EZoomType.eZoomOut;
-            this.BtnZoomOut.Style = ToolBarBtnStyle.eThreeStep;
+            this.BtnZoomOut.Style = ToolBarBtnStyle.TriStateButton;
             this.m_ToolBar.Buttons.Add(this.BtnZoomOut);
             this.m_ToolTip.SetToolTip(this.BtnZoomOut, "Zoom out");
 
@@ -230,7 +199,7 @@ namespace Viewer
             this.BtnZoomOneToOne.Image = ResObj.Instance.GetBitmap("ID_ICON_ZOOM_FULLSIZE");
             this.BtnZoomOneToOne.Name = "BtnZoomOneToOne";
             this.BtnZoomOneToOne.Tag = EZoomType.eZoomOneToOne;
-            this.BtnZoomOneToOne.Style = ToolBarBtnStyle.eTwoStep;
+            this.BtnZoomOneToOne.Style = ToolBarBtnStyle.PushButton;
             this.m_ToolBar.Buttons.Add(this.BtnZoomOneToOne);
             this.m_ToolTip.SetToolTip(this.BtnZoomOneToOne, "Zoom 1:1");
 
@@ -244,7 +213,7 @@ namespace Viewer
             this.BtnMaxZoomTarget.Image = ResObj.Instance.GetBitmap("ID_ICON_MaxZoomTarget");
             this.BtnMaxZoomTarget.Name = "BtnMaxZoomTarget";
             this.BtnMaxZoomTarget.Tag = EZoomType.eMaxZoomTarget;
-            this.BtnMaxZoomTarget.Style = ToolBarBtnStyle.eThreeStep;
+            this.BtnMaxZoomTarget.Style = ToolBarBtnStyle.TriStateButton;
 
             SetToolBarSize();
         }
@@ -285,11 +254,11 @@ namespace Viewer
 
         private void ZoomIn()
         {
-            double factor = m_ZoomSubject.RelativeFactor.Get();
+            double factor = m_ZoomSubject.RelativeFactor.Value;
 
             // While 1:1 is active the first zoom step only leaves 1:1 and keeps the stored factor,
             // so the view returns to the relative zoom it had before.
-            if (m_ZoomSubject.OneToOne.Get())
+            if (m_ZoomSubject.OneToOne.Value)
             {
                 BtnZoomOneToOne.CheckState = false;
                 m_ZoomSubject.OneToOne.Set(false);
@@ -308,9 +277,9 @@ namespace Viewer
 
         private void ZoomOut()
         {
-            double factor = m_ZoomSubject.RelativeFactor.Get();
+            double factor = m_ZoomSubject.RelativeFactor.Value;
 
-            if (m_ZoomSubject.OneToOne.Get())
+            if (m_ZoomSubject.OneToOne.Value)
             {
                 BtnZoomOneToOne.CheckState = false;
                 m_ZoomSubject.OneToOne.Set(false);
@@ -338,7 +307,7 @@ namespace Viewer
         {
             // Each click toggles the target flag on the viewer's own subject; the button's check
             // state is not changed here.
-            bool bValue = GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.IsFRAPtargetActive.Get();
+            bool bValue = GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.IsFRAPtargetActive.Value;
 
             GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.IsFRAPtargetActive.Set(!bValue);
 

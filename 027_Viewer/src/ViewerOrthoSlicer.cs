@@ -44,7 +44,7 @@ namespace Viewer
 
         private ViewerDisplay.SubjectNode m_DisplayXYSubject;
         private SubjectNode m_Subject;
-        private ViewerButtonsZoom.SubjectNode m_ExternalZoomSubject;
+        private GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode m_ExternalZoomSubject;
 
         private IValidator m_ValidatorDisplays;
         private IValidator m_ValidatorCrosshairs;
@@ -87,7 +87,7 @@ namespace Viewer
 		/// Same as the main constructor, but also sets whether flat images show intensity profiles.
 		/// </summary>
 		public ViewerOrthoSlicer(ViewerDisplay.SubjectNode displayXYSubject,
-								ViewerButtonsZoom.SubjectNode zoomSubject,
+								GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode zoomSubject,
 								ViewerDisplayObserverEnabled displayXY,
 								SoftwarePatterns.ITSubjectEntry<Point> crosshairPositionXY,
 								SoftwarePatterns.ITSubjectEntry<int[]> dimPositions,
@@ -106,7 +106,7 @@ namespace Viewer
 		/// crosshairs, zoom and colour tables of the two section displays in step with XY.
 		/// </summary>
 		public ViewerOrthoSlicer(ViewerDisplay.SubjectNode displayXYSubject,
-                                ViewerButtonsZoom.SubjectNode zoomSubject,
+                                GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode zoomSubject,
                                 ViewerDisplayObserverEnabled displayXY,
                                 SoftwarePatterns.ITSubjectEntry<Point> crosshairPositionXY,
                                 SoftwarePatterns.ITSubjectEntry<int[]> dimPositions,
@@ -887,9 +887,9 @@ namespace Viewer
             public ViewerDisplay.SubjectNode XZDisplay = new ViewerDisplay.SubjectNode();
             public ViewerDisplay.SubjectNode ZYDisplay = new ViewerDisplay.SubjectNode();
 
-            public ViewerButtonsZoom.SubjectNode ZoomXY = new ViewerButtonsZoom.SubjectNode();
-            public ViewerButtonsZoom.SubjectNode ZoomXZ = new ViewerButtonsZoom.SubjectNode();
-            public ViewerButtonsZoom.SubjectNode ZoomZY = new ViewerButtonsZoom.SubjectNode();
+            public GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode ZoomXY = new GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode();
+            public GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode ZoomXZ = new GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode();
+            public GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode ZoomZY = new GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode();
             
             public SoftwarePatterns.ITSubjectEntry<Point> CrosshairPositionXZ;
             public SoftwarePatterns.ITSubjectEntry<Point> CrosshairPositionZY;
