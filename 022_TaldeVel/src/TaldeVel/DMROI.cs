@@ -36,7 +36,8 @@ namespace TaldeVel
         /// </summary>
         CLOSEDMASK = Polygon | Ellipse | MeasROI | SignalROI | Scanfield | TimingSquareROI,
         All = 0x7FFFFFFF,
-        Rectangle = Polygon, eRectangle = Polygon, eSquare = Polygon
+        Rectangle = Polygon, eRectangle = Polygon, eSquare = Polygon,
+        Annotation = ROIText, eAnnotation = ROIText, eAnnotationTimeStamp = ROIDateTime
     }
 
     /// <summary>
