@@ -19,8 +19,6 @@ using ImageProcessing;
 using ResLibrary;
 using SoftwarePatterns;
 using Viewer.Commands;
-using ViewerControl;
-using ViewerControlMultiple;
 
 #endregion Using Directives
 

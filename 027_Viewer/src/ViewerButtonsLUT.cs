@@ -42,7 +42,7 @@ namespace Viewer
         private LMSLabel m_LabelMinValue;
         private LMSLabel m_LabelMaxValue;
 
-        private ViewerDisplay.SubjectNode m_CurrentDisplaySubject = null;
+        private GUISubject.SubjectNodes.ViewerDisplaySubjectNode m_CurrentDisplaySubject = null;
         
         private LUT m_ForegroundLUT = null;
         private LUT m_BackgroundLUT = null;
@@ -1155,9 +1155,9 @@ namespace Viewer
             }
         }
 
-        private ViewerDisplay.SubjectNode GetCurrentDisplaySubject ()
+        private GUISubject.SubjectNodes.ViewerDisplaySubjectNode GetCurrentDisplaySubject ()
         {
-            ViewerDisplay.SubjectNode ret = null;
+            GUISubject.SubjectNodes.ViewerDisplaySubjectNode ret = null;
             int index = (int)m_ViewerSubject.ActivePartitionIndex.Get();
             if (index < m_ViewerSubject.DisplayArray.Count)
             {
@@ -1180,7 +1180,7 @@ namespace Viewer
                 UpdateLabels(m_CurrentLUTSetting);
                 CheckBackgroundLUT();
 
-                ViewerDisplay.SubjectNode displayNode = GetCurrentDisplaySubject();
+                GUISubject.SubjectNodes.ViewerDisplaySubjectNode displayNode = GetCurrentDisplaySubject();
                 if (m_bUpdateLUTSetting && (displayNode != null))
                 {
                     // newly adjusted LUT: no more automatically frozen

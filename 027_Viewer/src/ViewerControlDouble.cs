@@ -82,8 +82,8 @@ namespace Viewer
 			public ViewerFrameNavigator.SubjectNode HorizontalFramesRightImage = new ViewerFrameNavigator.SubjectNode();
 			public ViewerFrameNavigator.SubjectNode VerticalFramesRightImage   = new ViewerFrameNavigator.SubjectNode();
 			
-			public ViewerDisplay.SubjectNode		LeftDisplay		= new ViewerDisplay.SubjectNode();
-			public ViewerDisplay.SubjectNode		RightDisplay	= new ViewerDisplay.SubjectNode();
+			public GUISubject.SubjectNodes.ViewerDisplaySubjectNode		LeftDisplay		= new GUISubject.SubjectNodes.ViewerDisplaySubjectNode();
+			public GUISubject.SubjectNodes.ViewerDisplaySubjectNode		RightDisplay	= new GUISubject.SubjectNodes.ViewerDisplaySubjectNode();
 
 			#endregion
 		}

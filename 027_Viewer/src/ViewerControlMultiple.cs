@@ -234,7 +234,7 @@ namespace Viewer
 					// the RGB mask is 7 << 3 = 0x38, while an ordinary channel 1 gets 1 << 1 =
 					// 0x2.
 					uint mask = isRGBimage ? (uint)(7 << (c * 3)) : (uint)(1 << c);
-					ViewerDisplay.SubjectNode newDisplaySubject = CreateNewDisplaySubject();
+					GUISubject.SubjectNodes.ViewerDisplaySubjectNode newDisplaySubject = CreateNewDisplaySubject();
 
 					EDisplayFlags displayFlags = EDisplayFlags.eAllowScatterplotLookup | EDisplayFlags.eZoomEnabled;
 					// RGB data never go through the LUT change pipeline
@@ -343,7 +343,7 @@ namespace Viewer
 
 		private ViewerPartition CreateGISTEventPartition( GISTEventFilter eventFilter )
 		{
-			ViewerDisplay.SubjectNode newDisplaySubject	= CreateNewDisplaySubject();
+			GUISubject.SubjectNodes.ViewerDisplaySubjectNode newDisplaySubject	= CreateNewDisplaySubject();
 			// Flags are 0, so this display gets no zoom, QLUT or active-channel updates from the
 			// display flags. Zoom comes only from the decorator added below.
 			ViewerDisplayScanEnabled gistDisplay		= new ViewerDisplayScanEnabled( newDisplaySubject, (EDisplayFlags)0 );
@@ -383,7 +383,7 @@ namespace Viewer
 
 		private ViewerPartition CreateScatterplotPartition( ScatterplotFilter scatterplotFilter )
 		{
-			ViewerDisplay.SubjectNode newDisplaySubject		= CreateNewDisplaySubject();
+			GUISubject.SubjectNodes.ViewerDisplaySubjectNode newDisplaySubject		= CreateNewDisplaySubject();
 			ViewerDisplayObserverEnabled scatterDisplay		= new ViewerDisplayObserverEnabled( newDisplaySubject,
 				EDisplayFlags.eAllowActiveChannelUpdates );
 			scatterDisplay.RefilterInputImage();
@@ -432,7 +432,7 @@ namespace Viewer
 		}
 		private ViewerPartition CreateOrthoSectioningPartition()
 		{
-			ViewerDisplay.SubjectNode newDisplaySubject		= CreateNewDisplaySubject();
+			GUISubject.SubjectNodes.ViewerDisplaySubjectNode newDisplaySubject		= CreateNewDisplaySubject();
 			ViewerDisplayScanEnabled orthoDisplay			= new ViewerDisplayScanEnabled(
 				newDisplaySubject,
 				EDisplayFlags.eAllowActiveChannelUpdates | EDisplayFlags.eAllowQLUT | EDisplayFlags.eZoomEnabled );
@@ -479,7 +479,7 @@ namespace Viewer
 		}
 		private ViewerPartition CreateOverlayDisplayPartition()
 		{
-			ViewerDisplay.SubjectNode newDisplaySubject = CreateNewDisplaySubject();
+			GUISubject.SubjectNodes.ViewerDisplaySubjectNode newDisplaySubject = CreateNewDisplaySubject();
 			ViewerDisplayScanEnabled overlayDisplay = new ViewerDisplayScanEnabled( newDisplaySubject,
 				EDisplayFlags.eAllowActiveChannelUpdates |
 				EDisplayFlags.eAllowScatterplotLookup | 
@@ -571,7 +571,7 @@ namespace Viewer
 					}
 					else
 					{
-						ViewerDisplay.SubjectNode newDisplaySubject = CreateNewDisplaySubject();
+						GUISubject.SubjectNodes.ViewerDisplaySubjectNode newDisplaySubject = CreateNewDisplaySubject();
 						ViewerDisplayScanEnabled filterDisplay = new ViewerDisplayScanEnabled( newDisplaySubject,
 							(EDisplayFlags)0 );
 						filterDisplay.Name = "ExternalFilterDisplay" + i.ToString();
@@ -967,7 +967,7 @@ namespace Viewer
 			if ( m_Validator.HasEntryChanged( m_ViewerSubject.CurrentQLUT ) )
 			{
 				string newCurrentQLUT = m_ViewerSubject.CurrentQLUT;
-				foreach ( ViewerDisplay.SubjectNode subjectNode in m_ViewerSubject.DisplayArray )
+				foreach ( GUISubject.SubjectNodes.ViewerDisplaySubjectNode subjectNode in m_ViewerSubject.DisplayArray )
 				{
 					subjectNode.QLUT.Value = newCurrentQLUT;
 				}
@@ -986,7 +986,7 @@ namespace Viewer
 			if ( m_Validator.HasEntryChanged( m_ViewerSubject.ScatterplotMatrix ) )
 			{
 				byte[,] scatterplotMatrix = m_ViewerSubject.ScatterplotMatrix.Value;
-				foreach ( ViewerDisplay.SubjectNode subjectNode in m_ViewerSubject.DisplayArray )
+				foreach ( GUISubject.SubjectNodes.ViewerDisplaySubjectNode subjectNode in m_ViewerSubject.DisplayArray )
 				{
 					subjectNode.ScatterplotMatrix.Value = scatterplotMatrix;
 				}
@@ -996,7 +996,7 @@ namespace Viewer
 			if ( m_Validator.HasEntryChanged( m_ViewerSubject.ColocDisplayMode ) )
 			{
 				EScatterplotLookupMode mode = m_ViewerSubject.ColocDisplayMode;
-				foreach ( ViewerDisplay.SubjectNode subjectNode in m_ViewerSubject.DisplayArray )
+				foreach ( GUISubject.SubjectNodes.ViewerDisplaySubjectNode subjectNode in m_ViewerSubject.DisplayArray )
 				{
 					subjectNode.ColocDisplayMode.Value = mode;
 				}
@@ -1006,7 +1006,7 @@ namespace Viewer
 			if( m_Validator.HasEntryChanged( m_ViewerSubject.CurrentImageFrameIndex ) )
 			{
 				int frameIndex = m_ViewerSubject.CurrentImageFrameIndex;
-				foreach ( ViewerDisplay.SubjectNode subjectNode in m_ViewerSubject.DisplayArray )
+				foreach ( GUISubject.SubjectNodes.ViewerDisplaySubjectNode subjectNode in m_ViewerSubject.DisplayArray )
 				{
 					subjectNode.FrameIndex.Value = frameIndex;
 				}
@@ -1015,7 +1015,7 @@ namespace Viewer
 			// Manual frame index change
 			if( m_Validator.HasEntryChanged( m_ViewerSubject.ManualFrameIndexChange ) )
 			{
-				foreach ( ViewerDisplay.SubjectNode subjectNode in m_ViewerSubject.DisplayArray )
+				foreach ( GUISubject.SubjectNodes.ViewerDisplaySubjectNode subjectNode in m_ViewerSubject.DisplayArray )
 				{
 					// The value is incremented, not copied, so every display sees a change even
 					// when the same request repeats.
@@ -1026,7 +1026,7 @@ namespace Viewer
 			// Current LUT settings
 			if( m_Validator.HasEntryChanged( m_ViewerSubject.LUTSettingsStatus ) )
 			{
-				foreach ( ViewerDisplay.SubjectNode subjectNode in m_ViewerSubject.DisplayArray )
+				foreach ( GUISubject.SubjectNodes.ViewerDisplaySubjectNode subjectNode in m_ViewerSubject.DisplayArray )
 				{
 					subjectNode.LUTSettingsStatus.Value = m_ViewerSubject.LUTSettingsStatus;
 				}
@@ -1079,7 +1079,7 @@ namespace Viewer
 		}
 
 		// Creates an new subject and initializes its default properties
-		public ViewerDisplay.SubjectNode CreateNewDisplaySubject()
+		public GUISubject.SubjectNodes.ViewerDisplaySubjectNode CreateNewDisplaySubject()
 		{
 			// Prepare channel mask handling for RGB channels
 			uint channelMask = m_ViewerSubject.ActiveChannels;
@@ -1099,7 +1099,7 @@ namespace Viewer
 			}
 			// Adding the node puts it into DisplayArray, which is how the validator reaches it
 			// later to push QLUT, LUT, frame and scatterplot changes.
-			ViewerDisplay.SubjectNode newDisplaySubject = m_ViewerSubject.DisplayArray.AddNode();
+			GUISubject.SubjectNodes.ViewerDisplaySubjectNode newDisplaySubject = m_ViewerSubject.DisplayArray.AddNode();
 			newDisplaySubject.ActiveChannels.Value = channelMask;
 			newDisplaySubject.QLUT.Value = m_ViewerSubject.CurrentQLUT.Value;
 			newDisplaySubject.LUTSettingsStatus.Value = (int)m_ViewerSubject.LUTSettingsStatus;

@@ -525,7 +525,7 @@ namespace Viewer {
         /// SubjectNode
         public class SubjectNode:
             GUISubject.SubjectNodes.ViewerSubjectNode {
-            public ViewerDisplay.SubjectNode Display = new ViewerDisplay.SubjectNode();
+            public GUISubject.SubjectNodes.ViewerDisplaySubjectNode Display = new GUISubject.SubjectNodes.ViewerDisplaySubjectNode();
             public ITSubjectEntry<ImageProcessing.Rotation3D> Rotation;
             public ITSubjectEntry<double> StretchFactorZ;
             public ITSubjectEntry<double> Zoom3D;

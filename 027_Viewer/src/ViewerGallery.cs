@@ -17,7 +17,6 @@ using VelmeTro.GUI;
 
 using SoftwarePatterns;
 using TCSLIB;
-using ViewerControl;
 
 namespace Viewer
 {	

@@ -42,7 +42,7 @@ namespace Viewer
         private ViewerPartitionZoom m_PartitionXZ;
         private ViewerPartitionZoom m_PartitionZY;
 
-        private ViewerDisplay.SubjectNode m_DisplayXYSubject;
+        private GUISubject.SubjectNodes.ViewerDisplaySubjectNode m_DisplayXYSubject;
         private SubjectNode m_Subject;
         private GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode m_ExternalZoomSubject;
 
@@ -86,7 +86,7 @@ namespace Viewer
 		/// <summary>
 		/// Same as the main constructor, but also sets whether flat images show intensity profiles.
 		/// </summary>
-		public ViewerOrthoSlicer(ViewerDisplay.SubjectNode displayXYSubject,
+		public ViewerOrthoSlicer(GUISubject.SubjectNodes.ViewerDisplaySubjectNode displayXYSubject,
 								GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode zoomSubject,
 								ViewerDisplayObserverEnabled displayXY,
 								SoftwarePatterns.ITSubjectEntry<Point> crosshairPositionXY,
@@ -105,7 +105,7 @@ namespace Viewer
 		/// Builds the three views around an existing XY display and its subject. It keeps the
 		/// crosshairs, zoom and colour tables of the two section displays in step with XY.
 		/// </summary>
-		public ViewerOrthoSlicer(ViewerDisplay.SubjectNode displayXYSubject,
+		public ViewerOrthoSlicer(GUISubject.SubjectNodes.ViewerDisplaySubjectNode displayXYSubject,
                                 GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode zoomSubject,
                                 ViewerDisplayObserverEnabled displayXY,
                                 SoftwarePatterns.ITSubjectEntry<Point> crosshairPositionXY,
@@ -884,8 +884,8 @@ namespace Viewer
         /// </summary>
         public new sealed class SubjectNode : GUISubject.SubjectNodes.ViewerSubjectNode
         {
-            public ViewerDisplay.SubjectNode XZDisplay = new ViewerDisplay.SubjectNode();
-            public ViewerDisplay.SubjectNode ZYDisplay = new ViewerDisplay.SubjectNode();
+            public GUISubject.SubjectNodes.ViewerDisplaySubjectNode XZDisplay = new GUISubject.SubjectNodes.ViewerDisplaySubjectNode();
+            public GUISubject.SubjectNodes.ViewerDisplaySubjectNode ZYDisplay = new GUISubject.SubjectNodes.ViewerDisplaySubjectNode();
 
             public GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode ZoomXY = new GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode();
             public GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode ZoomXZ = new GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode();

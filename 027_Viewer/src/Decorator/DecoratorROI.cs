@@ -17,8 +17,6 @@ using VelmeTro.GUI;
 using VelmeTro.SubControls;
 using TaldeVel;
 using SoftwarePatterns;
-using ViewerControl;
-using ViewerDisplay;
 
 namespace Viewer.Decorator
 {
@@ -30,7 +28,7 @@ namespace Viewer.Decorator
 		private bool m_bObserveCurrentROISetID;
 		private SoftwarePatterns.IObserver m_Observer;
 		private SoftwarePatterns.IObserver m_ROIObserver;
-		private ViewerDisplay.SubjectNode m_DisplaySubject;
+		private GUISubject.SubjectNodes.ViewerDisplaySubjectNode m_DisplaySubject;
 		private GUISubject.SubjectNodes.ViewerSubjectNode m_ViewerSubject;
 		private bool m_isDisposed;
 		private BDecorator m_ActiveChildDecorator;
@@ -45,17 +43,17 @@ namespace Viewer.Decorator
 		private CommonDataStructures.ScaleTransform m_RealTransformation = new CommonDataStructures.ScaleTransform();
 		private int m_channelIndex = -1;
 
-		public DecoratorROI(System.Windows.Forms.Control associatedControl, GUISubject.SubjectNodes.ViewerSubjectNode viewerSubject, ViewerDisplay.SubjectNode displaySubject)
+		public DecoratorROI(System.Windows.Forms.Control associatedControl, GUISubject.SubjectNodes.ViewerSubjectNode viewerSubject, GUISubject.SubjectNodes.ViewerDisplaySubjectNode displaySubject)
 			 : this(associatedControl, viewerSubject, displaySubject, 0)
 		{
 		}
 
-		public DecoratorROI(System.Windows.Forms.Control associatedControl, GUISubject.SubjectNodes.ViewerSubjectNode viewerSubject, ViewerDisplay.SubjectNode displaySubject, int channelIndex)
+		public DecoratorROI(System.Windows.Forms.Control associatedControl, GUISubject.SubjectNodes.ViewerSubjectNode viewerSubject, GUISubject.SubjectNodes.ViewerDisplaySubjectNode displaySubject, int channelIndex)
 			 : this(associatedControl, viewerSubject, displaySubject, channelIndex, 0)
 		{
 		}
 
-		public DecoratorROI(System.Windows.Forms.Control associatedControl, GUISubject.SubjectNodes.ViewerSubjectNode viewerSubject, ViewerDisplay.SubjectNode displaySubject, int channelIndex, ulong ROISetID)
+		public DecoratorROI(System.Windows.Forms.Control associatedControl, GUISubject.SubjectNodes.ViewerSubjectNode viewerSubject, GUISubject.SubjectNodes.ViewerDisplaySubjectNode displaySubject, int channelIndex, ulong ROISetID)
 			 : base(associatedControl)
 		{
 			m_channelIndex = channelIndex;
