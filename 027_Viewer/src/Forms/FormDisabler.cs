@@ -134,15 +134,15 @@ namespace Viewer.Forms
 
             if (this.m_Observer.HasEntryChanged(GUISubject.GUISubjectNode.Instance.DisableAllFrames))
             {
-                bDisable = GUISubject.GUISubjectNode.Instance.DisableAllFrames.Get();
+                bDisable = GUISubject.GUISubjectNode.Instance.DisableAllFrames.Value;
             }
             if (this.m_Observer.HasEntryChanged(GUISubject.GUISubjectNode.Instance.DisableImageWindow))
             {
-                bDisable = GUISubject.GUISubjectNode.Instance.DisableImageWindow.Get();
+                bDisable = GUISubject.GUISubjectNode.Instance.DisableImageWindow.Value;
             }
             if (this.m_Observer.HasEntryChanged(GUISubject.GUISubjectNode.Instance.DisableMainFrame))
             {
-                bDisable = GUISubject.GUISubjectNode.Instance.DisableMainFrame.Get();
+                bDisable = GUISubject.GUISubjectNode.Instance.DisableMainFrame.Value;
             }
 
             if (!bDisable)
