@@ -11,6 +11,44 @@ namespace Tests.ViewerTests
 	public class ViewerCommandTests
 	{
 		[Fact]
+		public void ROISetCommandsKeepTheSharedActiveListThatTheLogicReads()
+		{
+			UiThread.Run(() =>
+			{
+				MultipleViewerSubjectNode viewer = MultipleViewerSubjectNode.Instance;
+				viewer.ActiveROISets.Set(new GUISubject.ActiveROISetInfo[0]);
+				SubjectManager.Update();
+
+				Command_AddROISet add = new Command_AddROISet();
+				add.ROISetID = 11;
+				Assert.True(add.Do());
+				add = new Command_AddROISet();
+				add.ROISetID = 22;
+				add.bShow = false;
+				Assert.True(add.Do());
+				// a set added again moves to the front instead of being listed twice
+				add = new Command_AddROISet();
+				add.ROISetID = 11;
+				Assert.True(add.IsCommandNeeded());
+				Assert.True(add.Do());
+				Assert.False(add.IsCommandNeeded());
+
+				GUISubject.ActiveROISetInfo[] sets = viewer.ActiveROISets.Value;
+				Assert.Equal(2, sets.Length);
+				Assert.Equal(11UL, sets[0].ROISetID);
+				Assert.Equal(22UL, sets[1].ROISetID);
+				Assert.False(sets[1].bShow);
+
+				Command_RemoveROISet remove = new Command_RemoveROISet();
+				remove.ROISetID = 11;
+				Assert.True(remove.Do());
+				sets = viewer.ActiveROISets.Value;
+				Assert.Single(sets);
+				Assert.Equal(22UL, sets[0].ROISetID);
+			});
+		}
+
+		[Fact]
 		public void MaxProjectionCommandShowsTheProjectionAndUndoGoesBack()
 		{
 			UiThread.Run(() =>
