@@ -22,7 +22,7 @@ namespace Viewer {
             sn = new SubjectNode();
             
             if(bMultiple) {
-                ViewerControlMultiple.SubjectNode sn2 = GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance;
+                GUISubject.SubjectNodes.MultipleViewerSubjectNode sn2 = GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance;
                 contr = new ViewerControlMultiple();
                 m_viewerSubject = sn2;
             } else {

@@ -94,11 +94,11 @@ namespace Viewer
             // Filter plugins, gallery and histogram entries exist only on the multiple-viewer
             // subject. On a plain subject they stay null, and the filter buttons are then skipped.
             // The gallery flag has no such guard, so it needs these entries.
-            if ((object)viewerSubject is ViewerControlMultiple.SubjectNode)
+            if ((object)viewerSubject is GUISubject.SubjectNodes.MultipleViewerSubjectNode)
             {
-                m_FilterPluginsEntry = ((object)viewerSubject as ViewerControlMultiple.SubjectNode).FilterPlugins;
-                m_GalleryEnabledEntry = ((object)viewerSubject as ViewerControlMultiple.SubjectNode).GalleryEnabled;
-                m_HistogramEnabledEntry = ((object)viewerSubject as ViewerControlMultiple.SubjectNode).HistogramEnabled;
+                m_FilterPluginsEntry = ((object)viewerSubject as GUISubject.SubjectNodes.MultipleViewerSubjectNode).FilterPlugins;
+                m_GalleryEnabledEntry = ((object)viewerSubject as GUISubject.SubjectNodes.MultipleViewerSubjectNode).GalleryEnabled;
+                m_HistogramEnabledEntry = ((object)viewerSubject as GUISubject.SubjectNodes.MultipleViewerSubjectNode).HistogramEnabled;
             }
 
             m_AvailableButtons = availableButtons;
@@ -546,8 +546,8 @@ namespace Viewer
             btn.Click += new EventHandler(OnChannelButtonClicked);
             
             btn.BtnSize = ToolBarBtnSize.SizeSmall;
-            btn.Style = ToolBarBtnStyle.FlatButton;
-            btn.SetButtonBorder(ToolBarBtnBorder.BottomLeftRight);
+            btn.Style = ToolBarBtnStyle.PushButton;
+            btn.SetButtonBorder(ToolBarBtnBorder.BottomRound);
 
             btn.Text = Name;
             btn.ForeColor = Color.White;
@@ -564,8 +564,8 @@ namespace Viewer
             btn.Click += new EventHandler(OnOverlayButtonClicked);
 
             btn.BtnSize = ToolBarBtnSize.SizeSmall;
-            btn.Style = ToolBarBtnStyle.FlatButton;
-            btn.SetButtonBorder(ToolBarBtnBorder.BottomLeftRight);
+            btn.Style = ToolBarBtnStyle.PushButton;
+            btn.SetButtonBorder(ToolBarBtnBorder.BottomRound);
 
             btn.Image = (Bitmap)ResObj.Instance.GetObject("ID_ICON_Overlay_24x24");
 
@@ -581,8 +581,8 @@ namespace Viewer
             btn.Click += new EventHandler(OnFilterPluginButtonClicked);
 
             btn.BtnSize = ToolBarBtnSize.SizeSmall;
-            btn.Style = ToolBarBtnStyle.FlatButton;
-            btn.SetButtonBorder(ToolBarBtnBorder.BottomLeftRight);
+            btn.Style = ToolBarBtnStyle.PushButton;
+            btn.SetButtonBorder(ToolBarBtnBorder.BottomRound);
 
             btn.Text = filterPlugin.Label;
             btn.ForeColor = Color.White;
@@ -597,8 +597,8 @@ namespace Viewer
             btn.Click += new EventHandler(OnMaxProjButtonClicked);
 
             btn.BtnSize = ToolBarBtnSize.SizeSmall;
-            btn.Style = ToolBarBtnStyle.FlatButton;
-            btn.SetButtonBorder(ToolBarBtnBorder.BottomLeftRight);
+            btn.Style = ToolBarBtnStyle.PushButton;
+            btn.SetButtonBorder(ToolBarBtnBorder.BottomRound);
 
             btn.Image = (Bitmap)ResObj.Instance.GetObject("ID_ICON_Projection_fix_max_24x24");
 
@@ -614,8 +614,8 @@ namespace Viewer
             btn.Click += new EventHandler(OnOrthoSectioningButtonClicked);
 
             btn.BtnSize = ToolBarBtnSize.SizeSmall;
-            btn.Style = ToolBarBtnStyle.FlatButton;
-            btn.SetButtonBorder(ToolBarBtnBorder.BottomLeftRight);
+            btn.Style = ToolBarBtnStyle.PushButton;
+            btn.SetButtonBorder(ToolBarBtnBorder.BottomRound);
 
             btn.Image = (Bitmap)ResObj.Instance.GetObject("ID_ICON_OrthoSectioning_24x24");
 
@@ -631,8 +631,8 @@ namespace Viewer
             btn.Click += new EventHandler(OnGalleryButtonClicked);
 
             btn.BtnSize = ToolBarBtnSize.SizeSmall;
-            btn.Style = ToolBarBtnStyle.FlatButton;
-            btn.SetButtonBorder(ToolBarBtnBorder.BottomLeftRight);
+            btn.Style = ToolBarBtnStyle.PushButton;
+            btn.SetButtonBorder(ToolBarBtnBorder.BottomRound);
 
             btn.Image = (Bitmap)ResObj.Instance.GetObject("ID_ICON_Gallery_24x24");
 
@@ -648,8 +648,8 @@ namespace Viewer
             btn.Click += new EventHandler(OnRGBSplitClicked);
 
             btn.BtnSize = ToolBarBtnSize.SizeSmall;
-            btn.Style = ToolBarBtnStyle.FlatButton;
-            btn.SetButtonBorder(ToolBarBtnBorder.BottomLeftRight);
+            btn.Style = ToolBarBtnStyle.PushButton;
+            btn.SetButtonBorder(ToolBarBtnBorder.BottomRound);
 
             btn.Text = "Split";
             btn.ForeColor = Color.White;
@@ -747,7 +747,7 @@ namespace Viewer
                 {
                     throw new Exception("No License for 3D");
                 }
-                if (RALVONOLicense.IsHardwareDongle)
+                if (CommonDataStructures.License.LMSLicense.IsHardwareDongle)
                 {
                     bool same = (Sentence0.Length == decrypted.Length);
                     for (int i = 0; i < Sentence0.Length && same != false; i++)

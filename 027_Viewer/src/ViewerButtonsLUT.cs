@@ -30,7 +30,7 @@ namespace Viewer
     {
         #region Members
 
-        private ViewerControlMultiple.SubjectNode m_ViewerSubject;
+        private GUISubject.SubjectNodes.MultipleViewerSubjectNode m_ViewerSubject;
 
         private IObserver m_Observer;
         private IValidator m_Validator;
@@ -84,8 +84,8 @@ namespace Viewer
         /// <summary>
         /// Initializes a new instance of ViewerButtonsLUT class
         /// </summary>
-        /// <param name="viewerSubject">The <see cref="ViewerControlMultiple.SubjectNode"/> which is updated</param>
-        public ViewerButtonsLUT(ViewerControlMultiple.SubjectNode viewerSubject)
+        /// <param name="viewerSubject">The <see cref="GUISubject.SubjectNodes.MultipleViewerSubjectNode"/> which is updated</param>
+        public ViewerButtonsLUT(GUISubject.SubjectNodes.MultipleViewerSubjectNode viewerSubject)
             : base()
         {
             m_ViewerSubject = viewerSubject;

@@ -939,7 +939,7 @@ namespace Viewer.Decorator
 
 			bool isRGB = m_ViewerSubject.IsRGBImage.Value && !m_ViewerSubject.SplitRGBChannels.Value;
 
-			if (m_ViewerSubject is ViewerControlMultiple.SubjectNode)
+			if (m_ViewerSubject is GUISubject.SubjectNodes.MultipleViewerSubjectNode)
 			{
 				if (m_channelIndex < 0)
 				{
@@ -947,7 +947,7 @@ namespace Viewer.Decorator
 					// With no fixed channel, grouping and erasing are allowed only when every
 					// channel is focused. The mask must be all ones over ChannelCount * nChannels
 					// bits; for example, 2 channels in RGB gives (1 << 6) - 1 = 0x3F.
-					channelModeGroupAvailable = ((ViewerControlMultiple.SubjectNode) m_ViewerSubject).FocusedChannelMask.Value == ((1 << ((ViewerControlMultiple.SubjectNode) m_ViewerSubject).ChannelCount.Value * nChannels) - 1);
+					channelModeGroupAvailable = ((GUISubject.SubjectNodes.MultipleViewerSubjectNode) m_ViewerSubject).FocusedChannelMask.Value == ((1 << ((GUISubject.SubjectNodes.MultipleViewerSubjectNode) m_ViewerSubject).ChannelCount.Value * nChannels) - 1);
 				}
 				else
 				{
@@ -955,7 +955,7 @@ namespace Viewer.Decorator
 					// is three bits per channel, so channel 1 gives 0x7 << 3 = 0x38; otherwise it
 					// is a single bit, so channel 1 gives 0x2.
 					uint mask = (uint)(isRGB ? 0x7 << (m_channelIndex * 3) : 1 << m_channelIndex);
-					channelModeGroupAvailable = ((ViewerControlMultiple.SubjectNode) m_ViewerSubject).FocusedChannelMask.Value == mask;
+					channelModeGroupAvailable = ((GUISubject.SubjectNodes.MultipleViewerSubjectNode) m_ViewerSubject).FocusedChannelMask.Value == mask;
 				}
 			}
 
