@@ -67,7 +67,7 @@ namespace Viewer.Decorator
         protected virtual void InitializeTransformationWorldCoords()
         {
             CommonDataStructures.EnumYOrigin YOrigin = CommonDataStructures.EnumYOrigin.Top;
-            DMImage image = GUISubject.DataManager.RetrieveImage(m_CurrentImageID.Get());
+            DMImage image = GUISubject.DataManager.RetrieveImage(m_CurrentImageID.Value);
             if (image != null)
             {
                 m_ImageToScreenTransformation.YStart = YOrigin;
@@ -116,7 +116,7 @@ namespace Viewer.Decorator
                 int circleW; int circleH;
                 int releifOffset = 1;
                 Point worldPosition = CenterPosition;
-                Point screenPosition = m_ImageToScreenTransformation.TransWorldToScreen(worldPosition);
+                Point screenPosition = Point.Round(m_ImageToScreenTransformation.TransWorldToScreen(worldPosition));
                 // Clamping keeps the crosshair inside the control even when the centre is scrolled
                 // out of view, so it sticks to the nearest edge.
                 screenPosition.X = Math.Min(screenPosition.X, m_AssociatedControl.Width - 1);
