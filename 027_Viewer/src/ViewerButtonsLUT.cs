@@ -10,10 +10,8 @@ using CommonDataStructures.Attachments;
 using SoftwarePatterns;
 using CommonDataStructures.License;
 using CommonDataStructures.SISystem;
-using CommonDataStructures.Debug;
 using CommonDataStructures.ROIs;
 using GUISubject;
-using GUI;
 using Viewer.Forms;
 using Viewer.Commands;
 using VelmeTro.SubControls;
@@ -30,7 +28,7 @@ namespace Viewer
     {
         #region Members
 
-        private ViewerControlMultiple.SubjectNode m_ViewerSubject;
+        private GUISubject.SubjectNodes.MultipleViewerSubjectNode m_ViewerSubject;
 
         private IObserver m_Observer;
         private IValidator m_Validator;
@@ -42,7 +40,7 @@ namespace Viewer
         private LMSLabel m_LabelMinValue;
         private LMSLabel m_LabelMaxValue;
 
-        private ViewerDisplay.SubjectNode m_CurrentDisplaySubject = null;
+        private GUISubject.SubjectNodes.ViewerDisplaySubjectNode m_CurrentDisplaySubject = null;
         
         private LUT m_ForegroundLUT = null;
         private LUT m_BackgroundLUT = null;
@@ -84,8 +82,8 @@ namespace Viewer
         /// <summary>
         /// Initializes a new instance of ViewerButtonsLUT class
         /// </summary>
-        /// <param name="viewerSubject">The <see cref="ViewerControlMultiple.SubjectNode"/> which is updated</param>
-        public ViewerButtonsLUT(ViewerControlMultiple.SubjectNode viewerSubject)
+        /// <param name="viewerSubject">The <see cref="GUISubject.SubjectNodes.MultipleViewerSubjectNode"/> which is updated</param>
+        public ViewerButtonsLUT(GUISubject.SubjectNodes.MultipleViewerSubjectNode viewerSubject)
             : base()
         {
             m_ViewerSubject = viewerSubject;
@@ -1155,9 +1153,9 @@ namespace Viewer
             }
         }
 
-        private ViewerDisplay.SubjectNode GetCurrentDisplaySubject ()
+        private GUISubject.SubjectNodes.ViewerDisplaySubjectNode GetCurrentDisplaySubject ()
         {
-            ViewerDisplay.SubjectNode ret = null;
+            GUISubject.SubjectNodes.ViewerDisplaySubjectNode ret = null;
             int index = (int)m_ViewerSubject.ActivePartitionIndex.Get();
             if (index < m_ViewerSubject.DisplayArray.Count)
             {
@@ -1180,7 +1178,7 @@ namespace Viewer
                 UpdateLabels(m_CurrentLUTSetting);
                 CheckBackgroundLUT();
 
-                ViewerDisplay.SubjectNode displayNode = GetCurrentDisplaySubject();
+                GUISubject.SubjectNodes.ViewerDisplaySubjectNode displayNode = GetCurrentDisplaySubject();
                 if (m_bUpdateLUTSetting && (displayNode != null))
                 {
                     // newly adjusted LUT: no more automatically frozen

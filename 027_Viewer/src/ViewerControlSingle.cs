@@ -524,8 +524,8 @@ namespace Viewer {
 
         /// SubjectNode
         public class SubjectNode:
-            ViewerControl.SubjectNode {
-            public ViewerDisplay.SubjectNode Display = new ViewerDisplay.SubjectNode();
+            GUISubject.SubjectNodes.ViewerSubjectNode {
+            public GUISubject.SubjectNodes.ViewerDisplaySubjectNode Display = new GUISubject.SubjectNodes.ViewerDisplaySubjectNode();
             public ITSubjectEntry<ImageProcessing.Rotation3D> Rotation;
             public ITSubjectEntry<double> StretchFactorZ;
             public ITSubjectEntry<double> Zoom3D;

@@ -57,8 +57,9 @@ namespace TaldeVel
         CLOSEDMASK = Polygon | Ellipse | MeasROI | SignalROI | Scanfield | TimingSquareROI,
         All = 0x7FFFFFFF,
         Rectangle = Polygon, eRectangle = Polygon, eSquare = Polygon, eShapeRectangle = Polygon,
+        Annotation = ROIText, eAnnotation = ROIText, eAnnotationTimeStamp = ROIDateTime,
         // ROI-set shapes the confocal ROI scan switches between (line for xt, rounded rectangle for xy)
-        eShapeLine = 0x10000, eShapeRectangleRound = 0x20000,
+        eShapeLine = 0x4000000, eShapeRectangleRound = 0x8000000,
         EROIType_Rectangle = Polygon, EROIType_Ellipse_Shaped_Point = Point, Elliptic = Ellipse,
         ESelectionROIType_Polygon = Polygon, ESelectionROIType_Ellipse = Ellipse, ESelectionROIType_Circumference = CLOSEDMASK
     }
