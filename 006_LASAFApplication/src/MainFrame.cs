@@ -24,6 +24,15 @@ namespace LASLife
         /// </summary>
         private Dictionary<int, StringBuilder> m_ReceivedFileNames = new Dictionary<int, StringBuilder>();
 
+        /// <summary>
+        /// The CAM socket server and the macro service; null with "/nomacrointerface".
+        /// </summary>
+        private MacroInterface.MacroServer m_MacroServer = null;
+
+        private GUILogic.Forms.ScanToolBar m_ScanToolBar = null;
+        private GUILogic.Forms.WizardMenu m_WizardMenu = null;
+        private GUILogic.Forms.ScanPauseDialogs m_ScanPauseDialogs = null;
+
         public static MainFrame CreateInstance()
         {
             m_Instance = new MainFrame();
@@ -43,6 +52,43 @@ namespace LASLife
                 Text = "LAS AF Lite";
             }
             LASLife.GUI.GUIManager.LayoutMainFrame(this);
+
+            GUILogic.ApplicationLogic.InitInstance();
+
+            m_ScanToolBar = new GUILogic.Forms.ScanToolBar(GUISubject.SubjectNodes.CurrentScanButtonsSubjectNode.Instance);
+            m_ScanToolBar.Dock = DockStyle.Top;
+            Controls.Add(m_ScanToolBar);
+            MenuStrip menu = new MenuStrip();
+            m_WizardMenu = new GUILogic.Forms.WizardMenu();
+            menu.Items.Add(m_WizardMenu);
+            Controls.Add(menu);
+            MainMenuStrip = menu;
+            m_ScanPauseDialogs = new GUILogic.Forms.ScanPauseDialogs(GUISubject.SubjectNodes.CurrentScanButtonsSubjectNode.Instance.ScanPause);
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (!DebugSwitches.bNoMacroInterface)
+            {
+                m_MacroServer = new MacroInterface.MacroServer(GUISubject.ExpTreeSubjectNode.Instance.SelectedElementID, this);
+            }
+        }
+
+        /// <summary>
+        /// Stops the macro interface and the application logic before the program's shutdown runs.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (m_MacroServer != null)
+            {
+                m_MacroServer.Dispose();
+                m_MacroServer = null;
+            }
+            m_WizardMenu.Leave();
+            m_ScanPauseDialogs.Dispose();
+            GUILogic.ApplicationLogic.DeleteInstance();
+            base.OnFormClosed(e);
         }
 
         protected override void OnShown(EventArgs e)
