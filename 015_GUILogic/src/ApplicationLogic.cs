@@ -123,6 +123,10 @@ namespace GUILogic
             });
             this.scanButtonLogicValidator.Register(
                 ServerStateNode_Root.Instance.Acquire.ATL.ATLMode);
+            // The controller for the current mode is set at once, so the scan buttons exist from the start.
+            this.scanButtonLogic.SetMasterControler(this.IsDALNELIOMode ?
+                (IScanButtonMasterControler)new ScanButtonMasterControlerDALNELIO() :
+                (IScanButtonMasterControler)new ScanButtonMasterControlerNormal());
 
             this.selectedExperimentTreeHirachyHelper = new SubjectEntryListHelper(this.expTreeValidator);
 
