@@ -421,9 +421,15 @@ namespace SolveVia
             SocketPacketServer theSockId =(SocketPacketServer)asyn.AsyncState;
             try
             {
-                // A result of 0 means the client closed the connection gracefully. An empty
-                // message is raised, and another receive is posted.
+                // A result of 0 means the client closed the connection gracefully: its slot is
+                // released as on a reset, and no further receive is posted.
                 int iRx = theSockId.currentSocket.EndReceive(asyn);
+                if (iRx == 0)
+                {
+                    OnReceiveDataEvent (new SocketEventArgs(theSockId.clientNumber,"Client disconnected"));
+                    workerSocketList[ theSockId.clientNumber - 1 ]= null;
+                    return;
+                }
                 char[] chars = new char[iRx +  1];
                 // A new decoder is made for each read, so a multibyte character split across two
                 // reads decodes wrongly.
