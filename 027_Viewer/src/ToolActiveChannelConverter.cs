@@ -12,7 +12,7 @@ namespace Viewer {
         private IObserver m_Observer;
         private IObserver m_Observer2;
         private TaldeVel.DMImageDescription m_idesc;
-        private ViewerControl.SubjectNode m_viewerSubject;
+        private GUISubject.SubjectNodes.ViewerSubjectNode m_viewerSubject;
         private ulong m_previousRoiSet;
 
         /// <summary>
@@ -22,7 +22,7 @@ namespace Viewer {
             sn = new SubjectNode();
             
             if(bMultiple) {
-                ViewerControlMultiple.SubjectNode sn2 = GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance;
+                GUISubject.SubjectNodes.MultipleViewerSubjectNode sn2 = GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance;
                 contr = new ViewerControlMultiple();
                 m_viewerSubject = sn2;
             } else {
@@ -213,7 +213,7 @@ namespace Viewer {
         }
 
         public sealed class SubjectNode : SoftwarePatterns.SubjectNode {
-            public ITSubjectEntry<Decorator.EViewerROIMode> ROIMode;
+            public ITSubjectEntry<GUISubject.Enums.EViewerROIMode> ROIMode;
             public ITSubjectEntry<uint> ROIType;
             public ITSubjectEntry<uint> ROIAction;
             public ITSubjectEntry<int> EraseRoiCommand;

@@ -42,9 +42,9 @@ namespace Viewer
         private ViewerPartitionZoom m_PartitionXZ;
         private ViewerPartitionZoom m_PartitionZY;
 
-        private ViewerDisplay.SubjectNode m_DisplayXYSubject;
+        private GUISubject.SubjectNodes.ViewerDisplaySubjectNode m_DisplayXYSubject;
         private SubjectNode m_Subject;
-        private ViewerButtonsZoom.SubjectNode m_ExternalZoomSubject;
+        private GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode m_ExternalZoomSubject;
 
         private IValidator m_ValidatorDisplays;
         private IValidator m_ValidatorCrosshairs;
@@ -86,8 +86,8 @@ namespace Viewer
 		/// <summary>
 		/// Same as the main constructor, but also sets whether flat images show intensity profiles.
 		/// </summary>
-		public ViewerOrthoSlicer(ViewerDisplay.SubjectNode displayXYSubject,
-								ViewerButtonsZoom.SubjectNode zoomSubject,
+		public ViewerOrthoSlicer(GUISubject.SubjectNodes.ViewerDisplaySubjectNode displayXYSubject,
+								GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode zoomSubject,
 								ViewerDisplayObserverEnabled displayXY,
 								SoftwarePatterns.ITSubjectEntry<Point> crosshairPositionXY,
 								SoftwarePatterns.ITSubjectEntry<int[]> dimPositions,
@@ -105,8 +105,8 @@ namespace Viewer
 		/// Builds the three views around an existing XY display and its subject. It keeps the
 		/// crosshairs, zoom and colour tables of the two section displays in step with XY.
 		/// </summary>
-		public ViewerOrthoSlicer(ViewerDisplay.SubjectNode displayXYSubject,
-                                ViewerButtonsZoom.SubjectNode zoomSubject,
+		public ViewerOrthoSlicer(GUISubject.SubjectNodes.ViewerDisplaySubjectNode displayXYSubject,
+                                GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode zoomSubject,
                                 ViewerDisplayObserverEnabled displayXY,
                                 SoftwarePatterns.ITSubjectEntry<Point> crosshairPositionXY,
                                 SoftwarePatterns.ITSubjectEntry<int[]> dimPositions,
@@ -882,14 +882,14 @@ namespace Viewer
         /// Holds the subjects owned by this viewer: the two section displays, three zoom nodes and
         /// the two section crosshairs.
         /// </summary>
-        public new sealed class SubjectNode : ViewerControl.SubjectNode
+        public new sealed class SubjectNode : GUISubject.SubjectNodes.ViewerSubjectNode
         {
-            public ViewerDisplay.SubjectNode XZDisplay = new ViewerDisplay.SubjectNode();
-            public ViewerDisplay.SubjectNode ZYDisplay = new ViewerDisplay.SubjectNode();
+            public GUISubject.SubjectNodes.ViewerDisplaySubjectNode XZDisplay = new GUISubject.SubjectNodes.ViewerDisplaySubjectNode();
+            public GUISubject.SubjectNodes.ViewerDisplaySubjectNode ZYDisplay = new GUISubject.SubjectNodes.ViewerDisplaySubjectNode();
 
-            public ViewerButtonsZoom.SubjectNode ZoomXY = new ViewerButtonsZoom.SubjectNode();
-            public ViewerButtonsZoom.SubjectNode ZoomXZ = new ViewerButtonsZoom.SubjectNode();
-            public ViewerButtonsZoom.SubjectNode ZoomZY = new ViewerButtonsZoom.SubjectNode();
+            public GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode ZoomXY = new GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode();
+            public GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode ZoomXZ = new GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode();
+            public GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode ZoomZY = new GUISubject.SubjectNodes.ViewerButtonsZoomSubjectNode();
             
             public SoftwarePatterns.ITSubjectEntry<Point> CrosshairPositionXZ;
             public SoftwarePatterns.ITSubjectEntry<Point> CrosshairPositionZY;

@@ -17,8 +17,6 @@ using VelmeTro.GUI;
 using VelmeTro.SubControls;
 using TaldeVel;
 using SoftwarePatterns;
-using ViewerControl;
-using ViewerDisplay;
 
 namespace Viewer.Decorator
 {
@@ -30,8 +28,8 @@ namespace Viewer.Decorator
 		private bool m_bObserveCurrentROISetID;
 		private SoftwarePatterns.IObserver m_Observer;
 		private SoftwarePatterns.IObserver m_ROIObserver;
-		private ViewerDisplay.SubjectNode m_DisplaySubject;
-		private ViewerControl.SubjectNode m_ViewerSubject;
+		private GUISubject.SubjectNodes.ViewerDisplaySubjectNode m_DisplaySubject;
+		private GUISubject.SubjectNodes.ViewerSubjectNode m_ViewerSubject;
 		private bool m_isDisposed;
 		private BDecorator m_ActiveChildDecorator;
 		private BDecorator m_BackgroundCrossHairDecorator;
@@ -45,17 +43,17 @@ namespace Viewer.Decorator
 		private CommonDataStructures.ScaleTransform m_RealTransformation = new CommonDataStructures.ScaleTransform();
 		private int m_channelIndex = -1;
 
-		public DecoratorROI(System.Windows.Forms.Control associatedControl, ViewerControl.SubjectNode viewerSubject, ViewerDisplay.SubjectNode displaySubject)
+		public DecoratorROI(System.Windows.Forms.Control associatedControl, GUISubject.SubjectNodes.ViewerSubjectNode viewerSubject, GUISubject.SubjectNodes.ViewerDisplaySubjectNode displaySubject)
 			 : this(associatedControl, viewerSubject, displaySubject, 0)
 		{
 		}
 
-		public DecoratorROI(System.Windows.Forms.Control associatedControl, ViewerControl.SubjectNode viewerSubject, ViewerDisplay.SubjectNode displaySubject, int channelIndex)
+		public DecoratorROI(System.Windows.Forms.Control associatedControl, GUISubject.SubjectNodes.ViewerSubjectNode viewerSubject, GUISubject.SubjectNodes.ViewerDisplaySubjectNode displaySubject, int channelIndex)
 			 : this(associatedControl, viewerSubject, displaySubject, channelIndex, 0)
 		{
 		}
 
-		public DecoratorROI(System.Windows.Forms.Control associatedControl, ViewerControl.SubjectNode viewerSubject, ViewerDisplay.SubjectNode displaySubject, int channelIndex, ulong ROISetID)
+		public DecoratorROI(System.Windows.Forms.Control associatedControl, GUISubject.SubjectNodes.ViewerSubjectNode viewerSubject, GUISubject.SubjectNodes.ViewerDisplaySubjectNode displaySubject, int channelIndex, ulong ROISetID)
 			 : base(associatedControl)
 		{
 			m_channelIndex = channelIndex;
@@ -941,7 +939,7 @@ namespace Viewer.Decorator
 
 			bool isRGB = m_ViewerSubject.IsRGBImage.Value && !m_ViewerSubject.SplitRGBChannels.Value;
 
-			if (m_ViewerSubject is ViewerControlMultiple.SubjectNode)
+			if (m_ViewerSubject is GUISubject.SubjectNodes.MultipleViewerSubjectNode)
 			{
 				if (m_channelIndex < 0)
 				{
@@ -949,7 +947,7 @@ namespace Viewer.Decorator
 					// With no fixed channel, grouping and erasing are allowed only when every
 					// channel is focused. The mask must be all ones over ChannelCount * nChannels
 					// bits; for example, 2 channels in RGB gives (1 << 6) - 1 = 0x3F.
-					channelModeGroupAvailable = ((ViewerControlMultiple.SubjectNode) m_ViewerSubject).FocusedChannelMask.Value == ((1 << ((ViewerControlMultiple.SubjectNode) m_ViewerSubject).ChannelCount.Value * nChannels) - 1);
+					channelModeGroupAvailable = ((GUISubject.SubjectNodes.MultipleViewerSubjectNode) m_ViewerSubject).FocusedChannelMask.Value == ((1 << ((GUISubject.SubjectNodes.MultipleViewerSubjectNode) m_ViewerSubject).ChannelCount.Value * nChannels) - 1);
 				}
 				else
 				{
@@ -957,7 +955,7 @@ namespace Viewer.Decorator
 					// is three bits per channel, so channel 1 gives 0x7 << 3 = 0x38; otherwise it
 					// is a single bit, so channel 1 gives 0x2.
 					uint mask = (uint)(isRGB ? 0x7 << (m_channelIndex * 3) : 1 << m_channelIndex);
-					channelModeGroupAvailable = ((ViewerControlMultiple.SubjectNode) m_ViewerSubject).FocusedChannelMask.Value == mask;
+					channelModeGroupAvailable = ((GUISubject.SubjectNodes.MultipleViewerSubjectNode) m_ViewerSubject).FocusedChannelMask.Value == mask;
 				}
 			}
 
