@@ -52,6 +52,7 @@ namespace LASLife
                 Text = "LAS AF Lite";
             }
             LASLife.GUI.GUIManager.LayoutMainFrame(this);
+            Viewer.MainWindow.Instance.MainForm = this;
 
             GUILogic.ApplicationLogic.InitInstance();
 
