@@ -53,7 +53,15 @@ namespace LASLife
             }
             LASLife.GUI.GUIManager.LayoutMainFrame(this);
             Viewer.MainWindow.Instance.MainForm = this;
+        }
 
+        /// <summary>
+        /// The application logic starts when the frame is first shown, that is once the program's
+        /// licence gate has let it run: the logic sets the system type the gate reads.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
             GUILogic.ApplicationLogic.InitInstance();
 
             m_ScanToolBar = new GUILogic.Forms.ScanToolBar(GUISubject.SubjectNodes.CurrentScanButtonsSubjectNode.Instance);
@@ -65,11 +73,7 @@ namespace LASLife
             Controls.Add(menu);
             MainMenuStrip = menu;
             m_ScanPauseDialogs = new GUILogic.Forms.ScanPauseDialogs(GUISubject.SubjectNodes.CurrentScanButtonsSubjectNode.Instance.ScanPause);
-        }
 
-        protected override void OnLoad(EventArgs e)
-        {
-            base.OnLoad(e);
             if (!DebugSwitches.bNoMacroInterface)
             {
                 m_MacroServer = new MacroInterface.MacroServer(GUISubject.ExpTreeSubjectNode.Instance.SelectedElementID, this);
@@ -77,19 +81,27 @@ namespace LASLife
         }
 
         /// <summary>
-        /// Stops the macro interface and the application logic before the program's shutdown runs.
+        /// Stops the macro interface and the application logic before the program's shutdown runs;
+        /// closing the frame disposes it.
         /// </summary>
-        protected override void OnFormClosed(FormClosedEventArgs e)
+        protected override void Dispose(bool disposing)
         {
-            if (m_MacroServer != null)
+            if (disposing)
             {
-                m_MacroServer.Dispose();
-                m_MacroServer = null;
+                if (m_MacroServer != null)
+                {
+                    m_MacroServer.Dispose();
+                    m_MacroServer = null;
+                }
+                if (m_ScanPauseDialogs != null)
+                {
+                    m_WizardMenu.Leave();
+                    m_ScanPauseDialogs.Dispose();
+                    GUILogic.ApplicationLogic.DeleteInstance();
+                    m_ScanPauseDialogs = null;
+                }
             }
-            m_WizardMenu.Leave();
-            m_ScanPauseDialogs.Dispose();
-            GUILogic.ApplicationLogic.DeleteInstance();
-            base.OnFormClosed(e);
+            base.Dispose(disposing);
         }
 
         protected override void OnShown(EventArgs e)
