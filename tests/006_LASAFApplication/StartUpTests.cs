@@ -145,5 +145,43 @@ namespace Tests.LASAFApplicationTests
 				}
 			});
 		}
+
+		/// <summary>
+		/// Shown, the main frame starts the application logic with the normal scan buttons and
+		/// the macro server (no "/nomacrointerface"); closing it ends the logic. Made but not
+		/// shown (before the licence gate), it leaves the system type alone.
+		/// </summary>
+		[Fact]
+		public void MainFrameRunsTheApplicationLogicAndTheMacroServerUntilClosed()
+		{
+			UiThread.Run(() =>
+			{
+				Assert.Equal(EInitServerResult.eOK, ServerInterface.Init());
+				Assert.True(ServerInterface.Instance().InitServerTree());
+				LicenseLiveTimeChecker.Init();
+				MacroInterface.MacroServer._Instance = null;
+				try
+				{
+					MainFrame frame = MainFrame.CreateInstance();
+					Assert.Same(frame, Viewer.MainWindow.Instance.MainForm);
+					Assert.Null(GUILogic.ApplicationLogic.Instance);
+					Assert.False(BaseLicenseHelper.IsSystemTypeWideField());
+					frame.Show();
+					Assert.NotNull(GUILogic.ApplicationLogic.Instance);
+					Assert.True(GUISubject.SubjectNodes.CurrentScanButtonsSubjectNode.Instance.Live.Visible.Value);
+					Assert.NotNull(MacroInterface.MacroServer.Instance);
+					frame.Close();
+					Assert.True(frame.IsDisposed);
+					Assert.Null(GUILogic.ApplicationLogic.Instance);
+				}
+				finally
+				{
+					// The logic set the system type from the stand-in server; the next test starts clean.
+					BaseLicenseHelper.SetSystemTypeWideField(false);
+					ServerInterface.DeInit();
+					LicenseLiveTimeChecker.Exit();
+				}
+			});
+		}
 	}
 }
