@@ -33,14 +33,14 @@ namespace Tests.GUILogicTests
 					flim.PerformClick();
 					Assert.True(menu.IsInWizard);
 					Assert.True(GUISubjectNode.Instance.IsFFLIMwizard.Value);
-					Assert.False(buttons.StartSeries.Visible.Value);
+					Assert.False(buttons.StartSeries.Visible.Value, "visible");
 
 					flim.PerformClick();
-					Assert.False(menu.IsInWizard);
-					Assert.False(GUISubjectNode.Instance.IsFFLIMwizard.Value);
+					Assert.False(menu.IsInWizard, "inwizard");
+					Assert.False(GUISubjectNode.Instance.IsFFLIMwizard.Value, "flim");
 					Assert.True(buttons.StartSeries.Visible.Value);
 					// Without an acquisition licence the buttons stay disabled.
-					Assert.False(buttons.StartSeries.Enabled.Value);
+					Assert.False(buttons.StartSeries.Enabled.Value, "enabled");
 					menu.Dispose();
 				}
 				finally

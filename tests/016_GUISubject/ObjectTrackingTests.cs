@@ -1,3 +1,5 @@
+using GUISubject.HWServerSyncMessageProcessors;
+using System.Xml;
 using System.Drawing;
 using System.IO;
 using GUISubject;
@@ -63,6 +65,35 @@ namespace Tests.GUISubjectTests
 				// Centred, the block would start at (22, 24): X in the high, Y in the low 16 bits.
 				Assert.Equal(8 - 22, cmd.Result >> 16);
 				Assert.Equal(30 - 24, (short)(cmd.Result & 0xffff));
+				image.Delete();
+			});
+		}
+			[Fact]
+		public unsafe void ObjectTrackingEventOfThreeBlobsTracksTheLargest()
+		{
+			UiThread.Run(() =>
+			{
+				DataContainer.Connect();
+				// Three bright blocks on a black 64 x 64 image; the 20 x 16 block at (8, 30) is the largest.
+				DMImage image = DMImage.CreateNewImage("Tracking3", "", GrayImage(64, 64));
+				using (MemoryAccess mem = image.GetMemory(true))
+				{
+					byte* p = (byte*)mem.GetMemoryPtr();
+					for (int y = 0; y < 64; y++)
+						for (int x = 0; x < 64; x++)
+							p[y * 64 + x] = (byte)((x >= 8 && x < 28 && y >= 30 && y < 46)
+								|| (x >= 40 && x < 52 && y >= 6 && y < 16)
+								|| (x >= 44 && x < 52 && y >= 48 && y < 56) ? 220 : 0);
+				}
+				XmlDocument doc = new XmlDocument();
+				doc.LoadXml("<ObjectTrackingEvent DCImageID=\"" + image.ElementID + "\" Threshold=\"9\" DisableSmallObjects=\"1\" DisableBoundaryObjects=\"1\"/>");
+				HWServerSyncMessageObjectTrackingEventProcessor processor = new HWServerSyncMessageObjectTrackingEventProcessor(new Screener());
+				Assert.True(processor.AllowMessageBeingProcessed(doc.DocumentElement, null));
+				int result = processor.ProcessMessage(doc.DocumentElement, null);
+
+				Assert.Equal(new Rectangle(8, 30, 20, 16), GUISubjectNode.Instance.MatrixRoi.Value);
+				Assert.Equal(8 - 22, result >> 16);
+				Assert.Equal(30 - 24, (short)(result & 0xffff));
 				image.Delete();
 			});
 		}
