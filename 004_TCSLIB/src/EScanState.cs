@@ -41,5 +41,7 @@ namespace TCSLIB
 		eNone = eScanIdle,
 		eScanState_GridOrContinuous = eScanSeries,
 		eScanState_QuicksnapAF = eScanBusy,
+		eAcquisition = eScanSeries,
+		eLineScanAcquisition,
 	}
 }

@@ -273,6 +273,7 @@ namespace TCSLIB
         eATLUIModeMatrixScreener = 100,
         
         eATLUIModeCellManipulation,
+        eScanMode = 200,
 
         atl_UI_ATLHasNoGUI = eATLUIModeOff,
 
@@ -1121,6 +1122,7 @@ namespace TCSLIB
         eChannelWideField8 = 2007,
         
         eChannelWideFieldAutoFocusHS1 = 3000,
+        eCamConfocal = eChannel1,
     }
     
     public enum EDataSource
@@ -1140,6 +1142,7 @@ namespace TCSLIB
         EFile,
         EHardware,
         DST_None,
+        eHSC,
     }
     
     public enum EDetectorAcquisitionMode

@@ -38,7 +38,7 @@ namespace Viewer
 				// shadow instead of highlight
 				GraphicsPath path = new GraphicsPath();
 				path.AddEllipse(Circle);
-				Shadow shadow = new Shadow(path, Shadow.ShadowStyle.RoundedSoftLarge);
+				Shadow shadow = new Shadow(path, Shadow.ShadowStyle.BottomRight);
 				shadow.Enabled = Enabled;
 				shadow.Render(g);
 			}

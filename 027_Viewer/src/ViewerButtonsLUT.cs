@@ -18,6 +18,8 @@ using VelmeTro.SubControls;
 using HWServerConnection;
 using Viewer.Decorator;
 using TCSLIB;
+using CommonDataStructures;
+using GUISubject.Enums;
 
 namespace Viewer
 {
@@ -114,7 +116,7 @@ namespace Viewer
                 m_Observer.Register(m_HistogramEnabledEntry);
             }
             ITSubjectEntry<ObjectChangeDescription> iROIEntry = ROIRepository.Instance.GetROISet(ROIRepository.ROISetID_ROIScaling).SubjectEntry;
-            ObjectChangeDescription val = iROIEntry.Get();
+            ObjectChangeDescription val = iROIEntry.Value;
             m_ROISet_ROIScaling = (ROISet)val.Object;
             if (m_ROISet_ROIScaling != null)
                 m_Observer.Register(m_ROISet_ROIScaling.SubjectEntry_Members);
@@ -1084,7 +1086,7 @@ namespace Viewer
             {
                 ObjectChangeDescription val;
                 ITSubjectEntry<ObjectChangeDescription> iROIEntry = ROIRepository.Instance.GetROISet(ROIRepository.ROISetID_Camera).SubjectEntry;
-                val = iROIEntry.Get();
+                val = iROIEntry.Value;
                 ROISet roiSet = (ROISet)val.Object;
                 EScanState nScanState = (EScanState)HWServerConnection.ServerStateNode_Root.Instance.Acquire.ScanState.Get();
                 if (roiSet.Count > 0 && nScanState == EScanState.eAcquisition)

@@ -16,6 +16,11 @@ namespace Viewer
 		private Rectangle			m_VirtualRectangle;
 		private Rectangle			m_VisibleRectangle;
 		private ulong				m_ChannelBitMask;
+		private TaldeVel.IImage		m_OutputImage;
+		/// <summary>
+		/// The rendered frame of the output image, drawn over the virtual rectangle.
+		/// </summary>
+		protected Bitmap			m_Bitmap;
 		#endregion
 
 		#region Event stuff
@@ -94,7 +99,67 @@ namespace Viewer
 		public ulong ChannelBitMask
 		{
 			get { return m_ChannelBitMask; }
-			set { m_ChannelBitMask = value; }
+			set
+			{
+				if ( m_ChannelBitMask == value )
+					return;
+				m_ChannelBitMask = value;
+				RenderImage();
+			}
+		}
+
+		/// <summary>
+		/// The image drawn, after the display's filters; null when nothing is shown.
+		/// </summary>
+		public virtual TaldeVel.IImage OutputImage
+		{
+			get { return m_OutputImage; }
+			set
+			{
+				m_OutputImage = value;
+				RenderImage();
+			}
+		}
+		#endregion
+
+		#region Rendering
+		/// <summary>
+		/// Renders the output image into the bitmap drawn by OnPaint; derived displays choose
+		/// frame and colours.
+		/// </summary>
+		protected virtual void RenderImage()
+		{
+			Invalidate();
+		}
+
+		/// <summary>
+		/// The display as shown: image and decorators, in the size of the client area.
+		/// </summary>
+		public Bitmap Snapshot()
+		{
+			Bitmap bitmap = new Bitmap( Math.Max( ClientSize.Width, 1 ), Math.Max( ClientSize.Height, 1 ) );
+			using ( Graphics g = Graphics.FromImage( bitmap ) )
+			{
+				g.Clear( BackColor );
+				PaintImage( g );
+			}
+			return bitmap;
+		}
+
+		/// <summary>
+		/// Draws the bitmap at the virtual rectangle, moved by the scroll offset (the visible
+		/// rectangle's location), then lets the decorators paint.
+		/// </summary>
+		private void PaintImage( Graphics g )
+		{
+			if ( m_Bitmap != null && m_VirtualRectangle.Width > 0 && m_VirtualRectangle.Height > 0 )
+			{
+				g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+				g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Half;
+				g.DrawImage( m_Bitmap, new Rectangle( -m_VisibleRectangle.X, -m_VisibleRectangle.Y, m_VirtualRectangle.Width, m_VirtualRectangle.Height ) );
+			}
+			if ( DecoratorPaint != null )
+				DecoratorPaint( this, g );
 		}
 		#endregion
 
@@ -102,8 +167,7 @@ namespace Viewer
 		protected override void OnPaint( PaintEventArgs e )
 		{
 			base.OnPaint( e );
-			if ( DecoratorPaint != null )
-				DecoratorPaint( this, e.Graphics );
+			PaintImage( e.Graphics );
 		}
 
 		protected override void Dispose( bool disposing )
@@ -112,6 +176,11 @@ namespace Viewer
 			{
 				m_EventProxy.Dispose();
 				m_EventProxy = null;
+			}
+			if ( disposing && m_Bitmap != null )
+			{
+				m_Bitmap.Dispose();
+				m_Bitmap = null;
 			}
 			base.Dispose( disposing );
 		}

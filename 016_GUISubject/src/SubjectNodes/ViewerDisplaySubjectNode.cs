@@ -10,6 +10,10 @@ namespace GUISubject.SubjectNodes
     {
         /// <summary>Image shown by the display, before its filters.</summary>
         public ITSubjectEntry<int> InputImageID;
+        /// <summary>Raised when the data of the input image changed.</summary>
+        public ITSubjectEntry<int> InputImageStatus;
+        /// <summary>Counter raised whenever the user moved to another frame.</summary>
+        public ITSubjectEntry<int> ManualFrameIndexChange;
         /// <summary>Image the display draws, after its filters.</summary>
         public ITSubjectEntry<int> OutputImageID;
         /// <summary>Frame of the image shown.</summary>
@@ -29,6 +33,8 @@ namespace GUISubject.SubjectNodes
         public ViewerDisplaySubjectNode() : base("ViewerDisplay")
         {
             InputImageID        = m_Subject.CreateEntry<int>("InputImageID", 0);
+            InputImageStatus    = m_Subject.CreateEntry<int>("InputImageStatus", 0);
+            ManualFrameIndexChange = m_Subject.CreateEntry<int>("ManualFrameIndexChange", 0);
             OutputImageID       = m_Subject.CreateEntry<int>("OutputImageID", 0);
             FrameIndex          = m_Subject.CreateEntry<int>("FrameIndex", 0);
             ActiveChannels      = m_Subject.CreateEntry<uint>("ActiveChannels", 0);

@@ -96,7 +96,7 @@ namespace Viewer.Commands
                     double max = (1 << res) - 1;
   
                     uint channelmask = GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.FocusedChannelMask.Value;
-                    bool[] usechannel = ViewerControl.ExtractBits(channelmask);
+                    int[] usechannel = ViewerControl.ExtractBits(channelmask);
 
                     ROIEvaluator eval = new ROIEvaluator();
                     eval.InputImage = img;
@@ -123,7 +123,7 @@ namespace Viewer.Commands
                             // the evaluator keeps any earlier ROI.
                             if (rs.Count != 0 && scaleinroi)
                             {
-                                eval.ROI = rs[0];
+                                eval.ROI = (ROI)rs[0];
                             }
 
                             ROIStatistics stat = eval.GetStatistics();

@@ -2,16 +2,10 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using TaldeVel;
-using GUILibrary.Main.DeviceViewPresenter;
-using GUILibrary.Main.GUIView;
 using HWServerConnection;
-using QuantificationManager;
-using ServerlessModule;
-using GlobalConstants;
-using Logging;
 using CommonDataStructures;
 using SoftwarePatterns;
-using MyThreadingClasses;
+using GUISubject.Enums;
 using System.Windows.Forms.VisualStyles;
 
 
