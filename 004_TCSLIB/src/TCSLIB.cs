@@ -1143,6 +1143,7 @@ namespace TCSLIB
         EHardware,
         DST_None,
         eHSC,
+        eREAL,
     }
     
     public enum EDetectorAcquisitionMode

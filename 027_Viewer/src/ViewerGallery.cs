@@ -80,7 +80,7 @@ namespace Viewer
 				return nExposures;
 			}
 		}
-		private SubjectNode m_viewerSubject;
+		private GUISubject.SubjectNodes.ViewerSubjectNode m_viewerSubject;
 		private ExpTreeSubjectNode m_expTreeSubject;
 
 		private bool m_forceOverlayMode = true;
@@ -93,7 +93,7 @@ namespace Viewer
 		private int m_lastVisibleFrame = -1;
 
 		// The contructor.
-		public ViewerGallery(SubjectNode viewerSubject)
+		public ViewerGallery(GUISubject.SubjectNodes.ViewerSubjectNode viewerSubject)
 		{			
 			m_viewerSubject = viewerSubject;
 			m_expTreeSubject = ExpTreeSubjectNode.Instance;
@@ -722,7 +722,7 @@ namespace Viewer
 								timeSeconds = physicalValue;
 							}
 							LMSQuantity timeFormat = new LMSQuantity(timeSeconds, DimDesc.Unit);
-							timeFormat.Format = EnumDataFormat.FORMAT_DYNAMIC_FLOAT;							
+							timeFormat.Format = EnumDataFormat.eNice;							
 							sNew = String.Format(" {1}={0}\r\n", timeFormat.ToString(), DimDesc.DimensionTag);
 							break;
 						case EDimIdentifier.ID_SCANPOSITION:
