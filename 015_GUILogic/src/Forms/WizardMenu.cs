@@ -6,6 +6,7 @@ using GUILogic.Wizard.FLIMWizard;
 using GUILogic.Wizard.FRAPWizard;
 using GUILogic.Wizard.FRAPXTWizard;
 using GUILogic.Wizard.FRETAB;
+using GUILogic.Wizard.FRETSE;
 using GUILogic.Wizard.GIST;
 using GUISubject;
 using SoftwarePatterns;
@@ -31,6 +32,7 @@ namespace GUILogic.Forms
             AddWizard("FRAP", GUISubjectNode.Instance.IsFRAPwizard, delegate { return new FRAPLogic(); });
             AddWizard("FRAP-XT", GUISubjectNode.Instance.IsFRAPXTwizard, delegate { return new FRAPXTLogic(); });
             AddWizard("FRET AB", GUISubjectNode.Instance.IsFRETABwizard, delegate { return new FRETABLogic(); });
+            AddWizard("FRET SE", GUISubjectNode.Instance.IsFRETSEwizard, delegate { return new FRETSELogic(); });
             // GIST has no logic class of its own: its master controller is the whole of it.
             AddWizard("GIST", null, delegate
             {

@@ -88,7 +88,7 @@ namespace GUILogic.Wizard.FRETSE
 
 			// The result object is created once per ROI and reused on later passes, so only its
 			// table content is replaced.
-			if (info.ChannelGraphResults.Count < 1)
+			if (info.ChannelTableResults.Count < 1)
 			{
 				Hashtable selectors = new Hashtable();
 				selectors.Add("ROIs", roi.Name);
