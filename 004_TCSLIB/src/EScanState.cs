@@ -35,6 +35,7 @@ namespace TCSLIB
 		Stopping,
 		ESS_ScanFCS,
 		EScanState_ScanWaitConfirmation,
+		eStartScanOn,
 		EStart = Starting,
 		EStop = Stopping,
 		EScanning = eScanSeries,

@@ -1140,6 +1140,7 @@ namespace TCSLIB
         EFile,
         EHardware,
         DST_None,
+        eDSRealtime,
     }
     
     public enum EDetectorAcquisitionMode

@@ -61,7 +61,13 @@ namespace TaldeVel
         // ROI-set shapes the confocal ROI scan switches between (line for xt, rounded rectangle for xy)
         eShapeLine = 0x4000000, eShapeRectangleRound = 0x8000000,
         EROIType_Rectangle = Polygon, EROIType_Ellipse_Shaped_Point = Point, Elliptic = Ellipse,
-        ESelectionROIType_Polygon = Polygon, ESelectionROIType_Ellipse = Ellipse, ESelectionROIType_Circumference = CLOSEDMASK
+        ESelectionROIType_Polygon = Polygon, ESelectionROIType_Ellipse = Ellipse, ESelectionROIType_Circumference = CLOSEDMASK,
+        // Spellings of the viewer's ROI tools (027 DecoratorROI, ViewerButtonsROI)
+        eRectangleROI = eRectROI, eSquareROI = 0x10000000, eElipseROI = eEllipseROI, ePolygonROI = ePolyROI, ePolylineROI = ePolyLineROI,
+        eDistanceLineROI = eScaleBarSROI, eAnnotationArrowROI = eArrowROI, eAnnotationTextROI = ROIText, eAnnotationCountROI = Text,
+        eLUTROI = eImageLutROI, eRangeROI = eRangeIndicatorROI,
+        Rect = Polygon, Square = Polygon, Line = GridLine, Polyline = ePolyLineROI, ScalingBar = eScaleBarROI, Arrow = eArrowROI,
+        Date = ROIDateTime, Counter = eAnnotationCountROI, Range = eRangeIndicatorROI
     }
 
     /// <summary>
@@ -79,7 +85,9 @@ namespace TaldeVel
         Add = 0x10,
         AddMoveResize = Add | MoveResize,
         All = 0xFF,
-        eUndefined = None, eActionAll = All, EROIAction_All = All, Unspecified = None
+        eUndefined = None, eActionAll = All, EROIAction_All = All, Unspecified = None,
+        // Spellings of the viewer's ROI tools (027 DecoratorROI, ViewerButtonsROI)
+        eAll = All, eInEditable = None, eInterActive = MoveResize | Edit, SelectAll = Edit, Create = Add, Modify = MoveResize
     }
 
     /// <summary>
@@ -105,7 +113,9 @@ namespace TaldeVel
         AddSingle = Single,
         Multiple = 1,
         AddMultiple = Multiple,
-        eMultiContainerSet = Multiple
+        eMultiContainerSet = Multiple,
+        // Spellings of the viewer's ROI tools (027 creators, DecoratorROI, ViewerButtonsROI)
+        Region = Multiple, eSingleROISetAnnotations = Single, CrossHair = Single
     }
 
     #endregion

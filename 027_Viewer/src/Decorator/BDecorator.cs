@@ -24,6 +24,12 @@ namespace Viewer.Decorator
         public event EventHandler Disposed;
 
         /// <summary>
+        /// True for a decorator that stays beside the active ROI tool (the background crosshair)
+        /// instead of being replaced when the tool changes.
+        /// </summary>
+        public bool IsBackgroundDecorator;
+
+        /// <summary>
         /// Initializes a new instance of the BDecorator class.
         /// </summary>
         /// <param name="associatedControl">the control decorated</param>

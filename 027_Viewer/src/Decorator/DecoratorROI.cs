@@ -15,6 +15,7 @@ using ImageConversion;
 using ImageConversion.GraphicsObjects;
 using VelmeTro.GUI;
 using VelmeTro.SubControls;
+using GUISubject.Enums;
 using TaldeVel;
 using SoftwarePatterns;
 
