@@ -1144,6 +1144,7 @@ namespace TCSLIB
         DST_None,
         eHSC,
         eREAL,
+        eDSRealtime,
     }
     
     public enum EDetectorAcquisitionMode
