@@ -34,14 +34,14 @@ namespace Viewer
 			{
 				// The stored mode is flipped: single becomes channel and any other mode becomes
 				// single.
-				EViewMode viewMode = (EViewMode) GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.ViewMode.Get();
-				if (viewMode == EViewMode.eSingle)
+				GUISubject.Enums.EViewMode viewMode = (GUISubject.Enums.EViewMode) GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.ViewMode.Get();
+				if (viewMode == GUISubject.Enums.EViewMode.eSingle)
 				{
-					GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.ViewMode.Set(EViewMode.eChannel);
+					GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.ViewMode.Set(GUISubject.Enums.EViewMode.eChannel);
 				}
 				else
 				{
-					GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.ViewMode.Set(EViewMode.eSingle);
+					GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.ViewMode.Set(GUISubject.Enums.EViewMode.eSingle);
 				}
 				// Observers only see the new mode after this update call.
 				SubjectManager.Update();

@@ -4,7 +4,6 @@ namespace Viewer
 	using System.Drawing;
 	using System.Windows.Forms;
 	using System.Collections;
-	using GUILibrary;
 	using ImageProcessing;
 	using CommonDataStructures;
 	using CommonDataStructures.LUTs;
@@ -15,9 +14,6 @@ namespace Viewer
 	using HWServerConnection;
 	using ImageConversion;
 
-	using ImageProcessing.Filters;
-	using ImageProcessing.Filters.Morphological;
-	using TaldeVel.Colocalization;
 
 	/// <summary>
 	/// Shows one partition per active channel, plus optional overlay, ortho sectioning and filter
@@ -29,7 +25,7 @@ namespace Viewer
 	{
 		// ===============================================================
 		#region Members
-		private SubjectNode					m_ViewerSubject			= SubjectNode.Instance;
+		private GUISubject.SubjectNodes.MultipleViewerSubjectNode	m_ViewerSubject			= GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance;
 
 		/// <summary>
 		/// Holds ViewerPartition objects in display order. Index in this list is what
@@ -101,7 +97,7 @@ namespace Viewer
 		// ===============================================================
 		#region Constructor
 		public ViewerControlMultiple():
-			base( SubjectNode.Instance )
+			base( GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance )
 		{
 			// Name is assigned twice; only the second assignment stays in effect.
 			Name = this.ToString();
@@ -115,7 +111,7 @@ namespace Viewer
 			EventProxy.RegisterDecoratorWithEventSet( m_Decorator, 
 						EDecoratorEventSet.eMouse );
 
-			m_ViewerSubject = SubjectNode.Instance;
+			m_ViewerSubject = GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance;
 
 			#region Creation and registration of Validator and Updater
 			// ----------------------------------------------
@@ -223,7 +219,7 @@ namespace Viewer
 			bool isRGBimage = m_CurrentImage.GetImageDescription().IsRGBImage();
 			isRGBimage &= !m_ViewerSubject.SplitRGBChannels.Value;
 
-			int channelCount = m_ViewerSubject.ChannelCount;
+			int channelCount = m_ViewerSubject.ChannelCount.Value;
 			ArrayList partitionList = new ArrayList();
 			bool bFirst = true;
 			for ( int c = 0; c < channelCount; c++ )
@@ -353,7 +349,7 @@ namespace Viewer
 			// would be unfiltered.
 			gistDisplay.RefilterInputImage();
 
-			uint defaultChannel							= (uint)m_ViewerSubject.ActiveChannels;
+			uint defaultChannel							= (uint)m_ViewerSubject.ActiveChannels.Value;
 			new DecoratorZoom( gistDisplay, m_ViewerSubject.Zoom );
 			ViewerPartitionZoom partition				= new ViewerPartitionZoom( defaultChannel, gistDisplay, m_ViewerSubject.Zoom );
 			partition.PartitionMargin					= 6;
@@ -392,7 +388,7 @@ namespace Viewer
 				newDisplaySubject,
 				scatterDisplay,
 				scatterplotFilter );
-			uint defaultChannel												= (uint)m_ViewerSubject.ActiveChannels;
+			uint defaultChannel												= (uint)m_ViewerSubject.ActiveChannels.Value;
 
 			// The aspect-ratio partition keeps the scatterplot square-like instead of stretching
 			// it into the grid cell.
@@ -445,7 +441,7 @@ namespace Viewer
 				m_ViewerSubject.CrosshairPosition,
 				m_ViewerSubject.CurrentDimPositions,
 				m_ViewerSubject.OrthoRatio);
-			uint defaultChannel												= (uint)m_ViewerSubject.ActiveChannels;
+			uint defaultChannel												= (uint)m_ViewerSubject.ActiveChannels.Value;
 			ViewerPartition partition										= new ViewerPartition( orthoSlicer, defaultChannel );
 			partition.Name													= "OrthoSectioningPartition";
 			partition.PartitionMargin										= 6;
@@ -485,12 +481,12 @@ namespace Viewer
 				EDisplayFlags.eAllowScatterplotLookup | 
 				EDisplayFlags.eZoomEnabled );
 			overlayDisplay.Name = "OverlayDisplay";
-			uint channelMask = m_ViewerSubject.ActiveChannels;
+			uint channelMask = m_ViewerSubject.ActiveChannels.Value;
 			// Same RGB expansion as CreateNewDisplaySubject: each active channel bit becomes three
 			// bits. For example, active mask 0b101 becomes 0x1C7.
-			if ( m_ViewerSubject.IsRGBImage && !m_ViewerSubject.SplitRGBChannels )
+			if ( m_ViewerSubject.IsRGBImage.Value && !m_ViewerSubject.SplitRGBChannels.Value )
 			{
-				int channelCount = m_ViewerSubject.ChannelCount;
+				int channelCount = m_ViewerSubject.ChannelCount.Value;
 				uint rgbChannelMask = 0;
 				for ( int c = 0; c < channelCount; c++ )
 				{
@@ -577,7 +573,7 @@ namespace Viewer
 						filterDisplay.Name = "ExternalFilterDisplay" + i.ToString();
 						filterDisplay.ExternalFilter = filterPluginList[i].Filter;
 						filterDisplay.RefilterInputImage();
-						uint defaultChannel = (uint)m_ViewerSubject.ActiveChannels;
+						uint defaultChannel = (uint)m_ViewerSubject.ActiveChannels.Value;
 						new DecoratorZoom( filterDisplay, m_ViewerSubject.Zoom );
 						ViewerPartitionZoom partition = new ViewerPartitionZoom( defaultChannel, filterDisplay, m_ViewerSubject.Zoom );
 						partition.PartitionMargin = 6;
@@ -648,12 +644,12 @@ namespace Viewer
 				// Clear DisplaySubjectArray
 				m_ViewerSubject.DisplayArray.Clear();
 
-				uint activeChannelMask = m_ViewerSubject.ActiveChannels;
-				int channelCount = m_ViewerSubject.ChannelCount;
+				uint activeChannelMask = m_ViewerSubject.ActiveChannels.Value;
+				int channelCount = m_ViewerSubject.ChannelCount.Value;
 				int imageChannelCount = m_CurrentImage.GetImageDescription().NumberOfChannels;
 				// For packed RGB, every three image channels count as one viewer channel. For
 				// example, 3 image channels give 1 viewer channel.
-				if ( m_CurrentImage.GetImageDescription().IsRGBImage() && !m_ViewerSubject.SplitRGBChannels )
+				if ( m_CurrentImage.GetImageDescription().IsRGBImage() && !m_ViewerSubject.SplitRGBChannels.Value )
 				{
 					// RGB data
 					imageChannelCount /= 3;
@@ -676,7 +672,7 @@ namespace Viewer
 					}
 				}
 
-				bool showOverlay = m_ViewerSubject.Overlay;
+				bool showOverlay = m_ViewerSubject.Overlay.Value;
 			
 				// Channel partitions must come first, because focus indices and eChannel
 				// arrangement both assume that order.
@@ -690,7 +686,7 @@ namespace Viewer
 				{
 					m_PartitionList.Add( CreateOverlayDisplayPartition() );
 				}
-				if ( m_ViewerSubject.OrthoSectioning )
+				if ( m_ViewerSubject.OrthoSectioning.Value )
 				{
 					m_PartitionList.Add( CreateOrthoSectioningPartition() );
 				}
@@ -711,8 +707,8 @@ namespace Viewer
 			{
 				if ( m_PartitionList.Count > 0 )
 				{
-					EViewMode viewMode = m_ViewerSubject.ViewMode;
-					if ( viewMode == EViewMode.eChannel )
+					GUISubject.Enums.EViewMode viewMode = m_ViewerSubject.ViewMode.Value;
+					if ( viewMode == GUISubject.Enums.EViewMode.eChannel )
 					{
 						IViewerPositionable first = m_PartitionList[0] as IViewerPositionable;
 						if ( first != null )
@@ -807,7 +803,7 @@ namespace Viewer
 					}
 					else
 					{
-						int partitionIndex = m_ViewerSubject.ActivePartitionIndex;
+						int partitionIndex = m_ViewerSubject.ActivePartitionIndex.Value;
 						if ( partitionIndex < m_PartitionList.Count )
 						{
 							// Single mode: the active partition fills the client area and all
@@ -832,7 +828,7 @@ namespace Viewer
 							// Could be inconsistent if num of channel is lower than env's Activepartitionindex
 							m_ViewerSubject.ActivePartitionIndex.Value = 0;
 							m_ViewerSubject.Overlay.Value = false;
-							m_ViewerSubject.ViewMode.Value = EViewMode.eChannel;
+							m_ViewerSubject.ViewMode.Value = GUISubject.Enums.EViewMode.eChannel;
 							ArrangePartitions();
 						}	
 					}
@@ -878,14 +874,14 @@ namespace Viewer
 
 				if ( m_ViewerSubject == null )
 				{
-					m_ViewerSubject = SubjectNode.Instance;
+					m_ViewerSubject = GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance;
 				}
 
 				// In single mode, keep the current partition only if its index is still valid for
 				// the new image. The overlay adds one valid index. Otherwise fall back to the
 				// grid.
 				if ( m_ViewerSubject != null &&
-					m_ViewerSubject.ViewMode == EViewMode.eSingle )
+					m_ViewerSubject.ViewMode.Value == GUISubject.Enums.EViewMode.eSingle )
 				{
 					int numberOfChannels = 0;
 					m_CurrentImage = (DMImage) GUISubject.DataManager.RetrieveImage( imageID ); 
@@ -893,17 +889,17 @@ namespace Viewer
 					{
 						numberOfChannels = m_CurrentImage.GetImageDescription().NumberOfChannels;
 					}
-					if ( m_ViewerSubject.Overlay )
+					if ( m_ViewerSubject.Overlay.Value )
 					{
 						numberOfChannels++; 
 					}
-					if ( m_ViewerSubject.ActivePartitionIndex < numberOfChannels )
+					if ( m_ViewerSubject.ActivePartitionIndex.Value < numberOfChannels )
 					{
 						m_ViewerSubject.ShowChannelButtons.Value = false;
 					}
 					else
 					{
-						m_ViewerSubject.ViewMode.Value = EViewMode.eChannel;
+						m_ViewerSubject.ViewMode.Value = GUISubject.Enums.EViewMode.eChannel;
 					}
 				  }
 			}
@@ -928,8 +924,8 @@ namespace Viewer
 			}
 			if ( m_Validator.HasEntryChanged( m_ViewerSubject.ViewMode ) )
 			{
-				EViewMode viewMode = m_ViewerSubject.ViewMode;
-				if ( viewMode == EViewMode.eChannel )
+				GUISubject.Enums.EViewMode viewMode = m_ViewerSubject.ViewMode.Value;
+				if ( viewMode == GUISubject.Enums.EViewMode.eChannel )
 				{
 					m_ViewerSubject.ShowChannelButtons.Value = true;
 				}
@@ -946,19 +942,19 @@ namespace Viewer
 				m_Validator.HasEntryChanged( m_ViewerSubject.ActiveChannels ) )
 			{
 				bRebuild = true;
-				DMImage image = (DMImage) GUISubject.DataManager.RetrieveImage( m_ViewerSubject.CurrentImageID );
+				DMImage image = (DMImage) GUISubject.DataManager.RetrieveImage( m_ViewerSubject.CurrentImageID.Value );
 				if ( image != null )
 				{
 					int numberOfChannels = image.GetImageDescription().NumberOfChannels;
-					numberOfChannels = m_ViewerSubject.Overlay ? numberOfChannels + 1 : numberOfChannels;
+					numberOfChannels = m_ViewerSubject.Overlay.Value ? numberOfChannels + 1 : numberOfChannels;
 					// An index past the channel partitions, plus the overlay if on, forces grid
 					// mode with channel buttons.
-					if ( m_ViewerSubject.ActivePartitionIndex >= numberOfChannels )
+					if ( m_ViewerSubject.ActivePartitionIndex.Value >= numberOfChannels )
 					{
-						m_ViewerSubject.ViewMode.Value = EViewMode.eChannel;
+						m_ViewerSubject.ViewMode.Value = GUISubject.Enums.EViewMode.eChannel;
 						m_ViewerSubject.ShowChannelButtons.Value = true;
 					}
-					else if ( m_ViewerSubject.ViewMode == EViewMode.eSingle )
+					else if ( m_ViewerSubject.ViewMode.Value == GUISubject.Enums.EViewMode.eSingle )
 					{
 						m_ViewerSubject.ShowChannelButtons.Value = false;
 					}
@@ -966,7 +962,7 @@ namespace Viewer
 			}
 			if ( m_Validator.HasEntryChanged( m_ViewerSubject.CurrentQLUT ) )
 			{
-				string newCurrentQLUT = m_ViewerSubject.CurrentQLUT;
+				string newCurrentQLUT = m_ViewerSubject.CurrentQLUT.Value;
 				foreach ( GUISubject.SubjectNodes.ViewerDisplaySubjectNode subjectNode in m_ViewerSubject.DisplayArray )
 				{
 					subjectNode.QLUT.Value = newCurrentQLUT;
@@ -995,7 +991,7 @@ namespace Viewer
 			// ColocalizationDisplayMode
 			if ( m_Validator.HasEntryChanged( m_ViewerSubject.ColocDisplayMode ) )
 			{
-				EScatterplotLookupMode mode = m_ViewerSubject.ColocDisplayMode;
+				EScatterplotLookupMode mode = m_ViewerSubject.ColocDisplayMode.Value;
 				foreach ( GUISubject.SubjectNodes.ViewerDisplaySubjectNode subjectNode in m_ViewerSubject.DisplayArray )
 				{
 					subjectNode.ColocDisplayMode.Value = mode;
@@ -1005,7 +1001,7 @@ namespace Viewer
 			// Current image frame index
 			if( m_Validator.HasEntryChanged( m_ViewerSubject.CurrentImageFrameIndex ) )
 			{
-				int frameIndex = m_ViewerSubject.CurrentImageFrameIndex;
+				int frameIndex = m_ViewerSubject.CurrentImageFrameIndex.Value;
 				foreach ( GUISubject.SubjectNodes.ViewerDisplaySubjectNode subjectNode in m_ViewerSubject.DisplayArray )
 				{
 					subjectNode.FrameIndex.Value = frameIndex;
@@ -1028,7 +1024,7 @@ namespace Viewer
 			{
 				foreach ( GUISubject.SubjectNodes.ViewerDisplaySubjectNode subjectNode in m_ViewerSubject.DisplayArray )
 				{
-					subjectNode.LUTSettingsStatus.Value = m_ViewerSubject.LUTSettingsStatus;
+					subjectNode.LUTSettingsStatus.Value = m_ViewerSubject.LUTSettingsStatus.Value;
 				}
 			}
 
@@ -1041,7 +1037,7 @@ namespace Viewer
 				// index 3 goes to 0.
 				for(int i=0;i<m_PartitionList.Count;i++)
 				{
-					if(((ViewerPartition)m_PartitionList[i]).ChannelMask == m_ViewerSubject.FocusedChannelMask)
+					if(((ViewerPartition)m_PartitionList[i]).ChannelMask == m_ViewerSubject.FocusedChannelMask.Value)
 					{
 						m_ViewerSubject.ActivePartitionIndex.Value = i;
 						Done = true;
@@ -1051,7 +1047,7 @@ namespace Viewer
 				if(!Done && m_PartitionList.Count>0)
 				{
 					// Wenn kein passende Channelnummer, dann switch to next partition.
-					int partitionIndex = (m_ViewerSubject.ActivePartitionIndex + 1) % m_PartitionList.Count;
+					int partitionIndex = (m_ViewerSubject.ActivePartitionIndex.Value + 1) % m_PartitionList.Count;
 					m_ViewerSubject.ActivePartitionIndex.Value = partitionIndex;
 					UpdateActivePartition();
 				}
@@ -1060,7 +1056,7 @@ namespace Viewer
 
 		public void UpdateActivePartition()
 		{
-			int partitionIndex = m_ViewerSubject.ActivePartitionIndex;
+			int partitionIndex = m_ViewerSubject.ActivePartitionIndex.Value;
 			if ( m_PartitionList.Count > 0 )
 			{
 				// An index beyond the list is reset to 0 and written back, so the subject and the
@@ -1082,10 +1078,10 @@ namespace Viewer
 		public GUISubject.SubjectNodes.ViewerDisplaySubjectNode CreateNewDisplaySubject()
 		{
 			// Prepare channel mask handling for RGB channels
-			uint channelMask = m_ViewerSubject.ActiveChannels;
-			if ( m_ViewerSubject.IsRGBImage && !m_ViewerSubject.SplitRGBChannels )
+			uint channelMask = m_ViewerSubject.ActiveChannels.Value;
+			if ( m_ViewerSubject.IsRGBImage.Value && !m_ViewerSubject.SplitRGBChannels.Value )
 			{
-				int channelCount = m_ViewerSubject.ChannelCount;
+				int channelCount = m_ViewerSubject.ChannelCount.Value;
 				uint rgbChannelMask = 0;
 				for ( int c = 0; c < channelCount; c++ )
 				{
@@ -1102,11 +1098,11 @@ namespace Viewer
 			GUISubject.SubjectNodes.ViewerDisplaySubjectNode newDisplaySubject = m_ViewerSubject.DisplayArray.AddNode();
 			newDisplaySubject.ActiveChannels.Value = channelMask;
 			newDisplaySubject.QLUT.Value = m_ViewerSubject.CurrentQLUT.Value;
-			newDisplaySubject.LUTSettingsStatus.Value = (int)m_ViewerSubject.LUTSettingsStatus;
-			newDisplaySubject.FrameIndex.Value = (int)m_ViewerSubject.CurrentImageFrameIndex;
-			newDisplaySubject.InputImageID.Value = (int)m_ViewerSubject.CurrentImageID;
-			newDisplaySubject.ScatterplotMatrix.Value = m_ViewerSubject.ScatterplotMatrix;
-			newDisplaySubject.ColocDisplayMode.Value = m_ViewerSubject.ColocDisplayMode;
+			newDisplaySubject.LUTSettingsStatus.Value = (int)m_ViewerSubject.LUTSettingsStatus.Value;
+			newDisplaySubject.FrameIndex.Value = (int)m_ViewerSubject.CurrentImageFrameIndex.Value;
+			newDisplaySubject.InputImageID.Value = (int)m_ViewerSubject.CurrentImageID.Value;
+			newDisplaySubject.ScatterplotMatrix.Value = m_ViewerSubject.ScatterplotMatrix.Value;
+			newDisplaySubject.ColocDisplayMode.Value = m_ViewerSubject.ColocDisplayMode.Value;
 			return newDisplaySubject;
 		}
 
@@ -1115,11 +1111,11 @@ namespace Viewer
 			if ( m_Observer.HasEntryChanged( m_ViewerSubject.RatioParams ) ||
 				m_Observer.HasEntryChanged( m_ViewerSubject.RatioActive ) )
 			{
-				Quantification.ParamsImageRatioCalculator parameters = m_ViewerSubject.RatioParams;
+				Quantification.ParamsImageRatioCalculator parameters = m_ViewerSubject.RatioParams.Value;
 				Command ratioCommand = null;
 				// Turning ratio off removes the filter plugin and ignores the rest of the
 				// parameters.
-				if ( !m_ViewerSubject.RatioActive )
+				if ( !m_ViewerSubject.RatioActive.Value )
 				{
 					ratioCommand = new CommandRemoveFilterPlugin( m_FilterChain );
 					ratioCommand.Do();
@@ -1242,10 +1238,10 @@ namespace Viewer
 				ratioParameters.rescale				= false;
 				m_RatioFilter.Parameters			= ratioParameters;
 
-				int imageID							= (int)GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.CurrentImageID;
+				int imageID							= (int)GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.CurrentImageID.Value;
 				DMImage CurrentImage				= GUISubject.DataManager.RetrieveImage(imageID);
 				
-				if ( m_ViewerSubject.RatioActive )
+				if ( m_ViewerSubject.RatioActive.Value )
 				{
 					// The ratio stays active only for non-RGB images that have both selected
 					// channel indices; otherwise the plugin is removed.
@@ -1328,92 +1324,5 @@ namespace Viewer
 		}
 		#endregion
 
-		#region SubjectNode
-		/// <summary>
-		/// Singleton holding the shared viewer state. The validator and observer watch these
-		/// entries, and display subjects copy values from them.
-		/// </summary>
-		public sealed class SubjectNode : GUISubject.SubjectNodes.ViewerSubjectNode
-		{
-			private SubjectNode()
-			{
-				InitializeEntries();
-			}
-			private static readonly SubjectNode m_Instance = new SubjectNode();
-			public static SubjectNode Instance
-			{
-				get { return m_Instance; }
-			}
-			private void InitializeEntries()
-			{
-				ViewMode						= m_Subject.CreateEntry<EViewMode>( "ViewMode", EViewMode.eChannel );
-				ActivePartitionIndex			= m_Subject.CreateEntry<int>( "ActivePartitionIndex", 0 );
-				FocusedChannelMask				= m_Subject.CreateEntry<uint>( "FocusedChannelMask", 0 );
-				CurrentQLUT						= m_Subject.CreateEntry<string>( "CurrentQLUT", "" );
-				LUTSettingsStatus				= m_Subject.CreateEntry<int>( "LUTSettingsStatus", 0);
-				UseBackgroundLUT				= m_Subject.CreateEntry<bool>( "UseBackgroundLUT", true );
-				// The empty 0x0 matrix is the default when no scatterplot selection exists.
-				ScatterplotMatrix				= m_Subject.CreateEntry<byte[,]>( "ScatterplotMatrix", new byte[0,0] );
-				ColocDisplayMode				= m_Subject.CreateEntry<ImageProcessing.EScatterplotLookupMode>( "ColocDisplayMode", ImageProcessing.EScatterplotLookupMode.InIntensityNotInCluster );
-				FilterPlugins					= m_Subject.CreateEntry<ImageProcessing.FilterPlugin[]>( "FilterPlugins", new ImageProcessing.FilterPlugin[0] );
-				GalleryEnabled					= m_Subject.CreateEntry<bool>( "GalleryEnabled", false );
-				HistogramEnabled				= m_Subject.CreateEntry<bool>( "HistogramEnabled", false );
-				AutoScalingState				= m_Subject.CreateEntry<int>( "AutoScalingEnabled", 0 );
-				ROIScalingEnabled				= m_Subject.CreateEntry<bool>( "ROIScalingEnabled", false );
-				AnnotationCountValue			= m_Subject.CreateEntry<uint>( "AnnotationCountValue", 1 );
-				AnnotationColour				= m_Subject.CreateEntry<Color>( "AnnotationColour", Color.Green );
-				AnnotationFinalColour			= m_Subject.CreateEntry<Color>( "AnnotationFinalColour", Color.Red );
-				AnnotationFont					= m_Subject.CreateEntry<Font>( "AnnotationFont", new Font( "Arial" , 10.0f));
-				AnnotationWidth					= m_Subject.CreateEntry<int>( "AnnotationWidth", 100 );
-				AnnotationHeight				= m_Subject.CreateEntry<int>( "AnnotationHeight", 20 );
-				AnnotationStatus				= m_Subject.CreateEntry<ulong>( "AnnotationStatus", 0 );
-				YSelection						= m_Subject.CreateEntry<double>( "YSelection", 0 );
-				YSelectionVisible				= m_Subject.CreateEntry<bool>( "YSelectionVisible", false );
-				RatioParams						= m_Subject.CreateEntry<Quantification.ParamsImageRatioCalculator>("RatioParams", new Quantification.ParamsImageRatioCalculator());
-				RatioActive						= m_Subject.CreateEntry<bool>("RatioActive", false);
-				IsCrosshairActive				= m_Subject.CreateEntry<bool>( "IsCrosshairActive", false );
-				IsFRAPtargetActive				= m_Subject.CreateEntry<bool>( "IsFRAPtargetActive", false );
-				GISTEvents						= m_Subject.CreateEntry<double[]>( "GISTEvents", new double[] {});
-			}
-			public ViewerDisplay.SubjectNodeArray	DisplayArray				= new ViewerDisplay.SubjectNodeArray();
-
-			public ITSubjectEntry<EViewMode>		ViewMode;
-			public ITSubjectEntry<int>				ActivePartitionIndex;
-			public ITSubjectEntry<uint>				FocusedChannelMask;
-			public ITSubjectEntry<string>			CurrentQLUT;
-			public ITSubjectEntry<int>				LUTSettingsStatus;
-			public ITSubjectEntry<bool>				UseBackgroundLUT;
-			public ITSubjectEntry<byte[,]>			ScatterplotMatrix;
-			public ITSubjectEntry<ImageProcessing.EScatterplotLookupMode>
-													ColocDisplayMode;
-			public ITSubjectEntry<ImageProcessing.FilterPlugin[]>
-													FilterPlugins;
-			public ITSubjectEntry<bool>				GalleryEnabled;
-			public ITSubjectEntry<bool>				HistogramEnabled;
-			public ITSubjectEntry<int>				AutoScalingState;
-			public ITSubjectEntry<bool>				ROIScalingEnabled;
-			public ITSubjectEntry<uint>				AnnotationCountValue;
-			public ITSubjectEntry<Color>			AnnotationColour;
-			public ITSubjectEntry<Font>				AnnotationFont;
-			public ITSubjectEntry<int>				AnnotationWidth;
-			public ITSubjectEntry<int>				AnnotationHeight;
-			public ITSubjectEntry<Color>			AnnotationFinalColour;
-			public ITSubjectEntry<ulong>			AnnotationStatus;
-			public ITSubjectEntry<double>			YSelection;
-			public ITSubjectEntry<bool>				YSelectionVisible;
-
-			public ITSubjectEntry<Quantification.ParamsImageRatioCalculator> RatioParams;
-			public ITSubjectEntry<bool>							RatioActive;
-
-			public ITSubjectEntry<bool>				IsCrosshairActive;
-			public ITSubjectEntry<bool>				IsFRAPtargetActive;
-
-			/// <summary>
-			/// contains the points in x/y coordinates that must be displayed (painted)
-			/// when in event filter mode
-			/// </summary>
-			public ITSubjectEntry<double[]>			GISTEvents;
-		}
-		#endregion
 	}
 }
