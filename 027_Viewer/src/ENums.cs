@@ -18,7 +18,10 @@ namespace Viewer
         eMaxProjection = 0x0004,
 
         /// <summary>Show an ortho sectioning</summary>
-        eOrthoSectioning = 0x0008
+        eOrthoSectioning = 0x0008,
+
+        /// <summary>Show the channel visibility buttons only</summary>
+        eVisibility = 0x0010
     };
 
     /// <summary>
@@ -104,7 +107,12 @@ namespace Viewer
         /// <summary>
         /// Enable Intensity profile button
         /// </summary>
-        eIntensityProfile = 0x0010
+        eIntensityProfile = 0x0010,
+
+        /// <summary>
+        /// The single viewer with its zoom and ROI buttons.
+        /// </summary>
+        eDefault = eZoomEnabled | eShowROIButtons
     }
 
     /// <summary>

@@ -84,11 +84,11 @@ namespace Viewer {
             channelBtns.eOrientation = eButtonOrientation.Vertical;
             channelBtns.ControlAlignment = EnumControlAlignment.Right;
 
-            ViewerFrameNavigator horizontalNavigator = new ViewerFrameNavigator(EnumAppearance.HorizontalFlat, m_ViewerSubject.HorizontalFrames);
-            ViewerFrameNavigator verticalNavigator   = new ViewerFrameNavigator(EnumAppearance.ThinVertical,   m_ViewerSubject.VerticalFrames);
+            ViewerFrameNavigator horizontalNavigator = new ViewerFrameNavigator(EnumAppearance.Horizontal, m_ViewerSubject.HorizontalFrames);
+            ViewerFrameNavigator verticalNavigator   = new ViewerFrameNavigator(EnumAppearance.Vertical,       m_ViewerSubject.VerticalFrames);
             verticalNavigator.ControlAlignment = EnumControlAlignment.Bottom;
             verticalNavigator.XYOffset = new Point(1, 0);
-            horizontalNavigator.ControlAlignment = EnumControlAlignment.Far;
+            horizontalNavigator.ControlAlignment = EnumControlAlignment.BottomRight;
             horizontalNavigator.Dock = DockStyle.Fill;
 
             // Left, Bottom, Right member variables
@@ -519,7 +519,7 @@ namespace Viewer {
 
         protected virtual void UpdateDisplayLabel() {
             // set display label according to image
-            DisplayLabel = RetrieveImageName(m_ViewerSubject.CurrentImageID.Get());
+            DisplayLabel = RetrieveImageName(m_ViewerSubject.CurrentImageID.Value);
         }
 
         /// SubjectNode
