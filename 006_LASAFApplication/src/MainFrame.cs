@@ -32,6 +32,7 @@ namespace LASLife
         private GUILogic.Forms.ScanToolBar m_ScanToolBar = null;
         private GUILogic.Forms.WizardMenu m_WizardMenu = null;
         private GUILogic.Forms.ScanPauseDialogs m_ScanPauseDialogs = null;
+        private LASLife.GUI.ViewerWindow m_ViewerWindow = null;
 
         public static MainFrame CreateInstance()
         {
@@ -73,6 +74,7 @@ namespace LASLife
             Controls.Add(menu);
             MainMenuStrip = menu;
             m_ScanPauseDialogs = new GUILogic.Forms.ScanPauseDialogs(GUISubject.SubjectNodes.CurrentScanButtonsSubjectNode.Instance.ScanPause);
+            m_ViewerWindow = new LASLife.GUI.ViewerWindow(this);
 
             if (!DebugSwitches.bNoMacroInterface)
             {

@@ -40,7 +40,7 @@ namespace GUISubject.SubjectNodes
             ActiveChannels      = m_Subject.CreateEntry<uint>("ActiveChannels", 0);
             QLUT                = m_Subject.CreateEntry<string>("QLUT", "");
             LUTSettingsStatus   = m_Subject.CreateEntry<int>("LUTSettingsStatus", 0);
-            ScatterplotMatrix   = m_Subject.CreateEntry<byte[,]>("ScatterplotMatrix", null);
+            ScatterplotMatrix   = m_Subject.CreateEntry<byte[,]>("ScatterplotMatrix", new byte[0, 0]);
             ColocDisplayMode    = m_Subject.CreateEntry<ImageProcessing.EScatterplotLookupMode>("ColocDisplayMode", default(ImageProcessing.EScatterplotLookupMode));
         }
     }
