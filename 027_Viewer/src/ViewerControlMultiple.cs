@@ -255,6 +255,8 @@ namespace Viewer
 						m_ViewerSubject, 
 						newDisplaySubject,
 						c);
+					// The display disposes its ROI decorator with it, so a rebuilt viewer leaves no observers behind.
+					singleDisplay.EventProxy.AssumeOwnershipOf( roiDecorator );
 
 					singleDisplay.EventProxy.RegisterDecoratorWithEventSet( roiDecorator, (EDecoratorEventSet)
 						(EDecoratorEventSet.eMouse|
@@ -405,6 +407,8 @@ namespace Viewer
 				newDisplaySubject,
 				-1,
 				CommonDataStructures.ROIs.ROIRepository.ROISetID_Scatterplot);
+			// The display disposes its ROI decorator with it, so a rebuilt viewer leaves no observers behind.
+			scatterDisplay.EventProxy.AssumeOwnershipOf( roiDecorator );
 
 			DecoratorFocus focus = new DecoratorFocus( partition, m_PartitionList.Count, m_ViewerSubject.ActivePartitionIndex );
 			scatterDisplay.EventProxy.RegisterDecoratorWithEventSet( roiDecorator, EDecoratorEventSet.eMouse | EDecoratorEventSet.ePainting );
@@ -510,6 +514,8 @@ namespace Viewer
 				m_ViewerSubject, 
 				newDisplaySubject,
 				-1);
+			// The display disposes its ROI decorator with it, so a rebuilt viewer leaves no observers behind.
+			overlayDisplay.EventProxy.AssumeOwnershipOf( roiDecorator );
 
 			// Mouse events are not registered for this ROI decorator, so ROIs can be shown and
 			// keyed on the overlay but not drawn there with the mouse.
@@ -583,6 +589,8 @@ namespace Viewer
 							filterDisplay, 
 							m_ViewerSubject, 
 							newDisplaySubject);
+						// The display disposes its ROI decorator with it, so a rebuilt viewer leaves no observers behind.
+						filterDisplay.EventProxy.AssumeOwnershipOf( roiDecorator );
 
 						filterDisplay.EventProxy.RegisterDecoratorWithEventSet( roiDecorator, (EDecoratorEventSet)
 							(EDecoratorEventSet.eMouse|

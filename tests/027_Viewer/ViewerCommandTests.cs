@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Tests.ViewerTests
 {
+	[Collection("GUISubject data container")]
 	public class ViewerCommandTests
 	{
 		[Fact]

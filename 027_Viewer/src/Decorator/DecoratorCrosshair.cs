@@ -25,6 +25,8 @@ namespace Viewer.Decorator
 			m_Observer.UpdateEvent += new ObserverUpdateHandler( OnUpdateObserver );
 			m_Observer.Register( m_Position );
 			m_Observer.Register( m_ImageID );
+			// Disposed with the display it draws on
+			display.EventProxy.AssumeOwnershipOf( this );
 		}
 
 		public override void Dispose()

@@ -36,6 +36,8 @@ namespace Viewer.Decorator
 			m_Observer.UpdateEvent += new ObserverUpdateHandler( OnUpdateObserver );
 			m_Observer.Register( m_YSelection );
 			m_Observer.Register( m_YSelectionVisible );
+			// Disposed with the display it draws on
+			display.EventProxy.AssumeOwnershipOf( this );
 		}
 
 		public override void Dispose()

@@ -1,0 +1,131 @@
+using System.Drawing;
+using System.IO;
+using CommonDataStructures.LUTs;
+using GUISubject.SubjectNodes;
+using SoftwarePatterns;
+using TaldeVel;
+using Tests.ImageProcessingTests;
+using Viewer;
+using Viewer.Commands;
+using Xunit;
+
+namespace Tests.ViewerTests
+{
+	[Collection("GUISubject data container")]
+	public class ViewerMultipleTests
+	{
+		private static DMImage PutImageIntoAnExperiment(DMImage image)
+		{
+			CommonDataStructures.ExperimentManager.Init();
+			DMExperiment experiment = DMExperiment.CreateNewExperiment("Viewer experiment");
+			Assert.True(experiment.AddChild(image));
+			return image;
+		}
+
+		/// <summary>
+		/// The picture a display draws, at one screen pixel per image pixel.
+		/// </summary>
+		private static Bitmap Render(ViewerDisplay display)
+		{
+			Size size = display.NaturalSize;
+			display.Size = size;
+			display.VirtualRectangle = new Rectangle(Point.Empty, size);
+			display.VisibleRectangle = new Rectangle(Point.Empty, size);
+			return display.Snapshot();
+		}
+
+		[Fact]
+		public void MaxProjectionOfTheChannelButtonsShowsThePixelMaximumInEveryChannelPartition()
+		{
+			UiThread.Run(() =>
+			{
+				GUISubject.DataManager.Instance.Init();
+				GUISubject.DataManager.Instance.DataContainer.SetTempDirPath(Path.GetTempPath());
+				// 2x1, two channels, three planes
+				DMImage image = PutImageIntoAnExperiment(ImageProcessingFilterTests.MakeImage(2, 1, 3, 2, new byte[] {
+					1, 9, 3, 0,
+					5, 2, 8, 4,
+					4, 7, 6, 2 }));
+
+				MultipleViewerSubjectNode subject = MultipleViewerSubjectNode.Instance;
+				subject.Overlay.Set(false);
+				subject.ActiveChannels.Set((uint)3);
+				ViewerControlMultiple viewer = new ViewerControlMultiple();
+				try
+				{
+					viewer.Size = new Size(400, 200);
+					subject.InputElementID.Set(image.ElementID);
+					SubjectManager.Update();
+					Assert.Equal(image.ElementID, subject.CurrentImageID.Value);
+
+					Assert.True(new CommandViewerMaxProjection(subject).Do());
+					SubjectManager.Update();
+
+					// one partition per channel, each drawing the projection
+					Assert.Equal(2, viewer.Controls.Count);
+					ViewerDisplay first = (ViewerDisplay)((ViewerPartition)viewer.Controls[0]).ChildControl;
+					ViewerDisplay second = (ViewerDisplay)((ViewerPartition)viewer.Controls[1]).ChildControl;
+					Assert.Equal(subject.InputElementID.Value, ((DMImage)first.OutputImage).ElementID);
+					Assert.NotEqual(image.ElementID, subject.InputElementID.Value);
+
+					// the channels have no LUT of their own, so they draw through the gray LUT
+					RGBColor[] gray = LUTRepository.Instance.GetLUT("Gray").GetRGBArray(8);
+					Bitmap channel1 = Render(first);
+					Bitmap channel2 = Render(second);
+					Assert.Equal(gray[5].G, channel1.GetPixel(0, 0).G);
+					Assert.Equal(gray[9].G, channel1.GetPixel(1, 0).G);
+					Assert.Equal(gray[8].G, channel2.GetPixel(0, 0).G);
+					Assert.Equal(gray[4].G, channel2.GetPixel(1, 0).G);
+
+					Assert.True(new CommandViewerUndoMaxProjection(subject).Do());
+					SubjectManager.Update();
+				}
+				finally
+				{
+					viewer.Dispose();
+				}
+			});
+		}
+
+		/// <summary>
+		/// The LUT slider's range stretches the LUT over [RangeBegin, RangeEnd]: values below the
+		/// begin draw black, the range runs over the whole ramp, values above the end draw at full
+		/// intensity.
+		/// </summary>
+		[Fact]
+		public void LUTRangeOfTheImageStretchesTheDrawnIntensities()
+		{
+			UiThread.Run(() =>
+			{
+				GUISubject.DataManager.Instance.Init();
+				GUISubject.DataManager.Instance.DataContainer.SetTempDirPath(Path.GetTempPath());
+				DMImage image = ImageProcessingFilterTests.MakeImage(4, 1, 1, 1, new byte[] { 20, 51, 102, 153 });
+
+				ViewerDisplay display = new ViewerDisplay();
+				try
+				{
+					display.ChannelBitMask = 1;
+					display.InputImage = image;
+					Assert.Equal(new Size(4, 1), display.NaturalSize);
+					RGBColor[] gray = LUTRepository.Instance.GetLUT("Gray").GetRGBArray(8);
+					Bitmap plain = Render(display);
+					Assert.Equal(gray[51].G, plain.GetPixel(1, 0).G);
+
+					LUTSetting setting = LUTRepository.Instance.GetLUTSettings(image.ElementID)[0];
+					setting.RangeBegin = 0.2;
+					setting.RangeEnd = 0.4;
+					display.FrameIndex = 0;
+					Bitmap stretched = Render(display);
+					Assert.Equal(0, stretched.GetPixel(0, 0).G);
+					Assert.InRange(stretched.GetPixel(1, 0).G, 0, 5);
+					Assert.InRange(stretched.GetPixel(2, 0).G, 240, 255);
+					Assert.Equal(gray[255].G, stretched.GetPixel(3, 0).G);
+				}
+				finally
+				{
+					display.Dispose();
+				}
+			});
+		}
+	}
+}
