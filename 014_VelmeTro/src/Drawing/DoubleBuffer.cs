@@ -55,7 +55,8 @@ namespace VelmeTro.Drawing
 			                                    Size bufferSize,
 			                                    bool bClearBuffer)
         {
-            return GetBufferGraphicsDevice(Background, bufferSize, bClearBuffer, PixelFormat.Format24bppRgb);
+            // 32 bits: Mono's GDI+ draws nothing for a 24-bit buffer of the exact size of the target
+            return GetBufferGraphicsDevice(Background, bufferSize, bClearBuffer, PixelFormat.Format32bppRgb);
         }
 
         public Graphics GetBufferGraphicsDevice(Color Background,
