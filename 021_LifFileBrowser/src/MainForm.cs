@@ -1417,14 +1417,13 @@ namespace LifFileBrowser
 		}
 
 		/// <summary>
-		/// Loads the whole file that owns the element. A file already open in the data manager is
-		/// refused, so it is not loaded twice.
+		/// Loads the whole file. A file already open in the data manager is refused, so it is not
+		/// loaded twice.
 		/// </summary>
-		private void LoadFile (DCElement Element)
+		private void LoadFile (string ExperimentFileName)
 		{
 			int ResultID = 0;
 			bool out_success = false;
-			string ExperimentFileName = Element.Reader.GetFileName();
 			try
 			{
 				// if a lif is completely loaded the elements will get a datacontainer-ID
@@ -1519,7 +1518,7 @@ namespace LifFileBrowser
 		private void LoadLIFfile (DCElement Element)
 		{
 			if (Element.TypeName == "Experiment")
-				LoadFile (Element);
+				LoadFile (Element.Reader.GetFileName());
 			else
 			{
 				m_ElementToLoad = Element;
@@ -1548,6 +1547,12 @@ namespace LifFileBrowser
 			int ElementIndex =  this.m_browsePanel1.TreeView.SelectedIndex;
 			if (ElementIndex < 0) return;
 			object Element = m_ElementList [ElementIndex];
+			// A file whose header could not be read has no entries: the data container loads it whole.
+			if (Element is ExperimentInfo)
+			{
+				LoadFile (((ExperimentInfo)Element).FileName);
+				return;
+			}
 			DCElement Element1 = (Element as DCElement);
 			if (Element1 == null) return;
 
@@ -1568,7 +1573,7 @@ namespace LifFileBrowser
 
             if (dlgRes == System.Windows.Forms.DialogResult.Yes)
             {
-                LoadFile((DCElement)Element);
+                LoadFile(((DCElement)Element).Reader.GetFileName());
             }
 
             if (dlgRes == System.Windows.Forms.DialogResult.No)

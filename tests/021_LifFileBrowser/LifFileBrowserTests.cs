@@ -111,6 +111,9 @@ namespace Tests.LifFileBrowserTests
 				Assert.False(cached.HasFileChanged());
 				File.AppendAllText(file, " ");
 				Assert.True(cached.HasFileChanged());
+				// a file that is gone has nothing to compare: its load reports that it cannot be opened
+				File.Delete(file);
+				Assert.False(cached.HasFileChanged());
 			}
 			finally
 			{

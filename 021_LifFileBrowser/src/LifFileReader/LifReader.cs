@@ -125,14 +125,15 @@ namespace LifFileReader
         }
 
         /// <summary>
-        /// True if the file is gone or its length or time differ from when it was read.
+        /// True if the file's length or time differ from when it was read. A file that is gone
+        /// has nothing to compare: false, so that loading it reports that it cannot be opened.
         /// </summary>
         public bool HasFileChanged()
         {
             FileInfo Info = new FileInfo(m_FileName);
             if (!Info.Exists)
             {
-                return true;
+                return false;
             }
             return Info.Length != m_FileLength || Info.LastWriteTimeUtc.Ticks != m_FileTime;
         }
