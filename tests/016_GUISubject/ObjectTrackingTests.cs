@@ -2,6 +2,10 @@ using GUISubject.HWServerSyncMessageProcessors;
 using System.Xml;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
+using ALRATO.IA;
+using ALRATO.IA.Feature;
+using ALRATO.IA.Measurement;
 using GUISubject;
 using GUISubject.Commands;
 using GUISubject.Interfaces;
@@ -69,7 +73,7 @@ namespace Tests.GUISubjectTests
 			});
 		}
 			[Fact]
-		public unsafe void ObjectTrackingEventOfThreeBlobsTracksTheLargest()
+		public unsafe void ObjectTrackingEventOfThreeBlobsFindsThreeObjectsAndTracksTheLargest()
 		{
 			UiThread.Run(() =>
 			{
@@ -94,8 +98,48 @@ namespace Tests.GUISubjectTests
 				Assert.Equal(new Rectangle(8, 30, 20, 16), GUISubjectNode.Instance.MatrixRoi.Value);
 				Assert.Equal(8 - 22, result >> 16);
 				Assert.Equal(30 - 24, (short)(result & 0xffff));
+
+				// The command keeps and sends only the tracked object; the objects it found are
+				// measured on the way (GetTrackingObject stores area and borders on each). Its
+				// steps of DetectTissueSections on the same image:
+				Command_ObjectTracking cmd = new Command_ObjectTracking(new Screener());
+				BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic;
+				Bitmap bm = (Bitmap)typeof(Command_ObjectTracking).GetMethod("DMImageToBitmap", own).Invoke(cmd, new object[] { image });
+				Bitmap map = new ALRATO.IA.Threshold.Adaptive(cmd.ThresholdValue).Apply(bm);
+				map = new ALRATO.IA.Morphology.Close(new ALRATO.IA.SE.Circle7x7().Set()).Set(map);
+				map = new ALRATO.IA.Morphology.Open(new ALRATO.IA.SE.Circle7x7().Set()).Set(map);
+				object[] found = { new ExtractImageObjects().Apply(map) };
+				typeof(Command_ObjectTracking).GetMethod("DisableSmallObjects", own).Invoke(cmd, new object[] { found[0], cmd.SmallObjectSize });
+				ImageObject tracked = (ImageObject)typeof(Command_ObjectTracking).GetMethod("GetTrackingObject", own).Invoke(cmd, found);
+				ImageObject[] objects = (ImageObject[])found[0];
+
+				// Row by row from the top: (40, 6) 12 x 10, (8, 30) 20 x 16, (44, 48) 8 x 8; the
+				// 7x7 disc of the opening cuts 3 pixels off each corner.
+				Assert.Equal(3, objects.Length);
+				AssertObject(objects[0], 120 - 12, 40, 6, 12, 10, true);
+				AssertObject(objects[1], 320 - 12, 8, 30, 20, 16, true);
+				AssertObject(objects[2], 64 - 12, 44, 48, 8, 8, false);
+				Assert.Same(objects[1], tracked);
 				image.Delete();
 			});
+		}
+
+		private static void AssertObject(ImageObject io, double area, double x, double y, double width, double height, bool enabled)
+		{
+			Assert.Equal(area, Feature(io, FSFEATURE.Area));
+			Assert.Equal(x, Feature(io, FSFEATURE.XMin));
+			Assert.Equal(y, Feature(io, FSFEATURE.YMin));
+			Assert.Equal(x + width, Feature(io, FSFEATURE.XMax));
+			Assert.Equal(y + height, Feature(io, FSFEATURE.YMax));
+			Assert.Equal(enabled, io.ImgEnabled);
+		}
+
+		private static double Feature(ImageObject io, FSFEATURE type)
+		{
+			foreach (FeatureObject feature in io.ImgFeatures)
+				if (feature.FeatureTyp == type)
+					return feature.FeatureValue;
+			throw new Xunit.Sdk.XunitException("no feature " + type);
 		}
 	}
 }
