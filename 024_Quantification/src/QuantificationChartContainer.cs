@@ -17,7 +17,7 @@ using ChartControl;
 
 namespace Quantification
 {
-	public class QuantificationChartContainer : LMSPanel
+	public class QuantificationChartContainer : RALVONOPanel
 	{
 		protected SoftwarePatterns.ITSubjectEntry<Int32> m_EntryCommonScrollPos = null;
 		protected ChartSubjectEntries m_QEntries = null;
@@ -26,7 +26,7 @@ namespace Quantification
 		protected ISubjectEntry m_RangeMaxSelectionsEntry = null;
 		protected IObserver m_Observer = null;
 		protected IQuantificationResults m_Results = null;
-		protected ScaleTransform m_ScaleTransformXAxis = new ScaleTransform();
+		protected ChartControl.ScaleTransform m_ScaleTransformXAxis = new ChartControl.ScaleTransform();
 
 		protected LMSScrollPanel m_MainChartContainer = null;
 		protected LMSHScrollBar m_CommonHScroll = null;
@@ -36,7 +36,7 @@ namespace Quantification
 		protected ToolTip m_ToolTip = new ToolTip();
 
 		protected int m_nHeightXAxis = 0; // XAxis Parameter
-		protected LMSBufferedDrawPanel m_SizeableChartsLayouter;
+		protected RALVONOBufferedDrawPanel m_SizeableChartsLayouter;
 		protected ArrayList m_ChartList = null;
 		protected int m_DefChartHeight = 130;
 		protected int m_DefGalleryHeight = 60;
@@ -114,7 +114,7 @@ namespace Quantification
 			}
 
 
-			this.m_SizeableChartsLayouter = new VelmeTro.Drawing.LMSBufferedDrawPanel();
+			this.m_SizeableChartsLayouter = new VelmeTro.Drawing.RALVONOBufferedDrawPanel();
 			// 
 			// m_SizeableChartsLayouter
 			// 
@@ -134,7 +134,7 @@ namespace Quantification
 			{
 				m_PanelGallery = new QuantificationGalleryObserver(QEntries, m_Results);
 				m_PanelGallery.Name = "Gallery";
-				m_PanelGallery.BackColor = LMSColor.GrayWhite;
+				m_PanelGallery.BackColor = RALVONOColor.GrayWhite;
 				m_PanelGallery.Size = new System.Drawing.Size(0, 0);
 				m_PanelGallery.Visible = true;
 				m_PanelGallery.MouseMove += new System.Windows.Forms.MouseEventHandler(this.m_PanelGallery_MouseMove);
@@ -355,7 +355,7 @@ namespace Quantification
 							Bitmap ChartBitMap = null;
 							if (SingleChartCtrl != null)
 							{
-								ChartBitMap = SingleChartCtrl.DrawChartBitmap(LMSColor.GrayWhite, new Size(nExportWidth, nChartHeight));
+								ChartBitMap = SingleChartCtrl.DrawChartBitmap(RALVONOColor.GrayWhite, new Size(nExportWidth, nChartHeight));
 							}
 							else if ((ct is QuantificationGalleryObserver) && (nChartHeight > 0))
 							{
@@ -378,7 +378,7 @@ namespace Quantification
 					{
 						BigBitMap = new Bitmap(nExportWidth, nExportXAxis_Y);
 						BigBitMapGraphics = Graphics.FromImage(BigBitMap);
-						BigBitMapGraphics.FillRectangle(new SolidBrush(LMSColor.GrayWhite), 0, 0, BigBitMap.Width, BigBitMap.Height);
+						BigBitMapGraphics.FillRectangle(new SolidBrush(RALVONOColor.GrayWhite), 0, 0, BigBitMap.Width, BigBitMap.Height);
 					}
 					else if (bDrawXAxisBitmap)
 					{
@@ -529,7 +529,7 @@ namespace Quantification
 
 					LMSQuantity LmsQ = new LMSQuantity();
 					LmsQ.BaseUnit = m_CommonXAxis.Unit;
-					LmsQ.Format = EnumDataFormat.FM_NORMAL;
+					LmsQ.Format = EnumDataFormat.eNice;
 					LmsQ.Value = x1_mark;
 					string sX1 = LmsQ.ToString();
 					LmsQ.Value = x2_mark;
@@ -810,7 +810,7 @@ namespace Quantification
 			{
 				OtherChart = (QuantificationSingleChartObserver)TestList_ExistingCharts[ChartID];
 				m_OtherResultsChartsMap.Add(ChartID, OtherChart);
-				QuantificationChartContextMenu Context = (QuantificationChartContextMenu)OtherChart.LMSContextMenu;
+				QuantificationChartContextMenu Context = (QuantificationChartContextMenu)OtherChart.RALVONOContextMenu;
 				// Handlers are removed here and added again in CreateOtherCharts when coupled.
 				// This keeps each handler subscribed once.
 				RemoveContextEvents(ref Context);
@@ -846,9 +846,9 @@ namespace Quantification
 			OtherChart.Init(DataGraphs, MyChartName);
 			OtherChart.ChartName = sChartName;
 			OtherChart.DoNotShowSelectorName = "";
-			OtherChart.BackColor = LMSColor.GrayWhite;
+			OtherChart.BackColor = RALVONOColor.GrayWhite;
 			OtherChart.ChartBackColor = Color.White;
-			OtherChart.GridColor = LMSColor.GrayWhite;
+			OtherChart.GridColor = RALVONOColor.GrayWhite;
 		}
 
 
@@ -900,7 +900,7 @@ namespace Quantification
 						string sChartName = Res.Name;
 						if (Graphs.Count == 1)
 							sChartName = (string)ChartNames[0];
-						CreateSingleOtherChart(TestList_ExistingCharts, OtherChartID(Res.ID, 0), Res, Graphs, sChartName);
+						CreateSingleOtherChart(TestList_ExistingCharts, OtherChartID((uint)Res.ID, 0), Res, Graphs, sChartName);
 					}					
 					else
 					{
@@ -911,7 +911,7 @@ namespace Quantification
 							oneGraph.Add(Obj);
 							string sChartName1 = (string)ChartNames[i];
 							
-							CreateSingleOtherChart(TestList_ExistingCharts, OtherChartID(Res.ID, (uint)Obj.SubjectEntry.ID), Res, oneGraph, sChartName1);
+							CreateSingleOtherChart(TestList_ExistingCharts, OtherChartID((uint)Res.ID, (uint)Obj.SubjectEntry.ID), Res, oneGraph, sChartName1);
 						}
 					}
 				}
@@ -920,10 +920,10 @@ namespace Quantification
 			{
 				m_OtherResultsChartsScalingMap.Remove(element.Key);
 				QuantificationSingleChartObserver rem = (QuantificationSingleChartObserver)element.Value;
-				QuantificationChartContextMenu Context = (QuantificationChartContextMenu)rem.LMSContextMenu;
+				QuantificationChartContextMenu Context = (QuantificationChartContextMenu)rem.RALVONOContextMenu;
 				RemoveContextEvents(ref Context);
 
-				rem.LMSContextMenu.Dispose();
+				rem.RALVONOContextMenu.Dispose();
 				m_SizeableChartsLayouter.Controls.Remove(rem);
 				rem.Dispose();
 			}
@@ -934,7 +934,7 @@ namespace Quantification
 				rem.DrawXAxis = !m_CoupleCharts;
 				if (m_CoupleCharts)
 				{
-					QuantificationChartContextMenu Context = (QuantificationChartContextMenu)rem.LMSContextMenu;
+					QuantificationChartContextMenu Context = (QuantificationChartContextMenu)rem.RALVONOContextMenu;
 					AddContextEvents(ref Context);
 				}
 			}
@@ -953,7 +953,7 @@ namespace Quantification
 				{
 					OldCharts.Add(chart.Name, chart);
 
-					QuantificationChartContextMenu Context = (QuantificationChartContextMenu)chart.LMSContextMenu;
+					QuantificationChartContextMenu Context = (QuantificationChartContextMenu)chart.RALVONOContextMenu;
 					RemoveContextEvents(ref Context);
 				}
 				m_ChartList.Clear();
@@ -980,7 +980,7 @@ namespace Quantification
 				foreach (DictionaryEntry element in OldCharts)
 				{
 					QuantificationSingleChartObserver rem = (QuantificationSingleChartObserver)element.Value;
-					rem.LMSContextMenu.Dispose();
+					rem.RALVONOContextMenu.Dispose();
 					m_SizeableChartsLayouter.Controls.Remove(rem);
 					rem.Dispose();
 				}
@@ -993,7 +993,7 @@ namespace Quantification
 				foreach (QuantificationSingleChartObserver chart in m_ChartList)
 				{
 					OldCharts.Add(chart.Name, chart);
-					QuantificationChartContextMenu Context = (QuantificationChartContextMenu)chart.LMSContextMenu;
+					QuantificationChartContextMenu Context = (QuantificationChartContextMenu)chart.RALVONOContextMenu;
 					RemoveContextEvents(ref Context);
 				}
 				if (!OldCharts.Contains("AllInOne"))
@@ -1002,7 +1002,7 @@ namespace Quantification
 					foreach (DictionaryEntry element in OldCharts)
 					{
 						QuantificationSingleChartObserver rem = (QuantificationSingleChartObserver)element.Value;
-						rem.LMSContextMenu.Dispose();
+						rem.RALVONOContextMenu.Dispose();
 						m_SizeableChartsLayouter.Controls.Remove(rem);
 						rem.Dispose();
 					}
@@ -1018,7 +1018,7 @@ namespace Quantification
 				chart.DrawXAxis = !m_CoupleCharts;
 				if (m_CoupleCharts)
 				{
-					QuantificationChartContextMenu Context = (QuantificationChartContextMenu)chart.LMSContextMenu;
+					QuantificationChartContextMenu Context = (QuantificationChartContextMenu)chart.RALVONOContextMenu;
 					AddContextEvents(ref Context);
 				}
 			}
@@ -1058,9 +1058,9 @@ namespace Quantification
 							SingleChart.Init(AddTheGraphObj, InnerStringName);
 							SingleChart.ChartName = OuterStringName;
 							SingleChart.DoNotShowSelectorName = l.SelectorName;
-							SingleChart.BackColor = LMSColor.GrayWhite;
+							SingleChart.BackColor = RALVONOColor.GrayWhite;
 							SingleChart.ChartBackColor = Color.White;
-							SingleChart.GridColor = LMSColor.GrayWhite;
+							SingleChart.GridColor = RALVONOColor.GrayWhite;
 							SetScaling(SingleChart);
 						}
 						// In per-selection mode the graph list is emptied per outer item. In
@@ -1092,9 +1092,9 @@ namespace Quantification
 					AllChart.Init(AddTheGraphObj, "ROIs");
 					AllChart.DoNotShowSelectorName = "";
 					AllChart.ChartName = "All in One";
-					AllChart.BackColor = LMSColor.GrayWhite;
+					AllChart.BackColor = RALVONOColor.GrayWhite;
 					AllChart.ChartBackColor = Color.White;
-					AllChart.GridColor = LMSColor.GrayWhite;
+					AllChart.GridColor = RALVONOColor.GrayWhite;
 					SetScaling(AllChart);
 
 					// The results' y range is applied after SetScaling and overrides the stored

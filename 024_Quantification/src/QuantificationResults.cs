@@ -18,12 +18,16 @@ namespace Quantification
         private readonly Hashtable m_MaximalValues = new Hashtable();
         private readonly Hashtable m_MinimalValues = new Hashtable();
         private string m_Name = "";
+        private readonly ITSubjectEntry<double> m_PositionMarkerAxisValue;
+        private readonly ITSubjectEntry<bool> m_PositionMarkerEnabled;
 
         internal QuantificationResults(IList selectors)
         {
             m_Selectors = new ArrayList(selectors);
             m_Subject = SubjectManager.CreateSubject("QuantificationResults");
             m_ChangeEntry = m_Subject.CreateEntry<int>("Changes", 0);
+            m_PositionMarkerAxisValue = m_Subject.CreateEntry<double>("PositionMarkerAxisValue", 0.0);
+            m_PositionMarkerEnabled = m_Subject.CreateEntry<bool>("PositionMarkerEnabled", false);
         }
 
         public UInt64 ID
@@ -65,14 +69,14 @@ namespace Quantification
 
         /// <summary>
         /// The results of the calculator whose selectors have the given values; selectors not in
-        /// the map may have any value.
+        /// the map may have any value. An empty calculator name takes every calculator.
         /// </summary>
         public ArrayList Select(Hashtable selectorMap, string calculatorName)
         {
             ArrayList selection = new ArrayList();
             foreach (ResultObject result in m_ResultObjects)
             {
-                if (result.CalculatorName == calculatorName && result.Matches(selectorMap))
+                if ((calculatorName == "" || result.CalculatorName == calculatorName) && result.Matches(selectorMap))
                     selection.Add(result);
             }
             return selection;
@@ -116,6 +120,46 @@ namespace Quantification
         {
             object value = m_MinimalValues[calculatorName];
             return (value != null) ? (double)value : 0.0;
+        }
+
+        /// <summary>
+        /// The largest maximum a calculator set; 0 if none set one.
+        /// </summary>
+        public double GetMaximalPossibleValue()
+        {
+            double max = 0.0;
+            bool bFirst = true;
+            foreach (double value in m_MaximalValues.Values)
+            {
+                max = bFirst ? value : Math.Max(max, value);
+                bFirst = false;
+            }
+            return max;
+        }
+
+        /// <summary>
+        /// The smallest minimum a calculator set; 0 if none set one.
+        /// </summary>
+        public double GetMinimalPossibleValue()
+        {
+            double min = 0.0;
+            bool bFirst = true;
+            foreach (double value in m_MinimalValues.Values)
+            {
+                min = bFirst ? value : Math.Min(min, value);
+                bFirst = false;
+            }
+            return min;
+        }
+
+        public ITSubjectEntry<double> PositionMarkerAxisValue
+        {
+            get { return m_PositionMarkerAxisValue; }
+        }
+
+        public ITSubjectEntry<bool> PositionMarkerEnabled
+        {
+            get { return m_PositionMarkerEnabled; }
         }
 
         internal void OnResultChanged()

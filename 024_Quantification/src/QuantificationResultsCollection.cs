@@ -1,17 +1,40 @@
 using System;
 using System.Collections;
+using SoftwarePatterns;
 
 namespace Quantification
 {
     /// <summary>
-    /// The result sets of one quantification. The first set created is the main one.
+    /// The result sets of one quantification. The first set created is the main one. SubjectEntry
+    /// counts the sets created; the event markers and the position marker are shown by the charts
+    /// of all sets.
     /// </summary>
     public class QuantificationResultsCollection : IDisposable
     {
         private readonly ArrayList m_Results = new ArrayList();
+        private readonly ISubject m_Subject;
+        private readonly ITSubjectEntry<int> m_ChangeEntry;
+        private readonly EventMarkers m_EventMarkers = new EventMarkers();
+
+        public ITSubjectEntry<double> PositionMarkerAxisValue;
+        public ITSubjectEntry<bool> PositionMarkerEnabled;
 
         public QuantificationResultsCollection()
         {
+            m_Subject = SubjectManager.CreateSubject("QuantificationResultsCollection");
+            m_ChangeEntry = m_Subject.CreateEntry<int>("Changes", 0);
+            PositionMarkerAxisValue = m_Subject.CreateEntry<double>("PositionMarkerAxisValue", 0.0);
+            PositionMarkerEnabled = m_Subject.CreateEntry<bool>("PositionMarkerEnabled", false);
+        }
+
+        public ISubjectEntryReadOnly SubjectEntry
+        {
+            get { return m_ChangeEntry; }
+        }
+
+        public EventMarkers EventMarkers
+        {
+            get { return m_EventMarkers; }
         }
 
         /// <summary>
@@ -21,6 +44,7 @@ namespace Quantification
         {
             QuantificationResults results = new QuantificationResults(selectors);
             m_Results.Add(results);
+            m_ChangeEntry.Set(m_ChangeEntry.Value + 1);
             return results;
         }
 
@@ -57,6 +81,7 @@ namespace Quantification
                 results.Dispose();
             }
             m_Results.Clear();
+            m_Subject.Dispose();
         }
     }
 }

@@ -43,6 +43,33 @@ namespace Quantification
             get { return m_CalculatorName; }
         }
 
+        /// <summary>
+        /// The value of the first selector of its results, e.g. "ROI 1" under "ROIs".
+        /// </summary>
+        public string Name
+        {
+            get
+            {
+                ArrayList selectors = m_Owner.Selectors;
+                object value = (selectors.Count > 0) ? m_SelectorMap[selectors[0]] : null;
+                return (value != null) ? value.ToString() : "";
+            }
+        }
+
+        /// <summary>
+        /// The value range of this result in a chart of the selector: the range its calculator
+        /// set for its results.
+        /// </summary>
+        public double GetSelectorMinPossVal(string selector)
+        {
+            return m_Owner.GetMinimalPossibleValue(m_CalculatorName);
+        }
+
+        public double GetSelectorMaxPossVal(string selector)
+        {
+            return m_Owner.GetMaximalPossibleValue(m_CalculatorName);
+        }
+
         public ISubjectEntryReadOnly SubjectEntry
         {
             get { return m_SubjectEntry; }

@@ -62,7 +62,13 @@ namespace ChartControl
         eAutoScale_X = eAuto_x,
         eAutoScale_Y = eAuto_y,
         eAutoScale_Z = eAuto_z,
-        eAutoScale_All = e_all
+        eAutoScale_All = e_all,
+        eAll = e_all,
+        ePositiveBorder = eAuto_y,
+        ASC_MANUAL = eNone,
+        ASC_SEMI_AUTO = eAuto_y,
+        ASC_USER = eAuto_y,
+        ASC_AUTO = e_all
     }
 
 }
