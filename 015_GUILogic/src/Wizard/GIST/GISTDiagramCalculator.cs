@@ -359,6 +359,8 @@ namespace GUILogic.Wizard.GIST {
                     iCountPhotonsPerParticle = 0;
                 }
             }
+            // The bin of the largest values is closed by no larger value, so it is emitted here.
+            diagram.Add(new PointF((float)dXStart, (float)iCountPhotonsPerParticle));
 
             // These totals are also the fallback values that CalculateValuesInRange uses when no
             // range is selected.
