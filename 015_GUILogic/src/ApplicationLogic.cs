@@ -313,6 +313,7 @@ namespace GUILogic
             // Builds the zoom-in ROI binding once at start-up. It is not rebuilt later when the
             // server changes the ID.
             this.UpdateZoomInROIManager();
+            SetQuantificationSourceData();
 
             if (ServerInterface.Instance() != null)
             {
@@ -325,6 +326,39 @@ namespace GUILogic
 
             this.remainingTimeTimer.Interval = 1000;
             this.remainingTimeTimer.Tick += new EventHandler(this.RemainingTimeTimerTick);
+        }
+
+        /// <summary>
+        /// Hands the quantification (and the wizards that calculate from it) the entries of the
+        /// main viewer, the quantification ROI set and the acquisition position.
+        /// </summary>
+        private static void SetQuantificationSourceData()
+        {
+            MultipleViewerSubjectNode viewer = MultipleViewerSubjectNode.Instance;
+            QuantifySourceData source = new QuantifySourceData();
+            source.ViewerInputElementID = viewer.InputElementID;
+            source.ViewerCurrentImage = viewer.CurrentImageID;
+            source.ViewerDimPositions = viewer.CurrentDimPositions;
+            source.ViewerScatterplotMatrix = viewer.ScatterplotMatrix;
+            source.ViewerActiveChannelMask = viewer.ActiveChannels;
+            source.ViewerFilterPlugins = viewer.FilterPlugins;
+            source.ViewerFocusedChannelMask = viewer.FocusedChannelMask;
+            source.ViewerChannelCount = viewer.ChannelCount;
+            source.LiveAcquisitionChannelOffset = viewer.LiveAcquisitionChannelOffset;
+            source.ROIZoomFactorLiveScan = viewer.ROIZoomFactorLiveScan;
+            source.ROIScalingEnabled = viewer.ROIScalingEnabled;
+            source.ROISetEntry = ROIRepository.Instance.GetROISet(ROIRepository.ROISetID_Quantification).SubjectEntry;
+            source.ROISetEntryScaling = ROIRepository.Instance.GetROISet(ROIRepository.ROISetID_ROIScaling).SubjectEntry;
+            source.AcquisitionCurrentInFramePos = ServerStateNode_Root.Instance.Acquire.ScanUpdate.CurrentInFramePos;
+            source.AcquisitionCurrentLiveCycle = ServerStateNode_Root.Instance.Acquire.ScanUpdate.CurrentLiveCycle;
+            source.AcquisitionCurrentFrameNr = ServerStateNode_Root.Instance.Acquire.ScanUpdate.CurrentFrameNr;
+            source.AcquisitionCurrentDCImageID = ServerStateNode_Root.Instance.Acquire.ScanUpdate.CurrentDCImageID;
+            source.AcquisitionCurrentChannelMask = ServerStateNode_Root.Instance.Acquire.ScanUpdate.CurrentChannelMask;
+            source.AcquisitionCurrentDCParentID = ServerStateNode_Root.Instance.Acquire.ATL.CurrentDCParentID;
+            source.ScanState = ServerStateNode_Root.Instance.Acquire.ScanState;
+            source.HelpID = GUISubjectNode.Instance.HelpID;
+            source.Progress = GUISubjectNode.Instance.Progress;
+            QuanificationLogic.Instance.SourceData = source;
         }
 
         private static void DyeDatabaseValidatorUpdateEvent(object source, EventArgs e)
