@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ChartControl;
+using VelmeTro.GUI;
 using CommonDataStructures;
 using Quantification;
 using SoftwarePatterns;
@@ -114,6 +115,37 @@ namespace Tests.QuantificationTests
 				Assert.Equal("All in One", charts[0].ChartName);
 				Assert.Equal(3, Lines(charts[0]).Count);
 				container.Dispose();
+			});
+		}
+			[Fact]
+		public void CommonScrollBarMovesTheSharedViewKeepingItsWidth()
+		{
+			UiThread.Run(() =>
+			{
+				ChartSubjectEntries entries = new ChartSubjectEntries("QuantifyScroll");
+				GlobalChartDimensions dims = new GlobalChartDimensions();
+				dims.GlobalXMin = 10;
+				dims.GlobalXMax = 110;
+				dims.ViewXMin = 10;
+				dims.ViewXMax = 35;
+				entries.GlobalChartDimensionEntry.Value = dims;
+				LMSHScrollBar bar = new LMSHScrollBar();
+				QuantificationChartScrollManager manager = new QuantificationChartScrollManager(bar, entries.GlobalChartDimensionEntry);
+				Assert.True(bar.Visible);
+				Assert.Equal(0, bar.Value);
+
+				// Half way: the view of 25 starts half way through the 75 it can move across.
+				bar.Value = bar.Maximum / 2;
+				Assert.Equal(47.5, entries.GlobalChartDimensionEntry.Value.ViewXMin, 6);
+				Assert.Equal(72.5, entries.GlobalChartDimensionEntry.Value.ViewXMax, 6);
+
+				// The whole range on view: nothing to scroll.
+				GlobalChartDimensions all = (GlobalChartDimensions)dims.Clone();
+				all.ViewXMax = 110;
+				entries.GlobalChartDimensionEntry.Value = all;
+				SubjectManager.Update();
+				Assert.False(bar.Visible);
+				manager.Dispose();
 			});
 		}
 	}
