@@ -117,7 +117,8 @@ namespace Tests.QuantificationTests
 				container.Dispose();
 			});
 		}
-			[Fact]
+
+		[Fact]
 		public void CommonScrollBarMovesTheSharedViewKeepingItsWidth()
 		{
 			UiThread.Run(() =>
