@@ -63,6 +63,7 @@ namespace MacroInterface
                 // are written into it by CamUpdate.
                 _ScanningTemplate = new ScanningTemplate();
                 _ScanningTemplate.EnableCAM = true;
+                _ScanningTemplate.EnableCAMEchoForClients = true;
                 _ScanningTemplate.TotalAssignedJobs = 1;
                 _ScanningTemplate.InitCAMInterpreter();
                 _ScanningTemplate.MatrixActionEvent += new ScanningTemplate.MatrixActionEventHandler(_ScanningTemplate_MatrixActionEvent);
@@ -210,11 +211,8 @@ namespace MacroInterface
 
         private void CamUpdate(string cmd)
         {
-            // Commands received before AddPoint is assigned never reach the template and are lost.
-            if (AddPoint != null)
-            {
-                _ScanningTemplate.CAMCommandReceived = cmd;
-            }
+            // Every command goes to the template; each FCS action checks its own delegate.
+            _ScanningTemplate.CAMCommandReceived = cmd;
         }
 
         // Invoke From Main Form Thread.
@@ -395,7 +393,7 @@ namespace MacroInterface
         public delegate void AddPointDelegate(double pxSizeX, double pxSizeY, double z);
         /// <summary>
         /// This is assigned from outside the class; while it is null, add-point commands are
-        /// ignored and CamUpdate discards incoming commands.
+        /// ignored.
         /// </summary>
         public static AddPointDelegate AddPoint; 
 

@@ -130,5 +130,40 @@ namespace Tests.MacroInterfaceTests
 				StopMacroServer(Server);
 			}
 		}
+
+		[Fact]
+		public void CamClientOnPort8895GetsTheCommandAnswered()
+		{
+			RunWithMacroServer(CamClientOnPort8895GetsTheCommandAnsweredBody);
+		}
+
+		private static void CamClientOnPort8895GetsTheCommandAnsweredBody()
+		{
+			MacroServer Server = StartMacroServer();
+			BlockingCollection<string> FromServer = new BlockingCollection<string>();
+			Client CamClient = new Client("127.0.0.1", 8895);
+			CamClient.ReceiveEvent += (s, e) => FromServer.Add(e.Message);
+			try
+			{
+				Assert.True(CamClient.ConnectExt(), CamClient.LastError);
+				string Command = "/cli:tests /app:matrix /cmd:getinfo";
+				CamClient.Send(Command);
+
+				string Answer = null;
+				string Message;
+				while (Answer == null && FromServer.TryTake(out Message, 5000))
+				{
+					if (Message.StartsWith("/"))
+						Answer = Message;
+				}
+				Assert.NotNull(Answer);
+				Assert.Equal(Command, Answer.TrimEnd());
+			}
+			finally
+			{
+				CamClient.Release();
+				StopMacroServer(Server);
+			}
+		}
 	}
 }

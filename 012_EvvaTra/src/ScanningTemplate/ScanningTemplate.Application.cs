@@ -131,6 +131,28 @@ namespace EvvaTra.ScanningTemplate
         public void InitCAMInterpreter()
         {
             this.camInterpreter = new SolveVia.CommandParser.CommandObject();
+            this.camInterpreter.ReceiveCommand += new SolveVia.CommandParser.ReceiveCommandEventHandler(OnCAMInterpreterReceiveCommand);
+        }
+
+        /// <summary>
+        /// A parsed CAM command goes to the host as OnCAMCommand while CAM is enabled; with the
+        /// echo for clients enabled the command is handed back in ToSend, for the host to send
+        /// to the CAM clients.
+        /// </summary>
+        private void OnCAMInterpreterReceiveCommand(object sender, SolveVia.CommandParser.ReceiveCommandEventArgs e)
+        {
+            if (!EnableCAM)
+            {
+                return;
+            }
+            FSMatrixActionData data = new FSMatrixActionData();
+            data.OnCAMCommand.OriginalCmd = this.camCommandReceived;
+            data.OnCAMCommand.ClientName = e.Dictionary["cli"] ?? string.Empty;
+            if (EnableCAMEchoForClients)
+            {
+                data.OnCAMCommand.ToSend = this.camCommandReceived;
+            }
+            OnMatrixActionEvent(EMatrixAction.OnCAMCommand, data);
         }
 
         public string CAMPathToLastImageBatchSaved { get; set; }
