@@ -135,13 +135,14 @@ namespace EvvaTra.ScanningTemplate
         }
 
         /// <summary>
-        /// A parsed CAM command goes to the host as OnCAMCommand while CAM is enabled; with the
-        /// echo for clients enabled the command is handed back in ToSend, for the host to send
-        /// to the CAM clients.
+        /// A parsed CAM command (a command line of /name:value pairs) goes to the host as
+        /// OnCAMCommand while CAM is enabled; with the echo for clients enabled the command is
+        /// handed back in ToSend, for the host to send to the CAM clients. Other text, such as
+        /// the socket's notice of a client that left, is no command.
         /// </summary>
         private void OnCAMInterpreterReceiveCommand(object sender, SolveVia.CommandParser.ReceiveCommandEventArgs e)
         {
-            if (!EnableCAM)
+            if (!EnableCAM || !this.camCommandReceived.TrimStart().StartsWith("/"))
             {
                 return;
             }
