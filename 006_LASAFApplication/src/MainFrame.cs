@@ -69,6 +69,8 @@ namespace LASLife
             Controls.Add(m_ScanToolBar);
             MenuStrip menu = new MenuStrip();
             m_WizardMenu = new GUILogic.Forms.WizardMenu();
+            m_WizardMenu.AddWizard("Matrix Screener", null, delegate { return LASAF.Common.FormMatrixScreener.Open(this, m_WizardMenu.Leave); })
+                .Enabled = LASAF.Common.FormMatrixScreener.CanOpen;
             menu.Items.Add(m_WizardMenu);
             Controls.Add(menu);
             MainMenuStrip = menu;

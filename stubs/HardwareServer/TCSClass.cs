@@ -2,8 +2,8 @@
 // had here and cannot be activated without COM. It simulates a system with a "Simulator" camera:
 // it serves the node tree of SimulatedSystem.xml (values read and written through ServerNodes),
 // answers the XML commands of SendCommand/SendCommand2 (acquisition start and stop, ATL mode,
-// scan mode, UI update, remote-care data items) and raises the events of _ITCSEvents at the sinks advised at its
-// connection point. Written from the callers in 017_HWServerConnection and 007_ObraDex.
+// matrix screener block start, stop and pause, scan mode, UI update, remote-care data items) and
+// raises the events of _ITCSEvents at the sinks advised at its connection point. Written from the callers in 017_HWServerConnection and 007_ObraDex.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -200,10 +200,16 @@ namespace HardwareServer
           if (StartScan(EScanState.eScanSingle, Changed))
             StopScan(Changed);
           break;
+        case "ATL/ATL_Block_StartMatrixScreener":
+          // The matrix screener's pattern block runs as a series.
+          StartScan(EScanState.eScanSeries, Changed);
+          break;
         case "Acquire/StopAcquiring":
+        case "ATL/ATL_Block_StopAllBlocks":
           StopScan(Changed);
           break;
         case "Acquire/ToggleInSeriesPause":
+        case "ATL/ATL_Block_Pause":
           // A series can be paused and resumed; other scans have no pause.
           Node Pause = FindNode("Acquire/IsInSeriesPauseActive");
           if ((int)FindNode("Acquire/AcquisitionState").Value == (int)EScanState.eScanSeries)

@@ -44,7 +44,7 @@ namespace GUILogic.Forms
             get { return currentItem != null; }
         }
 
-        private void AddWizard(string name, ITSubjectEntry<bool> flag, Func<IDisposable> createLogic)
+        public ToolStripMenuItem AddWizard(string name, ITSubjectEntry<bool> flag, Func<IDisposable> createLogic)
         {
             ToolStripMenuItem item = new ToolStripMenuItem(name);
             item.Click += delegate
@@ -63,6 +63,7 @@ namespace GUILogic.Forms
                 SubjectManager.Update();
             };
             DropDownItems.Add(item);
+            return item;
         }
 
         /// <summary>
