@@ -43,7 +43,7 @@ namespace LASAF.Common
         public FormMatrixScreener()
         {
             Text = "Matrix Screener";
-            ClientSize = new Size(1200, 860);
+            ClientSize = new Size(1420, 900);
             StartPosition = FormStartPosition.CenterScreen;
         }
 
