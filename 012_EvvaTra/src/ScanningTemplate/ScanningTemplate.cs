@@ -83,6 +83,7 @@ namespace EvvaTra.ScanningTemplate
             this.ScanFieldDistanceY = 2;
             this.ScanFieldDiameter = 7;
             this.blinkerTimer.Interval = 500;
+            this.ExperimentLoopCount = 1;
             this.TextFontHeatMap = new Font("Arial", 10F);
             this.IndividualSystemData = new IndividualSystemData();
             this.DriveLimits = new DriveLimits();
