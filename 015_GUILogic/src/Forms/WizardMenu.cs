@@ -46,7 +46,7 @@ namespace GUILogic.Forms
             get { return currentItem != null; }
         }
 
-        private void AddWizard(string name, ITSubjectEntry<bool> flag, Func<IDisposable> createLogic)
+        public ToolStripMenuItem AddWizard(string name, ITSubjectEntry<bool> flag, Func<IDisposable> createLogic)
         {
             ToolStripMenuItem item = new ToolStripMenuItem(name);
             item.Click += delegate
@@ -65,6 +65,7 @@ namespace GUILogic.Forms
                 SubjectManager.Update();
             };
             DropDownItems.Add(item);
+            return item;
         }
 
         /// <summary>
