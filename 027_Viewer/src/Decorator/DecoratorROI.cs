@@ -1300,6 +1300,30 @@ namespace Viewer.Decorator
 					FileName = Dialog.FileName;
 				}
 
+				LoadROIs(FileName);
+			}
+			catch (Exception exp)
+			{
+				DebugTracer trace = new DebugTracer();
+				trace.Write(exp);
+				trace.Trace();
+			}
+		}
+
+		/// <summary>
+		/// Replaces the current ROI set by the ROIs of a .roi file (the work of the "Load ROIs"
+		/// menu entry once its file dialog has given the file name).
+		/// </summary>
+		public void LoadROIs(string FileName)
+		{
+			try
+			{
+				ROISet currentROISet = GetCurrentViewerROISet();
+				if (currentROISet == null)
+				{
+					return;
+				}
+
 				XmlDocument doc = new XmlDocument();
 				doc.XmlResolver = null;
 				doc.Load(FileName);
@@ -1623,6 +1647,30 @@ namespace Viewer.Decorator
 						return;
 					}
 					FileName = Dialog.FileName;
+				}
+
+				SaveROIs(FileName);
+			}
+			catch (Exception exp)
+			{
+				DebugTracer trace = new DebugTracer();
+				trace.Write(exp);
+				trace.Trace();
+			}
+		}
+
+		/// <summary>
+		/// Writes the ROIs of the current set to a .roi file (the work of the "Save ROIs" menu
+		/// entry once its file dialog has given the file name).
+		/// </summary>
+		public void SaveROIs(string FileName)
+		{
+			try
+			{
+				ROISet currentROISet = GetCurrentViewerROISet();
+				if (currentROISet == null)
+				{
+					return;
 				}
 
 				DMROISet newROIset = ((ROI) currentROISet).DataManagerROI as DMROISet;

@@ -1,0 +1,193 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using CommonDataStructures.ROIs;
+using CommonlLifeToolStuctures;
+using GUISubject.Enums;
+using GUISubject.SubjectNodes;
+using SoftwarePatterns;
+using TaldeVel;
+using Viewer;
+using Viewer.Decorator;
+using VelmeTro.GUI;
+using VelmeTro.SubControls;
+using Xunit;
+
+namespace Tests.ViewerTests
+{
+	[Collection("GUISubject data container")]
+	public class DecoratorROITests
+	{
+		/// <summary>
+		/// A display whose mouse events the test raises, as the window system does.
+		/// </summary>
+		private class TestDisplay : ViewerDisplayImage
+		{
+			public void Mouse(string what, int x, int y)
+			{
+				MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+				if (what == "down") OnMouseDown(e);
+				else if (what == "move") OnMouseMove(e);
+				else OnMouseUp(e);
+			}
+
+			public void Drag(int x1, int y1, int x2, int y2)
+			{
+				Mouse("down", x1, y1);
+				Mouse("move", (x1 + x2) / 2, (y1 + y2) / 2);
+				Mouse("up", x2, y2);
+			}
+		}
+
+		/// <summary>
+		/// A 10 x 10 pixel image, 10 µm wide and high, in the data container.
+		/// </summary>
+		private static DMImage TenByTenImage()
+		{
+			DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
+			DataManager.AllocVirtualMemoryForStartUp();
+			DataManager.Instance.Init();
+			// the viewer reads images through the program's DataManager
+			GUISubject.DataManager.Instance.Init();
+			Assert.True(DataContainerClient.CreateAndInitInstance());
+			GUISubject.DataManager.Instance.DataContainer = DataContainerClient.Instance();
+
+			DMImageDescription desc = new DMImageDescription();
+			DMDimensionDescription x = new DMDimensionDescription();
+			x.DimID = EDimIdentifier.eDim_x;
+			x.NumberOfElements = 10;
+			x.Length = 10e-6;
+			x.Unit = "m";
+			x.MemoryIncrement = new DMMemoryIncrement(1, 0);
+			desc.AddDimDescription(x, false);
+			DMDimensionDescription y = new DMDimensionDescription();
+			y.DimID = EDimIdentifier.eDim_y;
+			y.NumberOfElements = 10;
+			y.Length = 10e-6;
+			y.Unit = "m";
+			y.MemoryIncrement = new DMMemoryIncrement(10, 0);
+			desc.AddDimDescription(y, false);
+			desc.AddChannelDescription(new DMChannelDescription(), false);
+			return DMImage.CreateNewImage("ROI image", "", desc);
+		}
+
+		/// <summary>
+		/// A display of the image, 100 x 100 screen pixels, with a ROI decorator on the given
+		/// set registered as the multi-channel viewer registers it.
+		/// </summary>
+		private static DecoratorROI DecoratedDisplay(DMImage image, ulong setID, ViewerSubjectNode viewer, TestDisplay display)
+		{
+			ViewerDisplaySubjectNode displaySubject = new ViewerDisplaySubjectNode();
+			displaySubject.OutputImageID.Set(image.ElementID);
+			viewer.CurrentImageID.Set(image.ElementID);
+			viewer.RoiButtons.CurrentRoiAction.Set(EViewerROIMode.eNone);
+			SubjectManager.Update();
+
+			display.Size = new Size(100, 100);
+			DecoratorROI decorator = new DecoratorROI(display, viewer, displaySubject, 0, setID);
+			display.EventProxy.RegisterDecoratorWithEventSet(decorator, EDecoratorEventSet.eMouse | EDecoratorEventSet.eKeyboard | EDecoratorEventSet.ePainting);
+			display.VisibleRectangle = new Rectangle(0, 0, 100, 100);
+			display.VirtualRectangle = new Rectangle(0, 0, 100, 100);
+			return decorator;
+		}
+
+		private static MenuCommand FindCommand(RALVONOContextMenu menu, string text)
+		{
+			foreach (MenuCommand command in menu.MenuCommands)
+			{
+				if (command.Text == text)
+					return command;
+			}
+			return null;
+		}
+
+		[Fact]
+		public void RectangleDrawnThroughTheDecoratorLandsInTheRepositorySetInPixels()
+		{
+			UiThread.Run(() =>
+			{
+				DMImage image = TenByTenImage();
+				ROISet set = ROIRepository.Instance.CreateROISet(EROIType.Polygon | EROIType.Ellipse, EROIAction.All, EROITransformationType.All, EROISetType.Multiple, false);
+				ViewerSubjectNode viewer = new ViewerSubjectNode();
+				using (TestDisplay display = new TestDisplay())
+				{
+					DecoratorROI decorator = DecoratedDisplay(image, set.ID, viewer, display);
+
+					// the ROI button chosen switches the decorator to the rectangle tool
+					viewer.RoiButtons.CurrentRoiAction.Set(EViewerROIMode.eCreateRectangle);
+					SubjectManager.Update();
+					display.Drag(20, 30, 60, 60);
+
+					ROISet inRepository = ROIRepository.Instance.GetROISet(set.ID);
+					Assert.Equal(1, inRepository.Count);
+					SingleROI roi = (SingleROI)inRepository[0];
+					Assert.Equal(EROIType.eRectangle, roi.ROIType);
+					// 10 screen pixels per image pixel
+					RectangleF bounds = roi.TransformedBounds.BoundingRect;
+					Assert.Equal(4.0, bounds.Width, 3);
+					Assert.Equal(3.0, bounds.Height, 3);
+					Assert.Equal(2.0, bounds.X, 3);
+
+					decorator.Dispose();
+				}
+			});
+		}
+
+		[Fact]
+		public void SavedROIFileLoadsBackIntoTheSetInPlaceOfWhatItHeld()
+		{
+			UiThread.Run(() =>
+			{
+				DMImage image = TenByTenImage();
+				ROISet set = ROIRepository.Instance.CreateROISet(EROIType.Polygon | EROIType.Ellipse, EROIAction.All, EROITransformationType.All, EROISetType.Multiple, false);
+				ViewerSubjectNode viewer = new ViewerSubjectNode();
+				string file = Path.Combine(Path.GetTempPath(), "DecoratorROITests_" + Guid.NewGuid().ToString("N") + ".roi");
+				using (TestDisplay display = new TestDisplay())
+				{
+					DecoratorROI decorator = DecoratedDisplay(image, set.ID, viewer, display);
+
+					// an empty set offers loading but nothing to save
+					RALVONOContextMenu menu = new RALVONOContextMenu();
+					decorator.FillContextMenu(menu);
+					Assert.NotNull(FindCommand(menu, "Load ROIs"));
+					Assert.Null(FindCommand(menu, "Save ROIs"));
+
+					viewer.RoiButtons.CurrentRoiAction.Set(EViewerROIMode.eCreateRectangle);
+					SubjectManager.Update();
+					display.Drag(20, 30, 60, 60);
+					RectangleF drawn = ((ROI)set[0]).TransformedBounds.BoundingRect;
+
+					menu = new RALVONOContextMenu();
+					decorator.FillContextMenu(menu);
+					Assert.NotNull(FindCommand(menu, "Save ROIs"));
+
+					try
+					{
+						decorator.SaveROIs(file);
+						Assert.True(File.Exists(file));
+
+						// a second ROI drawn after saving goes when the file is loaded
+						display.Drag(70, 70, 90, 90);
+						Assert.Equal(2, set.Count);
+
+						decorator.LoadROIs(file);
+						Assert.Equal(1, set.Count);
+						SingleROI loaded = (SingleROI)set[0];
+						Assert.Equal(EROIType.eRectangle, loaded.ROIType);
+						RectangleF back = loaded.TransformedBounds.BoundingRect;
+						Assert.Equal(drawn.X, back.X, 3);
+						Assert.Equal(drawn.Y, back.Y, 3);
+						Assert.Equal(drawn.Width, back.Width, 3);
+						Assert.Equal(drawn.Height, back.Height, 3);
+					}
+					finally
+					{
+						File.Delete(file);
+						decorator.Dispose();
+					}
+				}
+			});
+		}
+	}
+}
