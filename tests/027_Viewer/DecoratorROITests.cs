@@ -32,6 +32,18 @@ namespace Tests.ViewerTests
 				else OnMouseUp(e);
 			}
 
+			/// <summary>
+			/// Paints the display once, as the window system does before the user clicks.
+			/// </summary>
+			public void Paint(int x, int y)
+			{
+				using (Bitmap bitmap = new Bitmap(Width, Height))
+				using (Graphics g = Graphics.FromImage(bitmap))
+				{
+					OnPaint(new PaintEventArgs(g, ClientRectangle));
+				}
+			}
+
 			public void Drag(int x1, int y1, int x2, int y2)
 			{
 				Mouse("down", x1, y1);
@@ -189,5 +201,64 @@ namespace Tests.ViewerTests
 				}
 			});
 		}
-	}
+	
+		[Fact]
+		public void SelectedROICopiedToTheClipboardIsPastedAtTheCentreOfTheImage()
+		{
+			UiThread.Run(() =>
+			{
+				DMImage image = TenByTenImage();
+				ROISet set = ROIRepository.Instance.CreateROISet(EROIType.Polygon | EROIType.Ellipse, EROIAction.All, EROITransformationType.All, EROISetType.Multiple);
+				ViewerSubjectNode viewer = new ViewerSubjectNode();
+				using (TestDisplay display = new TestDisplay())
+				{
+					DecoratorROI decorator = DecoratedDisplay(image, set.ID, viewer, display);
+					try
+					{
+						viewer.RoiButtons.CurrentRoiAction.Set(EViewerROIMode.eCreateRectangle);
+						SubjectManager.Update();
+						display.Drag(10, 10, 30, 30);
+						Clipboard.SetDataObject("no ROIs here");
+
+						// nothing selected, no ROIs on the clipboard: neither copy nor paste
+						viewer.RoiButtons.CurrentRoiAction.Set(EViewerROIMode.eEdit);
+						SubjectManager.Update();
+						RALVONOContextMenu menu = new RALVONOContextMenu();
+						decorator.FillContextMenu(menu);
+						Assert.Null(FindCommand(menu, "Copy Selected ROIs"));
+						Assert.Null(FindCommand(menu, "Paste Selected ROIs"));
+
+						// the edit tool selects the ROI under the mouse (its left edge)
+						display.Paint(10, 20);
+						display.Mouse("down", 10, 20);
+						display.Mouse("up", 10, 20);
+						Assert.True(((ROI)set[0]).Selected);
+
+						menu = new RALVONOContextMenu();
+						decorator.FillContextMenu(menu);
+						FindCommand(menu, "Copy Selected ROIs").PerformClick();
+
+						menu = new RALVONOContextMenu();
+						decorator.FillContextMenu(menu);
+						FindCommand(menu, "Paste Selected ROIs").PerformClick();
+
+						Assert.Equal(2, set.Count);
+						RectangleF copied = ((ROI)set[0]).TransformedBounds.BoundingRect;
+						RectangleF pasted = ((ROI)set[1]).TransformedBounds.BoundingRect;
+						Assert.Equal(copied.Width, pasted.Width, 12);
+						Assert.Equal(copied.Height, pasted.Height, 12);
+						// the world area of the 10 µm image runs from -5 µm over 10 pixel widths of 10/9 µm
+						double centre = -5e-6 + 10e-6 * 10 / 9 / 2;
+						Assert.Equal(centre, pasted.X + pasted.Width / 2, 9);
+						Assert.Equal(centre, pasted.Y + pasted.Height / 2, 9);
+						Assert.NotEqual(copied.X, pasted.X, 9);
+					}
+					finally
+					{
+						decorator.Dispose();
+					}
+				}
+			});
+		}
+}
 }
