@@ -42,5 +42,7 @@ namespace TCSLIB
 		eNone = eScanIdle,
 		eScanState_GridOrContinuous = eScanSeries,
 		eScanState_QuicksnapAF = eScanBusy,
+		eAcquisition = eScanSeries,
+		eLineScanAcquisition,
 	}
 }
