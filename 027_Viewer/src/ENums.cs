@@ -58,6 +58,11 @@ namespace Viewer
     public enum EProcessViewerFlags : int
     {
         /// <summary>
+        /// No flag set.
+        /// </summary>
+        eNone = 0,
+
+        /// <summary>
         /// Enable the scan button right of the image navigation.
         /// </summary>
         eScanEnabled = 0x0001,
@@ -84,6 +89,11 @@ namespace Viewer
     [Flags]
     public enum EViewerControlSingleFlags : int
     {
+        /// <summary>
+        /// No flag set.
+        /// </summary>
+        eNone = 0,
+
         /// <summary>
         /// Enable the scan button right of the image navigation.
         /// </summary>

@@ -36,61 +36,9 @@ namespace Viewer
 		
 		protected SoftwarePatterns.IObserver	m_Observer = null;
 
-		/// <summary>
-		/// SubjectNode of ProcessViewerDouble
-		/// </summary>
-		public sealed class SubjectNode : GUISubject.SubjectNodes.ViewerSubjectNode
-		{
-			#region SubjectNode implementation
-
-			/// <summary>
-			/// There is one subject node per process. All ViewerControlDouble instances share it
-			/// and its entries.
-			/// </summary>
-			private  static readonly SubjectNode m_Instance = new SubjectNode();
-			
-			private SubjectNode() : base ("ViewerControlDouble.SubjectNode")
-			{
-				InitializeEntries();
-			}
-
-			/// <summary>
-			/// Singleton access.
-			/// </summary>
-			public static SubjectNode Instance
-			{
-				get {return m_Instance;}
-			}
-
-			/// <summary>
-			/// SubjectEntry initialization.
-			/// </summary>
-			private void InitializeEntries()
-			{
-				// The defaults are no rotation and a Z stretch of 1.0.
-				Rotation			= m_Subject.CreateEntry<ImageProcessing.Rotation3D>("Rotation", new ImageProcessing.Rotation3D(0, 0, 0));
-				StretchFactorZ		= m_Subject.CreateEntry<double>("StretchFactorZ", 1.0);
-			}
-
-			#endregion
-
-			#region data
-
-			public SoftwarePatterns.ITSubjectEntry<ImageProcessing.Rotation3D>	Rotation;
-			public SoftwarePatterns.ITSubjectEntry<double>						StretchFactorZ;
-			
-			public ViewerFrameNavigator.SubjectNode HorizontalFramesRightImage = new ViewerFrameNavigator.SubjectNode();
-			public ViewerFrameNavigator.SubjectNode VerticalFramesRightImage   = new ViewerFrameNavigator.SubjectNode();
-			
-			public GUISubject.SubjectNodes.ViewerDisplaySubjectNode		LeftDisplay		= new GUISubject.SubjectNodes.ViewerDisplaySubjectNode();
-			public GUISubject.SubjectNodes.ViewerDisplaySubjectNode		RightDisplay	= new GUISubject.SubjectNodes.ViewerDisplaySubjectNode();
-
-			#endregion
-		}
-		
 		#region member variables
 
-		protected			SubjectNode		m_ProcessViewerSubject = null;
+		protected			GUISubject.SubjectNodes.DoubleViewerSubjectNode		m_ProcessViewerSubject = null;
 		protected			ViewerControl	m_ViewerControl = null;
 		protected bool	m_bPreviewEnabled = true;
 		private bool	m_bServerStateValidatorUpdateAlreadyCalled = false;
@@ -141,7 +89,7 @@ namespace Viewer
 			Name							= "ProcessViewer";
 			Text							= "ProcessViewer";
 
-			m_ProcessViewerSubject			= SubjectNode.Instance;
+			m_ProcessViewerSubject			= GUISubject.SubjectNodes.DoubleViewerSubjectNode.Instance;
 			m_ViewerControl					= new ViewerControl(m_ProcessViewerSubject);
 			
 			m_Observer = SubjectManager.CreateObserver("ViewerControlDouble");

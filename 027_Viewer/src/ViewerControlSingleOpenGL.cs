@@ -189,7 +189,7 @@ namespace Viewer
 
 				// The byte comparison runs only when a hardware dongle is in use; otherwise a
 				// successful Decrypt is enough.
-				if( CommonDataStructures.License.RALVONOLicense.IsHardwareDongle )
+				if( CommonDataStructures.License.LMSLicense.IsHardwareDongle )
 				{
 					Boolean isEqual = (PlainString.Length == ByteToDecrypt.Length) ? true : false;
 					for (int i = 0; i < PlainString.Length && isEqual != false; ++i)

@@ -164,7 +164,7 @@ namespace Viewer
 
         protected override void UpdateDisplayLabel()
         {
-            DisplayLabel = RetrieveImageName((m_ViewerSubject as SubjectNode).Topo3DInputImageID.Get());
+            DisplayLabel = RetrieveImageName((m_ViewerSubject as SubjectNode).Topo3DInputImageID.Value);
         }
 
         protected void OnUpdateObserver(object sender, EventArgs e)
@@ -186,7 +186,7 @@ namespace Viewer
             bool ViewIs3D = false;
 
             //check whether it is a xyc image or not
-            DMImage image = GUISubject.DataManager.RetrieveImage((m_ViewerSubject as SubjectNode).Topo3DInputImageID.Get());
+            DMImage image = GUISubject.DataManager.RetrieveImage((m_ViewerSubject as SubjectNode).Topo3DInputImageID.Value);
             if (image != null)
             {
                 // Because && binds tighter than ||, this reads as (X and Y) or (Z and T). That
@@ -197,7 +197,7 @@ namespace Viewer
             }
 
             //remove 3D decorator when view is not 3D or the mask is showed
-            DMImage MaskImage = GUISubject.DataManager.RetrieveImage(m_ViewerSubject.InputElementID.Get());
+            DMImage MaskImage = GUISubject.DataManager.RetrieveImage(m_ViewerSubject.InputElementID.Value);
             // A present mask image or a failed licence check falls back to the 2D display. The
             // mouse decorator is unregistered only when the image itself is unsuitable.
             if (!ViewIs3D || MaskImage != null || !this.IsLicenseValid())

@@ -8,8 +8,6 @@ using System.Diagnostics;
 
 using TaldeVel;
 using CommonDataStructures;
-using Common.Resources;
-using Common.GUI;
 using GUISubject;
 using CommonDataStructures.LUTs;
 using ImageProcessing;
@@ -112,7 +110,7 @@ namespace Viewer
 
 			// Topo3DInputImageID is read without a null check here, unlike the registrations
 			// above, so it must be supplied.
-			if(m_InitParams.Topo3DInputImageID.Get() != 0)
+			if(m_InitParams.Topo3DInputImageID.Value != 0)
 				SetImage();
 		}
 
@@ -176,7 +174,7 @@ namespace Viewer
 			try
 			{
 				// retrieve image from data manager
-				DMImage image = GUISubject.DataManager.RetrieveImage(m_InitParams.Topo3DInputImageID.Get(), 2);
+				DMImage image = GUISubject.DataManager.RetrieveImage(m_InitParams.Topo3DInputImageID.Value, 2);
 
 				// test if correct amount of dimensions available
 				bool errorHappened = image != null && image.GetImageDescription().IsRGBImage() == false
@@ -232,7 +230,7 @@ namespace Viewer
 				|| m_Observer.HasEntryChanged(GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.LUTSettingsStatus))
 			{
 					// retrieve image from data manager
-				if(m_InitParams.Topo3DInputImageID.Get() != 0)
+				if(m_InitParams.Topo3DInputImageID.Value != 0)
 					SetImage();				
 			}
 
