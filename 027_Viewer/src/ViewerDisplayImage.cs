@@ -9,7 +9,7 @@ namespace Viewer
 	/// (the whole image at the current zoom), of which the visible rectangle is the part shown
 	/// in the client area. Decorators registered with its event proxy paint over it.
 	/// </summary>
-	public class ViewerDisplayImage : Control, IViewerDecoratable
+	public class ViewerDisplayImage : Control, IViewerDecoratable, IViewerContextMenuOwner
 	{
 		#region Member variables
 		private ViewerEventProxy	m_EventProxy;
@@ -17,6 +17,7 @@ namespace Viewer
 		private Rectangle			m_VisibleRectangle;
 		private ulong				m_ChannelBitMask;
 		private TaldeVel.IImage		m_OutputImage;
+		private VelmeTro.GUI.RALVONOContextMenu	m_ContextMenu;
 		/// <summary>
 		/// The rendered frame of the output image, drawn over the virtual rectangle.
 		/// </summary>
@@ -40,6 +41,22 @@ namespace Viewer
 					m_EventProxy = new ViewerEventProxy( this );
 				}
 				return m_EventProxy;
+			}
+		}
+
+		/// <summary>
+		/// The menu the event proxy fills from the decorators and shows on a right click.
+		/// Created on first use.
+		/// </summary>
+		public VelmeTro.GUI.RALVONOContextMenu CustomContextMenu
+		{
+			get
+			{
+				if ( m_ContextMenu == null )
+				{
+					m_ContextMenu = new VelmeTro.GUI.RALVONOContextMenu();
+				}
+				return m_ContextMenu;
 			}
 		}
 		#endregion

@@ -33,6 +33,19 @@ namespace Tests.ViewerTests
 			}
 
 			/// <summary>
+			/// A right click, on which the event proxy fills the display's context menu from its
+			/// decorators and shows it; the menu is closed again.
+			/// </summary>
+			public RALVONOContextMenu RightClick(int x, int y)
+			{
+				MouseEventArgs e = new MouseEventArgs(MouseButtons.Right, 1, x, y, 0);
+				OnMouseDown(e);
+				OnMouseUp(e);
+				CustomContextMenu.Hide();
+				return CustomContextMenu;
+			}
+
+			/// <summary>
 			/// Paints the display once, as the window system does before the user clicks.
 			/// </summary>
 			public void Paint(int x, int y)
@@ -160,8 +173,7 @@ namespace Tests.ViewerTests
 					DecoratorROI decorator = DecoratedDisplay(image, set.ID, viewer, display);
 
 					// an empty set offers loading but nothing to save
-					RALVONOContextMenu menu = new RALVONOContextMenu();
-					decorator.FillContextMenu(menu);
+					RALVONOContextMenu menu = display.RightClick(50, 50);
 					Assert.NotNull(FindCommand(menu, "Load ROIs"));
 					Assert.Null(FindCommand(menu, "Save ROIs"));
 
@@ -170,8 +182,7 @@ namespace Tests.ViewerTests
 					display.Drag(20, 30, 60, 60);
 					RectangleF drawn = ((ROI)set[0]).TransformedBounds.BoundingRect;
 
-					menu = new RALVONOContextMenu();
-					decorator.FillContextMenu(menu);
+					menu = display.RightClick(50, 50);
 					Assert.NotNull(FindCommand(menu, "Save ROIs"));
 
 					try
