@@ -68,6 +68,7 @@ namespace ImageConversion.GraphicsObjects
                     // Clip region text is drawn with the same text object as ordinary text.
                     case EROIType.eTextROI:
 					case EROIType.eClipRegionTextROI:
+					case EROIType.ROIDateTime:
 						go = new GraphicsObjectText(sroi);
 						break;
 					case EROIType.eImageLutROI:
