@@ -127,34 +127,61 @@ namespace Tests.ViewerTests
 			return null;
 		}
 
+		private static Control FindControl(Control parent, string name)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				if (child.Name == name)
+					return child;
+				Control found = FindControl(child, name);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
 		[Fact]
-		public void RectangleDrawnThroughTheDecoratorLandsInTheRepositorySetInPixels()
+		public void RectangleToolOfTheROIButtonsDrawsIntoTheViewersCurrentSetInPixels()
 		{
 			UiThread.Run(() =>
 			{
 				DMImage image = TenByTenImage();
 				ROISet set = ROIRepository.Instance.CreateROISet(EROIType.Polygon | EROIType.Ellipse, EROIAction.All, EROITransformationType.All, EROISetType.Multiple, false);
 				ViewerSubjectNode viewer = new ViewerSubjectNode();
+				viewer.CurrentROISetID.Set(set.ID);
+				using (Form form = new Form())
 				using (TestDisplay display = new TestDisplay())
 				{
-					DecoratorROI decorator = DecoratedDisplay(image, set.ID, viewer, display);
+					// ROI set 0: the decorator follows the viewer's current set, as the viewers create it
+					DecoratorROI decorator = DecoratedDisplay(image, 0, viewer, display);
+					ViewerButtonsROI buttons = new ViewerButtonsROI(viewer);
+					form.Controls.Add(buttons);
+					form.Controls.Add(display);
+					form.Show();
+					try
+					{
+						Button rectangle = (Button)FindControl(buttons, "BtnRoiRect");
+						Assert.NotNull(rectangle);
+						rectangle.PerformClick();
+						Assert.Equal(EViewerROIMode.eCreateRectangle, viewer.RoiButtons.CurrentRoiAction.Value);
 
-					// the ROI button chosen switches the decorator to the rectangle tool
-					viewer.RoiButtons.CurrentRoiAction.Set(EViewerROIMode.eCreateRectangle);
-					SubjectManager.Update();
-					display.Drag(20, 30, 60, 60);
+						display.Drag(20, 30, 60, 60);
 
-					ROISet inRepository = ROIRepository.Instance.GetROISet(set.ID);
-					Assert.Equal(1, inRepository.Count);
-					SingleROI roi = (SingleROI)inRepository[0];
-					Assert.Equal(EROIType.eRectangle, roi.ROIType);
-					// 10 screen pixels per image pixel
-					RectangleF bounds = roi.TransformedBounds.BoundingRect;
-					Assert.Equal(4.0, bounds.Width, 3);
-					Assert.Equal(3.0, bounds.Height, 3);
-					Assert.Equal(2.0, bounds.X, 3);
-
-					decorator.Dispose();
+						ROISet inRepository = ROIRepository.Instance.GetROISet(set.ID);
+						Assert.Equal(1, inRepository.Count);
+						SingleROI roi = (SingleROI)inRepository[0];
+						Assert.Equal(EROIType.eRectangle, roi.ROIType);
+						// 10 screen pixels per image pixel
+						RectangleF bounds = roi.TransformedBounds.BoundingRect;
+						Assert.Equal(4.0, bounds.Width, 3);
+						Assert.Equal(3.0, bounds.Height, 3);
+						Assert.Equal(2.0, bounds.X, 3);
+					}
+					finally
+					{
+						decorator.Dispose();
+						buttons.Dispose();
+					}
 				}
 			});
 		}
