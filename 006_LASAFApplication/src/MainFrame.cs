@@ -92,6 +92,11 @@ namespace LASLife
         {
             if (disposing)
             {
+                if (m_ViewerWindow != null)
+                {
+                    m_ViewerWindow.Dispose();
+                    m_ViewerWindow = null;
+                }
                 if (m_MacroServer != null)
                 {
                     m_MacroServer.Dispose();
