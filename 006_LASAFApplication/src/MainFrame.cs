@@ -32,6 +32,8 @@ namespace LASLife
         private GUILogic.Forms.ScanToolBar m_ScanToolBar = null;
         private GUILogic.Forms.WizardMenu m_WizardMenu = null;
         private GUILogic.Forms.ScanPauseDialogs m_ScanPauseDialogs = null;
+        private LASLife.GUI.ExperimentTree m_ExperimentTree = null;
+        private LASLife.GUI.ExperimentMenus m_ExperimentMenus = null;
 
         public static MainFrame CreateInstance()
         {
@@ -72,6 +74,12 @@ namespace LASLife
             menu.Items.Add(m_WizardMenu);
             Controls.Add(menu);
             MainMenuStrip = menu;
+            m_ExperimentTree = new LASLife.GUI.ExperimentTree();
+            m_ExperimentTree.Dock = DockStyle.Left;
+            Controls.Add(m_ExperimentTree);
+            m_ExperimentTree.BringToFront();
+            m_ExperimentMenus = new LASLife.GUI.ExperimentMenus(this, m_ExperimentTree);
+            m_ExperimentMenus.AddTo(menu);
             m_ScanPauseDialogs = new GUILogic.Forms.ScanPauseDialogs(GUISubject.SubjectNodes.CurrentScanButtonsSubjectNode.Instance.ScanPause);
 
             if (!DebugSwitches.bNoMacroInterface)

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace GUISubject.Helper
 {
-    internal static class ImageMergeHelper
+    public static class ImageMergeHelper
     {
         /// <summary>
         /// Returns null when all channels should be used for matching: with no containers, with

@@ -1,0 +1,233 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using CommonDataStructures;
+using GUISubject;
+using SoftwarePatterns;
+
+namespace LASLife.GUI
+{
+    /// <summary>
+    /// The experiment tree of the main frame: the experiments, collections and images of the data
+    /// container, as the experiment manager mirrors them. The node chosen by the user is written
+    /// to the experiment tree subject node; a selection that a command sets there is shown.
+    /// Renaming a node in place runs the rename command through RenameNode. Without a data
+    /// container connection (no experiment manager) the tree stays empty.
+    /// </summary>
+    public class ExperimentTree : TreeView
+    {
+        private IObserver m_Observer;
+        private bool m_bUpdatingSelection = false;
+
+        /// <summary>
+        /// Runs the rename of an element; set by the frame's menus. Returns true when the name was
+        /// taken.
+        /// </summary>
+        public Func<int, string, bool> RenameNode;
+
+        public ExperimentTree()
+        {
+            Width = 250;
+            HideSelection = false;
+            LabelEdit = true;
+
+            if (ExperimentManager.Instance != null)
+            {
+                ExperimentManager.Instance.EndUpdate += new EventHandler(OnExperimentManagerEndUpdate);
+            }
+            m_Observer = SubjectManager.CreateObserver("ExperimentTree");
+            m_Observer.Register(ExpTreeSubjectNode.Instance.SelectedElementID);
+            m_Observer.UpdateEvent += new ObserverUpdateHandler(OnObserverUpdate);
+            RefreshTree();
+        }
+
+        /// <summary>
+        /// The element ID of the selected node; 0 without a selection.
+        /// </summary>
+        public int SelectedElementID
+        {
+            get { return SelectedNode == null ? 0 : (int)SelectedNode.Tag; }
+        }
+
+        /// <summary>
+        /// Reads the experiment manager's tree again and shows it; nodes keep their expansion.
+        /// </summary>
+        public void RefreshTree()
+        {
+            if (ExperimentManager.Instance == null)
+            {
+                return;
+            }
+            DCNode root = ExperimentManager.Instance.RootNode;
+            root.Update();
+            BeginUpdate();
+            try
+            {
+                FillNodes(Nodes, root.Children);
+            }
+            finally
+            {
+                EndUpdate();
+            }
+            ShowSelection();
+        }
+
+        private void FillNodes(TreeNodeCollection treeNodes, List<DCNode> children)
+        {
+            for (int i = 0; i < children.Count; i++)
+            {
+                DCNode child = children[i];
+                TreeNode treeNode = null;
+                for (int j = i; j < treeNodes.Count; j++)
+                {
+                    if ((int)treeNodes[j].Tag == child.ElementID)
+                    {
+                        treeNode = treeNodes[j];
+                        if (j != i)
+                        {
+                            treeNodes.RemoveAt(j);
+                            treeNodes.Insert(i, treeNode);
+                        }
+                        break;
+                    }
+                }
+                if (treeNode == null)
+                {
+                    treeNode = new TreeNode();
+                    treeNode.Tag = child.ElementID;
+                    treeNodes.Insert(i, treeNode);
+                }
+                if (treeNode.Text != child.Name)
+                {
+                    treeNode.Text = child.Name;
+                }
+                FillNodes(treeNode.Nodes, child.Children);
+            }
+            while (treeNodes.Count > children.Count)
+            {
+                treeNodes.RemoveAt(treeNodes.Count - 1);
+            }
+        }
+
+        private TreeNode FindNode(TreeNodeCollection treeNodes, int elementID)
+        {
+            foreach (TreeNode treeNode in treeNodes)
+            {
+                if ((int)treeNode.Tag == elementID)
+                {
+                    return treeNode;
+                }
+                TreeNode found = FindNode(treeNode.Nodes, elementID);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Selects the node of the element the subject node names, once the tree holds it.
+        /// </summary>
+        private void ShowSelection()
+        {
+            int elementID = ExpTreeSubjectNode.Instance.SelectedElementID.Value;
+            TreeNode treeNode = FindNode(Nodes, elementID);
+            if (treeNode != null && treeNode != SelectedNode)
+            {
+                m_bUpdatingSelection = true;
+                try
+                {
+                    SelectedNode = treeNode;
+                    WriteSelection(elementID);
+                }
+                finally
+                {
+                    m_bUpdatingSelection = false;
+                }
+            }
+        }
+
+        private void WriteSelection(int elementID)
+        {
+            ExpTreeSubjectNode node = ExpTreeSubjectNode.Instance;
+            node.SelectedElementID.Value = elementID;
+            node.HighlightedElementID.Value = elementID;
+            node.SelectedElementIDs.Value = elementID == 0 ? new int[] { } : new int[] { elementID };
+            SubjectManager.Update();
+        }
+
+        private void OnExperimentManagerEndUpdate(object sender, EventArgs e)
+        {
+            RefreshTree();
+        }
+
+        private void OnObserverUpdate(object source, EventArgs e)
+        {
+            if (!m_bUpdatingSelection)
+            {
+                ShowSelection();
+            }
+        }
+
+        protected override void OnAfterSelect(TreeViewEventArgs e)
+        {
+            base.OnAfterSelect(e);
+            if (!m_bUpdatingSelection)
+            {
+                m_bUpdatingSelection = true;
+                try
+                {
+                    WriteSelection(e.Node == null ? 0 : (int)e.Node.Tag);
+                }
+                finally
+                {
+                    m_bUpdatingSelection = false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A right click selects the node under the mouse before the context menu opens.
+        /// </summary>
+        protected override void OnNodeMouseClick(TreeNodeMouseClickEventArgs e)
+        {
+            base.OnNodeMouseClick(e);
+            if (e.Button == MouseButtons.Right)
+            {
+                SelectedNode = e.Node;
+                ExpTreeSubjectNode.Instance.RightButtonSelectedElementID.Value = (int)e.Node.Tag;
+                SubjectManager.Update();
+            }
+        }
+
+        /// <summary>
+        /// The label keeps the new text only when the rename command took the name; the tree shows
+        /// the element's name again on the next update.
+        /// </summary>
+        protected override void OnAfterLabelEdit(NodeLabelEditEventArgs e)
+        {
+            base.OnAfterLabelEdit(e);
+            if (e.Label != null && RenameNode != null)
+            {
+                e.CancelEdit = true;
+                RenameNode((int)e.Node.Tag, e.Label);
+                RefreshTree();
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && m_Observer != null)
+            {
+                if (ExperimentManager.Instance != null)
+                {
+                    ExperimentManager.Instance.EndUpdate -= new EventHandler(OnExperimentManagerEndUpdate);
+                }
+                m_Observer.Dispose();
+                m_Observer = null;
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
