@@ -344,6 +344,9 @@ namespace TCSLIB
         eChaserUV = 80,
         
         eSupercontinuumVisible = 90,
+
+        // Spelling a caller uses: the white light laser's AOTF
+        eAOTF_SUPERK = eSupercontinuumVisible,
         
         eAOM = 100,
         
