@@ -161,7 +161,7 @@ namespace LASAF.Forms
             m_CheckUseStoredAnnotations.Enabled = m_bAnotationsAllowed;
             m_LabelQuality.Visible = bQuality;
             m_NumericQuality.Visible = bQuality;
-            return ShowDialog(LASLife.MainFrame.Instance) == DialogResult.OK;
+            return ShowDialog() == DialogResult.OK;
         }
 
         #region IDialogExportImageOpener Members

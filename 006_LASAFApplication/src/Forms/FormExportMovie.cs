@@ -260,7 +260,7 @@ namespace LASAF.Forms
             m_CheckExportViews.Enabled = m_bViewsAvailable;
             m_CheckExportROIs.Enabled = m_bROIsAvailable;
             m_CheckUseStoredAnnotations.Enabled = m_bAnotationsAllowed;
-            return ShowDialog(LASLife.MainFrame.Instance) == DialogResult.OK;
+            return base.ShowDialog() == DialogResult.OK;
         }
 
         #endregion

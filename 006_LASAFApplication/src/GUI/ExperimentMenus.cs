@@ -44,7 +44,8 @@ namespace LASLife.GUI
         }
 
         /// <summary>
-        /// Puts the menus in front of the frame's other menus and gives the tree its context menu.
+        /// Puts the menus in front of the frame's other menus and gives the tree its context menu;
+        /// a data container temp drive low on space is reported.
         /// </summary>
         public void AddTo(MenuStrip menu)
         {
@@ -84,6 +85,9 @@ namespace LASLife.GUI
             AddProcessItems(context.Items);
             context.Opening += new System.ComponentModel.CancelEventHandler(OnMenuOpening);
             m_Tree.ContextMenuStrip = context;
+
+            // The data container's temp drive is checked once, when the frame gets its menus.
+            new Command_CheckDataContainerDiskSize(m_MessageNotificator).Do();
         }
 
         private static ToolStripMenuItem NewItem(string text, Keys keys, EventHandler handler)
