@@ -10,7 +10,9 @@ namespace LASLife.GUI
     /// <summary>
     /// The experiment tree of the main frame: the experiments, collections and images of the data
     /// container, as the experiment manager mirrors them. The node chosen by the user is written
-    /// to the experiment tree subject node; a selection that a command sets there is shown.
+    /// to the experiment tree subject node; a selection that a command sets there is shown. A
+    /// click with Ctrl adds the node to the selection (the selected element IDs), for the
+    /// commands that work on several elements.
     /// Renaming a node in place runs the rename command through RenameNode. Without a data
     /// container connection (no experiment manager) the tree stays empty.
     /// </summary>
@@ -18,6 +20,12 @@ namespace LASLife.GUI
     {
         private IObserver m_Observer;
         private bool m_bUpdatingSelection = false;
+
+        /// <summary>
+        /// The nodes of the selected element IDs, the selected node last.
+        /// </summary>
+        private List<TreeNode> m_SelectedNodes = new List<TreeNode>();
+        private bool m_bRightClick = false;
 
         /// <summary>
         /// Runs the rename of an element; set by the frame's menus. Returns true when the name was
@@ -139,7 +147,7 @@ namespace LASLife.GUI
                 try
                 {
                     SelectedNode = treeNode;
-                    WriteSelection(elementID);
+                    WriteSelection(treeNode, false);
                 }
                 finally
                 {
@@ -148,12 +156,48 @@ namespace LASLife.GUI
             }
         }
 
-        private void WriteSelection(int elementID)
+        /// <summary>
+        /// Makes the node the selected element, alone or added to the nodes selected before; the
+        /// other selected nodes are marked.
+        /// </summary>
+        private void WriteSelection(TreeNode treeNode, bool bAdd)
         {
+            if (!bAdd)
+            {
+                foreach (TreeNode selected in m_SelectedNodes)
+                {
+                    selected.BackColor = BackColor;
+                    selected.ForeColor = ForeColor;
+                }
+                m_SelectedNodes.Clear();
+            }
+            m_SelectedNodes.RemoveAll(delegate(TreeNode selected) { return selected.TreeView == null; });
+            m_SelectedNodes.Remove(treeNode);
+            if (treeNode != null)
+            {
+                m_SelectedNodes.Add(treeNode);
+            }
+            int[] ids = new int[m_SelectedNodes.Count];
+            for (int i = 0; i < ids.Length; i++)
+            {
+                ids[i] = (int)m_SelectedNodes[i].Tag;
+                if (m_SelectedNodes[i] != treeNode)
+                {
+                    m_SelectedNodes[i].BackColor = System.Drawing.SystemColors.Highlight;
+                    m_SelectedNodes[i].ForeColor = System.Drawing.SystemColors.HighlightText;
+                }
+            }
+            if (treeNode != null)
+            {
+                treeNode.BackColor = BackColor;
+                treeNode.ForeColor = ForeColor;
+            }
+
+            int elementID = treeNode == null ? 0 : (int)treeNode.Tag;
             ExpTreeSubjectNode node = ExpTreeSubjectNode.Instance;
             node.SelectedElementID.Value = elementID;
             node.HighlightedElementID.Value = elementID;
-            node.SelectedElementIDs.Value = elementID == 0 ? new int[] { } : new int[] { elementID };
+            node.SelectedElementIDs.Value = ids;
             SubjectManager.Update();
         }
 
@@ -178,7 +222,7 @@ namespace LASLife.GUI
                 m_bUpdatingSelection = true;
                 try
                 {
-                    WriteSelection(e.Node == null ? 0 : (int)e.Node.Tag);
+                    WriteSelection(e.Node, (Control.ModifierKeys & Keys.Control) != 0 || (m_bRightClick && m_SelectedNodes.Contains(e.Node)));
                 }
                 finally
                 {
@@ -188,14 +232,23 @@ namespace LASLife.GUI
         }
 
         /// <summary>
-        /// A right click selects the node under the mouse before the context menu opens.
+        /// A right click selects the node under the mouse before the context menu opens; on a
+        /// selected node it keeps the other selected nodes.
         /// </summary>
         protected override void OnNodeMouseClick(TreeNodeMouseClickEventArgs e)
         {
             base.OnNodeMouseClick(e);
             if (e.Button == MouseButtons.Right)
             {
-                SelectedNode = e.Node;
+                m_bRightClick = true;
+                try
+                {
+                    SelectedNode = e.Node;
+                }
+                finally
+                {
+                    m_bRightClick = false;
+                }
                 ExpTreeSubjectNode.Instance.RightButtonSelectedElementID.Value = (int)e.Node.Tag;
                 SubjectManager.Update();
             }
