@@ -35,11 +35,14 @@ namespace TCSLIB
 		Stopping,
 		ESS_ScanFCS,
 		EScanState_ScanWaitConfirmation,
+		eStartScanOn,
 		EStart = Starting,
 		EStop = Stopping,
 		EScanning = eScanSeries,
 		eNone = eScanIdle,
 		eScanState_GridOrContinuous = eScanSeries,
 		eScanState_QuicksnapAF = eScanBusy,
+		eAcquisition = eScanSeries,
+		eLineScanAcquisition,
 	}
 }

@@ -273,6 +273,7 @@ namespace TCSLIB
         eATLUIModeMatrixScreener = 100,
         
         eATLUIModeCellManipulation,
+        eScanMode = 200,
 
         atl_UI_ATLHasNoGUI = eATLUIModeOff,
 
@@ -1124,6 +1125,7 @@ namespace TCSLIB
         eChannelWideField8 = 2007,
         
         eChannelWideFieldAutoFocusHS1 = 3000,
+        eCamConfocal = eChannel1,
     }
     
     public enum EDataSource
@@ -1143,6 +1145,9 @@ namespace TCSLIB
         EFile,
         EHardware,
         DST_None,
+        eHSC,
+        eREAL,
+        eDSRealtime,
     }
     
     public enum EDetectorAcquisitionMode

@@ -34,6 +34,7 @@ namespace LASLife
         private GUILogic.Forms.ScanPauseDialogs m_ScanPauseDialogs = null;
         private LASLife.GUI.ExperimentTree m_ExperimentTree = null;
         private LASLife.GUI.ExperimentMenus m_ExperimentMenus = null;
+        private LASLife.GUI.ViewerWindow m_ViewerWindow = null;
 
         public static MainFrame CreateInstance()
         {
@@ -83,6 +84,7 @@ namespace LASLife
             m_ExperimentMenus = new LASLife.GUI.ExperimentMenus(this, m_ExperimentTree);
             m_ExperimentMenus.AddTo(menu);
             m_ScanPauseDialogs = new GUILogic.Forms.ScanPauseDialogs(GUISubject.SubjectNodes.CurrentScanButtonsSubjectNode.Instance.ScanPause);
+            m_ViewerWindow = new LASLife.GUI.ViewerWindow(this);
 
             if (!DebugSwitches.bNoMacroInterface)
             {

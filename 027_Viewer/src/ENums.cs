@@ -18,7 +18,10 @@ namespace Viewer
         eMaxProjection = 0x0004,
 
         /// <summary>Show an ortho sectioning</summary>
-        eOrthoSectioning = 0x0008
+        eOrthoSectioning = 0x0008,
+
+        /// <summary>Show the channel visibility buttons only</summary>
+        eVisibility = 0x0010
     };
 
     /// <summary>
@@ -55,6 +58,11 @@ namespace Viewer
     public enum EProcessViewerFlags : int
     {
         /// <summary>
+        /// No flag set.
+        /// </summary>
+        eNone = 0,
+
+        /// <summary>
         /// Enable the scan button right of the image navigation.
         /// </summary>
         eScanEnabled = 0x0001,
@@ -82,6 +90,11 @@ namespace Viewer
     public enum EViewerControlSingleFlags : int
     {
         /// <summary>
+        /// No flag set.
+        /// </summary>
+        eNone = 0,
+
+        /// <summary>
         /// Enable the scan button right of the image navigation.
         /// </summary>
         eScanEnabled = 0x0001,
@@ -104,7 +117,12 @@ namespace Viewer
         /// <summary>
         /// Enable Intensity profile button
         /// </summary>
-        eIntensityProfile = 0x0010
+        eIntensityProfile = 0x0010,
+
+        /// <summary>
+        /// The single viewer with its zoom and ROI buttons.
+        /// </summary>
+        eDefault = eZoomEnabled | eShowROIButtons
     }
 
     /// <summary>
