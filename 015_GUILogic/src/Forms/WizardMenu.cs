@@ -9,6 +9,7 @@ using GUILogic.Wizard.FRETAB;
 using GUILogic.Wizard.FRETSE;
 using GUILogic.Wizard.GIST;
 using GUISubject;
+using Quantification;
 using SoftwarePatterns;
 
 namespace GUILogic.Forms
@@ -18,27 +19,36 @@ namespace GUILogic.Forms
     /// GUISubjectNode flag is set and its logic is created, which installs the wizard's scan
     /// buttons; the logic follows the wizard's step on the server node. Choosing the checked entry
     /// again leaves the wizard and gives the scan buttons back to the normal master controller.
+    /// Where the logic calculates results, they are shown in a window of their own while the
+    /// wizard runs.
     /// </summary>
     public class WizardMenu : ToolStripMenuItem
     {
         private ToolStripMenuItem currentItem;
         private IDisposable currentLogic;
+        private WizardResults currentResults;
 
         public WizardMenu()
             : base("Wizards")
         {
-            AddWizard("FCS", GUISubjectNode.Instance.IsFCSwizard, delegate { return new FCSLogic(); });
-            AddWizard("FLIM", GUISubjectNode.Instance.IsFFLIMwizard, delegate { return new FLIMLogic(); });
-            AddWizard("FRAP", GUISubjectNode.Instance.IsFRAPwizard, delegate { return new FRAPLogic(); });
-            AddWizard("FRAP-XT", GUISubjectNode.Instance.IsFRAPXTwizard, delegate { return new FRAPXTLogic(); });
-            AddWizard("FRET AB", GUISubjectNode.Instance.IsFRETABwizard, delegate { return new FRETABLogic(); });
-            AddWizard("FRET SE", GUISubjectNode.Instance.IsFRETSEwizard, delegate { return new FRETSELogic(); });
+            AddWizard("FCS", GUISubjectNode.Instance.IsFCSwizard, delegate { return new FCSLogic(); }, null);
+            AddWizard("FLIM", GUISubjectNode.Instance.IsFFLIMwizard, delegate { return new FLIMLogic(); }, null);
+            // FRAP, FRAP-XT and FRET SE calculate on the stack-profile results of the
+            // quantification; FRET AB has a results collection of its own.
+            AddWizard("FRAP", GUISubjectNode.Instance.IsFRAPwizard, delegate { return new FRAPLogic(); },
+                delegate { return QuanificationLogic.Instance.StackProfileResults; });
+            AddWizard("FRAP-XT", GUISubjectNode.Instance.IsFRAPXTwizard, delegate { return new FRAPXTLogic(); },
+                delegate { return QuanificationLogic.Instance.StackProfileResults; });
+            AddWizard("FRET AB", GUISubjectNode.Instance.IsFRETABwizard, delegate { return new FRETABLogic(); },
+                delegate(IDisposable logic) { return ((FRETABLogic)logic).ResultsCollection; });
+            AddWizard("FRET SE", GUISubjectNode.Instance.IsFRETSEwizard, delegate { return new FRETSELogic(); },
+                delegate { return QuanificationLogic.Instance.StackProfileResults; });
             // GIST has no logic class of its own: its master controller is the whole of it.
             AddWizard("GIST", null, delegate
             {
                 ApplicationLogic.Instance.ScanButtonLogic.SetMasterControler(new GISTScanButtonMasterControler());
                 return null;
-            });
+            }, null);
         }
 
         public bool IsInWizard
@@ -46,7 +56,8 @@ namespace GUILogic.Forms
             get { return currentItem != null; }
         }
 
-        private void AddWizard(string name, ITSubjectEntry<bool> flag, Func<IDisposable> createLogic)
+        private void AddWizard(string name, ITSubjectEntry<bool> flag, Func<IDisposable> createLogic,
+            Func<IDisposable, QuantificationResultsCollection> getResults)
         {
             ToolStripMenuItem item = new ToolStripMenuItem(name);
             item.Click += delegate
@@ -61,6 +72,11 @@ namespace GUILogic.Forms
                     if (flag != null)
                         flag.Value = true;
                     currentLogic = createLogic();
+                    if (getResults != null)
+                    {
+                        currentResults = new WizardResults(name, getResults(currentLogic));
+                        currentResults.Show();
+                    }
                 }
                 SubjectManager.Update();
             };
@@ -74,6 +90,9 @@ namespace GUILogic.Forms
         {
             if (currentItem == null)
                 return;
+            if (currentResults != null)
+                currentResults.Dispose();
+            currentResults = null;
             if (currentLogic != null)
                 currentLogic.Dispose();
             currentLogic = null;
