@@ -14,8 +14,17 @@ using Xunit;
 
 namespace Tests.GUILogicTests
 {
-	public class ScanButtonLogicTests
+	public class ScanButtonLogicTests : IDisposable
 	{
+		/// <summary>
+		/// Runs after each test, a failed one too: the server is released, so that the tests after
+		/// it can start their own.
+		/// </summary>
+		public void Dispose()
+		{
+			UiThread.Run(() => ServerInterface.DeInit());
+		}
+
 		/// <summary>
 		/// Runs Check on the UI thread until it holds; posted server messages are handled between
 		/// the runs.

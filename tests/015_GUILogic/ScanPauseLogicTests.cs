@@ -11,8 +11,17 @@ using Xunit;
 
 namespace Tests.GUILogicTests
 {
-	public class ScanPauseLogicTests
+	public class ScanPauseLogicTests : IDisposable
 	{
+		/// <summary>
+		/// Runs after each test, a failed one too: the server is released, so that the tests after
+		/// it can start their own.
+		/// </summary>
+		public void Dispose()
+		{
+			UiThread.Run(() => ServerInterface.DeInit());
+		}
+
 		/// <summary>
 		/// Runs Check on the UI thread until it holds or Seconds pass; posted server messages and
 		/// timer ticks are handled between the runs.

@@ -45,6 +45,7 @@ namespace Tests.QuantificationTests
 				Assert.Equal(2, GISTSubjectNode.Instance.RangeEventCount.Value);
 				Assert.Equal(2.0, GISTSubjectNode.Instance.PhotonAverageInRange.Value, 6);
 				calculator.Dispose();
+				ServerInterface.DeInit();
 			});
 		}
 	}

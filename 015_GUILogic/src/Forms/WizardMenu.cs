@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using GUILogic.ScanButton;
 using GUILogic.Wizard.FCS;
@@ -33,22 +34,36 @@ namespace GUILogic.Forms
         {
             AddWizard("FCS", GUISubjectNode.Instance.IsFCSwizard, delegate { return new FCSLogic(); }, null);
             AddWizard("FLIM", GUISubjectNode.Instance.IsFFLIMwizard, delegate { return new FLIMLogic(); }, null);
-            // FRAP, FRAP-XT and FRET SE calculate on the stack-profile results of the
-            // quantification; FRET AB has a results collection of its own.
-            AddWizard("FRAP", GUISubjectNode.Instance.IsFRAPwizard, delegate { return new FRAPLogic(); },
-                delegate { return QuanificationLogic.Instance.StackProfileResults; });
-            AddWizard("FRAP-XT", GUISubjectNode.Instance.IsFRAPXTwizard, delegate { return new FRAPXTLogic(); },
-                delegate { return QuanificationLogic.Instance.StackProfileResults; });
+            // FRAP and FRAP-XT analyse the stack profiles of the quantification (their recovery
+            // curves) and FRET SE calculates on its image and ROIs; FRET AB has results of its own.
+            AddWizard("FRAP", GUISubjectNode.Instance.IsFRAPwizard, delegate { return new FRAPLogic(); }, ShowStackProfiles);
+            AddWizard("FRAP-XT", GUISubjectNode.Instance.IsFRAPXTwizard, delegate { return new FRAPXTLogic(); }, ShowStackProfiles);
             AddWizard("FRET AB", GUISubjectNode.Instance.IsFRETABwizard, delegate { return new FRETABLogic(); },
-                delegate(IDisposable logic) { return ((FRETABLogic)logic).ResultsCollection; });
+                delegate(IDisposable logic, WizardResults results) { results.AddTable(((FRETABLogic)logic).ResultsCollection); });
             AddWizard("FRET SE", GUISubjectNode.Instance.IsFRETSEwizard, delegate { return new FRETSELogic(); },
-                delegate { return QuanificationLogic.Instance.StackProfileResults; });
-            // GIST has no logic class of its own: its master controller is the whole of it.
+                delegate(IDisposable logic, WizardResults results) { results.AddTable(QuanificationLogic.Instance.StackProfileResults); });
+            // GIST has no logic class of its own: its master controller is the whole of it. Its
+            // diagrams are the photon distribution of the events (with a range to count in) and
+            // the events per frame.
             AddWizard("GIST", null, delegate
             {
                 ApplicationLogic.Instance.ScanButtonLogic.SetMasterControler(new GISTScanButtonMasterControler());
                 return null;
-            }, null);
+            },
+            delegate(IDisposable logic, WizardResults results)
+            {
+                GISTDiagramCalculator photons = new GISTDiagramCalculator(true, true, "Photon Distribution", Color.Green, "Photons", "Events");
+                results.AddCharts(photons.ChartEntries, photons.ResultsCollection, photons);
+                GISTDiagramCalculator events = new GISTDiagramCalculator(false, false, "Events per Frame", Color.Blue, "Frame", "Events");
+                results.AddCharts(events.ChartEntries, events.ResultsCollection, events);
+            });
+        }
+
+        private static void ShowStackProfiles(IDisposable logic, WizardResults results)
+        {
+            results.AddTable(QuanificationLogic.Instance.StackProfileResults);
+            ChartSubjectEntries chartEntries = new ChartSubjectEntries("WizardProfiles");
+            results.AddCharts(chartEntries, QuanificationLogic.Instance.StackProfileResults, chartEntries);
         }
 
         public bool IsInWizard
@@ -57,7 +72,7 @@ namespace GUILogic.Forms
         }
 
         private void AddWizard(string name, ITSubjectEntry<bool> flag, Func<IDisposable> createLogic,
-            Func<IDisposable, QuantificationResultsCollection> getResults)
+            Action<IDisposable, WizardResults> showResults)
         {
             ToolStripMenuItem item = new ToolStripMenuItem(name);
             item.Click += delegate
@@ -72,9 +87,10 @@ namespace GUILogic.Forms
                     if (flag != null)
                         flag.Value = true;
                     currentLogic = createLogic();
-                    if (getResults != null)
+                    if (showResults != null)
                     {
-                        currentResults = new WizardResults(name, getResults(currentLogic));
+                        currentResults = new WizardResults(name);
+                        showResults(currentLogic, currentResults);
                         currentResults.Show();
                     }
                 }

@@ -8,41 +8,60 @@ using SoftwarePatterns;
 namespace GUILogic.Forms
 {
     /// <summary>
-    /// The results a wizard's logic calculates, as they come: one table row per result object
-    /// that holds a table (its results' name, its selector values such as the ROI, then the
-    /// table's entries by name).
+    /// The results a wizard's logic calculates, as they come, one pane below the other: tables
+    /// (one row per result object that holds a table: its results' name, its selector values such
+    /// as the ROI, then the table's entries by name) and the quantification charts of the graphs.
+    /// Disposing the window disposes what was handed to it with its charts (their calculator or
+    /// chart entries).
     /// </summary>
     public class WizardResults : Form
     {
-        private readonly QuantificationResultsCollection resultsCollection;
-        private readonly ListView table = new ListView();
-        private IObserver observer;
+        private readonly TableLayoutPanel panes = new TableLayoutPanel();
+        private readonly ArrayList owned = new ArrayList();
 
-        public WizardResults(string title, QuantificationResultsCollection resultsCollectionVal)
+        public WizardResults(string title)
         {
-            resultsCollection = resultsCollectionVal;
-
             Text = title;
             ShowInTaskbar = false;
             Width = 600;
-            Height = 300;
+            Height = 0;
 
-            table.Dock = DockStyle.Fill;
+            panes.Dock = DockStyle.Fill;
+            panes.ColumnCount = 1;
+            panes.RowCount = 0;
+            Controls.Add(panes);
+        }
+
+        private void AddPane(Control pane, int height)
+        {
+            pane.Dock = DockStyle.Fill;
+            panes.RowCount++;
+            panes.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
+            panes.Controls.Add(pane, 0, panes.RowCount - 1);
+            Height += height;
+        }
+
+        /// <summary>
+        /// A table of the results of the collection. The logic creates its result sets when it is
+        /// made; a change of any of them, or of one of their results, refills the table.
+        /// </summary>
+        public void AddTable(QuantificationResultsCollection resultsCollection)
+        {
+            ListView table = new ListView();
             table.View = View.Details;
             table.FullRowSelect = true;
             table.GridLines = true;
-            Controls.Add(table);
+            AddPane(table, 200);
 
-            // The logic creates its result sets when it is made; a change of any of them, or of
-            // one of their results, refills the table.
-            observer = SubjectManager.CreateObserver("WizardResults");
+            IObserver observer = SubjectManager.CreateObserver("WizardResults");
             foreach (QuantificationResults results in resultsCollection.GetExistingQuantificationResults())
                 observer.Register(results.SubjectEntry);
-            observer.UpdateEvent += delegate { FillTable(); };
-            FillTable();
+            observer.UpdateEvent += delegate { FillTable(table, resultsCollection); };
+            owned.Add(observer);
+            FillTable(table, resultsCollection);
         }
 
-        private void FillTable()
+        private static void FillTable(ListView table, QuantificationResultsCollection resultsCollection)
         {
             table.BeginUpdate();
             table.Items.Clear();
@@ -85,12 +104,69 @@ namespace GUILogic.Forms
             table.EndUpdate();
         }
 
+        /// <summary>
+        /// The quantification charts of the collection's graphs. The graphs of the main results,
+        /// filed by ROI and channel, are shown for every ROI and channel they have (one chart per
+        /// channel); those of the other results each get their chart. calculator, if given, is
+        /// disposed after the charts.
+        /// </summary>
+        public void AddCharts(ChartSubjectEntries chartEntries, QuantificationResultsCollection resultsCollection, IDisposable calculator)
+        {
+            QuantificationResults main = resultsCollection.GetResults(resultsCollection.MainQuantResultID);
+            IObserver observer = SubjectManager.CreateObserver("WizardResultsSelection");
+            observer.Register(main.SubjectEntry);
+            observer.UpdateEvent += delegate { SelectAll(chartEntries, main); };
+            SelectAll(chartEntries, main);
+
+            QuantificationChartContainer charts = new QuantificationChartContainer(chartEntries, resultsCollection);
+            AddPane(charts, 300);
+            owned.Add(observer);
+            owned.Add(charts);
+            if (calculator != null)
+                owned.Add(calculator);
+        }
+
+        /// <summary>
+        /// Selects every ROI and channel the results have; the entries are set only when that
+        /// changes.
+        /// </summary>
+        private static void SelectAll(ChartSubjectEntries chartEntries, QuantificationResults main)
+        {
+            SelectAll(chartEntries.ROISelection, "ROIs", main);
+            SelectAll(chartEntries.ChannelSelection, "Channels", main);
+        }
+
+        private static void SelectAll(ITSubjectEntry<ArrayList> selection, string selector, QuantificationResults main)
+        {
+            ArrayList names = main.Selectors.Contains(selector) ? main.GetSelectorPossibilities(selector) : new ArrayList();
+            ArrayList current = selection.Value;
+            bool bSame = current.Count == names.Count;
+            for (int i = 0; bSame && i < names.Count; i++)
+                bSame = ((ROIChannelInfo)current[i]).name == names[i].ToString();
+            if (bSame)
+                return;
+
+            ArrayList infos = new ArrayList();
+            foreach (object name in names)
+            {
+                ROIChannelInfo info = new ROIChannelInfo();
+                info.SelectorName = selector;
+                info.name = name.ToString();
+                info.Text = name.ToString();
+                info.Selected = true;
+                infos.Add(info);
+            }
+            selection.Value = infos;
+        }
+
         protected override void Dispose(bool disposing)
         {
-            if (disposing && observer != null)
+            if (disposing)
             {
-                observer.Dispose();
-                observer = null;
+                // Observers and charts first, then the calculators whose results they show.
+                foreach (IDisposable each in owned)
+                    each.Dispose();
+                owned.Clear();
             }
             base.Dispose(disposing);
         }
