@@ -91,7 +91,8 @@ namespace GUILogic.Forms
                     {
                         currentResults = new WizardResults(name);
                         showResults(currentLogic, currentResults);
-                        currentResults.Show();
+                        // Kept above the main window that holds the menu.
+                        currentResults.Show(Owner != null ? Owner.FindForm() : null);
                     }
                 }
                 SubjectManager.Update();
