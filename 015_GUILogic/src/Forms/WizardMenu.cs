@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using GUILogic.ScanButton;
 using GUILogic.Wizard.FCS;
@@ -9,6 +10,7 @@ using GUILogic.Wizard.FRETAB;
 using GUILogic.Wizard.FRETSE;
 using GUILogic.Wizard.GIST;
 using GUISubject;
+using Quantification;
 using SoftwarePatterns;
 
 namespace GUILogic.Forms
@@ -18,27 +20,50 @@ namespace GUILogic.Forms
     /// GUISubjectNode flag is set and its logic is created, which installs the wizard's scan
     /// buttons; the logic follows the wizard's step on the server node. Choosing the checked entry
     /// again leaves the wizard and gives the scan buttons back to the normal master controller.
+    /// Where the logic calculates results, they are shown in a window of their own while the
+    /// wizard runs.
     /// </summary>
     public class WizardMenu : ToolStripMenuItem
     {
         private ToolStripMenuItem currentItem;
         private IDisposable currentLogic;
+        private WizardResults currentResults;
 
         public WizardMenu()
             : base("Wizards")
         {
-            AddWizard("FCS", GUISubjectNode.Instance.IsFCSwizard, delegate { return new FCSLogic(); });
-            AddWizard("FLIM", GUISubjectNode.Instance.IsFFLIMwizard, delegate { return new FLIMLogic(); });
-            AddWizard("FRAP", GUISubjectNode.Instance.IsFRAPwizard, delegate { return new FRAPLogic(); });
-            AddWizard("FRAP-XT", GUISubjectNode.Instance.IsFRAPXTwizard, delegate { return new FRAPXTLogic(); });
-            AddWizard("FRET AB", GUISubjectNode.Instance.IsFRETABwizard, delegate { return new FRETABLogic(); });
-            AddWizard("FRET SE", GUISubjectNode.Instance.IsFRETSEwizard, delegate { return new FRETSELogic(); });
-            // GIST has no logic class of its own: its master controller is the whole of it.
+            AddWizard("FCS", GUISubjectNode.Instance.IsFCSwizard, delegate { return new FCSLogic(); }, null);
+            AddWizard("FLIM", GUISubjectNode.Instance.IsFFLIMwizard, delegate { return new FLIMLogic(); }, null);
+            // FRAP and FRAP-XT analyse the stack profiles of the quantification (their recovery
+            // curves) and FRET SE calculates on its image and ROIs; FRET AB has results of its own.
+            AddWizard("FRAP", GUISubjectNode.Instance.IsFRAPwizard, delegate { return new FRAPLogic(); }, ShowStackProfiles);
+            AddWizard("FRAP-XT", GUISubjectNode.Instance.IsFRAPXTwizard, delegate { return new FRAPXTLogic(); }, ShowStackProfiles);
+            AddWizard("FRET AB", GUISubjectNode.Instance.IsFRETABwizard, delegate { return new FRETABLogic(); },
+                delegate(IDisposable logic, WizardResults results) { results.AddTable(((FRETABLogic)logic).ResultsCollection); });
+            AddWizard("FRET SE", GUISubjectNode.Instance.IsFRETSEwizard, delegate { return new FRETSELogic(); },
+                delegate(IDisposable logic, WizardResults results) { results.AddTable(QuanificationLogic.Instance.StackProfileResults); });
+            // GIST has no logic class of its own: its master controller is the whole of it. Its
+            // diagrams are the photon distribution of the events (with a range to count in) and
+            // the events per frame.
             AddWizard("GIST", null, delegate
             {
                 ApplicationLogic.Instance.ScanButtonLogic.SetMasterControler(new GISTScanButtonMasterControler());
                 return null;
+            },
+            delegate(IDisposable logic, WizardResults results)
+            {
+                GISTDiagramCalculator photons = new GISTDiagramCalculator(true, true, "Photon Distribution", Color.Green, "Photons", "Events");
+                results.AddCharts(photons.ChartEntries, photons.ResultsCollection, photons);
+                GISTDiagramCalculator events = new GISTDiagramCalculator(false, false, "Events per Frame", Color.Blue, "Frame", "Events");
+                results.AddCharts(events.ChartEntries, events.ResultsCollection, events);
             });
+        }
+
+        private static void ShowStackProfiles(IDisposable logic, WizardResults results)
+        {
+            results.AddTable(QuanificationLogic.Instance.StackProfileResults);
+            ChartSubjectEntries chartEntries = new ChartSubjectEntries("WizardProfiles");
+            results.AddCharts(chartEntries, QuanificationLogic.Instance.StackProfileResults, chartEntries);
         }
 
         public bool IsInWizard
@@ -46,7 +71,8 @@ namespace GUILogic.Forms
             get { return currentItem != null; }
         }
 
-        public ToolStripMenuItem AddWizard(string name, ITSubjectEntry<bool> flag, Func<IDisposable> createLogic)
+        public ToolStripMenuItem AddWizard(string name, ITSubjectEntry<bool> flag, Func<IDisposable> createLogic,
+            Action<IDisposable, WizardResults> showResults)
         {
             ToolStripMenuItem item = new ToolStripMenuItem(name);
             item.Click += delegate
@@ -61,6 +87,13 @@ namespace GUILogic.Forms
                     if (flag != null)
                         flag.Value = true;
                     currentLogic = createLogic();
+                    if (showResults != null)
+                    {
+                        currentResults = new WizardResults(name);
+                        showResults(currentLogic, currentResults);
+                        // Kept above the main window that holds the menu.
+                        currentResults.Show(Owner != null ? Owner.FindForm() : null);
+                    }
                 }
                 SubjectManager.Update();
             };
@@ -75,6 +108,9 @@ namespace GUILogic.Forms
         {
             if (currentItem == null)
                 return;
+            if (currentResults != null)
+                currentResults.Dispose();
+            currentResults = null;
             if (currentLogic != null)
                 currentLogic.Dispose();
             currentLogic = null;
