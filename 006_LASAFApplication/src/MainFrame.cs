@@ -32,6 +32,8 @@ namespace LASLife
         private GUILogic.Forms.ScanToolBar m_ScanToolBar = null;
         private GUILogic.Forms.WizardMenu m_WizardMenu = null;
         private GUILogic.Forms.ScanPauseDialogs m_ScanPauseDialogs = null;
+        private LASLife.GUI.ExperimentTree m_ExperimentTree = null;
+        private LASLife.GUI.ExperimentMenus m_ExperimentMenus = null;
         private LASLife.GUI.ViewerWindow m_ViewerWindow = null;
 
         public static MainFrame CreateInstance()
@@ -70,11 +72,17 @@ namespace LASLife
             Controls.Add(m_ScanToolBar);
             MenuStrip menu = new MenuStrip();
             m_WizardMenu = new GUILogic.Forms.WizardMenu();
-            m_WizardMenu.AddWizard("Matrix Screener", null, delegate { return LASAF.Common.FormMatrixScreener.Open(this, m_WizardMenu.Leave); })
+            m_WizardMenu.AddWizard("Matrix Screener", null, delegate { return LASAF.Common.FormMatrixScreener.Open(this, m_WizardMenu.Leave); }, null)
                 .Enabled = LASAF.Common.FormMatrixScreener.CanOpen;
             menu.Items.Add(m_WizardMenu);
             Controls.Add(menu);
             MainMenuStrip = menu;
+            m_ExperimentTree = new LASLife.GUI.ExperimentTree();
+            m_ExperimentTree.Dock = DockStyle.Left;
+            Controls.Add(m_ExperimentTree);
+            m_ExperimentTree.BringToFront();
+            m_ExperimentMenus = new LASLife.GUI.ExperimentMenus(this, m_ExperimentTree);
+            m_ExperimentMenus.AddTo(menu);
             m_ScanPauseDialogs = new GUILogic.Forms.ScanPauseDialogs(GUISubject.SubjectNodes.CurrentScanButtonsSubjectNode.Instance.ScanPause);
             m_ViewerWindow = new LASLife.GUI.ViewerWindow(this);
 
