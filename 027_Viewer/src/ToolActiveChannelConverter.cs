@@ -93,7 +93,7 @@ namespace Viewer {
             bool bCurrentImageIDChanged = false;
 
             if(m_Observer.HasEntryChanged(m_viewerSubject.CurrentImageID)) {
-                TaldeVel.DMObject obj = GUISubject.DataManager.GetElement(m_viewerSubject.CurrentImageID.Value);
+                TaldeVel.DMObject obj = GUISubject.DataManager.GetElementWithoutException(m_viewerSubject.CurrentImageID.Value);
                 if(null != obj && obj is TaldeVel.DMImage) {
                     TaldeVel.DMImage dMImage = obj as TaldeVel.DMImage;
                     m_idesc = dMImage.GetImageDescription();
