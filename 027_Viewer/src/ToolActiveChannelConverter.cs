@@ -62,6 +62,22 @@ namespace Viewer {
             m_Observer2.UpdateEvent += new ObserverUpdateHandler(OnUpdateObserver2);
         }
 
+        /// <summary>
+        /// Ends the two-way updates between the viewer and the toolbar node.
+        /// </summary>
+        public void Dispose() {
+            if(m_Observer != null) {
+                m_Observer.UpdateEvent -= new ObserverUpdateHandler(OnUpdateObserver);
+                m_Observer.Dispose();
+                m_Observer = null;
+            }
+            if(m_Observer2 != null) {
+                m_Observer2.UpdateEvent -= new ObserverUpdateHandler(OnUpdateObserver2);
+                m_Observer2.Dispose();
+                m_Observer2 = null;
+            }
+        }
+
         private void OnUpdateObserver(object sender, System.EventArgs e) {
             if(m_Observer.HasEntryChanged(m_viewerSubject.ActiveChannels)) {
                 for(int i=0; i<8; i++) {

@@ -237,6 +237,12 @@ namespace Viewer
                 m_Observer.Dispose();
                 m_Observer = null;
             }
+            if (m_Validator != null)
+            {
+                m_Validator.UpdateEvent -= new ObserverUpdateHandler(OnUpdateValidator);
+                m_Validator.Dispose();
+                m_Validator = null;
+            }
         }
         #endregion Overrides
 

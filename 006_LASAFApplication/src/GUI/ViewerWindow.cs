@@ -106,6 +106,7 @@ namespace LASLife.GUI
                 m_ChannelButtons.GalleryEnabled -= new GalleryEnabledHandler(OnGalleryEnabled);
                 m_Form.Dispose();
                 m_Form = null;
+                m_Converter.Dispose();
             }
         }
     }
