@@ -66,6 +66,7 @@ namespace LASLife
         {
             base.OnLoad(e);
             GUILogic.ApplicationLogic.InitInstance();
+            LASAF.Common.PersistentDataManager.Instance.Start();
 
             m_ScanToolBar = new GUILogic.Forms.ScanToolBar(GUISubject.SubjectNodes.CurrentScanButtonsSubjectNode.Instance);
             m_ScanToolBar.Dock = DockStyle.Top;
@@ -107,6 +108,7 @@ namespace LASLife
                 }
                 if (m_ScanPauseDialogs != null)
                 {
+                    LASAF.Common.PersistentDataManager.Instance.ExitPersistentDataManager();
                     m_WizardMenu.Leave();
                     m_ScanPauseDialogs.Dispose();
                     GUILogic.ApplicationLogic.DeleteInstance();
