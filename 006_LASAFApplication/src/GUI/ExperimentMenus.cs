@@ -57,6 +57,8 @@ namespace LASLife.GUI
             file.DropDownItems.Add(NewItem("Close", Keys.None, new EventHandler(OnClose)));
             file.DropDownItems.Add(new ToolStripSeparator());
             file.DropDownItems.Add(CreateExportMenu());
+            file.DropDownItems.Add(new ToolStripSeparator());
+            file.DropDownItems.Add(NewItem("Change USB stick", Keys.None, new EventHandler(OnChangeUSBStick)));
 
             ToolStripMenuItem edit = new ToolStripMenuItem("Edit");
             AddElementItems(edit.DropDownItems);
@@ -211,6 +213,14 @@ namespace LASLife.GUI
             Command_CloseDMExperiment cmd = new Command_CloseDMExperiment(m_MessageNotificator);
             cmd.ID = GetSelectedExperimentID();
             cmd.Do();
+        }
+
+        /// <summary>
+        /// Closes the experiments and the settings, then logs the USB user on or off.
+        /// </summary>
+        private void OnChangeUSBStick(object sender, EventArgs e)
+        {
+            new CommandChangeUSBStick(m_MessageNotificator, new LASAF.Forms.CreateUSBUserOpener(), LASAF.Common.PersistentDataManager.Instance).Do();
         }
 
         #endregion
