@@ -9,7 +9,7 @@ namespace LASLife.GUI
 {
     /// <summary>
     /// The image window of the main frame: the multi-channel viewer that ToolActiveChannelConverter
-    /// creates, with its zoom and LUT buttons on the left, the channel buttons and the vertical
+    /// creates, with its zoom, ROI and LUT buttons on the left, the channel buttons and the vertical
     /// frame navigator on the right and the horizontal frame navigator below, in a
     /// ViewerSurroundingForm. The viewer shows the element selected in the experiment tree (the
     /// application logic hands it to MultipleViewerSubjectNode.InputElementID); the gallery
@@ -34,9 +34,14 @@ namespace LASLife.GUI
             left.Width = 60;
             ViewerButtonsZoom zoomButtons = new ViewerButtonsZoom(subject.Zoom);
             zoomButtons.Dock = DockStyle.Top;
+            // The ROI buttons sit under the zoom buttons, as in the single viewer; they show the
+            // tools of the viewer's current ROI set.
+            ViewerButtonsROI roiButtons = new ViewerButtonsROI(subject);
+            roiButtons.Dock = DockStyle.Top;
             ViewerButtonsLUT lutButtons = new ViewerButtonsLUT(subject);
             lutButtons.Dock = DockStyle.Fill;
             left.Controls.Add(lutButtons);
+            left.Controls.Add(roiButtons);
             left.Controls.Add(zoomButtons);
 
             ViewerToolBarRight right = new ViewerToolBarRight();
