@@ -289,8 +289,9 @@ namespace TCSLIB
         eATLUIMode_FRET = eATLUIModeWizardFRET_AB,
         eATLUIMode_FRET_SE = eATLUIModeWizardFRET_SE,
         eATLUIMode_ATLCM = eATLUIModeCellManipulation,
-        eATLUI_Postprocess_None = 203,
-        eATLUIMode_AlrinorDynamicHT,
+        // No wizard: the post-processing without an assistant, the mode a deactivated wizard leaves
+        eATLUI_Postprocess_None = atl_UI_ATLHasNoGUI,
+        eATLUIMode_AlrinorDynamicHT = 204,
         eATLUIMode_AlrinorDynamicLambda,
         eATLUIMode_iPALM,
         eATLUIMode_FRAPBooster,

@@ -31,6 +31,7 @@ namespace LASLife
 
         private GUILogic.Forms.ScanToolBar m_ScanToolBar = null;
         private GUILogic.Forms.WizardMenu m_WizardMenu = null;
+        private LASLife.GUI.WorkflowBar m_WorkflowBar = null;
         private GUILogic.Forms.ScanPauseDialogs m_ScanPauseDialogs = null;
         private LASLife.GUI.ExperimentTree m_ExperimentTree = null;
         private LASLife.GUI.ExperimentMenus m_ExperimentMenus = null;
@@ -71,6 +72,9 @@ namespace LASLife
             m_ScanToolBar = new GUILogic.Forms.ScanToolBar(GUISubject.SubjectNodes.CurrentScanButtonsSubjectNode.Instance);
             m_ScanToolBar.Dock = DockStyle.Top;
             Controls.Add(m_ScanToolBar);
+            m_WorkflowBar = new LASLife.GUI.WorkflowBar();
+            m_WorkflowBar.Dock = DockStyle.Top;
+            Controls.Add(m_WorkflowBar);
             MenuStrip menu = new MenuStrip();
             m_WizardMenu = new GUILogic.Forms.WizardMenu();
             m_WizardMenu.AddWizard("Matrix Screener", null, delegate { return LASAF.Common.FormMatrixScreener.Open(this, m_WizardMenu.Leave); }, null)
