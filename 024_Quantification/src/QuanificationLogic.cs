@@ -16,6 +16,7 @@ namespace Quantification
         private readonly QuantifyEntries m_QuantifyEntries = new QuantifyEntries();
         private readonly QuantificationResultsCollection m_StackProfileResults = new QuantificationResultsCollection();
         private bool m_bLiveUpdateEnabled = false;
+        private CalculatorStackProfile m_StackProfileCalculator = null;
 
         public ITSubjectEntry<int> ImageDataCangendEntry;
         public ITSubjectEntry<bool> CalculationEnabledEntry;
@@ -46,7 +47,16 @@ namespace Quantification
         public QuantifySourceData SourceData
         {
             get { return m_SourceData; }
-            set { m_SourceData = value; }
+            set
+            {
+                m_SourceData = value;
+                // The stack profile follows the viewer's image and ROI set of the new source.
+                if (m_StackProfileCalculator != null)
+                    m_StackProfileCalculator.Dispose();
+                m_StackProfileCalculator = new CalculatorStackProfile(m_SourceData,
+                    m_StackProfileResults.GetResults(m_StackProfileResults.MainQuantResultID),
+                    CalculationEnabledEntry, ImageDataCangendEntry);
+            }
         }
 
         public QuantifyEntries QuantifyEntries

@@ -27,7 +27,14 @@ namespace Tests.GUILogicTests
 			foreach (QuantificationResults results in QuanificationLogic.Instance.StackProfileResults.GetExistingQuantificationResults())
 			{
 				if (results.Name == "FRET SE")
-					return results.Select(new Hashtable { { "ROIs", roiName } }, "FRET_SE");
+				{
+					// The table rows of the frame; the graph over the stack (from the stack profile) is left out.
+					ArrayList rows = new ArrayList();
+					foreach (ResultObject row in results.Select(new Hashtable { { "ROIs", roiName } }, "FRET_SE"))
+						if (row.Object is ITable)
+							rows.Add(row);
+					return rows;
+				}
 			}
 			return new ArrayList();
 		}
