@@ -4,6 +4,7 @@ using SoftwarePatterns;
 using TaldeVel;
 using CommonDataStructures;
 using CommonDataStructures.ROIs;
+using CommonDataStructures.Attachments;
 
 namespace Quantification
 {
@@ -116,6 +117,10 @@ namespace Quantification
             Axis axis = new Axis();
             for (ulong f = 0; f < frames; f++)
                 axis.Add(f);
+            // The bleach frames the image names are the frames the FRAP analysis leaves out.
+            DoNotEvaluateAttachment doNotEvaluate = new DoNotEvaluateAttachment();
+            if (image.GetAttachment(doNotEvaluate))
+                axis.AddAttachment(doNotEvaluate.Name, doNotEvaluate);
             for (int c = 0; c < nrOfChannels; c++)
             {
                 DMChannelDescription chanDescription = desc.GetChannelDescription(c);

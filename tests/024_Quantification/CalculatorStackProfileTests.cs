@@ -1,6 +1,8 @@
 using System.Collections;
 using System.Drawing;
 using CommonDataStructures;
+using CommonDataStructures.Attachments;
+using GUILogic.Wizard.FRAPWizard;
 using CommonDataStructures.ROIs;
 using Quantification;
 using SoftwarePatterns;
@@ -53,6 +55,21 @@ namespace Tests.QuantificationTests
 					Assert.Equal(38.0, graph[0].Value, 9);
 					Assert.Equal(88.0, graph[1].Value, 9);
 					Assert.Equal(138.0, graph[2].Value, 9);
+
+					// The FRAP calculator reads the profiles, leaving out the bleach frame the image names.
+					DoNotEvaluateAttachment bleach = new DoNotEvaluateAttachment();
+					bleach.StartPos = 1;
+					bleach.NumberOfFrames = 1;
+					image.SetAttachment(bleach, true);
+					QuanificationLogic.Instance.ImageDataCangendEntry.Value++;
+					SubjectManager.Update();
+					CalculatorFRAP frap = new CalculatorFRAP(collection);
+					ArrayList tables = results.Select(new Hashtable { { "ROIs", roi.Name } }, "FRET_SE");
+					frap.Dispose();
+					Assert.Single(tables);
+					FRAPTable table = (FRAPTable)((ResultObject)tables[0]).Object;
+					Assert.Equal(38.0, (double)table.Pre.RealValue, 9);
+					Assert.Equal(138.0, (double)table.FirstPost.RealValue, 9);
 
 					// A removed ROI takes its profile with it.
 					set.Remove(roi);
