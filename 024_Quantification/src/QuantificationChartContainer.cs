@@ -474,6 +474,19 @@ namespace Quantification
 			{
 				double global_x_min = gd.GlobalXMin;
 				double global_x_max = gd.GlobalXMax;
+				string x_unit = gd.XUnit;
+				// Without a shared x range each chart shows the x range of its graphs, and so
+				// does the common axis: that of the first chart.
+				foreach (Control ctrl in m_SizeableChartsLayouter.Controls)
+				{
+					QuantificationSingleChartObserver chart = ctrl as QuantificationSingleChartObserver;
+					if (global_x_max <= global_x_min && chart != null)
+					{
+						global_x_min = chart.XAxisMin;
+						global_x_max = chart.XAxisMax;
+						x_unit = chart.XUnit;
+					}
+				}
 				int x_pos = 0;
 				double ch_width = m_CommonXAxis.ChartArea.Width;
 				// Stretching applies only when the ASC_AUTO bit is clear and the view is narrower
@@ -504,7 +517,7 @@ namespace Quantification
 				m_CommonXAxis.TheTransform.Origin = new PointF(m_CommonXAxis.ChartArea.Left - x_pos, m_CommonXAxis.TheTransform.Origin.Y);
 				m_CommonXAxis.TheTransform.EndPoint_X = new PointF(m_CommonXAxis.ChartArea.Left - x_pos + (float)ch_width, m_CommonXAxis.TheTransform.Origin.Y);
 				m_CommonXAxis.TheTransform.SetWorldCoordinates(global_x_min, global_x_max,0,0,0,0);
-				m_CommonXAxis.Unit = gd.XUnit;
+				m_CommonXAxis.Unit = x_unit;
 
 				if (m_CommonRangeSelectionBar != null)
 				{
