@@ -107,8 +107,9 @@ namespace GUILogic.Forms
         /// <summary>
         /// The quantification charts of the collection's graphs. The graphs of the main results,
         /// filed by ROI and channel, are shown for every ROI and channel they have (one chart per
-        /// channel); those of the other results each get their chart. calculator, if given, is
-        /// disposed after the charts.
+        /// channel); those of the other results each get their chart. The charts are coupled: they
+        /// share one x axis, and their menu's Export All saves them as one picture. calculator, if
+        /// given, is disposed after the charts.
         /// </summary>
         public void AddCharts(ChartSubjectEntries chartEntries, QuantificationResultsCollection resultsCollection, IDisposable calculator)
         {
@@ -118,7 +119,7 @@ namespace GUILogic.Forms
             observer.UpdateEvent += delegate { SelectAll(chartEntries, main); };
             SelectAll(chartEntries, main);
 
-            QuantificationChartContainer charts = new QuantificationChartContainer(chartEntries, resultsCollection);
+            QuantificationChartContainer charts = new QuantificationChartContainer(chartEntries, resultsCollection, true);
             AddPane(charts, 300);
             owned.Add(observer);
             owned.Add(charts);

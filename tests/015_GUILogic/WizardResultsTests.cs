@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CommonDataStructures.License;
+using CommonDataStructures.ROIs;
+using GUILogic;
+using GUILogic.Forms;
+using GUISubject;
+using GUISubject.SubjectNodes;
+using HWServerConnection;
+using Quantification;
+using SoftwarePatterns;
+using TaldeVel;
+using Tests.ImageProcessingTests;
+using VelmeTro.SubControls;
+using Xunit;
+
+namespace Tests.GUILogicTests
+{
+	public class WizardResultsTests
+	{
+		private static IEnumerable<Control> All(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				yield return child;
+				foreach (Control grandChild in All(child))
+					yield return grandChild;
+			}
+		}
+
+		[Fact]
+		public void FRAPResultsChartsExportAllAsOneJpegOfTheContainersWidth()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "j25_export_" + Guid.NewGuid().ToString("N") + ".jpg");
+			int width = 0;
+			UiThread.Run(() =>
+			{
+				LicenseLiveTimeChecker.Init();
+				DataManager.Instance.Init();
+				Assert.Equal(EInitServerResult.eOK, ServerInterface.Init());
+				Assert.True(ServerInterface.Instance().InitServerTree());
+				ApplicationLogic.InitInstance();
+				WizardMenu menu = new WizardMenu();
+				ROISet set = ROIRepository.Instance.GetROISet(ROIRepository.ROISetID_Quantification);
+				SingleROI roi = new SingleROI(EROIType.Polygon, EROIAction.All, EROITransformationType.None);
+				DMImage image = ImageProcessingFilterTests.MakeImage(2, 2, 3, 1, new byte[] { 42, 42, 42, 42, 5, 5, 5, 5, 30, 30, 30, 30 });
+				try
+				{
+					// A three-frame image on view with an ROI over it in the quantification set.
+					roi.Vertices = new PointF[] { new PointF(-1e-6f, -1e-6f), new PointF(2e-6f, -1e-6f), new PointF(2e-6f, 2e-6f), new PointF(-1e-6f, 2e-6f) };
+					set.Add(roi);
+					MultipleViewerSubjectNode.Instance.CurrentImageID.Value = image.GetElementID();
+					SubjectManager.Update();
+					menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "FRAP").PerformClick();
+					Form results = Application.OpenForms.OfType<WizardResults>().First();
+					QuantificationChartContainer container = All(results).OfType<QuantificationChartContainer>().First();
+					QuantificationSingleChartObserver chart = All(container).OfType<QuantificationSingleChartObserver>().First();
+					MenuCommand jpeg = chart.RALVONOContextMenu.MenuCommands.Cast<MenuCommand>()
+						.SelectMany(c => c.MenuCommands.Cast<MenuCommand>()).First(c => c.Text == "JPEG");
+
+					// Names the file in the save dialog once it runs.
+					using (Timer timer = new Timer())
+					{
+						timer.Interval = 100;
+						timer.Tick += delegate
+						{
+							Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+							if (dialog == null)
+								return;
+							timer.Stop();
+							All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+							dialog.AcceptButton.PerformClick();
+						};
+						timer.Start();
+						jpeg.PerformClick();
+					}
+					width = container.Width;
+				}
+				finally
+				{
+					menu.Dispose();
+					set.Remove(roi);
+					MultipleViewerSubjectNode.Instance.CurrentImageID.Value = 0;
+					SubjectManager.Update();
+					image.Delete();
+					ApplicationLogic.DeleteInstance();
+					ServerInterface.DeInit();
+					LicenseLiveTimeChecker.Exit();
+				}
+			});
+			try
+			{
+				// The charts span the container but for the room of its scroll bar.
+				using (Image saved = Image.FromFile(file))
+					Assert.InRange(saved.Width, width - 16, width);
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+	}
+}
