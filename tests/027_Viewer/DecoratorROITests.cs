@@ -57,6 +57,17 @@ namespace Tests.ViewerTests
 				}
 			}
 
+			/// <summary>
+			/// What a paint threw, as the window system paints the shown display.
+			/// </summary>
+			public Exception PaintError;
+
+			protected override void OnPaint(PaintEventArgs e)
+			{
+				try { base.OnPaint(e); }
+				catch (Exception error) { PaintError = error; }
+			}
+
 			public void Drag(int x1, int y1, int x2, int y2)
 			{
 				Mouse("down", x1, y1);
@@ -115,6 +126,16 @@ namespace Tests.ViewerTests
 			display.VisibleRectangle = new Rectangle(0, 0, 100, 100);
 			display.VirtualRectangle = new Rectangle(0, 0, 100, 100);
 			return decorator;
+		}
+
+		/// <summary>
+		/// The ROI buttons with their "Clear ROIs" button at hand.
+		/// </summary>
+		private class TestButtons : ViewerButtonsROI
+		{
+			public TestButtons(ViewerSubjectNode viewer) : base(viewer) { }
+
+			public Button ClearROIs { get { return BtnRoiErase; } }
 		}
 
 		private static MenuCommand FindCommand(RALVONOContextMenu menu, string text)
@@ -298,5 +319,87 @@ namespace Tests.ViewerTests
 				}
 			});
 		}
-}
+
+		[Fact]
+		public void ScaleBarDrawnInTheShownViewerPaintsWithItsLengthInTheScaleBarSet()
+		{
+			UiThread.Run(() =>
+			{
+				DMImage image = TenByTenImage();
+				ROISet set = ROIRepository.Instance.CreateROISet(EROIType.Polygon | EROIType.Ellipse, EROIAction.All, EROITransformationType.All, EROISetType.Multiple, false);
+				ROISet scaleBars = ROIRepository.Instance.GetROISet(ROIRepository.ROISetIDScaleBar);
+				scaleBars.Clear();
+				ViewerSubjectNode viewer = new ViewerSubjectNode();
+				viewer.CurrentROISetID.Set(set.ID);
+				GUISubject.ActiveROISetInfo[] active = new GUISubject.ActiveROISetInfo[2];
+				active[0].ROISetID = set.ID;
+				active[0].bShow = true;
+				active[1].ROISetID = ROIRepository.ROISetIDScaleBar;
+				active[1].bShow = true;
+				viewer.ActiveROISets.Set(active);
+				using (Form form = new Form())
+				using (TestDisplay display = new TestDisplay())
+				{
+					DecoratorROI decorator = DecoratedDisplay(image, 0, viewer, display);
+					form.Controls.Add(display);
+					form.Show();
+					try
+					{
+						viewer.RoiButtons.CurrentRoiAction.Set(EViewerROIMode.eCreateScaleBar);
+						SubjectManager.Update();
+						display.Drag(20, 50, 60, 50);
+						display.Paint(0, 0);
+
+						Assert.Null(display.PaintError);
+						Assert.Equal(1, scaleBars.Count);
+						// 40 screen pixels of the 100 that show the 10 µm image over 10/9 of its width
+						Assert.Equal(40 * 10e-6 * 10 / 9 / 100, ((ROI)scaleBars[0]).TransformedBounds.BoundingRect.Width, 9);
+					}
+					finally
+					{
+						scaleBars.Clear();
+						decorator.Dispose();
+					}
+				}
+			});
+		}
+
+		[Fact]
+		public void SelectAllAndClearROIsButtonsEmptyTheCurrentSet()
+		{
+			UiThread.Run(() =>
+			{
+				DMImage image = TenByTenImage();
+				ROISet set = ROIRepository.Instance.CreateROISet(EROIType.Polygon | EROIType.Ellipse, EROIAction.All, EROITransformationType.All, EROISetType.Multiple, false);
+				ViewerSubjectNode viewer = new ViewerSubjectNode();
+				viewer.CurrentROISetID.Set(set.ID);
+				using (Form form = new Form())
+				using (TestDisplay display = new TestDisplay())
+				{
+					DecoratorROI decorator = DecoratedDisplay(image, 0, viewer, display);
+					TestButtons buttons = new TestButtons(viewer);
+					form.Controls.Add(buttons);
+					form.Controls.Add(display);
+					form.Show();
+					try
+					{
+						((Button)FindControl(buttons, "BtnRoiRect")).PerformClick();
+						display.Drag(10, 10, 30, 30);
+						display.Drag(50, 50, 80, 70);
+						Assert.Equal(2, set.Count);
+
+						((Button)FindControl(buttons, "BtnRoiSelectAll")).PerformClick();
+						buttons.ClearROIs.PerformClick();
+
+						Assert.Equal(0, set.Count);
+					}
+					finally
+					{
+						decorator.Dispose();
+						buttons.Dispose();
+					}
+				}
+			});
+		}
+	}
 }

@@ -80,10 +80,14 @@ namespace ImageConversion.GraphicsObjects
 			set { m_Transformation = value; }
 		}
 
+		/// <summary>
+		/// Whether the object is drawn selected: the selection of its ROI, which the viewer's
+		/// tools (select all, erase) read and set
+		/// </summary>
 		public bool Selected
 		{
-			get { return m_Selected; }
-			set { m_Selected = value; }
+			get { return m_ROI != null ? m_ROI.Selected : m_Selected; }
+			set { m_Selected = value; if (m_ROI != null) m_ROI.Selected = value; }
 		}
 
 		public bool Grouped

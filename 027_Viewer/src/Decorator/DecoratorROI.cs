@@ -650,6 +650,13 @@ namespace Viewer.Decorator
 							}
 						}
 					}
+					else if (obj is GraphicsObjectScaleBar)
+					{
+						// The scale bar's label gives its length in the units of the image's x and y.
+						DMImageDescription imageDescription = ExperimentManager.Instance.GetNode(m_ViewerSubject.CurrentImageID.Value).ImageDescription;
+						obj.Unit0 = imageDescription.GetDimDescription(0).Unit;
+						obj.Unit1 = imageDescription.GetDimDescription(1).Unit;
+					}
 					m_GraphicsObjectList.Add(obj);
 				}
 			}
@@ -660,6 +667,8 @@ namespace Viewer.Decorator
 				((DecoratorROITransformation) m_ActiveChildDecorator).GraphicsObjectList = m_GraphicsObjectList;
 			}
 
+			// New objects get their transform before the paint below draws them.
+			UpdateGraphicsObjectsScaling();
 			m_AssociatedControl.Invalidate();
 			m_AssociatedControl.Update();
 		}
