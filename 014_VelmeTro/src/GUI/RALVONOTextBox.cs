@@ -105,12 +105,14 @@ namespace VelmeTro.GUI
             SetStyle(ControlStyles.SupportsTransparentBackColor |
                     ControlStyles.OptimizedDoubleBuffer, true);
             // The overlay is added before the designer setup and fills the control. It stays
-            // hidden except while a focused selection is drawn.
+            // hidden except while a focused selection is drawn; it starts hidden, since under Mono
+            // the text box it covers gets no first paint that would hide it.
             m_PictureBox = new uPictureBox();
 
             Controls.Add(m_PictureBox);
             m_PictureBox.BackColor = Color.Transparent;
             m_PictureBox.Dock = DockStyle.Fill;
+            m_PictureBox.Visible = false;
 
 
             // This call is required by the Windows.Forms Designer.
