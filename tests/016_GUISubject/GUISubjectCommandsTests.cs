@@ -238,6 +238,56 @@ namespace Tests.GUISubjectTests
 			});
 		}
 
+		/// <summary>
+		/// An experiment opened from its file and renamed takes the file along; Save then writes
+		/// the file of the new name.
+		/// </summary>
+		[Fact]
+		public void RenameOfASavedExperimentMovesItsFileAndSaveWritesThere()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "i22_rename_" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			try
+			{
+				UiThread.Run(() =>
+				{
+					DataContainer.Connect();
+					DMExperiment exp = DMExperiment.CreateNewExperiment("ExpB");
+					Assert.True(DataManager.Instance.DataContainer.SaveElement(exp.ElementID, Path.Combine(folder, "ExpB.lif"), null));
+					exp.Delete();
+					int opened;
+					Assert.True(DataManager.Instance.DataContainer.LoadElement(1, Path.Combine(folder, "ExpB.lif"), null, out opened));
+					Notificator notificator = new Notificator();
+					Command_RenameDMObject rename = new Command_RenameDMObject(notificator);
+					rename.ID = opened;
+					rename.Name = "ExpC";
+					Assert.True(rename.Do());
+					Assert.Empty(notificator.Messages);
+					Assert.Equal(new string[] { "ExpC.lif" }, Array.ConvertAll(Directory.GetFiles(folder), Path.GetFileName));
+
+					NewCollection(opened).Name = "After rename";
+					Command_SaveDMExperiment save = new Command_SaveDMExperiment(notificator);
+					save.ID = opened;
+					Assert.True(save.Do());
+				});
+				for (int i = 0; i < 100 && Command_ImageIO.IsIOThreadInProgress; i++)
+					Thread.Sleep(100);
+				UiThread.Run(() =>
+				{
+					int loaded;
+					Assert.True(DataManager.Instance.DataContainer.LoadElement(0, Path.Combine(folder, "ExpC.lif"), null, out loaded));
+					DMObject again = DataManager.Instance.Factory.GetElement(loaded);
+					Assert.Equal(new string[] { "After rename" }, ChildNames(again).ToArray());
+					again.Delete();
+					Assert.Single(Directory.GetFiles(folder));
+				});
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
+		}
+
 		[Fact]
 		public void SaveWritesAChangedExperimentToItsFile()
 		{

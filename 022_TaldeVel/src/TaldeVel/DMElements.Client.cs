@@ -61,17 +61,33 @@ namespace TaldeVel
         }
 
         /// <summary>
-        /// The file the experiment was last saved to or loaded from; empty if none.
+        /// The file the experiment was last saved to or loaded from, empty if none. Once the
+        /// experiment is renamed, the file of the new name in the same folder: the part of the
+        /// file name that was the experiment's name is replaced, the rest (".lif") stays.
         /// </summary>
         public string GetPath()
         {
-            return GetDataDocument().DocumentElement.GetAttribute("Path");
+            XmlElement Data = GetDataDocument().DocumentElement;
+            string Path = Data.GetAttribute("Path");
+            string PathName = Data.GetAttribute("PathName");
+            string CurrentName = Name;
+            if (Path.Length == 0 || PathName == CurrentName)
+                return Path;
+            int Start = Math.Max(Path.LastIndexOf('/'), Path.LastIndexOf('\\')) + 1;
+            string FileName = Path.Substring(Start);
+            string Rest = FileName.StartsWith(PathName, StringComparison.Ordinal) && PathName.Length > 0
+                ? FileName.Substring(PathName.Length) : System.IO.Path.GetExtension(FileName);
+            return Path.Substring(0, Start) + CurrentName + Rest;
         }
 
+        /// <summary>
+        /// Sets the file under the experiment's current name.
+        /// </summary>
         public void SetPath(string Path)
         {
             XmlDocument Doc = GetDataDocument();
             Doc.DocumentElement.SetAttribute("Path", Path ?? "");
+            Doc.DocumentElement.SetAttribute("PathName", Name);
             SetDataDocument(Doc);
         }
 
