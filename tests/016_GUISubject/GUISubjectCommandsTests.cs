@@ -288,6 +288,34 @@ namespace Tests.GUISubjectTests
 			}
 		}
 
+		private class UserDialog : GUISubject.Interfaces.IDialogCreateUserOpener, GUISubject.Interfaces.IPersistentDataManagerExiter
+		{
+			public Notificator Notificator;
+			public int Shown;
+			public void ShowDialog() { Shown++; Notificator.Answer = MessageResult.Abort; }
+			public void ExitPersistentDataManager() { }
+		}
+
+		/// <summary>
+		/// "No USB stick found": Retry opens the user dialog and looks again, Abort ends it.
+		/// </summary>
+		[Fact]
+		public void NoUSBStickFoundRetryLooksAgain()
+		{
+			UiThread.Run(() =>
+			{
+				DataContainer.Connect();
+				Notificator notificator = new Notificator();
+				notificator.Answer = MessageResult.Retry;
+				UserDialog dialog = new UserDialog();
+				dialog.Notificator = notificator;
+				Assert.True(new CommandChangeUSBStick(notificator, dialog, dialog).Do());
+				Assert.Equal(1, dialog.Shown);
+				string notFound = ResLibrary.ResObj.Instance.GetString("ID_ComandsUserPath_NoUsbStickFound");
+				Assert.Equal(2, notificator.Messages.FindAll(m => m == notFound).Count);
+			});
+		}
+
 		[Fact]
 		public void SaveWritesAChangedExperimentToItsFile()
 		{

@@ -143,9 +143,7 @@ namespace GUISubject.Commands
                         // No USB Stick found
                         CommonDataStructures.MessageNotification.MessageResult YesNo = messageNotificator.ShowMessage(ResObj.Instance.GetString("ID_ComandsUserPath_NoUsbStickFound"),
                             ResObj.Instance.GetString("ID_ComandsUserPath_Head_LogonUSBUser"), CommonDataStructures.MessageNotification.MessageConfirmationAction.AbortRetryIgnore);
-                        // The dialog asks Retry or Abort, but only a Yes result is checked here,
-                        // so the loop depends on how Retry is mapped to a result.
-                        if(YesNo == CommonDataStructures.MessageNotification.MessageResult.Yes)
+                        if(YesNo == CommonDataStructures.MessageNotification.MessageResult.Retry)
                         {
                             dialogCreateUserOpener.ShowDialog();
                             tryAgain = true;
