@@ -25,7 +25,8 @@ namespace LASLife
         private Dictionary<int, StringBuilder> m_ReceivedFileNames = new Dictionary<int, StringBuilder>();
 
         /// <summary>
-        /// The CAM socket server and the macro service; null with "/nomacrointerface".
+        /// The CAM socket server and the macro service; null with "/nomacrointerface" and in the
+        /// free version.
         /// </summary>
         private MacroInterface.MacroServer m_MacroServer = null;
 
@@ -36,6 +37,11 @@ namespace LASLife
         private LASLife.GUI.ExperimentTree m_ExperimentTree = null;
         private LASLife.GUI.ExperimentMenus m_ExperimentMenus = null;
         private LASLife.GUI.ViewerWindow m_ViewerWindow = null;
+
+        /// <summary>
+        /// Asks whether changed experiments are saved when the frame closes.
+        /// </summary>
+        public CommonDataStructures.MessageNotification.IMessageNotificator MessageNotificator = new LASAF.Common.MessageBoxMessageNotificator();
 
         public static MainFrame CreateInstance()
         {
@@ -91,7 +97,9 @@ namespace LASLife
             m_ScanPauseDialogs = new GUILogic.Forms.ScanPauseDialogs(GUISubject.SubjectNodes.CurrentScanButtonsSubjectNode.Instance.ScanPause);
             m_ViewerWindow = new LASLife.GUI.ViewerWindow(this);
 
-            if (!DebugSwitches.bNoMacroInterface)
+            // The macro interface can start scans, so like the hardware server's messages it
+            // stays off in the free version.
+            if (!DebugSwitches.bNoMacroInterface && !CommonDataStructures.License.LicenseHelper.IsFreeVersion)
             {
                 m_MacroServer = new MacroInterface.MacroServer(GUISubject.ExpTreeSubjectNode.Instance.SelectedElementID, this);
             }
@@ -125,6 +133,19 @@ namespace LASLife
                 }
             }
             base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Closes the open experiments first, each changed one asking to be saved; Cancel keeps
+        /// the frame open.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (!e.Cancel && !new GUISubject.Commands.Command_CloseAllDMExperiments(MessageNotificator).Do())
+            {
+                e.Cancel = true;
+            }
+            base.OnFormClosing(e);
         }
 
         protected override void OnShown(EventArgs e)

@@ -148,8 +148,9 @@ namespace Tests.LASAFApplicationTests
 
 		/// <summary>
 		/// Shown, the main frame starts the application logic with the normal scan buttons and
-		/// the macro server (no "/nomacrointerface"); closing it ends the logic. Made but not
-		/// shown (before the licence gate), it leaves the system type alone.
+		/// the macro server (no "/nomacrointerface"); closing it asks to save a changed experiment,
+		/// Cancel keeps it open, and else it closes and ends the logic. Made but not shown (before
+		/// the licence gate), it leaves the system type alone.
 		/// </summary>
 		[Fact]
 		public void MainFrameRunsTheApplicationLogicAndTheMacroServerUntilClosed()
@@ -160,9 +161,13 @@ namespace Tests.LASAFApplicationTests
 				Assert.True(ServerInterface.Instance().InitServerTree());
 				LicenseLiveTimeChecker.Init();
 				MacroInterface.MacroServer._Instance = null;
+				DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
+				DataManager.Instance.Init();
 				try
 				{
 					MainFrame frame = MainFrame.CreateInstance();
+					AnsweringNotificator notificator = new AnsweringNotificator();
+					frame.MessageNotificator = notificator;
 					Assert.Same(frame, Viewer.MainWindow.Instance.MainForm);
 					Assert.Null(GUILogic.ApplicationLogic.Instance);
 					Assert.False(BaseLicenseHelper.IsSystemTypeWideField());
@@ -170,6 +175,15 @@ namespace Tests.LASAFApplicationTests
 					Assert.NotNull(GUILogic.ApplicationLogic.Instance);
 					Assert.True(GUISubject.SubjectNodes.CurrentScanButtonsSubjectNode.Instance.Live.Visible.Value);
 					Assert.NotNull(MacroInterface.MacroServer.Instance);
+
+					DMExperiment exp = DMExperiment.CreateNewExperiment("Changed");
+					exp.AddChild(DMCollection.CreateNewCollection("Child", DMObject.EDMObjectChildTypeTest.eDMCTTAcceptAll));
+					notificator.Answer = MessageResult.Cancel;
+					frame.Close();
+					Assert.Equal(MessageConfirmationAction.YesNoCancel, notificator.Asked);
+					Assert.False(frame.IsDisposed);
+					Assert.True(DataManager.Instance.Factory.ExistElement(exp.ElementID));
+					notificator.Answer = MessageResult.No;
 					frame.Close();
 					Assert.True(frame.IsDisposed);
 					Assert.Null(GUILogic.ApplicationLogic.Instance);
