@@ -106,18 +106,18 @@ namespace LifFileBrowser
         /// </summary>
         public FolderInfo GetFolderInfo(string SubPath)
         {
-            if (SubPath.ToLower().IndexOf(m_Name.ToLower()) != 0)
+            // Both sides end with one separator, so a root given as "C:\data\" takes "C:\data" and
+            // folder "a" does not take "ab".
+            string Name = AssureTrailingSeparator(m_Name);
+            SubPath = AssureTrailingSeparator(SubPath);
+            if (SubPath.ToLower().IndexOf(Name.ToLower()) != 0)
             {
                 return null;
             }
 
-            // Strips this folder's name and one leading separator, e.g. "C:\data\a" under root
-            // "C:\data" leaves "a".
-            SubPath = SubPath.Substring(m_Name.Length);
-            if (SubPath.IndexOf("\\") == 0)
-            {
-                SubPath = SubPath.Substring(1);
-            }
+            // Strips this folder's name and its separator, e.g. "C:\data\a\" under root
+            // "C:\data" leaves "a\"; the folder itself leaves "".
+            SubPath = SubPath.Substring(Name.Length);
 
             if (SubPath.Length == 0)
             {
@@ -135,12 +135,7 @@ namespace LifFileBrowser
                 }
             }
 
-            int nPos = SubPath.IndexOf("\\");
-            string SubFolder = SubPath;
-            if (nPos >= 0)
-            {
-                SubFolder = SubPath.Substring(0, nPos);
-            }
+            string SubFolder = SubPath.Substring(0, SubPath.IndexOf(Separator));
 
             // The constructor links the new node to this folder; the recursive call then consumes
             // the remaining segments.
@@ -149,9 +144,15 @@ namespace LifFileBrowser
             return NewFolder.GetFolderInfo(SubPath);
         }
 
+        /// <summary>
+        /// The platform's separator. '\\' and '/' both count as a separator (Mono gives '/', a
+        /// path typed or kept in the history may hold '\\'); the two methods below turn both into it.
+        /// </summary>
+        static readonly string Separator = System.IO.Path.DirectorySeparatorChar.ToString();
+
         public  static string RemoveTrailingSeparator(string Path)
         {
-            string Ret = Path.Trim();
+            string Ret = Path.Trim().Replace("\\", "/").Replace("/", Separator);
 
             //Special case "C:" and "C:\".
             if (Ret.Length == 3 && Ret.EndsWith(":\\"))
@@ -159,9 +160,9 @@ namespace LifFileBrowser
                 return Ret;
             }
 
-            while (Ret.EndsWith("\\"))
+            while (Ret.EndsWith(Separator))
             {
-                int nPos = Ret.LastIndexOf("\\");
+                int nPos = Ret.LastIndexOf(Separator);
                 if (nPos >= 0)
                 {
                     Ret = Ret.Substring(0, nPos);
@@ -173,11 +174,11 @@ namespace LifFileBrowser
 
         public  static string AssureTrailingSeparator(string Path)
         {
-            string Ret = Path.Trim();
+            string Ret = RemoveTrailingSeparator(Path);
 
-            if (!Ret.EndsWith("\\"))
+            if (!Ret.EndsWith(Separator))
             {
-                Ret = Ret + "\\";
+                Ret = Ret + Separator;
             }
 
             return Ret;

@@ -138,6 +138,37 @@ namespace Tests.LifFileBrowserTests
 		}
 
 		[Fact]
+		public void TheFolderTreeHoldsTheSubfolderAndItsFile()
+		{
+			Start();
+			string folder = NewFolder();
+			ExperimentManager manager = new ExperimentManager();
+			try
+			{
+				string file = SaveExperiment(Directory.CreateDirectory(Path.Combine(folder, "sub")).FullName, "Exp5");
+				// the root as the browse dialog hands it on, with a trailing separator
+				UiThread.Run(() => manager.Create(FolderInfo.AssureTrailingSeparator(folder), Path.Combine(folder, "index.xml")));
+				for (int i = 0; i < 100 && manager.Count == 0; i++)
+					Thread.Sleep(100);
+				FolderInfo sub = manager.RootFolderInfo.ChildFolders[0];
+				Assert.Equal("sub", sub.Name);
+				Assert.Equal(file, sub.Experiments[0].FileName);
+				// the tree's sub-folder filter keeps the file
+				UiThread.Run(() =>
+				{
+					LifSelection selection = new LifSelection();
+					selection.SubFolder.Value = sub.CompleteFolder;
+					Assert.True(selection.CheckExperiment(sub.Experiments[0]));
+				});
+			}
+			finally
+			{
+				manager.Reset();
+				Directory.Delete(folder, true);
+			}
+		}
+
+		[Fact]
 		public void ImageSizeRuleAcceptsSmallAndRejectsLargeImages()
 		{
 			Start();
