@@ -57,17 +57,17 @@ namespace LifFileBrowser
 
 			m_TreeView			= new TreeView();
 			m_ButtonBrowse		= NewButton("Browse...");
-			m_PanelFolder		= NewPanel("Folder", 300);
-			m_TreeView.SetBounds(11, 29, 243, 230);
+			m_PanelFolder		= NewPanel("Folder", 230);
+			m_TreeView.SetBounds(11, 29, 243, 160);
 			m_TreeView.Anchor	= AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			m_TreeView.HideSelection = false;
-			m_ButtonBrowse.SetBounds(11, 266, 122, 25);
+			m_ButtonBrowse.SetBounds(11, 196, 122, 25);
 			m_ButtonBrowse.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 			m_PanelFolder.Controls.Add(m_TreeView);
 			m_PanelFolder.Controls.Add(m_ButtonBrowse);
 
 			m_PanelRules		= NewPanel("Filter", 500);
-			m_PanelRules.Top	= 304;
+			m_PanelRules.Top	= 234;
 			int y = 29;
 			m_ComboSearchName	= NewCombo(m_PanelRules, "Name of", ref y);
 			m_TextNameSearch	= NewText(m_PanelRules, "Contains", ref y);
@@ -83,16 +83,15 @@ namespace LifFileBrowser
 
 			m_PanelAdvanced		= new LMSSubControlPanel();
 			m_PanelAdvanced.Caption	= "Advanced";
-			m_PanelAdvanced.SetBounds(11, y, 243, 300);
 			int ya = 24;
 			m_ComboFileSize		= NewCombo(m_PanelAdvanced, "File size", ref ya);
 			m_TextFileSize		= NewText(m_PanelAdvanced, "kB", ref ya);
 			m_ComboImageSize	= NewCombo(m_PanelAdvanced, "Image size", ref ya);
 			m_TextImageSize		= NewText(m_PanelAdvanced, "kB", ref ya);
 			m_ToolBarDims		= new LMSToolBar();
-			m_ToolBarDims.SetBounds(4, ya, 235, 26);
+			m_ToolBarDims.Location = new Point(4, ya);
 			m_PanelAdvanced.Controls.Add(m_ToolBarDims);
-			ya += 30;
+			ya += m_ToolBarDims.Height + 4;		// the toolbar takes the height of its button grid
 			m_CheckXZonly		= NewCheck(m_PanelAdvanced, "XZ only", ref ya);
 			m_CheckZthanLambda	= NewCheck(m_PanelAdvanced, "Z then lambda only", ref ya);
 			m_ComboBitResolution = NewCombo(m_PanelAdvanced, "Bit depth", ref ya);
@@ -102,7 +101,9 @@ namespace LifFileBrowser
 			m_TrackBarThumbNailSize.SetBounds(4, ya, 235, 30);
 			m_TrackBarThumbNailSize.Maximum = 3;
 			m_PanelAdvanced.Controls.Add(m_TrackBarThumbNailSize);
+			m_PanelAdvanced.SetBounds(11, y, 243, ya + 34);
 			m_PanelRules.Controls.Add(m_PanelAdvanced);
+			m_PanelRules.Height	= y + m_PanelAdvanced.Height + 6;
 
 			m_Container = new RALVONOControlPanelContainer();
 			m_Container.AutomaticCollapsing = false;
@@ -143,13 +144,23 @@ namespace LifFileBrowser
 			return panel;
 		}
 
+		/// <summary>
+		/// Where a control goes: into a sub-panel's inner panel (its Controls hides the base's),
+		/// so that it shows above that panel and collapses with it.
+		/// </summary>
+		private static Control.ControlCollection ControlsOf(Control Parent)
+		{
+			LMSSubControlPanel sub = Parent as LMSSubControlPanel;
+			return sub != null ? sub.Controls : Parent.Controls;
+		}
+
 		private static void AddLabel(Control Parent, string Text, int y)
 		{
 			Label label = new Label();
 			label.Text = Text;
 			label.BackColor = Color.Transparent;
 			label.SetBounds(4, y + 3, 90, 18);
-			Parent.Controls.Add(label);
+			ControlsOf(Parent).Add(label);
 		}
 
 		private static RALVONOComboBox NewCombo(Control Parent, string Text, ref int y)
@@ -157,7 +168,7 @@ namespace LifFileBrowser
 			AddLabel(Parent, Text, y);
 			RALVONOComboBox combo = new RALVONOComboBox();
 			combo.SetBounds(96, y, 140, 21);
-			Parent.Controls.Add(combo);
+			ControlsOf(Parent).Add(combo);
 			y += 26;
 			return combo;
 		}
@@ -167,7 +178,7 @@ namespace LifFileBrowser
 			AddLabel(Parent, Text, y);
 			TextBox text = new TextBox();
 			text.SetBounds(96, y, 140, 21);
-			Parent.Controls.Add(text);
+			ControlsOf(Parent).Add(text);
 			y += 26;
 			return text;
 		}
@@ -178,7 +189,7 @@ namespace LifFileBrowser
 			check.Text = Text;
 			check.BackColor = Color.Transparent;
 			check.SetBounds(4, y, 230, 21);
-			Parent.Controls.Add(check);
+			ControlsOf(Parent).Add(check);
 			y += 24;
 			return check;
 		}
@@ -187,7 +198,7 @@ namespace LifFileBrowser
 		{
 			DateTimePicker date = new DateTimePicker();
 			date.SetBounds(96, y, 140, 21);
-			Parent.Controls.Add(date);
+			ControlsOf(Parent).Add(date);
 			y += 26;
 			return date;
 		}

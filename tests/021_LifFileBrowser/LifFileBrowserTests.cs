@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml;
 using CommonlLifeToolStuctures;
 using LifFileBrowser;
@@ -164,6 +166,48 @@ namespace Tests.LifFileBrowserTests
 			finally
 			{
 				manager.Reset();
+				Directory.Delete(folder, true);
+			}
+		}
+
+		[Fact]
+		public void TheChannelCountTypedUnderAdvancedNarrowsTheList()
+		{
+			Start();
+			string folder = NewFolder();
+			try
+			{
+				DCElement image = new LifReader(SaveExperiment(folder, "Exp6")).RootElement.Children[0];
+				UiThread.Run(() =>
+				{
+					ApplicationLogic.Create();
+					using (Form form = new Form())
+					{
+						form.ClientSize = new Size(300, 900);
+						FilterPanel panel = new FilterPanel();
+						form.Controls.Add(panel);
+						panel.FilterPanelRules = new FilterControlPanel();
+						form.Show();
+
+						// a click on the box reaches the box, not a panel in front of it
+						TextBox box = panel.TextBoxChannelNumber;
+						Point screen = box.PointToScreen(new Point(box.Width / 2, box.Height / 2));
+						Control hit = panel.Panel_AdvancedFilter;
+						Control next;
+						while ((next = hit.GetChildAtPoint(hit.PointToClient(screen), GetChildAtPointSkip.Invisible)) != null)
+							hit = next;
+						Assert.Same(box, hit);
+
+						bool keepAsParent = true;
+						box.Text = "2";
+						Assert.False(ApplicationLogic.Instance.LIFSelection.CheckElement(image, ref keepAsParent));
+						box.Text = "1";
+						Assert.True(ApplicationLogic.Instance.LIFSelection.CheckElement(image, ref keepAsParent));
+					}
+				});
+			}
+			finally
+			{
 				Directory.Delete(folder, true);
 			}
 		}
