@@ -257,6 +257,24 @@ namespace Tests.LifFileBrowserTests
 				Assert.Equal(0, reader.RootElement.LastLoadedDataContainerID);
 				using (MemoryAccess mem = loaded.GetMemory(false))
 					Assert.Equal(99, ((byte*)mem.GetMemoryPtr())[5]);
+
+				// the main program's experiment tree reads the list of experiments: the image is
+				// there, in an experiment named after the file's
+				UiThread.Run(() =>
+				{
+					CommonDataStructures.ExperimentManager.Init();
+					try
+					{
+						CommonDataStructures.DCNode root = CommonDataStructures.ExperimentManager.Instance.RootNode;
+						root.Update();
+						CommonDataStructures.DCNode experiment = root.Children.Find(node => node.Children.Exists(child => child.ElementID == loaded.ElementID));
+						Assert.Equal("Exp3", experiment.Name);
+					}
+					finally
+					{
+						CommonDataStructures.ExperimentManager.Exit();
+					}
+				});
 			}
 			finally
 			{

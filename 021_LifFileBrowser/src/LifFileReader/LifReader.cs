@@ -187,7 +187,9 @@ namespace LifFileReader
         /// <summary>
         /// Loads the marked entries into the data container (Mode 2, image: the whole file is
         /// loaded through DataContainerClient.LoadElement instead): each element marked with
-        /// DoLoad whose parent is not marked, with its marked descendants, at the top level.
+        /// DoLoad whose parent is not marked, with its marked descendants. An entry that is no
+        /// experiment goes into one new experiment named after the file's, in the list of
+        /// experiments, where the main program's experiment tree finds it.
         /// LastLoadedDataContainerID of each loaded top element gets its new ID.
         /// </summary>
         public void LoadExperiment(int Mode)
@@ -195,6 +197,7 @@ namespace LifFileReader
             DataContainerClient Client = DataContainerClient.Instance();
             XmlDocument File = LoadFile();
             XmlNodeList FileElements = File.GetElementsByTagName("Element");
+            DMExperiment Experiment = null;
             foreach (DCElement Element in m_Elements)
             {
                 if (!Element.DoLoad || (Element.Parent != null && Element.Parent.DoLoad))
@@ -211,6 +214,14 @@ namespace LifFileReader
                 if (!Client.LoadElementFromXML(Doc.OuterXml, out NewID))
                 {
                     throw new IOException("Cannot load " + Element.Name + " of " + m_FileName);
+                }
+                if (Element.TypeName != "Experiment")
+                {
+                    if (Experiment == null)
+                    {
+                        Experiment = DMExperiment.CreateNewExperiment(m_RootElement.Name);
+                    }
+                    Experiment.AddChild(Client.GetFactory().GetElement(NewID));
                 }
                 Element.LastLoadedDataContainerID = NewID;
             }
