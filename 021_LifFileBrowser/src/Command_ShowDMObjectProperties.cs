@@ -2291,6 +2291,27 @@ namespace LifFileBrowser
             return new string(chars);
         }
 
+        /// <summary>
+        /// The text of the properties file, read-only, in a window of its own.
+        /// </summary>
+        private static void ShowInWindow(string FileName)
+        {
+            System.Windows.Forms.TextBox text = new System.Windows.Forms.TextBox();
+            text.Multiline = true;
+            text.ReadOnly = true;
+            text.WordWrap = false;
+            text.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            text.Dock = System.Windows.Forms.DockStyle.Fill;
+            text.Text = File.ReadAllText(FileName).Replace("\r\n", "\n").Replace("\n", "\r\n");
+
+            System.Windows.Forms.Form form = new System.Windows.Forms.Form();
+            form.Text = "Properties - " + Path.GetFileNameWithoutExtension(FileName);
+            form.ClientSize = new System.Drawing.Size(600, 500);
+            form.Controls.Add(text);
+            form.Show();
+            text.Select(0, 0);
+        }
+
         protected override bool DoCommand()
         {
             try
@@ -2341,10 +2362,15 @@ namespace LifFileBrowser
                 }
                 catch (Exception e)
                 {
-                    // do nothing
+                    // No program opens .xml files here (Mono without a desktop): the properties
+                    // are shown in a window of their own.
                     SoftwarePatterns.DebugTracer tracer = new SoftwarePatterns.DebugTracer();
                     tracer.Write(e);
                     tracer.Trace();
+                    if (File.Exists(m_tempFilename))
+                    {
+                        ShowInWindow(m_tempFilename);
+                    }
                 }
                 // With ShowDialog the name is cleared after the file is opened, so ResultFilename
                 // returns an empty string.
