@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml;
 using CommonlLifeToolStuctures;
 using LifFileBrowser;
@@ -138,6 +140,79 @@ namespace Tests.LifFileBrowserTests
 		}
 
 		[Fact]
+		public void TheFolderTreeHoldsTheSubfolderAndItsFile()
+		{
+			Start();
+			string folder = NewFolder();
+			ExperimentManager manager = new ExperimentManager();
+			try
+			{
+				string file = SaveExperiment(Directory.CreateDirectory(Path.Combine(folder, "sub")).FullName, "Exp5");
+				// the root as the browse dialog hands it on, with a trailing separator
+				UiThread.Run(() => manager.Create(FolderInfo.AssureTrailingSeparator(folder), Path.Combine(folder, "index.xml")));
+				for (int i = 0; i < 100 && manager.Count == 0; i++)
+					Thread.Sleep(100);
+				FolderInfo sub = manager.RootFolderInfo.ChildFolders[0];
+				Assert.Equal("sub", sub.Name);
+				Assert.Equal(file, sub.Experiments[0].FileName);
+				// the tree's sub-folder filter keeps the file
+				UiThread.Run(() =>
+				{
+					LifSelection selection = new LifSelection();
+					selection.SubFolder.Value = sub.CompleteFolder;
+					Assert.True(selection.CheckExperiment(sub.Experiments[0]));
+				});
+			}
+			finally
+			{
+				manager.Reset();
+				Directory.Delete(folder, true);
+			}
+		}
+
+		[Fact]
+		public void TheChannelCountTypedUnderAdvancedNarrowsTheList()
+		{
+			Start();
+			string folder = NewFolder();
+			try
+			{
+				DCElement image = new LifReader(SaveExperiment(folder, "Exp6")).RootElement.Children[0];
+				UiThread.Run(() =>
+				{
+					ApplicationLogic.Create();
+					using (Form form = new Form())
+					{
+						form.ClientSize = new Size(300, 900);
+						FilterPanel panel = new FilterPanel();
+						form.Controls.Add(panel);
+						panel.FilterPanelRules = new FilterControlPanel();
+						form.Show();
+
+						// a click on the box reaches the box, not a panel in front of it
+						TextBox box = panel.TextBoxChannelNumber;
+						Point screen = box.PointToScreen(new Point(box.Width / 2, box.Height / 2));
+						Control hit = panel.Panel_AdvancedFilter;
+						Control next;
+						while ((next = hit.GetChildAtPoint(hit.PointToClient(screen), GetChildAtPointSkip.Invisible)) != null)
+							hit = next;
+						Assert.Same(box, hit);
+
+						bool keepAsParent = true;
+						box.Text = "2";
+						Assert.False(ApplicationLogic.Instance.LIFSelection.CheckElement(image, ref keepAsParent));
+						box.Text = "1";
+						Assert.True(ApplicationLogic.Instance.LIFSelection.CheckElement(image, ref keepAsParent));
+					}
+				});
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
+		}
+
+		[Fact]
 		public void ImageSizeRuleAcceptsSmallAndRejectsLargeImages()
 		{
 			Start();
@@ -182,6 +257,24 @@ namespace Tests.LifFileBrowserTests
 				Assert.Equal(0, reader.RootElement.LastLoadedDataContainerID);
 				using (MemoryAccess mem = loaded.GetMemory(false))
 					Assert.Equal(99, ((byte*)mem.GetMemoryPtr())[5]);
+
+				// the main program's experiment tree reads the list of experiments: the image is
+				// there, in an experiment named after the file's
+				UiThread.Run(() =>
+				{
+					CommonDataStructures.ExperimentManager.Init();
+					try
+					{
+						CommonDataStructures.DCNode root = CommonDataStructures.ExperimentManager.Instance.RootNode;
+						root.Update();
+						CommonDataStructures.DCNode experiment = root.Children.Find(node => node.Children.Exists(child => child.ElementID == loaded.ElementID));
+						Assert.Equal("Exp3", experiment.Name);
+					}
+					finally
+					{
+						CommonDataStructures.ExperimentManager.Exit();
+					}
+				});
 			}
 			finally
 			{
