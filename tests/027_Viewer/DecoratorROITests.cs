@@ -162,7 +162,7 @@ namespace Tests.ViewerTests
 		}
 
 		[Fact]
-		public void RectangleToolOfTheROIButtonsDrawsIntoTheViewersCurrentSetInPixels()
+		public void RectangleToolOfTheROIButtonsDrawsIntoTheViewersCurrentSetInPixelsAndClearROIsErasesIt()
 		{
 			UiThread.Run(() =>
 			{
@@ -175,7 +175,7 @@ namespace Tests.ViewerTests
 				{
 					// ROI set 0: the decorator follows the viewer's current set, as the viewers create it
 					DecoratorROI decorator = DecoratedDisplay(image, 0, viewer, display);
-					ViewerButtonsROI buttons = new ViewerButtonsROI(viewer);
+					TestButtons buttons = new TestButtons(viewer);
 					form.Controls.Add(buttons);
 					form.Controls.Add(display);
 					form.Show();
@@ -197,6 +197,12 @@ namespace Tests.ViewerTests
 						Assert.Equal(4.0, bounds.Width, 3);
 						Assert.Equal(3.0, bounds.Height, 3);
 						Assert.Equal(2.0, bounds.X, 3);
+
+						// Clear ROIs erases the selected ROIs: after Select all, the whole set
+						display.Drag(50, 50, 80, 70);
+						((Button)FindControl(buttons, "BtnRoiSelectAll")).PerformClick();
+						buttons.ClearROIs.PerformClick();
+						Assert.Equal(0, set.Count);
 					}
 					finally
 					{
@@ -359,44 +365,6 @@ namespace Tests.ViewerTests
 					{
 						scaleBars.Clear();
 						decorator.Dispose();
-					}
-				}
-			});
-		}
-
-		[Fact]
-		public void SelectAllAndClearROIsButtonsEmptyTheCurrentSet()
-		{
-			UiThread.Run(() =>
-			{
-				DMImage image = TenByTenImage();
-				ROISet set = ROIRepository.Instance.CreateROISet(EROIType.Polygon | EROIType.Ellipse, EROIAction.All, EROITransformationType.All, EROISetType.Multiple, false);
-				ViewerSubjectNode viewer = new ViewerSubjectNode();
-				viewer.CurrentROISetID.Set(set.ID);
-				using (Form form = new Form())
-				using (TestDisplay display = new TestDisplay())
-				{
-					DecoratorROI decorator = DecoratedDisplay(image, 0, viewer, display);
-					TestButtons buttons = new TestButtons(viewer);
-					form.Controls.Add(buttons);
-					form.Controls.Add(display);
-					form.Show();
-					try
-					{
-						((Button)FindControl(buttons, "BtnRoiRect")).PerformClick();
-						display.Drag(10, 10, 30, 30);
-						display.Drag(50, 50, 80, 70);
-						Assert.Equal(2, set.Count);
-
-						((Button)FindControl(buttons, "BtnRoiSelectAll")).PerformClick();
-						buttons.ClearROIs.PerformClick();
-
-						Assert.Equal(0, set.Count);
-					}
-					finally
-					{
-						decorator.Dispose();
-						buttons.Dispose();
 					}
 				}
 			});
