@@ -197,5 +197,54 @@ namespace Tests.LASAFApplicationTests
 				}
 			});
 		}
+
+		/// <summary>
+		/// Closing a changed, saved experiment with Yes saves it on the IO thread, which then
+		/// deletes it; the image the viewer shows is deselected before that, so the viewer never
+		/// reads the deleted image and the file holds the change.
+		/// </summary>
+		[Fact]
+		public void ClosingWithYesSavesAndClosesWhileTheViewerShowsItsImage()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "LASAFCloseTest_" + Guid.NewGuid().ToString("N") + ".lif");
+			UiThread.Run(() =>
+			{
+				Assert.Equal(EInitServerResult.eOK, ServerInterface.Init());
+				Assert.True(ServerInterface.Instance().InitServerTree());
+				LicenseLiveTimeChecker.Init();
+				DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
+				DataManager.Instance.Init();
+				MainFrame frame = MainFrame.CreateInstance();
+				try
+				{
+					frame.Show();
+					DMExperiment exp = DMExperiment.CreateNewExperiment("Saved");
+					DMImage image = DMImage.CreateNewImage("Image", "", new System.Drawing.Bitmap(8, 8));
+					exp.AddChild(image);
+					Assert.True(DataManager.Instance.DataContainer.SaveElement(exp.ElementID, file, null));
+					image.Name = "Renamed";
+					ExpTreeSubjectNode.Instance.SelectedElementID.Set(image.ElementID);
+					SoftwarePatterns.SubjectManager.Update();
+					Application.DoEvents();
+					AnsweringNotificator notificator = new AnsweringNotificator();
+					notificator.Answer = MessageResult.Yes;
+					GUISubject.Commands.Command_CloseDMExperiment close = new GUISubject.Commands.Command_CloseDMExperiment(notificator);
+					close.ID = exp.ElementID;
+					Assert.True(close.Do());
+					while (GUISubject.Commands.Command_ImageIO.IsIOThreadInProgress)
+						Application.DoEvents();
+					Assert.False(DataManager.Instance.Factory.ExistElement(exp.ElementID));
+					Assert.Contains("Renamed", File.ReadAllText(file));
+				}
+				finally
+				{
+					frame.Dispose();
+					File.Delete(file);
+					BaseLicenseHelper.SetSystemTypeWideField(false);
+					ServerInterface.DeInit();
+					LicenseLiveTimeChecker.Exit();
+				}
+			});
+		}
 	}
 }

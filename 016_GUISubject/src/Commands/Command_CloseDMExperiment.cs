@@ -61,14 +61,15 @@ namespace GUISubject.Commands
 						// without calling Delete itself.
 						cmd.CloseAfterSave = true;
 						cmd.ID = ID;
+                        // deselect the element (prevent crash); the save deletes it on the IO thread,
+                        // so this comes before the save is queued
+                        GUISubject.ExpTreeSubjectNode.Instance.SelectedElementID.Set(0);
+						SoftwarePatterns.SubjectManager.Update();
 						// If the save fails or is declined, the experiment stays open.
 						if (!cmd.Do())
 						{
 							return false;
 						}
-                        // deselect the element (prevent crash)
-                        GUISubject.ExpTreeSubjectNode.Instance.SelectedElementID.Set(0);
-						SoftwarePatterns.SubjectManager.Update();
 						return true;
 					}
 					// if no hit...go on with closing
