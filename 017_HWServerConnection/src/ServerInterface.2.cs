@@ -1556,6 +1556,7 @@ namespace HWServerConnection
           ((IDisposable)this.m_Observer).Dispose();
 
         CommonDataStructures.PostMessage_ChangeUserPath.GetHandler().Event -= new SoftwarePatterns.PostMessageChangeHandler( this.UserPathChanged );
+        PostMessage_ServerMessage.GetHandler().Event -= new SoftwarePatterns.PostMessageChangeHandler(this.OnDecoupledChange);
         if (this.m_LCSEvent != null)
           this.m_LCSEvent.Dispose();
         this.m_LCSEvent = null;
