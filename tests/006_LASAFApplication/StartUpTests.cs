@@ -231,8 +231,11 @@ namespace Tests.LASAFApplicationTests
 					GUISubject.Commands.Command_CloseDMExperiment close = new GUISubject.Commands.Command_CloseDMExperiment(notificator);
 					close.ID = exp.ElementID;
 					Assert.True(close.Do());
-					while (GUISubject.Commands.Command_ImageIO.IsIOThreadInProgress)
+					for (int i = 0; i < 1000 && GUISubject.Commands.Command_ImageIO.IsIOThreadInProgress; i++)
+					{
 						Application.DoEvents();
+						System.Threading.Thread.Sleep(10);
+					}
 					Assert.False(DataManager.Instance.Factory.ExistElement(exp.ElementID));
 					Assert.Contains("Renamed", File.ReadAllText(file));
 				}
