@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -477,10 +478,10 @@ namespace Quantification
 				string x_unit = gd.XUnit;
 				// Without a shared x range each chart shows the x range of its graphs, and so
 				// does the common axis: that of the first chart.
-				foreach (Control ctrl in m_SizeableChartsLayouter.Controls)
+				if (global_x_max <= global_x_min)
 				{
-					QuantificationSingleChartObserver chart = ctrl as QuantificationSingleChartObserver;
-					if (global_x_max <= global_x_min && chart != null)
+					QuantificationSingleChartObserver chart = m_SizeableChartsLayouter.Controls.OfType<QuantificationSingleChartObserver>().FirstOrDefault();
+					if (chart != null)
 					{
 						global_x_min = chart.XAxisMin;
 						global_x_max = chart.XAxisMax;
