@@ -136,7 +136,7 @@ namespace Tests.LASAFApplicationTests
 
 					DMObject root = DataManager.GetElement(1);
 					Assert.Equal(before + 1, root.GetNumberOfChildren());
-					Assert.Equal("Sent", root.GetChild(before).Name);
+					Assert.Equal(Path.GetFileNameWithoutExtension(file), root.GetChild(before).Name);
 				}
 				finally
 				{

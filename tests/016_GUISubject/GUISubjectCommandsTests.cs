@@ -288,6 +288,47 @@ namespace Tests.GUISubjectTests
 			}
 		}
 
+		/// <summary>
+		/// An experiment opened from its file takes the file's name: renamed and reopened, it
+		/// comes back under the new name and can be renamed again.
+		/// </summary>
+		[Fact]
+		public void ARenamedExperimentReopensUnderItsNewName()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "i29_rename_" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			try
+			{
+				UiThread.Run(() =>
+				{
+					DataContainer.Connect();
+					DMExperiment exp = DMExperiment.CreateNewExperiment("ExpD");
+					Assert.True(DataManager.Instance.DataContainer.SaveElement(exp.ElementID, Path.Combine(folder, "ExpD.lif"), null));
+					Notificator notificator = new Notificator();
+					Command_RenameDMObject rename = new Command_RenameDMObject(notificator);
+					rename.ID = exp.ElementID;
+					rename.Name = "ExpE";
+					Assert.True(rename.Do());
+					exp.Delete();
+
+					int reopened;
+					Assert.True(DataManager.Instance.DataContainer.LoadElement(1, Path.Combine(folder, "ExpE.lif"), null, out reopened));
+					DMObject again = DataManager.Instance.Factory.GetElement(reopened);
+					Assert.Equal("ExpE", again.Name);
+					rename.ID = reopened;
+					rename.Name = "ExpF";
+					Assert.True(rename.Do());
+					Assert.Empty(notificator.Messages);
+					Assert.Equal(new string[] { "ExpF.lif" }, Array.ConvertAll(Directory.GetFiles(folder), Path.GetFileName));
+					again.Delete();
+				});
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
+		}
+
 		private class UserDialog : GUISubject.Interfaces.IDialogCreateUserOpener, GUISubject.Interfaces.IPersistentDataManagerExiter
 		{
 			public Notificator Notificator;

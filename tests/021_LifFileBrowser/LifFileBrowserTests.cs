@@ -259,7 +259,7 @@ namespace Tests.LifFileBrowserTests
 					Assert.Equal(99, ((byte*)mem.GetMemoryPtr())[5]);
 
 				// the main program's experiment tree reads the list of experiments: the image is
-				// there, in an experiment named after the file's
+				// there, in an experiment named after the file
 				UiThread.Run(() =>
 				{
 					CommonDataStructures.ExperimentManager.Init();

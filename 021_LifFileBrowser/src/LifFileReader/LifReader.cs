@@ -188,7 +188,7 @@ namespace LifFileReader
         /// Loads the marked entries into the data container (Mode 2, image: the whole file is
         /// loaded through DataContainerClient.LoadElement instead): each element marked with
         /// DoLoad whose parent is not marked, with its marked descendants. An entry that is no
-        /// experiment goes into one new experiment named after the file's, in the list of
+        /// experiment goes into one new experiment named after the file, in the list of
         /// experiments, where the main program's experiment tree finds it.
         /// LastLoadedDataContainerID of each loaded top element gets its new ID.
         /// </summary>
@@ -219,7 +219,7 @@ namespace LifFileReader
                 {
                     if (Experiment == null)
                     {
-                        Experiment = DMExperiment.CreateNewExperiment(m_RootElement.Name);
+                        Experiment = DMExperiment.CreateNewExperiment(Path.GetFileNameWithoutExtension(m_FileName));
                     }
                     Experiment.AddChild(Client.GetFactory().GetElement(NewID));
                 }

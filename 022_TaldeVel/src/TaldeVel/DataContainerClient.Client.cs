@@ -275,10 +275,12 @@ namespace TaldeVel
                 if (Callback != null)
                     Callback(System.IO.Path.GetFileName(FileName), 1, 1, 0.0);
                 ResultID = Client.LoadElement(FileName, ParentID);
-                // A loaded experiment points at its file and counts as saved and unchanged.
+                // A loaded experiment is named after its file, points at it and counts as saved
+                // and unchanged.
                 DMExperiment Experiment = m_Factory.GetElement(ResultID) as DMExperiment;
                 if (Experiment != null)
                 {
+                    Experiment.SetName(System.IO.Path.GetFileNameWithoutExtension(FileName));
                     Experiment.SetPath(FileName);
                     Experiment.SetIsSavedFlag(true);
                     Experiment.ResetChangeFlagRecursive();
