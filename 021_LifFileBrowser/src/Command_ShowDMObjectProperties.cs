@@ -2350,7 +2350,7 @@ namespace LifFileBrowser
                 SoftwarePatterns.DebugTracer tracer = new SoftwarePatterns.DebugTracer();
                 tracer.Write(e);
                 tracer.Trace();
-                LMSMessageBox.Show("ID_ImagePropertiesError", "ID_Error_Title", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                LMSMessageBox.Show(ResLibrary.ResObj.Instance.GetString("ID_ImagePropertiesError"), ResLibrary.ResObj.Instance.GetString("ID_Error_Title"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
             finally
             {
