@@ -239,8 +239,8 @@ namespace Tests.GUISubjectTests
 		}
 
 		/// <summary>
-		/// An experiment opened from its file and renamed takes the file along; Save then writes
-		/// the file of the new name.
+		/// An experiment opened from its file and renamed takes the file along, is reopened under
+		/// the new name and can be renamed again; Save then writes the file of the new name.
 		/// </summary>
 		[Fact]
 		public void RenameOfASavedExperimentMovesItsFileAndSaveWritesThere()
@@ -265,6 +265,16 @@ namespace Tests.GUISubjectTests
 					Assert.Empty(notificator.Messages);
 					Assert.Equal(new string[] { "ExpC.lif" }, Array.ConvertAll(Directory.GetFiles(folder), Path.GetFileName));
 
+					// reopened, it comes back under its file's name and can be renamed again
+					DataManager.Instance.Factory.GetElement(opened).Delete();
+					Assert.True(DataManager.Instance.DataContainer.LoadElement(1, Path.Combine(folder, "ExpC.lif"), null, out opened));
+					Assert.Equal("ExpC", DataManager.Instance.Factory.GetElement(opened).Name);
+					rename.ID = opened;
+					rename.Name = "ExpD";
+					Assert.True(rename.Do());
+					Assert.Empty(notificator.Messages);
+					Assert.Equal(new string[] { "ExpD.lif" }, Array.ConvertAll(Directory.GetFiles(folder), Path.GetFileName));
+
 					NewCollection(opened).Name = "After rename";
 					Command_SaveDMExperiment save = new Command_SaveDMExperiment(notificator);
 					save.ID = opened;
@@ -275,52 +285,11 @@ namespace Tests.GUISubjectTests
 				UiThread.Run(() =>
 				{
 					int loaded;
-					Assert.True(DataManager.Instance.DataContainer.LoadElement(0, Path.Combine(folder, "ExpC.lif"), null, out loaded));
+					Assert.True(DataManager.Instance.DataContainer.LoadElement(0, Path.Combine(folder, "ExpD.lif"), null, out loaded));
 					DMObject again = DataManager.Instance.Factory.GetElement(loaded);
 					Assert.Equal(new string[] { "After rename" }, ChildNames(again).ToArray());
 					again.Delete();
 					Assert.Single(Directory.GetFiles(folder));
-				});
-			}
-			finally
-			{
-				Directory.Delete(folder, true);
-			}
-		}
-
-		/// <summary>
-		/// An experiment opened from its file takes the file's name: renamed and reopened, it
-		/// comes back under the new name and can be renamed again.
-		/// </summary>
-		[Fact]
-		public void ARenamedExperimentReopensUnderItsNewName()
-		{
-			string folder = Path.Combine(Path.GetTempPath(), "i29_rename_" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(folder);
-			try
-			{
-				UiThread.Run(() =>
-				{
-					DataContainer.Connect();
-					DMExperiment exp = DMExperiment.CreateNewExperiment("ExpD");
-					Assert.True(DataManager.Instance.DataContainer.SaveElement(exp.ElementID, Path.Combine(folder, "ExpD.lif"), null));
-					Notificator notificator = new Notificator();
-					Command_RenameDMObject rename = new Command_RenameDMObject(notificator);
-					rename.ID = exp.ElementID;
-					rename.Name = "ExpE";
-					Assert.True(rename.Do());
-					exp.Delete();
-
-					int reopened;
-					Assert.True(DataManager.Instance.DataContainer.LoadElement(1, Path.Combine(folder, "ExpE.lif"), null, out reopened));
-					DMObject again = DataManager.Instance.Factory.GetElement(reopened);
-					Assert.Equal("ExpE", again.Name);
-					rename.ID = reopened;
-					rename.Name = "ExpF";
-					Assert.True(rename.Do());
-					Assert.Empty(notificator.Messages);
-					Assert.Equal(new string[] { "ExpF.lif" }, Array.ConvertAll(Directory.GetFiles(folder), Path.GetFileName));
-					again.Delete();
 				});
 			}
 			finally
