@@ -82,6 +82,7 @@ namespace Quantification
 			gd.ViewXMin = gd.GlobalXMin + (dGlobalSpan - dViewSpan) * m_HScrollbar.Value / m_nSteps;
 			gd.ViewXMax = gd.ViewXMin + dViewSpan;
 			m_DimensionEntry.Value = gd;
+			SubjectManager.Update();
 		}
 
 		public void Dispose()

@@ -183,16 +183,26 @@ namespace Quantification
 
 		/// <summary>
 		/// Coupled charts hand an x range chosen in the scaling dialog to all charts as the shared
-		/// view.
+		/// view: a zoom, a range replacing the axis limits, or with auto x the data's range. The
+		/// whole range spans the data and the view, and the charts, the common axis and its scroll
+		/// bar follow at once. The view is no zoom of this chart's own, which has no scroll manager.
 		/// </summary>
 		public override void ScalingChanged(RALVONOChartControl.ScalingEventArgs ScalingArgs)
 		{
-			if (m_ScrollManager != null && ScalingArgs.m_ScaleParams.ViewXMax > ScalingArgs.m_ScaleParams.ViewXMin)
+			bool bAutoX = (AutoScalingType & EAutoScalingType.eAutoScale_X) != 0;
+			bool bZoomX = (ZoomStyle & EChartZoom.eZoom_x) != 0;
+			double dViewXMin = bAutoX ? m_AutoXMin : bZoomX ? ScalingArgs.m_ScaleParams.ViewXMin : XAxisMin;
+			double dViewXMax = bAutoX ? m_AutoXMax : bZoomX ? ScalingArgs.m_ScaleParams.ViewXMax : XAxisMax;
+			if (m_ScrollManager != null && dViewXMax > dViewXMin)
 			{
+				ZoomStyle = EChartZoom.eNone;
 				GlobalChartDimensions gd = (GlobalChartDimensions)m_QEntries.GlobalChartDimensionEntry.Value.Clone();
-				gd.ViewXMin = ScalingArgs.m_ScaleParams.ViewXMin;
-				gd.ViewXMax = ScalingArgs.m_ScaleParams.ViewXMax;
+				gd.ViewXMin = dViewXMin;
+				gd.ViewXMax = dViewXMax;
+				gd.GlobalXMin = Math.Min(m_AutoXMin, dViewXMin);
+				gd.GlobalXMax = Math.Max(m_AutoXMax, dViewXMax);
 				m_QEntries.GlobalChartDimensionEntry.Value = gd;
+				SubjectManager.Update();
 			}
 		}
 
