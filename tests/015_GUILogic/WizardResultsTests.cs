@@ -1,9 +1,11 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using ChartControl;
 using CommonDataStructures.License;
 using CommonDataStructures.ROIs;
 using GUILogic;
@@ -15,6 +17,7 @@ using Quantification;
 using SoftwarePatterns;
 using TaldeVel;
 using Tests.ImageProcessingTests;
+using Tests.QuantificationTests;
 using VelmeTro.SubControls;
 using Xunit;
 
@@ -102,6 +105,61 @@ namespace Tests.GUILogicTests
 			{
 				File.Delete(file);
 			}
+		}
+
+		[Fact]
+		public void AnXRangeOfTheScalingDialogReachesEveryCoupledChartAndTheCommonAxis()
+		{
+			UiThread.Run(() =>
+			{
+				// Two channels' profiles over 0..5, coupled as the wizard results show them.
+				QuantificationResultsCollection collection = new QuantificationResultsCollection();
+				QuantificationResults main = collection.CreateQuantificationResults(new ArrayList { "ROIs", "Channels" });
+				main.SetMaximalPossibleValue("Stack Profile", 30.0);
+				double[] profile = { 30, 5, 10, 15, 20, 25 };
+				QuantificationChartContainerTests.AddProfile(main, "ROI 1", "Channel 1", profile, Color.Red);
+				QuantificationChartContainerTests.AddProfile(main, "ROI 1", "Channel 2", profile, Color.Red);
+				WizardResults results = new WizardResults("FRAP");
+				try
+				{
+					results.AddCharts(new ChartSubjectEntries("WizardProfiles"), collection, null);
+					results.Show();
+					QuantificationChartContainer container = All(results).OfType<QuantificationChartContainer>().First();
+					List<QuantificationSingleChartObserver> charts = All(container).OfType<QuantificationSingleChartObserver>().ToList();
+					Assert.Equal(2, charts.Count);
+
+					// X 1..4 in the first chart's scaling dialog, then OK.
+					using (Timer timer = new Timer())
+					{
+						timer.Interval = 100;
+						timer.Tick += delegate
+						{
+							ChartScalingDialog dialog = Application.OpenForms.OfType<ChartScalingDialog>().FirstOrDefault(f => f.Visible);
+							if (dialog == null)
+								return;
+							timer.Stop();
+							dialog.Xmin = 1;
+							dialog.Xmax = 4;
+							dialog.DialogResult = DialogResult.OK;
+						};
+						timer.Start();
+						charts[0].RALVONOContextMenu.MenuCommands[0].PerformClick();
+					}
+
+					foreach (QuantificationSingleChartObserver chart in charts)
+					{
+						Assert.Equal(1.0, chart.XAxisMin);
+						Assert.Equal(4.0, chart.XAxisMax);
+					}
+					XAxis axis = (XAxis)typeof(QuantificationChartContainer).GetField("m_CommonXAxis", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(container);
+					Assert.InRange(axis.TheTransform.TransWorldToScreen_X(1) - axis.ChartArea.Left, -1, 1);
+					Assert.InRange(axis.TheTransform.TransWorldToScreen_X(4) - axis.ChartArea.Right, -1, 1);
+				}
+				finally
+				{
+					results.Dispose();
+				}
+			});
 		}
 	}
 }

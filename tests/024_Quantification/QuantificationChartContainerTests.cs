@@ -17,7 +17,7 @@ namespace Tests.QuantificationTests
 		/// A profile over 0, 1, 2 s as a calculator files it: under its ROI and channel, in its
 		/// ROI's colour.
 		/// </summary>
-		private static void AddProfile(QuantificationResults results, string roi, string channel, double[] values, Color color)
+		internal static void AddProfile(QuantificationResults results, string roi, string channel, double[] values, Color color)
 		{
 			Axis axis = new Axis();
 			Graph graph = new Graph(axis);
