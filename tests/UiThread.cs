@@ -20,17 +20,30 @@ namespace Tests
 			// class's statics while its static constructor still runs.
 			ManualResetEvent ready = new ManualResetEvent(false);
 			Control control = null;
+			Exception error = null;
 			Thread thread = new Thread(() =>
 			{
-				control = new Control();
-				IntPtr handle = control.Handle;
+				// Under Mono the X display seldom fails to open; the tests then fail instead of
+				// waiting for a thread that has ended.
+				try
+				{
+					control = new Control();
+					IntPtr handle = control.Handle;
+				}
+				catch (Exception e)
+				{
+					error = e;
+				}
 				ready.Set();
-				Application.Run();
+				if (error == null)
+					Application.Run();
 			});
 			thread.IsBackground = true;
 			thread.SetApartmentState(ApartmentState.STA);
 			thread.Start();
 			ready.WaitOne();
+			if (error != null)
+				throw new Exception("no UI thread", error);
 			s_Control = control;
 		}
 
