@@ -185,7 +185,8 @@ namespace Quantification
 		/// Coupled charts hand an x range chosen in the scaling dialog to all charts as the shared
 		/// view: a zoom, a range replacing the axis limits, or with auto x the data's range. The
 		/// whole range spans the data and the view, and the charts, the common axis and its scroll
-		/// bar follow at once. The view is no zoom of this chart's own, which has no scroll manager.
+		/// bar follow at once. The view is no zoom of this chart's own, which has no scroll manager,
+		/// and auto x, once handed over, is not kept, so that the chart follows the shared view.
 		/// </summary>
 		public override void ScalingChanged(RALVONOChartControl.ScalingEventArgs ScalingArgs)
 		{
@@ -196,6 +197,7 @@ namespace Quantification
 			if (m_ScrollManager != null && dViewXMax > dViewXMin)
 			{
 				ZoomStyle = EChartZoom.eNone;
+				m_eAutoScalingType &= ~EAutoScalingType.eAutoScale_X;
 				GlobalChartDimensions gd = (GlobalChartDimensions)m_QEntries.GlobalChartDimensionEntry.Value.Clone();
 				gd.ViewXMin = dViewXMin;
 				gd.ViewXMax = dViewXMax;

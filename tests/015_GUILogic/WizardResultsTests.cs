@@ -128,26 +128,14 @@ namespace Tests.GUILogicTests
 					List<QuantificationSingleChartObserver> charts = All(container).OfType<QuantificationSingleChartObserver>().ToList();
 					Assert.Equal(2, charts.Count);
 
-					// X 1..4 in the first chart's scaling dialog, then OK.
-					using (Timer timer = new Timer())
-					{
-						timer.Interval = 100;
-						timer.Tick += delegate
-						{
-							ChartScalingDialog dialog = Application.OpenForms.OfType<ChartScalingDialog>().FirstOrDefault(f => f.Visible);
-							if (dialog == null)
-								return;
-							timer.Stop();
-							dialog.Xmin = 1;
-							dialog.Xmax = 4;
-							dialog.DialogResult = DialogResult.OK;
-						};
-						timer.Start();
-						charts[0].RALVONOContextMenu.MenuCommands[0].PerformClick();
-					}
+					// Auto X in the first chart's scaling dialog, then X 1..4 in the second's: the
+					// first chart follows as well.
+					Scale(charts[0], dialog => All(dialog).OfType<ChartScalingPanel>().First().XAutoScaling = EAutoScalingType.eAutoScale_X);
+					Scale(charts[1], dialog => { dialog.Xmin = 1; dialog.Xmax = 4; });
 
 					foreach (QuantificationSingleChartObserver chart in charts)
 					{
+						chart.Refresh();
 						Assert.Equal(1.0, chart.XAxisMin);
 						Assert.Equal(4.0, chart.XAxisMax);
 					}
@@ -160,6 +148,28 @@ namespace Tests.GUILogicTests
 					results.Dispose();
 				}
 			});
+		}
+
+		/// <summary>
+		/// Opens the chart's scaling dialog from its context menu, sets it and closes it with OK.
+		/// </summary>
+		private static void Scale(QuantificationSingleChartObserver chart, Action<ChartScalingDialog> set)
+		{
+			using (Timer timer = new Timer())
+			{
+				timer.Interval = 100;
+				timer.Tick += delegate
+				{
+					ChartScalingDialog dialog = Application.OpenForms.OfType<ChartScalingDialog>().FirstOrDefault(f => f.Visible);
+					if (dialog == null)
+						return;
+					timer.Stop();
+					set(dialog);
+					dialog.DialogResult = DialogResult.OK;
+				};
+				timer.Start();
+				chart.RALVONOContextMenu.MenuCommands[0].PerformClick();
+			}
 		}
 	}
 }

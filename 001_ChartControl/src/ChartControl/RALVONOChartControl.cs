@@ -798,7 +798,8 @@ namespace ChartControl
 
 		/// <summary>
 		/// Opens the modal scaling dialog. While it is open, the dialog events apply changes live.
-		/// OK keeps the dialog values and cancel restores the state saved here. The fields are
+		/// OK keeps the dialog values and cancel restores the state saved here; both report the
+		/// scaling, as the live preview did. The fields are
 		/// written directly instead of through AutoScalingType, because that setter would clear
 		/// AutoScalingChangedByUser and trigger a repaint.
 		/// </summary>
@@ -889,6 +890,7 @@ namespace ChartControl
 				YScaling = eOldYScaling;
 				m_eAutoScalingType = eOldXAutoScaling | eOldYAutoScaling;
 				AutoScalingChangedByUser = bOldChangedByUser;
+				SetScaling();
 			}
 
 			dlg.EventMinMaxSettingsChanged -= new EventHandler(ScalingDialog_EventMinMaxSettingsChanged);

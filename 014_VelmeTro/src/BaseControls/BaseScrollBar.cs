@@ -151,7 +151,7 @@ namespace VelmeTro.BaseControls
 			Rectangle thumb = ThumbRectangle;
 			if (!thumb.IsEmpty && Enabled)
 			{
-				using (SolidBrush brush = new SolidBrush(RALVONOColor.GrayWhite))
+				using (SolidBrush brush = new SolidBrush(RALVONOColor.AgateGray))
 					g.FillRectangle(brush, thumb);
 			}
 			base.OnPaint(e);
