@@ -66,21 +66,11 @@ namespace Tests.GUILogicTests
 						.SelectMany(c => c.MenuCommands.Cast<MenuCommand>()).First(c => c.Text == "JPEG");
 
 					// Names the file in the save dialog once it runs.
-					using (Timer timer = new Timer())
+					OnModalDialog(jpeg, dialog =>
 					{
-						timer.Interval = 100;
-						timer.Tick += delegate
-						{
-							Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
-							if (dialog == null)
-								return;
-							timer.Stop();
-							All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-							dialog.AcceptButton.PerformClick();
-						};
-						timer.Start();
-						jpeg.PerformClick();
-					}
+						All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+						dialog.AcceptButton.PerformClick();
+					});
 					width = container.Width;
 				}
 				finally
@@ -155,20 +145,31 @@ namespace Tests.GUILogicTests
 		/// </summary>
 		private static void Scale(QuantificationSingleChartObserver chart, Action<ChartScalingDialog> set)
 		{
+			OnModalDialog(chart.RALVONOContextMenu.MenuCommands[0], dialog =>
+			{
+				set((ChartScalingDialog)dialog);
+				dialog.DialogResult = DialogResult.OK;
+			});
+		}
+
+		/// <summary>
+		/// Runs the command and hands the modal dialog it shows, once that runs, to the action.
+		/// </summary>
+		private static void OnModalDialog(MenuCommand command, Action<Form> act)
+		{
 			using (Timer timer = new Timer())
 			{
 				timer.Interval = 100;
 				timer.Tick += delegate
 				{
-					ChartScalingDialog dialog = Application.OpenForms.OfType<ChartScalingDialog>().FirstOrDefault(f => f.Visible);
+					Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
 					if (dialog == null)
 						return;
 					timer.Stop();
-					set(dialog);
-					dialog.DialogResult = DialogResult.OK;
+					act(dialog);
 				};
 				timer.Start();
-				chart.RALVONOContextMenu.MenuCommands[0].PerformClick();
+				command.PerformClick();
 			}
 		}
 	}
