@@ -247,7 +247,7 @@ namespace ChartControl
 						x1 = Math.Floor(x1);
 						x2 = Math.Floor(x2);
 
-						m_nLargeSteps = x1 - x2;
+						m_nLargeSteps = Math.Max(x1 - x2, 1);
 						m_nLargeTickCount = (int)m_nLargeSteps + 1;
 					}
 					else
