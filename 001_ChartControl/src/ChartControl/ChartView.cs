@@ -165,14 +165,19 @@ namespace ChartControl
 	if(xmin == xmax)
 	{
 	  xmax = xmin +1.0E-11;
+	  if(xmin == xmax)
+	  {
+	    xmin = 0.0;
+	    xmax = 1.0E-11;
+	  }
 	}
 	else
 	{
 	  double erg2 = 1.0;
 	  double diff = Math.Abs(xmax-xmin);
 	  double Digits = Math.Log10(diff);
-	  // Log10 of a zero span is negative infinity, for example after the equal-limit nudge is lost
-	  // in rounding, so the range falls back to 0..1e-11.
+	  // Log10 of a zero span is negative infinity, so the range falls back to 0..1e-11, as it does
+	  // above when the equal-limit nudge is lost in rounding.
 	  if(double.IsInfinity(Digits))
 	  {
 	    xmin = 0.0;
@@ -254,8 +259,8 @@ namespace ChartControl
 	// check below turns the range into 0..10.
 	if(ymin == ymax)
 	{
-	  ymax = ymax * 1.01;
-	  ymin = ymin * 0.99;
+	  ymax = ymax + Math.Abs(ymax) * 0.01;
+	  ymin = ymin - Math.Abs(ymin) * 0.01;
 	}
 	double erg2 = 1.0;
 	double diff = Math.Abs(ymax-ymin);
@@ -334,7 +339,7 @@ namespace ChartControl
 	{
 	  // Equal Z limits are widened only upward by 0.1%. Zero stays zero and is caught by the
 	  // infinity fallback to 0..10.
-	  zmax = zmax * 1.001;
+	  zmax = zmax + Math.Abs(zmax) * 0.001;
 	}
 	double erg2 = 1.0;
 	double diff = Math.Abs(zmax-zmin);
@@ -506,7 +511,7 @@ namespace ChartControl
       double Yw=0.0;
       if(YScaling == EScalingType.Linear)
       {
-	Yw = m_TheTransform.TransScreenToWorld_Y(dYs);
+	Yw = m_TheTransform.TransScreenToWorldLenght_DY(dYs);
       }
       if(YScaling == EScalingType.LogTen)
       {
