@@ -78,9 +78,9 @@ namespace ChartControl
 			// skipped.
 			try
 			{
-				// Combined by Union with the current clip. The extra pixel keeps the border's
+				// Combined by Intersect with the current clip. The extra pixel keeps the border's
 				// right and bottom edges inside.
-				grfx.SetClip(new RectangleF(ChartArea.X,ChartArea.Y,ChartArea.Width+1,ChartArea.Height+1),System.Drawing.Drawing2D.CombineMode.Union);
+				grfx.SetClip(new RectangleF(ChartArea.X,ChartArea.Y,ChartArea.Width+1,ChartArea.Height+1),System.Drawing.Drawing2D.CombineMode.Intersect);
 				if(XScaling==CommonDataStructures.EScalingType.LINEAR)
 					DrawXGridLines(grfx);
 				else if(XScaling==CommonDataStructures.EScalingType.LOG)
