@@ -458,7 +458,7 @@ namespace ChartControl
 		{
 			if (CalculateLogXScalingFactor())
 			{
-				double dbl = System.Math.Log10((double) dXw) / m_dXScaleFactor;
+				double dbl = System.Math.Log10((double) dXw) / m_dXLogScaleFactor;
 				return (double) dbl;
 			}
 			else return 1.0; //No 0 devisor
@@ -476,9 +476,9 @@ namespace ChartControl
 
 		public double TransLogWorldToScreenLenght_DY(double dYw)
 		{
-			if (CalculateScalingFactorY())
+			if (CalculateLogYScalingFactor())
 			{
-				double dbl = System.Math.Log10((double) dYw) / m_dYScaleFactor;
+				double dbl = System.Math.Log10((double) dYw) / m_dYLogScaleFactor;
 				return (double) dbl;
 			}
 			else return 1.0; //No 0 devisor
@@ -574,8 +574,8 @@ namespace ChartControl
 				for (int i = 0; i < points.Length; i++)
 				{
 					PointF pt = points[i];
-					list[i].X = (float) (m_Origin.X + (System.Math.Log10(pt.X) - System.Math.Log10(m_xmin)) / this.m_dXLogScaleFactor);
-					list[i].Y = (float) (m_Origin.Y - (System.Math.Log10(pt.Y) - System.Math.Log10(m_ymin)) / this.m_dYLogScaleFactor);
+					list[i].X = pt.X > 0 ? (float) (m_Origin.X + (System.Math.Log10(pt.X) - System.Math.Log10(m_xmin)) / this.m_dXLogScaleFactor) : 0;
+					list[i].Y = pt.Y > 0 ? (float) (m_Origin.Y - (System.Math.Log10(pt.Y) - System.Math.Log10(m_ymin)) / this.m_dYLogScaleFactor) : m_Origin.Y;
 				}
 			}
 			
