@@ -171,6 +171,7 @@ namespace ChartControl
 		/// </summary>
 		protected override void OnResize(EventArgs ea)
 		{
+			base.OnResize(ea);
 			Graphics grfx = CreateGraphics();
 			m_ChartArea = CalculateOptimalChartArea(grfx, ClientRectangle);
 
@@ -580,7 +581,7 @@ namespace ChartControl
 		/// px less on the right, and 5 px at the top when the X axis is drawn. The Y axis label
 		/// width, X axis height, a visible horizontal scroll bar and the range selection bar are
 		/// all taken off. Example: client 500×300, Y axis 40 px, X axis 20 px, no bars: result (42,
-		/// 5, 450, 280). A result of zero or negative size is possible for very small clients.
+		/// 5, 450, 275). A result of zero or negative size is possible for very small clients.
 		/// </summary>
 		public Rectangle CalculateOptimalChartArea(Graphics grfx, Rectangle ClientArea)
 		{
@@ -618,9 +619,9 @@ namespace ChartControl
 			chartArea.Y = drawArea.Y;
 			chartArea.X = (int)(drawArea.X + fYAxisWidth);
 			chartArea.Width = (int)(drawArea.Width - fYAxisWidth);
-			// Height is measured from the bottom of drawArea, so the top margin is already
-			// included.
-			chartArea.Height = (int)(drawArea.Bottom - fXAxisHeight);
+			// Height is taken from the height of drawArea, so the top margin is left out of
+			// it.
+			chartArea.Height = (int)(drawArea.Height - fXAxisHeight);
 			return chartArea;
 		}
 
@@ -2421,7 +2422,12 @@ namespace ChartControl
 
 				int iNumToRemove = m_RangeSelectionBar.NumberOfRangeMarkers - i;
 				for (int j = 0; j < iNumToRemove; j++)
-					RemoveRangeSelection(false);
+				{
+					if (m_RangeSelectionBar.NumberOfRangeMarkers > 1)
+						m_RangeSelectionBar.RemoveControl(m_RangeSelectionBar.NumberOfRangeMarkers - 1);
+					else
+						RemoveRangeSelection(false);
+				}
 			}
 		}
 		#endregion
