@@ -200,18 +200,21 @@ namespace ChartControl
 
 			// Non-positive bounds have no logarithm. X then falls back to five evenly spaced
 			// decades, while Y draws nothing.
+			double dLogOffset=0, dLogSpan=5;
 			if(!(dxMax<=0) && !(dxMin<=0))
 			
 			{
 				double xMaxexp10 = System.Math.Log10(dxMax);
 				double xMinexp10 = System.Math.Log10(dxMin);
+				dLogOffset = xMinexp10-System.Math.Floor(xMinexp10);
+				dLogSpan = xMaxexp10-xMinexp10;
 				
 				xMaxexp10 = System.Math.Floor(xMaxexp10);
 				xMinexp10 = System.Math.Floor(xMinexp10);
 				
 				// Decades between the floored exponents. The range 1 to 1000 gives 3 steps and 4
-				// major lines. If both bounds share a decade, steps are 0, the position becomes
-				// NaN and nothing is drawn.
+				// major lines. If both bounds share a decade, steps are 0 and the one major line
+				// lies at or left of the chart's left edge.
 				m_XMajorSteps = (xMaxexp10-xMinexp10);
 				m_nLargeTickCount_X =(int)m_XMajorSteps +1;
 			}
@@ -223,9 +226,9 @@ namespace ChartControl
 			for (int i = 0; i < m_nLargeTickCount_X; i++)
 			{
 				double dPixelPos,dPixelPos2;
-				// Major lines are evenly spaced from StartPoint. Width 300 over 3 decades puts one
-				// every 100 pixels.
-				dPixelPos = StartPoint.X+i*((ChartArea.Width)/(m_XMajorSteps));
+				// Major lines are placed by their log10 distance from the begin, like the data.
+				// Width 300 over 1 to 1000 puts one every 100 pixels.
+				dPixelPos = StartPoint.X+(i-dLogOffset)*((ChartArea.Width)/(dLogSpan));
 
 				if(!double.IsNaN(dPixelPos))
 				{
@@ -242,7 +245,7 @@ namespace ChartControl
 					// 2 falls at 30.1 and 5 at 69.9. 1 and 10 coincide with the major lines.
 					for (double tmp=1; tmp <=10; tmp++)
 					{
-						dPixelPos2 = dPixelPos+((ChartArea.Width)/(m_XMajorSteps))*System.Math.Log10(tmp);
+						dPixelPos2 = dPixelPos+((ChartArea.Width)/(dLogSpan))*System.Math.Log10(tmp);
 					
 						if(!double.IsNaN(dPixelPos2))
 						{
@@ -279,6 +282,8 @@ namespace ChartControl
 				return;
 			double yMaxexp10 = System.Math.Log10(dyMax);
 			double yMinexp10 = System.Math.Log10(dyMin);
+			double dLogOffset = yMinexp10-System.Math.Floor(yMinexp10);
+			double dLogSpan = yMaxexp10-yMinexp10;
 
 			yMaxexp10 = System.Math.Floor(yMaxexp10);
 			yMinexp10 = System.Math.Floor(yMinexp10);
@@ -290,7 +295,7 @@ namespace ChartControl
 			{
 				double dPixelPos,dPixelPos2;
 				// Subtracted because screen Y grows downward while values grow upward.
-				dPixelPos = StartPoint.Y-i*((ChartArea.Height)/(m_YMajorSteps));
+				dPixelPos = StartPoint.Y-(i-dLogOffset)*((ChartArea.Height)/(dLogSpan));
 
 				if(!double.IsNaN(dPixelPos))
 				{
@@ -306,7 +311,7 @@ namespace ChartControl
 				{
 					for (double tmp=1; tmp <=10; tmp++)
 					{
-						dPixelPos2 = dPixelPos-((ChartArea.Height)/(m_YMajorSteps))*System.Math.Log10(tmp);
+						dPixelPos2 = dPixelPos-((ChartArea.Height)/(dLogSpan))*System.Math.Log10(tmp);
 					
 						if(!double.IsNaN(dPixelPos2))
 						{

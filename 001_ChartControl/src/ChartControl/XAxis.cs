@@ -132,7 +132,7 @@ namespace ChartControl
 				EndPoint		= m_TheTransform.EndPoint_X;
 	
 				// Here we calculate the exponent of x (for instance order of magnitude difference from bases unit like "m")
-				int nExponent = 1;	
+				int nExponent = 0;	
 				// The range goes into the quantity so that the unit prefix matches the span of the
 				// axis, not either end. An inverted range gives a negative span.
 				double dRange = m_Quantity.Value = m_wEnd-m_wBegin;		// e.g. 0.027 will result in nExponent 3
@@ -309,17 +309,22 @@ namespace ChartControl
 				
 					double max=0;
 					double min=0;
+					double logBegin=0;
+					double logSpan=0;
 					// The log of a non-positive value is undefined, so a fixed 5 steps is used
 					// instead. Min stays 0, which labels the ticks 1 to 100000.
 					if( (m_wEnd <= 0 ) || (m_wBegin <=0 ))//if axis has negative values, dont draw axis scaling (0.00, 10.0)
 					{
 						m_nLargeSteps = 5;		//just provide dummy values so that we dont stop the graphics system by making a division by 0 
+						logSpan = m_nLargeSteps;
 						m_nLargeTickCount = (int)m_nLargeSteps + 1;
 					}
 					else
 					{
 						max = System.Math.Log10(m_wEnd); 
 						min = System.Math.Log10(m_wBegin);
+						logBegin = min;
+						logSpan = max - min;
 
 						// This floors both ends to whole decades. For example, 3..2000 gives min
 						// 0, max 3, and ticks at 1, 10, 100 and 1000.
@@ -333,10 +338,9 @@ namespace ChartControl
 					for (int i=0;i<m_nLargeTickCount;i++)	//Big ticks
 					{
 						double p = min + i;
-						// Decades are spaced evenly over the chart width. When both ends fall in
-						// the same decade, there are 0 steps and every tick lands at the same
-						// spot.
-						a = m_StartPoint.X + i * (ChartArea.Width) / m_nLargeSteps;
+						// Decades are placed by their distance in log10 from the axis begin,
+						// scaled so that the full log range spans the chart width.
+						a = m_StartPoint.X + (p - logBegin) * (ChartArea.Width) / logSpan;
 											
 						grfx.DrawLine(pen3, (float) a, m_DrawAxisRect.Top - m_MajorTickLength/2, (float)a, m_DrawAxisRect.Top + m_MajorTickLength/2);			
 												
@@ -355,7 +359,7 @@ namespace ChartControl
 							{
 								// Minor ticks sit at log10(2..9) of a decade. For example, 2 lies
 								// about 30 percent of the way to the next decade tick.
-								b = a + (ChartArea.Width) / m_nLargeSteps * System.Math.Log10(x);
+								b = a + (ChartArea.Width) / logSpan * System.Math.Log10(x);
 							
 								grfx.DrawLine(pen3, (float) b, m_DrawAxisRect.Top - m_MinorTickLength/2, (float)b, m_DrawAxisRect.Top + m_MinorTickLength/2);
 								b=0;
