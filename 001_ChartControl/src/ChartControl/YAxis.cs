@@ -89,6 +89,8 @@ namespace ChartControl
 
 		protected ChartAxisCalculator m_AxisCalculator;
 
+		private string m_ExpCaption = "";
+
 		#endregion
 		#region public properties
 		public bool Normalize
@@ -145,6 +147,8 @@ namespace ChartControl
 				if ( m_TheTransform == null )
 					return;
 
+				if (m_TheTransform.m_ymin >= m_wEnd)
+					WEnd = m_TheTransform.m_ymax;
 				WBegin	 = m_TheTransform.m_ymin;
 				WEnd	 = m_TheTransform.m_ymax;
 
@@ -274,6 +278,8 @@ namespace ChartControl
 					{
 						double Log10Max = Math.Log10(m_wEnd);
 						double Log10Min = Math.Log10(m_wBegin);
+						double Log10Begin = Log10Min;
+						double Log10Span = Log10Max - Log10Min;
 						// Decades are taken from whole powers of ten, e.g. 3 to 5000 gives
 						// Log10Min 0 and Log10Max 3, so three decades and four large ticks.
 						Log10Max = Math.Floor(Log10Max);
@@ -288,21 +294,24 @@ namespace ChartControl
 						for (int n = 0; n < m_nLargeTickCount; n++)					
 						{
 							WYPos = Log10Min + n;
-							// Decades are spaced evenly over the chart area height from the origin
-							// upward; when both bounds lie in one decade m_nLargeSteps is 0 and
-							// the division gives an infinite position.
-							YPos = StartPoint.Y - (n * (ChartArea.Height / m_nLargeSteps ));
+							// Decades are placed by their distance in log10 from the axis begin,
+							// scaled so that the full log range spans the chart area height; a
+							// decade below the begin gets no tick or label.
+							YPos = StartPoint.Y - ((WYPos - Log10Begin) * (ChartArea.Height / Log10Span));
 							// LARGE 
-							grfx.DrawLine(LargePen, 
-								m_DrawAxisRect.Right - m_MajorTickLength/2, (float)YPos, 
-								m_DrawAxisRect.Right + m_MajorTickLength/2, (float)YPos);
+							if (YPos < StartPoint.Y + 0.5)
+							{
+								grfx.DrawLine(LargePen, 
+									m_DrawAxisRect.Right - m_MajorTickLength/2, (float)YPos, 
+									m_DrawAxisRect.Right + m_MajorTickLength/2, (float)YPos);
 
-							DYPos =  System.Math.Pow(10, WYPos);
-							if (m_normalize)
-								DYPos /= m_TheTransform.m_ymax;
+								DYPos =  System.Math.Pow(10, WYPos);
+								if (m_normalize)
+									DYPos /= m_TheTransform.m_ymax;
 							
-							DrawLabel(grfx, (float)DYPos, 
-								m_DrawLabelRect.Right, (float)YPos);
+								DrawLabel(grfx, (float)DYPos, 
+									m_DrawLabelRect.Right, (float)YPos);
+							}
 
 							// Draw the small ticks
 							if (DrawMinorTicks && n < m_nLargeTickCount - 1)
@@ -310,10 +319,11 @@ namespace ChartControl
 								for (double i = 2; i <= 9; i++)
 								{
 									// SMALL
-									WYPos =  YPos - (ChartArea.Height / m_nLargeSteps * Math.Log10(i));
-									grfx.DrawLine(LargePen, 
-										m_DrawAxisRect.Right - m_MinorTickLength/2, (float)WYPos, 
-										m_DrawAxisRect.Right, (float)WYPos);
+									WYPos =  YPos - (ChartArea.Height / Log10Span * Math.Log10(i));
+									if (WYPos < StartPoint.Y + 0.5)
+										grfx.DrawLine(LargePen, 
+											m_DrawAxisRect.Right - m_MinorTickLength/2, (float)WYPos, 
+											m_DrawAxisRect.Right, (float)WYPos);
 									WYPos=0;
 								}
 							}
@@ -411,12 +421,15 @@ namespace ChartControl
 						// caption; smaller ranges are shown unscaled with three decimals.
 						if(exp > 3 || exp < -3)
 						{
-							DescText = m_Quantity.GetScientificNominator(value);
+							DescText = m_ExpCaption = m_Quantity.GetScientificNominator(value);
 						}
 						else
 						{
 							exp = 0;
 							precision = 3;
+							if (DescText == m_ExpCaption)
+								DescText = "";
+							m_ExpCaption = "";
 						}
 					}
 					else
@@ -424,6 +437,7 @@ namespace ChartControl
 					break;
 
 				case EAxisFormat.eNormal:
+					exp = 0;
 					break;
 			}
 			return exp;
