@@ -112,7 +112,8 @@ namespace TableControl.Controls
             m_SubItem = subItem;
             m_TableControl = TableControl;
 
-            // These entries are added on every call to Load.
+            // Every call to Load refills the list with these entries.
+            Items.Clear();
             Items.Add("choice 1");
             Items.Add("choice 2");
             Items.Add("choice 3");

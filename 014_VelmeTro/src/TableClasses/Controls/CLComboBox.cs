@@ -112,8 +112,8 @@ namespace TableClasses.Controls
 		}
 
 		/// <summary>
-		/// subItem must not be null. The three entries are appended to whatever Items already
-		/// holds, and the result is always true.
+		/// subItem must not be null. The three entries replace whatever Items already holds,
+		/// and the result is always true.
 		/// </summary>
 		public bool Load(int iRow, int iColumn, CLSubItem subItem, TableClasses.TableControl.TableView TableControl)
 		{
@@ -122,6 +122,7 @@ namespace TableClasses.Controls
 			m_SubItem = subItem;
 			m_TableControl = TableControl;
 			
+			Items.Clear();
 			Items.Add("choice 1");
 			Items.Add("choice 2");
 			Items.Add("choice 3");
