@@ -80,12 +80,13 @@ namespace CommonDataStructures.Annotations
 		}
 
 		/// <summary>
-		/// m_ChangeHelper is never assigned in this class, so subclasses or callers must set it
-		/// before Name or AnnColor change.
+		/// m_ChangeHelper is never assigned in this class, so notification is skipped while it
+		/// is not set.
 		/// </summary>
 		protected void OnAnnChanged()
 		{
-			m_ChangeHelper.ChangeSubjectEntry();
+			if (m_ChangeHelper != null)
+				m_ChangeHelper.ChangeSubjectEntry();
 		}
 	}
 }
