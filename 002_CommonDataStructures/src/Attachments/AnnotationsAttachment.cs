@@ -38,8 +38,7 @@ namespace CommonDataStructures.Attachments
     }
 
     /// <summary>
-    /// Always returns false, even after a successful load, because bRetVal is never set; callers
-    /// cannot use the result to detect success. Any parse error stops loading and keeps the
+    /// Returns true only when the whole node is read without error. Any parse error stops loading and keeps the
     /// annotations read so far.
     /// </summary>
     public override bool InitializeFromXML(XmlElement AttachmentNode)
@@ -158,6 +157,7 @@ namespace CommonDataStructures.Attachments
 
             }
           }
+          bRetVal = true;
         }
         catch (Exception e)
         {
