@@ -49,8 +49,8 @@ namespace CommonDataStructures.Attachments
 					bSuccess = true;
 					for (int i=0; i<iCount; i++)
 					{
-						XmlElement Node = (XmlElement) AttachmentNode.ChildNodes[i];
-						if (Node.Name == "LASER_LINE")
+						XmlElement Node = AttachmentNode.ChildNodes[i] as XmlElement;
+						if (Node != null && Node.Name == "LASER_LINE")
 						{
 							m_LaserLinesMap[ushort.Parse(Node.GetAttribute("LaserLineIndex"))] = byte.Parse(Node.GetAttribute("Intensity"));
 						}
@@ -58,6 +58,7 @@ namespace CommonDataStructures.Attachments
 				}
 				catch
 				{
+					bSuccess = false;
 				}
 			}
 			return bSuccess;
@@ -126,7 +127,7 @@ namespace CommonDataStructures.Attachments
 
 		public object Clone()
 		{
-			LaserLinesAttachment laserLine = new LaserLinesAttachment();
+			LaserLinesAttachment laserLine = (LaserLinesAttachment) MemberwiseClone();
 			// The map holds only ushort keys and byte values, so a shallow clone gives an
 			// independent copy.
 			laserLine.m_LaserLinesMap = (Hashtable) m_LaserLinesMap.Clone();
