@@ -27,8 +27,8 @@ namespace CommonDataStructures.Attachments
 		#region [Methods]
 
 		/// <summary>
-		/// Expects one child element per channel, each with x and y attributes. This always returns
-		/// false, and a parse error leaves the array partly filled.
+		/// Expects one child element per channel, each with x and y attributes. This returns true
+		/// on success, and a parse error leaves the array partly filled.
 		/// </summary>
 		public override bool InitializeFromXML(XmlElement AttachmentNode)
 		{
@@ -46,6 +46,7 @@ namespace CommonDataStructures.Attachments
 						m_PixelShiftArray[i].X = Int32.Parse(node.GetAttribute("x"));
 						m_PixelShiftArray[i].Y = Int32.Parse(node.GetAttribute("y"));
 					}
+					ret = true;
 				}
 				catch
 				{}
