@@ -47,12 +47,13 @@ namespace CommonDataStructures.Attachments
 							m_LUTs.Add(new LUT(node));
 						}
 					}
+					bSuccess = true;
 				}
 				catch
 				{
 				}
 			}
-			// The result stays false on every path, even when the LUTs load.
+			// The result is true only when every LUT child loads without error.
 			return bSuccess;
 		}
 
