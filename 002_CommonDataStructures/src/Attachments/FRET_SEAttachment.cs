@@ -49,6 +49,7 @@ namespace CommonDataStructures.Attachments
                             this.Beta = double.Parse(child.GetAttribute("Beta"), DefaultCultureInfo);
                             this.Gamma = double.Parse(child.GetAttribute("Gamma"), DefaultCultureInfo);
                             this.Delta = double.Parse(child.GetAttribute("Delta"), DefaultCultureInfo);
+                            bRet = true;
                             break;
                         }
                     }
@@ -57,7 +58,7 @@ namespace CommonDataStructures.Attachments
                 {
                 }
             }
-            // bRet is never set to true here, so this always returns false.
+            // bRet is true only when a Calibration child was read in full.
             return bRet;
         }
         
