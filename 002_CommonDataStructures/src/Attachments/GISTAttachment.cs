@@ -66,9 +66,9 @@ namespace CommonDataStructures.Attachments
 		/// </summary>
 		public override XmlElement ToXML()
 		{
-			// Only the base attachment node is written; the gain factor is not written back as an
-			// attribute.
+			// The base attachment node is written with the gain factor as an attribute.
 			XmlElement AttachmentNode = base.CreateAttachmentNode();
+			AttachmentNode.SetAttribute( "GainFactor", GISTGainFactor.ToString( "R", DefaultCultureInfo ) );
 			return AttachmentNode;
 		}
 		#endregion
