@@ -228,6 +228,7 @@ namespace CommonDataStructures
                         // a "dirty-flag" from a downloaded experiment indicates that there are modifications
                         // that still need to be uploaded (i.e. it is NOT saved)!
                         bool bSaved = (Obj.GetChangeFlagRecursive() == false);
+                        Obj.Dispose();
 
                         if (bSaved != m_ExperimentSaved)
                         {
