@@ -210,7 +210,7 @@ namespace CommonDataStructures
                 // stalls.
                 if (i != j)
                 {
-                    i -= direction;
+                    i += direction;
                     if (i != j)
                         j -= direction;
                 }
