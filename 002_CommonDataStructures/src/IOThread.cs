@@ -194,9 +194,6 @@ namespace CommonDataStructures
                         try
                         {
                             bSuccess = command.DoThreadedOperation();
-
-                            Command_UpdateIOThreadsSubjectNode updateCommand = new Command_UpdateIOThreadsSubjectNode(this);
-                            updateCommand.PostDo();
                         }
                         catch (System.Exception exc)
                         {
@@ -219,6 +216,12 @@ namespace CommonDataStructures
                             m_Commands.Remove(command);
                         }
                         m_bOperationInProgress = false;
+                    }
+
+                    if (command != null)
+                    {
+                        Command_UpdateIOThreadsSubjectNode updateCommand = new Command_UpdateIOThreadsSubjectNode(this);
+                        updateCommand.PostDo();
                     }
                 }
             }
