@@ -110,6 +110,18 @@ namespace CommonDataStructures
 		{
             InterfaceManager.Instance.InterfacesChanged -= new InterfaceManager.InterfacesChangedHandler(Instance_InterfacesChanged);
             PostMessage_DataContainerChange.GetHandler().Event -= new PostMessageChangeHandler(OnDataManager_Change);
+
+            if (this.m_ImageToolWnd != null)
+            {
+                this.m_ImageToolWnd.Dispose();
+                this.m_ImageToolWnd = null;
+            }
+
+            if (this.m_ImageTool != null)
+            {
+                this.m_ImageTool.Dispose();
+                this.m_ImageTool = null;
+            }
 		}
 
         private void Instance_InterfacesChanged(object sender, EventArgs e)
@@ -144,6 +156,7 @@ namespace CommonDataStructures
                 this.m_ImageTool.Dispose();
                 this.m_ImageTool = null;
                 this.m_ImageToolSubjectID = 0;
+                this.m_ImageToolStatus = null;
 
                 if (this.m_ImageToolWnd != null)
                 {
@@ -200,8 +213,8 @@ namespace CommonDataStructures
             {
                 foreach (InterfaceDescription Description in Interface_Window.GetWindowInterfaces())
                 {
-                    // Keeps looking after a successful connect, so when several windows match, the
-                    // last one that connects is kept.
+                    // Stops after a successful connect, so when several windows match, the
+                    // first one that connects is kept.
                     if (Description.Data == this.m_ImageTool.ProcessID)
                     {
                         this.m_ImageToolWnd = new Interface_Window(Description.Description, Description.Data);
@@ -211,12 +224,16 @@ namespace CommonDataStructures
                             this.m_ImageToolWnd.Dispose();
                             this.m_ImageToolWnd = null;
                         }
+                        else
+                        {
+                            break;
+                        }
                     }
                 }
             }
 
-            // The status object is set on the first connect and never cleared. After a disconnect,
-            // IsAvailable keeps its last published value.
+            // The status object is set on connect and cleared when the tool is dropped. While it
+            // is null, IsAvailable is published as false.
             if (this.m_ImageToolStatus == null)
             {
                 this.m_ImageToolSubjectNode.IsAvailable.Value = false;

@@ -407,6 +407,7 @@ namespace CommonDataStructures
                             DebugTracer Tracer = new DebugTracer();
                             Tracer.Write("Connected to Dye DB Window");
                             Tracer.Trace();
+                            break;
                         }
                     }
                 }
