@@ -373,8 +373,8 @@ namespace CommonDataStructures.LUTs
             {
               // Rounds and clamps to 65535 so floating accumulation cannot index past the table on
               // the last column.
-              curMemor = Math.Min(limit, (int)(curMemor + 0.5));
-              RGBColor rgbcolor = this.m_RGBValues16bit[(int)(curMemor + 0.5)];
+              int memIndex = Math.Min(limit, (int)(curMemor + 0.5));
+              RGBColor rgbcolor = this.m_RGBValues16bit[memIndex];
               *pLUT++ = rgbcolor.B;
               *pLUT++ = rgbcolor.G;
               *pLUT++ = rgbcolor.R;
