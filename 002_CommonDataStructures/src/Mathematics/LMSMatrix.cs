@@ -158,7 +158,7 @@ namespace CommonDataStructures.Mathematics
         }
 
         /// <summary>
-        /// resultVector must already have at least nCols entries; it is filled in place.
+        /// resultVector must already have at least nRows entries; it is filled in place.
         /// </summary>
         public void MultVector(Double[] vector, ref Double[] resultVector)
         {
@@ -166,13 +166,13 @@ namespace CommonDataStructures.Mathematics
                 return;
             int nCols = this.m_nColumns;
             int nRows = this.m_nRows;
-            for (int iCol = 0; iCol < nCols; iCol++)
+            for (int iCol = 0; iCol < nRows; iCol++)
             {
                 resultVector[iCol] = 0;
-                for (int i = 0; i < nRows; i++)
+                for (int i = 0; i < nCols; i++)
                 {
                     // Indexes with i * nRows + iCol, which reads element (iCol, i) under the
-                    // column-major layout only for square matrices.
+                    // column-major layout.
                     resultVector[iCol] += m_MatrixArray[i * nRows + iCol] * vector[i];
                 }
             }
@@ -188,7 +188,11 @@ namespace CommonDataStructures.Mathematics
         public static bool operator ==(LMSMatrix Ma, LMSMatrix Mb)
         {
 
-            // Operands are dereferenced without a null check, so comparing with null throws.
+            // A null operand is equal only to another null.
+            if (ReferenceEquals(Ma, Mb))
+                return true;
+            if (ReferenceEquals(Ma, null) || ReferenceEquals(Mb, null))
+                return false;
             bool bEqual;
 
             // Only total element count is compared, so a 2x3 and a 3x2 with the same data compare
@@ -214,6 +218,10 @@ namespace CommonDataStructures.Mathematics
         /// <returns></returns>
         public static bool operator !=(LMSMatrix Ma, LMSMatrix Mb)
         {
+            if (ReferenceEquals(Ma, Mb))
+                return false;
+            if (ReferenceEquals(Ma, null) || ReferenceEquals(Mb, null))
+                return true;
             bool bEqual;
 
             bEqual = Ma.m_Size == Mb.m_Size;
