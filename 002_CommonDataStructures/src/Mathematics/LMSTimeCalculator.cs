@@ -23,7 +23,7 @@ namespace CommonDataStructures.Mathematics
 
 			// The integer and fractional parts are split at either '.' or ',', so both decimal
 			// separators are accepted.
-			string firstNumber = dSeconds.ToString();
+			string firstNumber = dSeconds.ToString("0.###############");
 			string[] numbers = null;
 			double seconds = 0;
 			double subSeconds = 0;
