@@ -15,10 +15,9 @@ namespace CommonDataStructures.ROIs
         private String m_AnnText = "";
         private DateTime m_AnnDateTime = DateTime.Now;
         /// <summary>
-        /// The format string is stored as given. In .NET, "mm" means minutes and "hh" is the
-        /// 12-hour clock.
+        /// The format string is stored as given.
         /// </summary>
-        private String m_AnnDateTimeFormat = "dd/mm/yyyy hh:mm:ss";
+        private String m_AnnDateTimeFormat = "dd/MM/yyyy HH:mm:ss";
         /// <summary>
         /// Each instance creates its own Font, a GDI+ object. Clone copies this reference, so the
         /// original and the clone share one Font.
