@@ -40,9 +40,9 @@ namespace CommonDataStructures.ROIs
 				// Sector index times 10, modulo 60, matching the enum steps; example: h = 0.5
 				// gives S = 3.0 and value 30.
 				HSVBaseColorEnum I = (HSVBaseColorEnum) ((10 * (int)S) % 60);
-				// f is the position within the sector, 0..1; the enum value divided by 10 gives
+				// f is the position within the sector, 0..1; the integer part of S gives
 				// the sector start.
-				double f = S - ((int)I/10);
+				double f = S - (int)S;
 				double p = v * (1.0 - s);
 				double q = v * (1.0 - s * f);
 				double t = v * (1.0 - s * (1.0 - f));
