@@ -159,9 +159,9 @@ namespace CommonDataStructures.ROIs
                     else                     	
                     {
                         rm.Name += ID.ToString();
-					    // Remove from free index list
-					    m_IndexList.RemoveAt(0);
                     }
+					// Remove from free index list
+					m_IndexList.RemoveAt(0);
 				}
 
 				/********************** Color Management **************************/
@@ -266,13 +266,14 @@ namespace CommonDataStructures.ROIs
 				return m_ROIList[index];
 			}
 			// The old member is released before the new one is checked. If the new one is
-			// rejected, the slot keeps the old object although it is no longer a child.
+			// rejected, the slot is removed from the list.
 			set
 			{
 				//Update index list
 				RemoveMember(m_ROIList[index]);
+				m_ROIList.RemoveAt(index);
 				if (NewMember(value))
-					m_ROIList[index]=value;
+					m_ROIList.Insert(index, value);
 				//Sort all indexes
 				SortROIList();
 			}
