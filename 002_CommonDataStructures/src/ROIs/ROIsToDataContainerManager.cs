@@ -111,7 +111,6 @@ namespace CommonDataStructures.ROIs
 
 			// Only this constructor subscribes to container change messages.
 			PostMessage_DataContainerChange.GetHandler ().Event += new PostMessageChangeHandler(OnDataManager_Change);
-		    m_LastChildrenState = m_DCObject.Status.Children;
 			
 			// If the container set already has children, the ROI set is rebuilt from them.
 			// Otherwise the ROI set's ROIs are pushed into the container set.
@@ -139,6 +138,8 @@ namespace CommonDataStructures.ROIs
 					m_Children.Add (roiControler);
 				}
 			}
+
+		    m_LastChildrenState = m_DCObject.Status.Children;
 
 			// InitObserver registers m_Roi, so m_Roi must be set before it runs.
 			InitObserver ();
@@ -335,6 +336,8 @@ namespace CommonDataStructures.ROIs
 				single.Transformation = desc.Transformation;
 				single.ROIColor = Color.FromArgb ((int) desc.Color);
 				single.Vertices = desc.Vertices;
+				single.IsClosed = desc.IsClosed;
+				single.Inverted = desc.Inverted;
 				single.Name = roi1.Name;
 				single.DataManagerROI = roi1;
 				
