@@ -189,7 +189,8 @@ namespace CommonDataStructures.ROIs
             Matrix TransformMatrix = Trans.CreateMatrix();
             // Transforms a copy, leaving the stored vertices in local coordinates.
             PointF[] TransformedPoints = (PointF[])Vertices.Clone();
-            TransformMatrix.TransformPoints(TransformedPoints);
+            if (TransformedPoints.GetLength(0) > 0)
+                TransformMatrix.TransformPoints(TransformedPoints);
             ROIBounds Bounds = new ROIBounds();
             Boolean FirstVertex = true;
 
