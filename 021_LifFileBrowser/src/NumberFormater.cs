@@ -216,11 +216,11 @@ namespace LifFileBrowser
 
             double dValue = m_Value;
             string strFixed = "";
-            // Values outside 0.001..999999 are scaled by an SI power. Zero and negatives also land
-            // here, and Math.Log10 of them is not a finite number.
-            if (dValue > 999999 || dValue < 0.001)
+            // Values whose magnitude is outside 0.001..999999 are scaled by an SI power. Zero is not
+            // scaled.
+            if (dValue != 0 && (Math.Abs(dValue) > 999999 || Math.Abs(dValue) < 0.001))
             {
-                int nPotenz = RALVONOUnits.GetNextPotential(Math.Log10(dValue));
+                int nPotenz = RALVONOUnits.GetNextPotential(Math.Log10(Math.Abs(dValue)));
                 dValue = Math.Round(dValue / Math.Pow(10, nPotenz), 2);
                 strFixed = dValue.ToString() + " " + GetScientificNominator(m_Value);
             }
@@ -250,9 +250,9 @@ namespace LifFileBrowser
             Double dValue = m_Value;
             string dFixed;
 
-            if (dValue > 999999 || dValue < 0.001)
+            if (dValue != 0 && (Math.Abs(dValue) > 999999 || Math.Abs(dValue) < 0.001))
             {
-                int nPotenz = RALVONOUnits.GetNextPotential(Math.Log10(dValue));
+                int nPotenz = RALVONOUnits.GetNextPotential(Math.Log10(Math.Abs(dValue)));
 
                 dValue = Math.Round(dValue / Math.Pow(10, nPotenz), precision);
 

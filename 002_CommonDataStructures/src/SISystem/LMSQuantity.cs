@@ -254,12 +254,12 @@ namespace CommonDataStructures.SISystem
             {
                 double value = m_Value;
                 string retVal;
-                // Unitless values outside [0.001, 999999] are scaled by the power returned for
-                // their log10 and given a "10E" suffix. Zero and negative values also land here,
-                // because they are below 0.001.
-                if (value > 999999 || value < 0.001 )
+                // Unitless values whose magnitude is outside [0.001, 999999] are scaled by the power
+                // returned for the log10 of their magnitude and given a "10E" suffix. Zero is not
+                // scaled.
+                if (value != 0 && (System.Math.Abs(value) > 999999 || System.Math.Abs(value) < 0.001))
                 {
-                    int potential = LMSUnits.GetNextPotential( System.Math.Log10(value) );
+                    int potential = LMSUnits.GetNextPotential( System.Math.Log10(System.Math.Abs(value)) );
                     value = System.Math.Round( value / System.Math.Pow(10.0, potential) , 2);
                     retVal = value.ToString() + " " + GetScientificNominator(m_Value);
                 }
@@ -304,9 +304,9 @@ namespace CommonDataStructures.SISystem
             {
                 double value = m_Value;
                 string retVal;
-                if ( value > 999999 || value < 0.001 )
+                if ( value != 0 && (System.Math.Abs(value) > 999999 || System.Math.Abs(value) < 0.001) )
                 {
-                    int potential = LMSUnits.GetNextPotential( System.Math.Log10(value) );
+                    int potential = LMSUnits.GetNextPotential( System.Math.Log10(System.Math.Abs(value)) );
                     value = System.Math.Round( value / System.Math.Pow(10.0, potential) , precision);
                     // This overload joins the mantissa and the suffix with no space between them,
                     // while ToString(EnumDataFormat) inserts one.
