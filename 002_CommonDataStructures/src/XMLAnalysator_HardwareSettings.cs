@@ -127,7 +127,8 @@ namespace CommonDataStructures
 
 			// The XPath starts with "//", so it searches the whole owner document, not only below
 			// the setting node.
-			XmlNode node = Setting.ScannerSetting.GetSettingNode().SelectSingleNode("//ScannerSettingRecord[@Identifier='bIsSequential']");
+			XmlNode settingNode = Setting.ScannerSetting.GetSettingNode();
+			XmlNode node = (settingNode == null) ? null : settingNode.SelectSingleNode("//ScannerSettingRecord[@Identifier='bIsSequential']");
 			XmlElement el = node as System.Xml.XmlElement;
 			bool ret = false;
 			if (el != null)
@@ -256,6 +257,10 @@ namespace CommonDataStructures
 			else
 			{
 				// Acquire mirror setting.
+				if ((this.m_CropAttachment != null) && (channelIndex < this.m_CropAttachment.OriginalChannelIndexList.Count))
+				{
+					channelIndex = (ushort)this.m_CropAttachment.OriginalChannelIndexList[channelIndex];
+				}
 				string SPMirrorChannel = "SP Mirror Channel ";
 				// Mirror names are 1-based, so channel index 0 matches "SP Mirror Channel 1".
 				SPMirrorChannel += (channelIndex + 1).ToString();
