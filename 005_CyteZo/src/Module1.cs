@@ -3391,7 +3391,7 @@ internal unsafe partial class Module1 {
         HNav) {
         // The native string buffer is copied into a managed string before the call. The buffer is
         // not kept, so the native string may change afterwards without effect.
-        bool result = GetMainApp((NativeHandleTwo*)((byte*)(self) + 44)).ShowHelp(new string(GetStringBuffer(Nav)), HNav);
+        bool result = GetMainApp((NativeHandleTwo*)((byte*)(self) + 44)).ShowHelp(new string((sbyte*)GetStringBuffer(Nav)), HNav);
         return result;
     }
 
@@ -3562,7 +3562,7 @@ internal unsafe partial class Module1 {
         #pragma warning restore 436
         Story) {
         // Test returns nothing here. The result is always true whatever the test did.
-        GetRouterTest((NativeHandleThree*)((byte*)(self) + 44)).Test(new string(GetStringBuffer(Story)));
+        GetRouterTest((NativeHandleThree*)((byte*)(self) + 44)).Test(new string((sbyte*)GetStringBuffer(Story)));
         bool result = true;
         return result;
     }
