@@ -563,7 +563,7 @@ namespace ObraDex
             string sTestTime = dtTestTime.UtcDateTime.ToString("yyyy-MM-ddTHH:mm:ss");
             sTestTime += (dtTestTime.Offset >= TimeSpan.Zero) 
                                      ? string.Format("T+{0:00}{1:00}", dtTestTime.Offset.Hours, dtTestTime.Offset.Minutes) 
-                                     : string.Format("T-{0}{1}", dtTestTime.Offset.Hours, dtTestTime.Offset.Minutes);
+                                     : string.Format("T-{0:00}{1:00}", -dtTestTime.Offset.Hours, -dtTestTime.Offset.Minutes);
 
             return sTestTime;
         }
@@ -601,6 +601,10 @@ namespace ObraDex
                     // The offset digits are read as hhmm, e.g. 0200 gives 2 hours 0 minutes and
                     // 0530 gives 5 hours 30 minutes.
                     TimeSpan tsUTCOffset = new TimeSpan(nTimeZoneOffsetHHmm / 100, nTimeZoneOffsetHHmm % 100, 0);
+                    if (sTestTime.Contains("T-"))
+                    {
+                        tsUTCOffset = tsUTCOffset.Negate();
+                    }
                     
                     dtReturnValue = new DateTime(nYear, nMonth, nDay, nHour, nMinute, nSecond);
                     // Adding the offset to the stored UTC time gives local wall-clock time; the
