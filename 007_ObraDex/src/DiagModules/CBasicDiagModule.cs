@@ -201,17 +201,16 @@ namespace ObraDex.DiagModules
         }
 
         /// <summary>
-        /// Formats the time as UTC with the offset appended, for example 2:30 local at +01:00 gives
-        /// "...T01:30:00+0100". A negative offset of less than one hour still gets "+" because only
-        /// Hours is tested, and a negative minute part prints as "-30".
+        /// Formats the clock time of the value with its offset appended, for example 2:30 local at
+        /// +01:00 gives "...T02:30:00+0100".
         /// </summary>
         private string getTimeinFormat(DateTimeOffset Time)
         {
             string sResult = "";
-            sResult = Time.UtcDateTime.ToString("yyyy-MM-ddTHH:mm:ss");
-            if (Time.Offset.Hours >= 0) sResult += "+";
+            sResult = Time.DateTime.ToString("yyyy-MM-ddTHH:mm:ss");
+            if (Time.Offset >= TimeSpan.Zero) sResult += "+";
             else sResult += "-";
-            sResult += Time.Offset.Hours.ToString("00") + Time.Offset.Minutes.ToString("00");
+            sResult += Math.Abs(Time.Offset.Hours).ToString("00") + Math.Abs(Time.Offset.Minutes).ToString("00");
             return sResult;
         }
 
@@ -290,13 +289,21 @@ namespace ObraDex.DiagModules
             CDiagError DiagError)
         {
             // The fields are written only if the lock is free at that moment, and the update is
-            // skipped otherwise. The lock is never released here, and sDiagName and bIsRunning are
-            // not used.
-            if (System.Threading.Monitor.TryEnter(m_DiagStatus))
+            // skipped otherwise. The lock is released once the fields are written, and sDiagName
+            // and bIsRunning are not used.
+            CDiagModuleStatus lockedStatus = m_DiagStatus;
+            if (System.Threading.Monitor.TryEnter(lockedStatus))
             {
-                m_DiagStatus.DiagStep = DiagStep;
-                m_DiagStatus.bInitialised = bInitialised;
-                m_DiagStatus.ErrorCode = DiagError;
+                try
+                {
+                    m_DiagStatus.DiagStep = DiagStep;
+                    m_DiagStatus.bInitialised = bInitialised;
+                    m_DiagStatus.ErrorCode = DiagError;
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(lockedStatus);
+                }
             }
 
         }
