@@ -95,7 +95,16 @@ namespace ObraDex.DiagModules
                 sText = "Calling LCSJob Status: " + DiagStatus.ErrorCode.ToString();
                 CLogger.GetInstance().LogAppend(this.sDiagModuleName, CLogger.eLogLevel.eVerbose, System.DateTime.Now, sText);
             }
-			catch {}
+			catch (System.Exception ex)
+			{
+				bRet = false;
+				DiagStatus.ErrorCode.eDiagError = CDiagError.eDiagErrorCode.eError;
+				try
+				{
+					CLogger.GetInstance().LogAppend(this.sDiagModuleName, CLogger.eLogLevel.eVerbose, System.DateTime.Now, "Calling LCSJob failed: " + ex.Message);
+				}
+				catch {}
+			}
 
 			return bRet;
 		}
