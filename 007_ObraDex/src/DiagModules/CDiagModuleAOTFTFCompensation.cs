@@ -132,7 +132,7 @@ namespace ObraDex.DiagModules
         sResultValues += ("0x" + iresult.ToString("X8"));
 
         // overall result
-        if (AOTFResult.bPassed == true)
+        if (AOTFResult.bPassed == true && (bFirstrun || bRet))
         {
           DiagStatus.ErrorCode.eDiagError = CDiagError.eDiagErrorCode.eSuccess;
           bRet = true;
