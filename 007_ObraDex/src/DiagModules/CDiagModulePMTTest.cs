@@ -183,8 +183,8 @@ namespace ObraDex.DiagModules
                         resultString += "Passed";
                     }
 
-                    bRet = true;
-                    diagModuleStatus.ErrorCode.eDiagError = CDiagError.eDiagErrorCode.eSuccess;
+                    bRet = bFirst || bRet;
+                    diagModuleStatus.ErrorCode.eDiagError = bRet ? CDiagError.eDiagErrorCode.eSuccess : CDiagError.eDiagErrorCode.eError;
                 }
                 else
                 {
