@@ -183,8 +183,7 @@ namespace ObraDex.DiagModules
 			string TestResultString = string.Empty;
 			string TestResultDetails = string.Empty;
 			bool bFirstTest = true;
-			// Status and bRetValue are overwritten for each device in turn, so their final values
-			// follow the last result in the list.
+			// Status and bRetValue show success only when every device in the list has passed.
 			foreach(CAOTFPowerTestResult PowerTestResult in alPowerTestResults)
 			{
 				if (!bFirstTest)
@@ -195,7 +194,7 @@ namespace ObraDex.DiagModules
 				string resultString = (PowerTestResult.bPassed) ? "Passed" : "Failed";
 				TestResultString += PowerTestResult.AOTFdevice.sName + "=" + resultString;
 
-				if (PowerTestResult.bPassed)
+				if (PowerTestResult.bPassed && (bFirstTest || bRetValue))
 				{
 					status.ErrorCode.eDiagError = CDiagError.eDiagErrorCode.eSuccess;
 					TestResultDetails = " ";
