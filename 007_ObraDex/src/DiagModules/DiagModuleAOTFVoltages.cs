@@ -104,8 +104,8 @@ namespace ObraDex.DiagModules
             String sAllDevPassed = String.Empty;
             String sAllDevVals = String.Empty;
             Boolean bFirst = true;
-            // With several boards the final error code and the return value come from the last
-            // board only, so an earlier failure is masked by a later pass. With no boards bResult
+            // With several boards any failing board sets the final error code to eError and the
+            // return value to false. With no boards bResult
             // stays false, the error stays eError, and empty strings are still sent.
             foreach (CAOTFVoltageTestResult TestResult in TestResults)
             {
@@ -125,7 +125,7 @@ namespace ObraDex.DiagModules
                 //create value result
                 sAllDevVals = sAllDevVals + "0x" + TestResult.AOTFdevice.iDiagTestResult.ToString("X8");
 
-                if (TestResult.bPassed)
+                if (TestResult.bPassed && (bFirst || bResult))
                 {
                     lDiagStatus.ErrorCode.eDiagError = CDiagError.eDiagErrorCode.eSuccess;
                     bResult = true;
