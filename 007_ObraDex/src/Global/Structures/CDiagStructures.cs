@@ -84,7 +84,7 @@ namespace ObraDex.Global.Structures
       /// <summary>
       /// Scratchpad for union, ignore - filler
       /// </summary>
-      [FieldOffset(20)]
+      [FieldOffset(24)]
       public string dummystring;
   }
   /// <summary>
@@ -120,7 +120,7 @@ namespace ObraDex.Global.Structures
       /// <summary>
       /// OneWire Stepper/Conventional
       /// </summary>
-      [FieldOffset(20)]
+      [FieldOffset(24)]
       public string StepperPositionConventionalName;
   }
 
@@ -159,15 +159,15 @@ namespace ObraDex.Global.Structures
       public string StepperPositionMinName;
 
       /// <summary>StepperPositionMax</summary>
-      [FieldOffset(20)]
+      [FieldOffset(24)]
       public string StepperPositionMaxName;
         
       /// <summary>PhysicalPositionMin</summary>
-      [FieldOffset(24)]
+      [FieldOffset(32)]
       public string PhysicalPositionMinName;
 
       /// <summary>PhysicalPositionMax</summary>
-      [FieldOffset(28)]
+      [FieldOffset(40)]
       public string PhysicalPositionMaxName;
   }
 }

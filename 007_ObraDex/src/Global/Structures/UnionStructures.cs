@@ -31,7 +31,7 @@ namespace ObraDex.Global.Structures
 
         [FieldOffset(16)]
         public String StepperPositionMinLeftName;
-        [FieldOffset(20)]
+        [FieldOffset(24)]
         public String StepperPositionMinRightName;
     };
 
@@ -58,11 +58,11 @@ namespace ObraDex.Global.Structures
 
         [FieldOffset(16)]
         public String StepperPositionMinName;
-        [FieldOffset(20)]
-        public String StepperPositionMaxName;
         [FieldOffset(24)]
+        public String StepperPositionMaxName;
+        [FieldOffset(32)]
         public String StepperPosition90Name;
-        [FieldOffset(28)]
+        [FieldOffset(40)]
         public String dummystring;
     };
 
@@ -118,11 +118,11 @@ namespace ObraDex.Global.Structures
 
         [FieldOffset(16)]
         public String StepperPositionParkName;
-        [FieldOffset(20)]
-        public String StepperPositionMirrorName;
         [FieldOffset(24)]
+        public String StepperPositionMirrorName;
+        [FieldOffset(32)]
         public String StepperPositionInsertedName;
-        [FieldOffset(28)]
+        [FieldOffset(40)]
         public String dummystring;
     };
 }
