@@ -148,20 +148,46 @@ namespace ObraDex.HWInterface
                     // ID, e.g. 3527700 gives 277. A value under five digits throws.
                     int currFWFam = Convert.ToInt32(lMachineType.ToString().Substring(2, 3), 10);
 
-                    // The first device is always named from its port and is not checked for
-                    // channels, type or compensation, so its coefficients have no factory setting
-                    // to compare with.
-                    oInfo.sName = CAOTFIDs.IDtoString((short)oInfo.nAOTFPort);
+                    // The first device is named, checked for channels, type and compensation
+                    // the same way as every later device.
+                    if (currFWFam == 277)
+                    {
+                        oInfo.sName = CAOTFIDs.IDtoString((short)oInfo.nAOTFPort);
+                    }
+                    else
+                    {
+                        oInfo.sName = (string)AOTFDeviceNames[currFWFam];
+                    }
 
-                    oInfo.nChannels = 0;
-                    oInfo.cType = '0';
-                    oInfo.nTempCompMode = 0;
+                    int[] nFirstVersion = CNetInstance.GetAOTFCTIVersion(oInfo.nAOTFPort);
+                    oInfo.nChannels = getSupportedAOTFChannels(oInfo.nAOTFPort, nFirstVersion[0] & 0x00ff);
+                    oInfo.cType = CNetInstance.GetAOTFType(oInfo.nAOTFPort);
+                    oInfo.nTempCompMode = CFirmwareInterface.GetAOTFTempCompMode(oInfo.nAOTFPort);
 
                     float[] fFaktorySetting = new float[5];
-                    // The limits are set for the first device even though its factory setting
-                    // stays all zero.
+                    // The limits are set as a default; the factory setting stays all zero
+                    // unless the device has a known factory curve below.
                     float[] fCoeffLimit = new float[5] { 0.0000001f, 0.00000001f, 0.0000000001f, 0.0000000000001f, 0.0f };
                     oInfo.SetTempCoeffSettings(fFaktorySetting, fCoeffLimit);
+                    if (oInfo.nTempCompMode != 0)
+                    {
+                        oInfo.fTempCoeff = CFirmwareInterface.GetAOTFTempCoefficients(oInfo.nAOTFPort);
+                        if ((oInfo.sName == CAOTFIDs.IDtoString(0))
+                            || (oInfo.sName == CAOTFIDs.IDtoString(6)))
+                        {
+                            fFaktorySetting = new float[5] { 2.621396E-2f, -4.33007E-4f, 3.114905E-6f, 0.0f, 0.0f };
+                            fCoeffLimit = new float[5] { 0.0000001f, 0.000000001f, 0.00000000001f, 0.0f, 0.0f };
+                            oInfo.SetTempCoeffSettings(fFaktorySetting, fCoeffLimit);
+                        }
+                        if ((oInfo.sName == CAOTFIDs.IDtoString(1))
+                            || (oInfo.sName == CAOTFIDs.IDtoString(7))
+                            || (oInfo.sName == CAOTFIDs.IDtoString(5)))
+                        {
+                            fFaktorySetting = new float[5] { -0.1465902f, 0.003888571f, -3.183898E-05f, 8.87547E-08f, 0.0f };
+                            fCoeffLimit = new float[5] { 0.0000001f, 0.00000001f, 0.0000000001f, 0.0000000000001f, 0.0f };
+                            oInfo.SetTempCoeffSettings(fFaktorySetting, fCoeffLimit);
+                        }
+                    }
 
                     AOTFDevices.Add(oInfo);
 
