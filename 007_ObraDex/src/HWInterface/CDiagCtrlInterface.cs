@@ -260,6 +260,7 @@ namespace ObraDex.HWInterface
         else
         {
           bRet = false;
+          break;
         }
       }
       
@@ -295,7 +296,10 @@ namespace ObraDex.HWInterface
       if (m_bConnected)
       {
         //sends sample request
-        m_DrvUSBIO.VendorRequestRead((int)eVendorRequest.GET_ADC, (int)VoltageChannel, 0, bDataRead.Length, ref bDataRead);
+        if (m_DrvUSBIO.VendorRequestRead((int)eVendorRequest.GET_ADC, (int)VoltageChannel, 0, bDataRead.Length, ref bDataRead) == false)
+        {
+          bDataRead = new byte[2];
+        }
       }
       //convert read data to short
       sValue = BitConverter.ToInt16(bDataRead, 0);
