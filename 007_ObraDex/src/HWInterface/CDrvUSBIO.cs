@@ -43,6 +43,7 @@ namespace ObraDex.HWInterface
 			bool bSuccess = false;
 			if (this.m_bDeviceReady == true)
 			{
+				bSuccess = true;
 				m_USBIODevice.ResetDevice(out m_nStatus);
 				if (m_nStatus != 0)
 				{
@@ -232,7 +233,9 @@ namespace ObraDex.HWInterface
                     if (m_nStatus != 0 && m_nStatus != -536866811)
                     {
                         Console.WriteLine(m_USBIODevice.ErrorText(this.m_nStatus));
+                        this.m_USBIODevice.CloseDevice();
                         bResult = false;
+                        return bResult;
                     }
 					this.m_bDeviceReady = true;
 					bResult = true;
