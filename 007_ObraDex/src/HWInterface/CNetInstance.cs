@@ -232,8 +232,7 @@ namespace ObraDex.HWInterface
                 nret = 3;
                 nRecvRet = GetInstance().ReceiveSync(ref byteRet, nret);
                 // The last two received bytes are dropped; they are taken to be the line
-                // terminator. Because of this, the sRecvOK comparisons, which include "\r\n", only
-                // match if the reply carries extra bytes after it.
+                // terminator, so the callers compare the reply with "O.K." as well as sRecvOK.
                 for (int i = 0; i < nRecvRet - 2; i++)
                 {
                     szRet += Convert.ToChar(byteRet[i]);
@@ -323,11 +322,10 @@ namespace ObraDex.HWInterface
         {
             try
             {
-                // The number is formatted with the current culture, so a double can be sent with a
-                // comma decimal separator. The culture-invariant formatting in
-                // SetAOTFTempCoefficients avoids this.
+                // The double overload formats the number with the invariant culture, as
+                // SetAOTFTempCoefficients does, so the device always gets '.' as the separator.
                 string szValue = ReceiveValue(String.Format(command + " " + device + "," + newvalue + "\r\n"));
-                if (szValue == sRecvOK)
+                if ((szValue == sRecvOK) || (szValue == "O.K."))
                     return true;
                 else
                     return false;
@@ -343,8 +341,8 @@ namespace ObraDex.HWInterface
         {
             try
             {
-                string szValue = ReceiveValue(String.Format(command + " " + device + "," + newvalue + "\r\n"));
-                if (szValue == sRecvOK)
+                string szValue = ReceiveValue(String.Format(command + " " + device + "," + newvalue.ToString(CultureInfo.InvariantCulture) + "\r\n"));
+                if ((szValue == sRecvOK) || (szValue == "O.K."))
                     return true;
                 else
                     return false;
@@ -1077,7 +1075,7 @@ namespace ObraDex.HWInterface
             try
             {
                 string ret = ReceiveValue("sxgalvotype " + Type + "\r\n");
-                if (ret == sRecvOK)
+                if ((ret == sRecvOK) || (ret == "O.K."))
                     return true;
                 else
                     return false;
@@ -1106,9 +1104,9 @@ namespace ObraDex.HWInterface
         {
             try
             {
-                // ControlValue is formatted with the current culture as well. The reply is
+                // ControlValue is formatted with the invariant culture as well. The reply is
                 // ignored, so true only means no exception was thrown.
-                string ret = ReceiveValue(String.Format("sgalvoctrl " + Channel + "," + Mode + "," + ControlValue + "\r\n"));
+                string ret = ReceiveValue(String.Format("sgalvoctrl " + Channel + "," + Mode + "," + ControlValue.ToString(CultureInfo.InvariantCulture) + "\r\n"));
                 return true;
             }
             catch
@@ -1137,7 +1135,7 @@ namespace ObraDex.HWInterface
             try
             {
                 string ret = ReceiveValue("sfreq " + frequency + "\r\n");
-                if (ret == sRecvOK)
+                if ((ret == sRecvOK) || (ret == "O.K."))
                     return true;
                 else
                     return false;
@@ -1570,9 +1568,9 @@ namespace ObraDex.HWInterface
             {
                 // Scales by 4096 to give 12 fractional bits, the same format that
                 // ConvertFixHexStringToFloatString reads back. Example: 2.5 becomes 10240
-                // (0x2800). A negative RegisterValue does not survive the cast to UInt64 as a
-                // small two's-complement value.
-                UInt64 regval = (UInt64)(RegisterValue * 4096.0);
+                // (0x2800). A negative RegisterValue is cast through Int64, so it arrives as a
+                // two's-complement value.
+                UInt64 regval = (UInt64)(Int64)(RegisterValue * 4096.0);
                 UInt32 reglo, reghi;
                 reglo = (UInt32)(regval & 0xFFFFFFFF);
                 reghi = (UInt32)(regval >> 32);
@@ -1580,7 +1578,7 @@ namespace ObraDex.HWInterface
                 // in reglo.
                 reghi &= 0xF;
                 string value = ReceiveValue(String.Format("wdspmem " + dsp_reg_base + "," + Register + ", " + reghi + ", " + reglo + "\r\n"));
-                if (value == sRecvOK)
+                if ((value == sRecvOK) || (value == "O.K."))
                     return true;
                 else
                     return false;
@@ -1669,7 +1667,7 @@ namespace ObraDex.HWInterface
             try
             {
                 string ret = ReceiveValue(String.Format("spsd " + DacValue + "\r\n"));
-                if (ret == sRecvOK)
+                if ((ret == sRecvOK) || (ret == "O.K."))
                     return true;
                 else
                     return false;
@@ -1746,7 +1744,7 @@ namespace ObraDex.HWInterface
             try
             {
                 string ret = ReceiveValue(String.Format("flowctrlsparams " + FunctionCode + ", " + Interval + ", " + Trigger + ",\r\n"));
-                if (ret == sRecvOK)
+                if ((ret == sRecvOK) || (ret == "O.K."))
                     return true;
                 else
                     return false;
@@ -1797,7 +1795,7 @@ namespace ObraDex.HWInterface
             try
             {
                 string ret = ReceiveValue(String.Format("shutterstimeout " + FunctionCode + ", -1, " + Timeout + ",\r\n"));
-                if (ret == sRecvOK)
+                if ((ret == sRecvOK) || (ret == "O.K."))
                     bRetVal = true;
             }
             catch
@@ -1833,7 +1831,7 @@ namespace ObraDex.HWInterface
             try
             {
                 string ret = ReceiveValue(String.Format("shuttersmode " + FunctionCode + ", -1, " + OperationMode + ",\r\n"));
-                if (ret == sRecvOK)
+                if ((ret == sRecvOK) || (ret == "O.K."))
                     bRetVal = true;
             }
             catch
@@ -1888,7 +1886,7 @@ namespace ObraDex.HWInterface
             {
                 string sx = ("SHUTTERSSTATE " + FunctionCode.ToString() + ", -1, " + nState.ToString() + "\r\n");
                 String value = ReceiveValue(String.Format(sx));
-                if (value == sRecvOK)
+                if ((value == sRecvOK) || (value == "O.K."))
                     bRetVal = true;
             }
             catch
@@ -1909,7 +1907,7 @@ namespace ObraDex.HWInterface
                 // The trailing comma is sent as part of the command, as in the other protocol and
                 // timeout setters.
                 string ret = ReceiveValue(String.Format("termosprotocol " + FunctionCode + ", -1, " + Protocol + ",\r\n"));
-                if (ret == sRecvOK)
+                if ((ret == sRecvOK) || (ret == "O.K."))
                     bRetVal = true;
             }
             catch
@@ -1945,7 +1943,7 @@ namespace ObraDex.HWInterface
             try
             {
                 string ret = ReceiveValue(String.Format("lasersprotocol " + FunctionCode + ", -1, " + Protocol + ",\r\n"));
-                if (ret == sRecvOK)
+                if ((ret == sRecvOK) || (ret == "O.K."))
                     bRetVal = true;
             }
             catch
