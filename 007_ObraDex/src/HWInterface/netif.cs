@@ -66,19 +66,20 @@ namespace ObraDex.HWInterface
                 // loop stops after the first successful datagram and reports m_len, whatever the
                 // datagram's actual size.
                 available = m_so.Available;
-                // Failed or empty receives are retried, so this loop only exits once m_len bytes
-                // are counted. Each ReceiveFrom writes from index 0 of m_buf, so later datagrams
-                // overwrite earlier ones rather than appending.
+                // Empty receives are retried and a failed receive ends the loop; otherwise this
+                // loop only exits once m_len bytes are counted. Each ReceiveFrom writes after the
+                // bytes already read, so later datagrams are appended in m_buf.
                 while (readed < m_len)
                 {
                     try
                     {
-                        received = m_so.ReceiveFrom(m_buf, ref m_ep);
+                        received = m_so.ReceiveFrom(m_buf, readed, m_buf.Length - readed, SocketFlags.None, ref m_ep);
                     }
                     catch (Exception ex)
                     {
                         Trace.WriteLine(ex.Message);
                         received = -1;
+                        break;
                     }
                     if (received <= 0)
                     {
@@ -291,11 +292,12 @@ namespace ObraDex.HWInterface
 		 */
 		public string[] GetLocalIPAddressList()
 		{
-			// The list has a fixed size of 8. A host with more than 8 addresses throws
-			// IndexOutOfRangeException, and unused slots stay null.
-			string[] ipAddresses = new string[8];
+			// The list has at least 8 entries, more if the host has more addresses, and unused
+			// slots stay null.
+			IPAddress[] addressList = Dns.GetHostEntry(Dns.GetHostName()).AddressList;
+			string[] ipAddresses = new string[Math.Max(8, addressList.Length)];
 			int nCounter = 0;
-			foreach (IPAddress ip in Dns.GetHostEntry(Dns.GetHostName()).AddressList)
+			foreach (IPAddress ip in addressList)
 			{
 				ipAddresses[nCounter++] = ip.ToString();
 			}
@@ -401,11 +403,9 @@ namespace ObraDex.HWInterface
 
             try
             {
-                // The callback may finish before this check, so IsCompleted is tested first;
-                // otherwise this waits up to 600000 ms (10 minutes) for OnDataReceived to set
-                // resevent. Either way the handler gets the same args object that the callback
-                // filled in.
-                if (ar.IsCompleted || cb.resevent.WaitOne(600000, true))
+                // This waits up to 600000 ms (10 minutes) for OnDataReceived to set resevent.
+                // The handler then gets the same args object that the callback filled in.
+                if (cb.resevent.WaitOne(600000, true))
                 // wait until we get something back, or a timeout expires
                 {
                     cb.eventMessageReceived(this, cb.rxCallBackArgs);
@@ -489,12 +489,14 @@ namespace ObraDex.HWInterface
 			catch (ObjectDisposedException)
 			{
 				System.Diagnostics.Debugger.Log(0, "1", "\nOnDataReceived: Socket has been closed\n");
+				((cReceiveCallback)asyn.AsyncState).resevent.Set();
 			}
 			catch (SocketException se)
 			{
                 netif.cReceiveCallback state = (cReceiveCallback)asyn.AsyncState;
                 state.rxCallBackArgs.Message = se.Message + "\n";                
 				System.Diagnostics.Debugger.Log(0, "1", "\n" + se.Message + "\n");
+                state.resevent.Set();
 			}
 		}
 		#endregion
