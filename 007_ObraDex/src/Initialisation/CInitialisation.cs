@@ -40,7 +40,7 @@ namespace ObraDex.Initialisation
 						{
 							// Steps onto the element's text. An empty element leaves the setting
 							// untouched.
-							InitXmlFileReader.Read();
+							if(!InitXmlFileReader.IsEmptyElement) InitXmlFileReader.Read();
 							string sLocalAdress = string.Empty;
 
 							if(InitXmlFileReader.NodeType == XmlNodeType.Text && InitXmlFileReader.Value != "")
@@ -68,7 +68,7 @@ namespace ObraDex.Initialisation
 		
 						if(InitXmlFileReader.NodeType == XmlNodeType.Element && InitXmlFileReader.Name == "LocalPort")
 						{
-							InitXmlFileReader.Read();
+							if(!InitXmlFileReader.IsEmptyElement) InitXmlFileReader.Read();
 							int nLocalPort = 0;
 							if(InitXmlFileReader.NodeType == XmlNodeType.Text && InitXmlFileReader.Value != "")
 							{
@@ -88,7 +88,7 @@ namespace ObraDex.Initialisation
 		
 						if(InitXmlFileReader.NodeType == XmlNodeType.Element && InitXmlFileReader.Name == "RemoteAdress")
 						{
-							InitXmlFileReader.Read();
+							if(!InitXmlFileReader.IsEmptyElement) InitXmlFileReader.Read();
 							string sRemoteAdress = string.Empty;
 
 							if(InitXmlFileReader.NodeType == XmlNodeType.Text && InitXmlFileReader.Value != "")
@@ -114,7 +114,7 @@ namespace ObraDex.Initialisation
 
 						if(InitXmlFileReader.NodeType == XmlNodeType.Element && InitXmlFileReader.Name == "RemotePort")
 						{
-							InitXmlFileReader.Read();
+							if(!InitXmlFileReader.IsEmptyElement) InitXmlFileReader.Read();
 							int nRemotePort = 0;
 							if(InitXmlFileReader.NodeType == XmlNodeType.Text && InitXmlFileReader.Value != "")
 							{
@@ -132,7 +132,7 @@ namespace ObraDex.Initialisation
 
 						if(InitXmlFileReader.NodeType == XmlNodeType.Element && InitXmlFileReader.Name == "LogFileName")
 						{
-							InitXmlFileReader.Read();
+							if(!InitXmlFileReader.IsEmptyElement) InitXmlFileReader.Read();
 
 							if(InitXmlFileReader.NodeType == XmlNodeType.Text && InitXmlFileReader.Value != "")
 							{
@@ -142,7 +142,7 @@ namespace ObraDex.Initialisation
 		
 						if(InitXmlFileReader.NodeType == XmlNodeType.Element && InitXmlFileReader.Name == "LogFileSize")
 						{
-							InitXmlFileReader.Read();
+							if(!InitXmlFileReader.IsEmptyElement) InitXmlFileReader.Read();
 							int nLogFileSize = 0;
 							if(InitXmlFileReader.NodeType == XmlNodeType.Text && InitXmlFileReader.Value != "")
 							{
@@ -160,7 +160,7 @@ namespace ObraDex.Initialisation
 
 						if(InitXmlFileReader.NodeType == XmlNodeType.Element && InitXmlFileReader.Name == "LogLevel")
 						{
-							InitXmlFileReader.Read();
+							if(!InitXmlFileReader.IsEmptyElement) InitXmlFileReader.Read();
 							CLogger.eLogLevel LogLevel = CLogger.eLogLevel.eDisabled;
 							if(InitXmlFileReader.NodeType == XmlNodeType.Text && InitXmlFileReader.Value != "")
 							{
