@@ -135,10 +135,11 @@ namespace ObraDex.Scheduler
                         // The trigger is stored as its integer value, which GetTestsForEntryNode
                         // casts back directly.
                         xmlTrigger.Value = ((int)RCTest.eTestEventType).ToString();
-                        // Saved as an integer, matching the version 2 reading path; a version 1
-                        // file rewritten here keeps its version node, so the next load would
-                        // multiply these values by 1000000 again.
-                        xmlLastDuration.Value = RCTest.nTestDuration.ToString();
+                        // Saved as an integer for version 2; a version 1 file keeps its version
+                        // node, so the duration is written back in its decimal form.
+                        xmlLastDuration.Value = (m_nVersion == 1)
+                            ? ((decimal)RCTest.nTestDuration / 1000000m).ToString(m_NumberFormatinfo)
+                            : RCTest.nTestDuration.ToString();
                         xmlLastExecuted.Value = CRemoteCareTest.ConvertExecutionTimeToString(RCTest.dtLastExecution);
 
                         // append the new attributes to the xmlChildNode
@@ -263,6 +264,8 @@ namespace ObraDex.Scheduler
             // Without a /Scheduler/node element the file counts as version 2.
             int nVersion = 2;
 
+            try
+            {
             if (File.Exists(m_sXMLSchedulerFile))
             {
                 XmlDocument doc = new XmlDocument();
@@ -273,10 +276,18 @@ namespace ObraDex.Scheduler
                 if (xmlNode != null)
                 {
                     // Only the integer part counts, e.g. version "1.5" gives 1; an absent
-                    // "version" attribute throws here, and this method has no catch of its own.
+                    // "version" attribute throws here and is traced, keeping version 2.
                     double nNodeFileVersion = Convert.ToDouble(xmlNode.Attributes["version"].Value, m_NumberFormatinfo);
                     nVersion = (int)nNodeFileVersion;
                 }
+            }
+            }
+            catch (Exception exc)
+            {
+                DebugTracer dTracer = new DebugTracer();
+
+                dTracer.Write(exc);
+                dTracer.Trace();
             }
 
             return nVersion;
