@@ -32,6 +32,7 @@ namespace SoftwarePatterns
 			// AutoFlush keeps the log complete on disk even if the process ends without calling
 			// Flush.
 			m_OutWriter.AutoFlush = true;
+			m_OutFile.Refresh();
 			
 			// Start Trace
 			Trace("\r\n\r\n\r\n");
