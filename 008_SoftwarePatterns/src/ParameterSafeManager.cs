@@ -248,10 +248,9 @@ namespace SoftwarePatterns
           RootCapNode = GetSoftwareNode(Doc, true);
         }
       }
-      catch
+      catch (Exception e)
       {
-        Doc = new XmlDocument();
-        RootCapNode = null;
+        throw new Exception ("Cannot save Parameter", e);
       }
 
       if (RootCapNode == null)
