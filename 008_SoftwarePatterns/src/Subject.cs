@@ -128,19 +128,21 @@ namespace SoftwarePatterns
 
     #region LogFileTrace
     /// <summary>
-    /// Throws if AddEntry returned null, because the flag is set on the result without a check.
+    /// Returns null if AddEntry returned null; the flag is only set on a created entry.
     /// </summary>
     public ISubjectEntry AddEntryWithLogFileTrace (string name, object InitalValue)
     {
       ISubjectEntry entry = AddEntry (name, InitalValue);
-      entry.TraceChangesInLogFile = true;
+      if (entry != null)
+        entry.TraceChangesInLogFile = true;
       return entry;
     }
 
     public ITSubjectEntry<Type> CreateEntryWithLogFileTrace<Type> (string name, Type InitalValue)
     {
       ITSubjectEntry<Type> entry = CreateEntry(name, InitalValue);
-      entry.TraceChangesInLogFile = true;
+      if (entry != null)
+        entry.TraceChangesInLogFile = true;
       return entry;
     }
     #endregion
