@@ -53,6 +53,7 @@ namespace SoftwarePatterns
         protected ArrayList m_EntryArray = new ArrayList();
         ISubjectEntry m_CountEntry;
         string m_Name;
+        int m_NextIndex;
 
         public SubjectEntryArray(ISubject subject, string name)
         {
@@ -85,9 +86,9 @@ namespace SoftwarePatterns
 
         public int CreateNewEntry(object initialValue)
         {
-            // Names come from the current count, so after a Remove a new entry can get the same
-            // name as one still present.
-            ISubjectEntry se = m_Subject.CreateEntry<object>(m_Name + m_EntryArray.Count, initialValue);
+            // Names come from a running index that never decreases, so a Remove does not free a
+            // name for reuse.
+            ISubjectEntry se = m_Subject.CreateEntry<object>(m_Name + m_NextIndex++, initialValue);
             int index = m_EntryArray.Add(se);
             // The count entry is updated before SubjectManager.Update so observers see the new
             // count in the same update.
