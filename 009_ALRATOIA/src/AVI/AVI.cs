@@ -183,7 +183,7 @@ namespace ALRATO.IA.AVI
             if (firstImage.PixelFormat != PixelFormat.Format24bppRgb) { return; }
 
             aviManager = new FSAVI(aviFileName, false);
-            aviStream = aviManager.AddVideoStream(true, frameRate, firstImage);
+            aviStream = aviManager.AddVideoStream(isCompressed, frameRate, firstImage);
 
             if (aviManager != null && aviStream != null)
             {
