@@ -59,7 +59,7 @@ namespace ALRATO.IA.Arithmetric
             // Format24bppRgb images here.
             BitmapData srcDataLeft = imgLeft.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
             BitmapData srcDataRight = imgRight.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
-            BitmapData srcDataResult = resultImage.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+            BitmapData srcDataResult = resultImage.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
 
             // Rows are padded to a multiple of 4 bytes, so the pointer skips Stride minus width*3
             // bytes after each row; e.g. width 5 gives 15 used bytes, stride 16, offset 1.
@@ -117,7 +117,7 @@ namespace ALRATO.IA.Arithmetric
 
             BitmapData srcDataLeft = imgLeft.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed);
             BitmapData srcDataRight = imgRight.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed);
-            BitmapData srcDataResult = resultImage.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed);
+            BitmapData srcDataResult = resultImage.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format8bppIndexed);
 
             // With one byte per pixel the row padding is Stride minus width; e.g. width 10, stride
             // 12, offset 2.

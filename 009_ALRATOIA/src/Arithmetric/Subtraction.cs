@@ -38,7 +38,7 @@ namespace ALRATO.IA.Arithmetric
             BitmapData imgDataLeft = imgLeft.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
             BitmapData imgDataRight = imgRight.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
             //lock target image
-            BitmapData imgDataTarget = tempB.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+            BitmapData imgDataTarget = tempB.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
 
             //offset for scan line
             int scanline_left = imgDataLeft.Stride - width * 3;
@@ -122,7 +122,7 @@ namespace ALRATO.IA.Arithmetric
             //lock source and target images
             BitmapData imgDataLeft = imgLeft.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed);
             BitmapData imgDataRight = imgRight.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed);
-            BitmapData imgDataTarget = tempB.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed);
+            BitmapData imgDataTarget = tempB.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format8bppIndexed);
 
             //offset for scan line
             int scanline_left = imgDataLeft.Stride - width;
