@@ -36,7 +36,7 @@ namespace ALRATO.IA.Arithmetric
             Bitmap image = new Bitmap(width, height, PixelFormat.Format24bppRgb);
             BitmapData dataLeft = imgLeft.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
             BitmapData dataRight = imgRight.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
-            BitmapData dataResult = image.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+            BitmapData dataResult = image.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
             // This is the padding skipped at the end of each row, since Stride can be larger than
             // width * 3.
             int offsetLeft = dataLeft.Stride - (width * 3);
@@ -84,7 +84,7 @@ namespace ALRATO.IA.Arithmetric
             Bitmap grayscaleImage = Image.GetGrayscaleImage(width, height);
             BitmapData dataLeft = imgLeft.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed);
             BitmapData dataRight = imgRight.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed);
-            BitmapData dataResult = grayscaleImage.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed);
+            BitmapData dataResult = grayscaleImage.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format8bppIndexed);
             int offsetLeft = dataLeft.Stride - width;
             int offsetRight = dataRight.Stride - width;
             int offsetResult = dataResult.Stride - width;
