@@ -55,7 +55,7 @@ namespace ALRATO.IA.Arithmetric
             Bitmap image = new Bitmap(width, height, PixelFormat.Format24bppRgb);
             BitmapData dataLeft = imgLeft.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
             BitmapData dataRight = imgRight.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
-            BitmapData dataResult = image.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+            BitmapData dataResult = image.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
             // Stride includes row padding. Example: width 5 gives 15 data bytes, and a stride of
             // 16 leaves 1 padding byte to skip per row.
             int offsetLeft = dataLeft.Stride - (width * 3);
@@ -90,8 +90,8 @@ namespace ALRATO.IA.Arithmetric
         }
 
         /// <summary>
-        /// The right image must fit within the left one, otherwise imgLeft is returned. Only the
-        /// total size is checked, not that the placed cell stays inside the left image.
+        /// The right image must fit within the left one, and the placed cell must stay inside the
+        /// left image, otherwise imgLeft is returned.
         /// </summary>
         private unsafe Bitmap Merge8bppOS(Bitmap imgLeft, Bitmap imgRight)
         {
@@ -106,12 +106,16 @@ namespace ALRATO.IA.Arithmetric
             // Example: imgXField 2, right width 100, offset 10 gives startX = 2 * 110 = 220.
             int startX = this.imgXField * (rightWidth + this.imgRightXOffset);
             int startY = this.imgYField * (rightHeight + this.imgRightYOffset);
+            if ((startX < 0) || (startY < 0) || ((startX + rightWidth) > width) || ((startY + rightHeight) > height))
+            {
+                return imgLeft;
+            }
             // The result gets a fresh grayscale palette, so any palette on imgLeft is not carried
             // over.
             Bitmap grayscaleImage = Image.GetGrayscaleImage(width, height);
             BitmapData dataLeft = imgLeft.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed);
             BitmapData dataRight = imgRight.LockBits(new Rectangle(0, 0, rightWidth, rightHeight), ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed);
-            BitmapData dataResult = grayscaleImage.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed);
+            BitmapData dataResult = grayscaleImage.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format8bppIndexed);
             int offsetLeft = dataLeft.Stride - width;
             int offsetRight = dataRight.Stride - rightWidth;
             int offsetResult = dataResult.Stride - width;
@@ -132,10 +136,11 @@ namespace ALRATO.IA.Arithmetric
                 }
                 ptrLeft += offsetLeft;
                 ptrResult += offsetResult;
-                // ptrRight also moves on rows it never reads, so it arrives startY rows into the
-                // right image when the cell begins.
+                // ptrRight also moves on rows it never reads, so it is set back to the start of
+                // the right image when the cell begins.
                 ptrRight += offsetRight;
             }
+            ptrRight = (byte*) dataRight.Scan0.ToPointer();
             // Inside the cell rows, left pixels before startX and after startX + rightWidth are
             // copied, and the span between takes the per-pixel maximum.
             for (int j = startY; j < (rightHeight + startY); j++)
@@ -200,10 +205,14 @@ namespace ALRATO.IA.Arithmetric
             int rightHeight = imgRight.Height;
             int startX = this.imgXField * (rightWidth + this.imgRightXOffset);
             int startY = this.imgYField * (rightHeight + this.imgRightYOffset);
+            if ((startX < 0) || (startY < 0) || ((startX + rightWidth) > width) || ((startY + rightHeight) > height))
+            {
+                return;
+            }
             // The right image takes the left palette so both index buffers are read against the
             // same colour table.
             imgRight.Palette = imgLeft.Palette;
-            BitmapData dataLeft = imgLeft.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed);
+            BitmapData dataLeft = imgLeft.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadWrite, PixelFormat.Format8bppIndexed);
             BitmapData dataRight = imgRight.LockBits(new Rectangle(0, 0, rightWidth, rightHeight), ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed);
             int offsetLeft = dataLeft.Stride - width;
             int offsetRight = dataRight.Stride - rightWidth;
@@ -323,7 +332,11 @@ namespace ALRATO.IA.Arithmetric
             // Example: imgYField 1, right height 50, offset 5 gives startY = 55 rows.
             int startX = this.imgXField * (rightWidth + this.imgRightXOffset);
             int startY = this.imgYField * (rightHeight + this.imgRightYOffset);
-            BitmapData dataLeft = imgLeft.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+            if ((startX < 0) || (startY < 0) || ((startX + rightWidth) > width) || ((startY + rightHeight) > height))
+            {
+                return;
+            }
+            BitmapData dataLeft = imgLeft.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
             BitmapData dataRight = imgRight.LockBits(new Rectangle(0, 0, rightWidth, rightHeight), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
             int offsetLeft = dataLeft.Stride - (width * 3);
             int offsetRight = dataRight.Stride - (rightWidth * 3);
