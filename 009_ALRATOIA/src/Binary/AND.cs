@@ -81,6 +81,9 @@ namespace ALRATO.IA.Binary
                 int line;
                 for (line = 0; line < height; line++)
                 {
+                    pSrc = (ulong*)((byte*)srcData.Scan0.ToPointer() + line * srcData.Stride);
+                    pSrc2 = (ulong*)((byte*)srcData2.Scan0.ToPointer() + line * srcData2.Stride);
+                    pDst = (ulong*)((byte*)dstData.Scan0.ToPointer() + line * dstData.Stride);
                     int i;
                     for (i = 0; i < width / 64; i++)
                     {
@@ -89,6 +92,8 @@ namespace ALRATO.IA.Binary
                         pSrc2++;
                         pDst++;
                     }
+                    for (i = 0; i < (width % 64 + 7) / 8; i++)
+                        ((byte*)pDst)[i] = (byte)(((byte*)pSrc)[i] & ((byte*)pSrc2)[i]);
                     // Progress runs from 0 to height - 1 against a maximum of height.
                     OnProgress("Binary image -- AND", "Binary logical - AND", 0, height,
                         line);

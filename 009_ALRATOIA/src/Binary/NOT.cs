@@ -36,6 +36,8 @@ namespace ALRATO.IA.Binary
 
             for (int y=0; y<height; ++y)
             {
+                p = (ulong*)((byte*)srcData.Scan0.ToPointer() + y * srcData.Stride);
+                op = (ulong*)((byte*)bmData.Scan0.ToPointer() + y * bmData.Stride);
                 for (int x=0; x<(width/64); ++x)
                 {
                     //NOT
@@ -44,6 +46,8 @@ namespace ALRATO.IA.Binary
                     p = (ulong*)((byte*)p + 8);
                     op = (ulong*)((byte*)op + 8);
                 }
+                for (int x=0; x<(width%64+7)/8; ++x)
+                    ((byte*)op)[x] = (byte)~((byte*)p)[x];
                 OnProgress("Binary image -- NOT", "Binary - logical NOT", 0, height, y);
             }
 

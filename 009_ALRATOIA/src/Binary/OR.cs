@@ -48,9 +48,11 @@ namespace ALRATO.IA.Binary
             UInt64* OutPtr = (UInt64*)outReader.Scan0.ToPointer();
             for (int y = 0; y < height; y++)
             {
-                // The loop works on 64 pixels at a time. The pointers carry on across rows and
-                // ignore Stride, so rows only line up when the width is a multiple of 64, for
-                // example 256 pixels giving 4 words per row.
+                Src1Ptr = (UInt64*)((byte*)src1Reader.Scan0.ToPointer() + y * src1Reader.Stride);
+                Src2Ptr = (UInt64*)((byte*)src2Reader.Scan0.ToPointer() + y * src2Reader.Stride);
+                OutPtr = (UInt64*)((byte*)outReader.Scan0.ToPointer() + y * outReader.Stride);
+                // The loop works on 64 pixels at a time; the bytes of the last width % 64
+                // pixels are combined one by one after it.
                 for (int x = 0; x < width / 64; x++)
                 {
                     (*OutPtr) = (*Src1Ptr) | (*Src2Ptr);
@@ -58,6 +60,8 @@ namespace ALRATO.IA.Binary
                     Src2Ptr++;
                     OutPtr++;
                 }
+                for (int x = 0; x < (width % 64 + 7) / 8; x++)
+                    ((byte*)OutPtr)[x] = (byte)(((byte*)Src1Ptr)[x] | ((byte*)Src2Ptr)[x]);
                 OnProgress("Binary image -- OR", "Binary - logical OR", 0, height, y);
             }
             // All three locks must be released before any of the bitmaps is used again.
