@@ -269,21 +269,19 @@ namespace ALRATO.IA.Binary
             if (srcImg.PixelFormat != System.Drawing.Imaging.PixelFormat.Format1bppIndexed)				
                 return srcImg;
 
-            // This needs at least two LR images. That always holds, because size is at least 3,
-            // which gives at least two.
+            // Only the shifted images whose SE cell is 1 are combined.
             IBinLogic logicOR = new OR();                                           // Create OR instance
             int i = 0;																// Loop iterator
 			
 			AnaylseShiftOperations(se);												// calculate all neccesary shifts for a dilatation
 			GenerateShiftedImages(srcImg);											// generate all shifted Images
 			
-            System.Drawing.Bitmap imgTemp =  logicOR.Apply(imgLR[0], imgLR[1]);		// combine the first two shifted images
-            // The loop starts at 1, so imgLR[1] is ORed a second time. OR is idempotent, so the
-            // result does not change.
-            for (i = 1; i < shiftListLR.Count; i++)
+            System.Drawing.Bitmap imgTemp = null;									// combined image, set by the first selected image
+            // A horizontal image is used only when its cell in the middle row of the SE is 1.
+            for (i = 0; i < shiftListLR.Count; i++)
             {
-                if (imgLR[i] != null)												// find first not shifted image
-					imgTemp =  logicOR.Apply(imgTemp, imgLR[i]);					// Logical OR of all these images
+                if (imgLR[i] != null && se[((Shift) shiftListLR[i]).XPos + size/2, size/2] == 1)	// find first not shifted image
+					imgTemp = (imgTemp == null) ? imgLR[i] : logicOR.Apply(imgTemp, imgLR[i]);	// Logical OR of all these images
             }
 
 			// UD-Shifts
@@ -292,12 +290,19 @@ namespace ALRATO.IA.Binary
 				// Skips an entry that was not set because neither the Up nor the Down branch
 				// matched.
 				if (imgUD[i] != null)												// find first not shifted image
-					imgTemp =  logicOR.Apply(imgTemp, imgUD[i]);					// Logical OR of all these images
+					imgTemp = (imgTemp == null) ? imgUD[i] : logicOR.Apply(imgTemp, imgUD[i]);	// Logical OR of all these images
 			}
 
 			//Original image OR dilatated images
 			if (se[size/2, size/2] == 1)												// if center pixel was processing, do next
-				imgTemp = logicOR.Apply(imgTemp, srcImg);
+				imgTemp = (imgTemp == null) ? srcImg : logicOR.Apply(imgTemp, srcImg);
+
+			// An SE without any cell set to 1 gives an empty image
+			if (imgTemp == null)
+			{
+				imgTemp = new System.Drawing.Bitmap(srcImg.Width, srcImg.Height, srcImg.PixelFormat);
+				imgTemp.Palette = srcImg.Palette;
+			}
 			
 			// A non-1bpp input is returned unchanged, as the same object, by the earlier check.
 			return imgTemp;
