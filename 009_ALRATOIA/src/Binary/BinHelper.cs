@@ -42,10 +42,16 @@ namespace ALRATO.IA.Binary
             int y, x;
             for (y = 0; y < h; y++)
             {
+                ptr = (ulong*)((byte*)srcData.Scan0.ToPointer() + (long)y * srcData.Stride);
                 for (x = 0; x < w / 64; x++)
                 {   // Hier zählt er die gesetzten Bits, PixelSum
                     sum += GetSum(*ptr);
                     ptr++;
+                }
+                byte* rest = (byte*)ptr;
+                for (x = 0; x < w % 64; x++)
+                {
+                    sum += (rest[x >> 3] >> (7 - (x & 7))) & 1;
                 }
             }
             srcImg.UnlockBits(srcData);
