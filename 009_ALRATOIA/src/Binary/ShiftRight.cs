@@ -48,6 +48,8 @@ namespace ALRATO.IA.Binary
                 return srcImg;
             }
             srcImg.RotateFlip(RotateFlipType.Rotate90FlipNone);
+            width = srcImg.Width;
+            height = srcImg.Height;
             
             BitmapData srcReader = srcImg.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format1bppIndexed);
             Bitmap outImg = new Bitmap(width, height, PixelFormat.Format1bppIndexed);
