@@ -32,7 +32,7 @@ namespace ALRATO.IA.Convert
             //Locking using unsafe
 
             BitmapData srcData  = imgSrc.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed);
-            BitmapData destData = imgDest.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed);
+            BitmapData destData = imgDest.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format8bppIndexed);
 
             int srcOffset = srcData.Stride - width;
             int destOffset = destData.Stride - width;
