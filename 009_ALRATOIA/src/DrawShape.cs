@@ -28,7 +28,7 @@ namespace ALRATO.IA
         #endregion
         /// <summary>
         /// Sorts the two corners so that the start is top-left, and writes the result back through
-        /// ref, so callers draw with the sorted points. Returns false if any corner lies outside
+        /// ref, so callers can draw with the sorted points. Returns false if any corner lies outside
         /// 0..Width or 0..Height. Both limits are inclusive, so x equal to Width still passes.
         /// </summary>
         public bool CoordinatesValid(ref Bitmap srcImg, ref Point startPosition, ref Point endPosition)
@@ -126,7 +126,9 @@ namespace ALRATO.IA
         /// <param name="srcImg"></param>
         public void DrawArrow(ref System.Drawing.Bitmap srcImg, Point startPosition, Point endPosition)
         {
-            if (CoordinatesValid(ref srcImg, ref startPosition, ref endPosition))
+            Point checkStart = startPosition;
+            Point checkEnd = endPosition;
+            if (CoordinatesValid(ref srcImg, ref checkStart, ref checkEnd))
             {
                 // alpha is the length of each arrow-head stroke in pixels. The head spreads
                 // alpha/2 to either side of the shaft.
@@ -146,8 +148,8 @@ namespace ALRATO.IA
                 Pen myPen = new Pen(color, lineThickness);
                 Graphics formGraphics;
                 formGraphics = Graphics.FromImage(srcImg);
-                // The shaft runs from the sorted start to the sorted end, so the tip always lands
-                // at the lower-right corner, whichever way the caller passed the points.
+                // The shaft runs from the start to the end as the caller passed them, so the tip
+                // lands at the end point.
                 formGraphics.DrawLine(myPen, x1, y1, x2, y2);
                 formGraphics.DrawLine(myPen, x2, y2, (float)(x2 + alpha * seno - (alpha / 2.0) * coseno), (float)(y2 + alpha * coseno + ((alpha / 2.0) * seno)));
                 formGraphics.DrawLine(myPen, x2, y2, (float)(x2 + alpha * seno + (alpha / 2.0) * coseno), (float)(y2 + alpha * coseno - ((alpha / 2.0) * seno)));
@@ -164,7 +166,9 @@ namespace ALRATO.IA
             {
                 Point startPosition = new Point(rect[i].XStart, rect[i].YStart);
                 Point endPosition   = new Point(rect[i].XEnd, rect[i].YEnd);
-                if (CoordinatesValid(ref srcImg, ref startPosition, ref endPosition))
+                Point checkStart = startPosition;
+                Point checkEnd = endPosition;
+                if (CoordinatesValid(ref srcImg, ref checkStart, ref checkEnd))
                 {
                     // Same head geometry as the single-arrow overload, repeated for each
                     // rectangle.
@@ -256,9 +260,11 @@ namespace ALRATO.IA
             {
                 Point startPosition = new Point(rect[i].XStart, rect[i].YStart);
                 Point endPosition   = new Point(rect[i].XEnd, rect[i].YEnd);
-                // In the array overload each line is sorted and checked, so its direction may be
-                // flipped to run top-left to bottom-right.
-                if (CoordinatesValid(ref srcImg, ref startPosition, ref endPosition))
+                // In the array overload each line is checked, but drawn in the direction the
+                // caller gave.
+                Point checkStart = startPosition;
+                Point checkEnd = endPosition;
+                if (CoordinatesValid(ref srcImg, ref checkStart, ref checkEnd))
                 {
                     float ax = (float)startPosition.X;
                     float ay = (float)startPosition.Y;
@@ -302,7 +308,9 @@ namespace ALRATO.IA
                 Point endPosition = new Point(xi, yi);
                 // A step that leaves the image is not drawn, but the position still advances, so
                 // later steps keep their place along the path.
-                if (CoordinatesValid(ref srcImg, ref startPos, ref endPosition))
+                Point checkStart = startPos;
+                Point checkEnd = endPosition;
+                if (CoordinatesValid(ref srcImg, ref checkStart, ref checkEnd))
                 {
                     float ax = (float)startPos.X;
                     float ay = (float)startPos.Y;
