@@ -90,9 +90,9 @@ namespace ALRATO.IA
         // Returns the current applications executable-version
         public FileVersionInfo GetApplicationVersion()
         {
-            // Only the bare file name is passed, so the lookup resolves against the current
-            // working directory, not the application folder.
-            return GetFileVersion(GetApplicationFilename());
+            // The file name is combined with the application folder, so the lookup does not
+            // depend on the current working directory.
+            return GetFileVersion(Path.Combine(GetApplicationFolderName(), GetApplicationFilename()));
         }
 
         // Returns the current applications executable path
@@ -186,10 +186,9 @@ namespace ALRATO.IA
         public string FileChangeExtension(string filename, string newExtension)
         {
             FileInfo fiFilename = new FileInfo(filename);
-            // Replaces every occurrence of the extension text in the full path, not just the
-            // ending; "a.txt.dir\b.txt" with ".bak" becomes "a.bak.dir\b.bak". An empty extension
-            // makes Replace throw.
-            return fiFilename.FullName.Replace(fiFilename.Extension, newExtension);
+            // Replaces only the extension at the end of the full path; a file without extension
+            // gets newExtension appended.
+            return fiFilename.FullName.Substring(0, fiFilename.FullName.Length - fiFilename.Extension.Length) + newExtension;
         }
         //Returns true if the folder with name foldername exists
         public bool DirectoryExists(string folderName)
@@ -230,7 +229,7 @@ namespace ALRATO.IA
 
             //Start copying folder by copying the source-folder and calling the same-named
             //recursive function.
-            CopySubFoldersAndFiles(diSourceDirectory, sourceFolderName, destFolderName);
+            CopySubFoldersAndFiles(diSourceDirectory, diSourceDirectory.FullName.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar), destFolderName);
         }
 
         //Copies a folder and all of its subfolders and its content to destnationFolder.
@@ -242,9 +241,9 @@ namespace ALRATO.IA
 
             foreach (DirectoryInfo subFolder in folder.GetDirectories())
             {
-                // Target paths come from textual replacement of the source prefix, so the source
-                // name must be spelled exactly as in the FullName results.
-                String sTargetPath = subFolder.FullName.Replace(sourceFolderName, destFolderName);
+                // Target paths are built by swapping the full source prefix for the destination
+                // folder name.
+                String sTargetPath = destFolderName + subFolder.FullName.Substring(sourceFolderName.Length);
 
                 //Create target subfolder
                 Directory.CreateDirectory(sTargetPath);
@@ -259,7 +258,7 @@ namespace ALRATO.IA
             //The destnation folder must exist when a destination file-path is specified
             foreach (FileInfo file in folder.GetFiles())
             {
-                String sTarget = file.FullName.Replace(sourceFolderName, destFolderName);
+                String sTarget = destFolderName + file.FullName.Substring(sourceFolderName.Length);
                 // Without an overwrite flag this throws if a target file already exists.
                 File.Copy(file.FullName, sTarget);
             }
@@ -373,10 +372,10 @@ namespace ALRATO.IA
             }
             if ((compareMethod == FileCompareMethod.DateAndContent) || (compareMethod == FileCompareMethod.Content))
             {
-                // Both files are opened with FileMode.Open only; an exception while reading leaves
-                // the streams open.
-                FileStream fsFile1 = new FileStream(fileName1, FileMode.Open);
-                FileStream fsFile2d = new FileStream(fileName2, FileMode.Open);
+                // Both files are opened read-only with shared access; an exception while reading
+                // leaves the streams open.
+                FileStream fsFile1 = new FileStream(fileName1, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                FileStream fsFile2d = new FileStream(fileName2, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 // Different lengths decide the result without reading any content.
                 if (fsFile1.Length != fsFile2d.Length)
