@@ -183,7 +183,7 @@ namespace Tests.ALRATOIATests
 			Assert.Equal(8.0, new ALRATO.IA.Feature.Area().Compute(ref io[0]).FeatureValue);
 			Assert.Equal(1.0, new ALRATO.IA.Feature.XMin().Compute(ref io[0]).FeatureValue);
 			Assert.Equal(5.0, new ALRATO.IA.Feature.XMax().Compute(ref io[0]).FeatureValue);
-			Assert.Equal(2.0, new ALRATO.IA.Feature.FCPX().Compute(ref io[0]).FeatureValue);
+			Assert.Equal(0.0, new ALRATO.IA.Feature.FCPX().Compute(ref io[0]).FeatureValue);
 		}
 
 		[Fact]

@@ -40,6 +40,7 @@ namespace ALRATO.IA.Feature
                     {
                         min = (double)x;
                         p += width - x;
+                        y = height;
                         break;
                     }
                     ++p;
