@@ -34,7 +34,7 @@ namespace ALRATO.IA
             int height = srcImg.Height;
             int width = srcImg.Width;
             
-            BitmapData srcData = srcImg.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, srcImg.PixelFormat);
+            BitmapData srcData = srcImg.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, srcImg.PixelFormat);
             int srcOffset = srcData.Stride - width;
             
             byte* src = (byte*)srcData.Scan0.ToPointer();

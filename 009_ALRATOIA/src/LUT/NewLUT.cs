@@ -81,7 +81,7 @@ namespace ALRATO.IA.LUT
                 // never appears.
                 int yy     = 255;                          
                 Bitmap img = new Bitmap(xx,yy,PixelFormat.Format8bppIndexed);
-                BitmapData imgData  = img.LockBits(new Rectangle(0,0,xx,yy),ImageLockMode.ReadOnly,PixelFormat.Format8bppIndexed);
+                BitmapData imgData  = img.LockBits(new Rectangle(0,0,xx,yy),ImageLockMode.WriteOnly,PixelFormat.Format8bppIndexed);
                 // Rows are padded to Stride; after each row the pointer skips the padding, e.g.
                 // width 5 with stride 8 skips 3 bytes.
                 int   offset        = imgData.Stride - xx;
@@ -109,7 +109,7 @@ namespace ALRATO.IA.LUT
                 int xx     = 255;
                 int yy     = size;                          
                 Bitmap img = new Bitmap(xx,yy,PixelFormat.Format8bppIndexed);
-                BitmapData imgData  = img.LockBits(new Rectangle(0,0,xx,yy),ImageLockMode.ReadOnly,PixelFormat.Format8bppIndexed);
+                BitmapData imgData  = img.LockBits(new Rectangle(0,0,xx,yy),ImageLockMode.WriteOnly,PixelFormat.Format8bppIndexed);
                 int   offset        = imgData.Stride - xx;
                 IntPtr ptr          = imgData.Scan0;
                 unsafe 

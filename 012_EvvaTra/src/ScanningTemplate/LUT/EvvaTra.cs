@@ -93,11 +93,9 @@ namespace EvvaTra.ScanningTemplate.LUT
                     sizeX = size;
                     dstImage = new Bitmap(sizeX, sizeY, PixelFormat.Format8bppIndexed);
 
-                    // The bits are written through the pointer even though the lock mode says
-                    // ReadOnly; the writes depend on Scan0 pointing at the bitmap's own buffer.
                     dstData = dstImage.LockBits(
                         new Rectangle(0, 0, sizeX, sizeY),
-                        ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed
+                        ImageLockMode.WriteOnly, PixelFormat.Format8bppIndexed
                     );
 
                     // Rows are padded to a multiple of four bytes, so this skip moves the pointer
@@ -135,7 +133,7 @@ namespace EvvaTra.ScanningTemplate.LUT
 
                     dstData = dstImage.LockBits(
                         new Rectangle(0, 0, sizeY, sizeX),
-                        ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed
+                        ImageLockMode.WriteOnly, PixelFormat.Format8bppIndexed
                     );
 
                     // In this layout each row is 255 pixels wide, so the padding is the stride
