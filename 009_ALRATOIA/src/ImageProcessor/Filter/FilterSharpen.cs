@@ -59,7 +59,7 @@ namespace ALRATO.IA.ImageProcessor.Filter
                 // summed three times; the clones keep each Calc call from getting the same Bitmap
                 // for both operands.
                 Bitmap tmpImg3 = AddFilter.Calc((Bitmap)tmpImg2.Clone(), AddFilter.Calc(tmpImg2, (Bitmap)tmpImg2.Clone()));
-                return tmpImg3;
+                return AddFilter.Calc(srcImg, tmpImg3);
             }
             // Any other FSSharpen value hands back the source Bitmap itself, not a copy.
             return srcImg;
