@@ -425,8 +425,8 @@ namespace ALRATO.IA
                 m_LUT[252].Red = 0; m_LUT[252].Green = 0; m_LUT[252].Blue = 251;
                 m_LUT[253].Red = 0; m_LUT[253].Green = 0; m_LUT[253].Blue = 251;
 
-                m_LUT[254].Red = 0; m_LUT[254].Green = 0; m_LUT[254].Blue = 1;
-                m_LUT[255].Red = 0; m_LUT[255].Green = 0; m_LUT[255].Blue = 1;
+                m_LUT[254].Red = 0; m_LUT[254].Green = 0; m_LUT[254].Blue = 251;
+                m_LUT[255].Red = 0; m_LUT[255].Green = 0; m_LUT[255].Blue = 251;
             }
         }
     }
