@@ -108,9 +108,9 @@ namespace ALRATO.IA.Matrix
                 {  
                     for (int x = 0; x < width; x++)
                     {
-                        // Pure transposition: element (x,y) moves to (y,x), so the dimensions
+                        // Clockwise rotation: element (x,y) moves to (heigth-1-y,x), so the dimensions
                         // swap.
-                        destMatrix[y,x] = srcMatrix[x,y];
+                        destMatrix[heigth - 1 - y,x] = srcMatrix[x,y];
                     }
                 }
             srcMatrix = destMatrix;
@@ -141,8 +141,8 @@ namespace ALRATO.IA.Matrix
                     for (int x = 0; x < width; x++)
                     {
                         // Maps to 0..1; e.g. min 10, max 110 turns 60 into 0.5. Equal min and max
-                        // divides by zero and yields NaN.
-                        float norm = (srcMatrix[x,y] - min) / Math.Abs(max - min);
+                        // maps every value to 0.
+                        float norm = (max == min) ? 0f : (srcMatrix[x,y] - min) / Math.Abs(max - min);
                         srcMatrix[x,y] = norm;
                     }
                 }
