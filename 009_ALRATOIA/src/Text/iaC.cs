@@ -619,7 +619,7 @@ namespace ALRATO.IA.Arithmetric {
                 ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb );
             BitmapData destData = destImg.LockBits(
                 new Rectangle( 0, 0, width, height ),
-                ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb );
+                ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb );
 
             // Each image is padded separately because the strides of the three bitmaps are read on
             // their own.
@@ -700,7 +700,7 @@ namespace ALRATO.IA.Arithmetric {
                 ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed );
             BitmapData destData = destImg.LockBits(
                 new Rectangle( 0, 0, width, height ),
-                ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed );
+                ImageLockMode.ReadWrite, PixelFormat.Format8bppIndexed );
 
             int srcPad1 = srcData1.Stride - width;
             int srcPad2 = srcData2.Stride - width;
