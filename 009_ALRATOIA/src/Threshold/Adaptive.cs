@@ -126,16 +126,15 @@ namespace ALRATO.IA.Threshold
 							int p1 = k - filterOffset;
 							int offsetRow = i + p1;//checko da offset
 							//prüft an welcher y stelle die matrix sich befindet
-							if(offsetRow>=0)
+							if (offsetRow < 0) p1 = -i;
+							if (offsetRow >= height) p1 = height - 1 - i;
+							for (int s = 0; s < r; s++)  // rows
 							{
-								if (offsetRow >= height) break;
-								for (int s = 0; s < r; s++)  // rows
-								{
-									int p2 = s - filterOffset;
-									offsetRow = j + p2;
-									if (offsetRow >= 0 && offsetRow < width)
-										BorderReplicate[k,s]=*(pSrc+(p1 * srcdata.Stride)+p2);
-								}
+								int p2 = s - filterOffset;
+								offsetRow = j + p2;
+								if (offsetRow < 0) p2 = -j;
+								if (offsetRow >= width) p2 = width - 1 - j;
+								BorderReplicate[k,s]=*(pSrc+(p1 * srcdata.Stride)+p2);
 							}
 						}
 						// * Falltungsmaske(h) über das Bild(f) laufen lassen
