@@ -119,10 +119,10 @@ namespace ALRATO.IA.Threshold
                 pixelData++;
                 for (x = 1; x <  width1; x++)
                 {
-                    // These are signed forward differences. The larger of the two values is taken,
-                    // not the absolute value, so grad can be negative.
-                    gradH = pixelData[1] - pixelData[-1];
-                    gradV = pixelData[stride] - pixelData[-stride];
+                    // These are absolute differences. The larger of the two values is taken,
+                    // so grad is never negative.
+                    gradH = Math.Abs(pixelData[1] - pixelData[-1]);
+                    gradV = Math.Abs(pixelData[stride] - pixelData[-stride]);
                     grad = (gradH > gradV) ? gradH : gradV;
                     sumGrad += grad;
                     sumGradMult += grad * (*pixelData);
