@@ -114,7 +114,7 @@ namespace ALRATO.IA.Visualisation
 
             BitmapData dstData = dstImg.LockBits(
                 new Rectangle( 0, 0, width, height + 2*stripeSize ),	//whole image where can lock (larger so that annotation stripe appears 
-                ImageLockMode.ReadOnly,
+                ImageLockMode.ReadWrite,
                 PixelFormat.Format24bppRgb );							// 24 Bit Farbformat (RGB)
 
             // These are padding bytes per row rather than full strides, added after each row of
