@@ -106,7 +106,7 @@ namespace ALRATO.IA.Visualisation
 	        // destination image data
 	        BitmapData dstData = dstImg.LockBits(
 	            new Rectangle(0, 0, fillDstWidth, fillDstHeight ),
-	            ImageLockMode.ReadOnly,
+	            ImageLockMode.WriteOnly,
 	            PixelFormat.Format8bppIndexed );
 
 	        int srcStride = srcData.Stride;
