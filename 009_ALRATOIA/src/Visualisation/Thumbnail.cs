@@ -30,7 +30,7 @@ namespace ALRATO.IA.Visualisation
             }
             else
             {
-                return (Bitmap)img.GetThumbnailImage((int)((float)nx * whRatio), nx, null, System.IntPtr.Zero);
+                return (Bitmap)img.GetThumbnailImage(nx, (int)((float)nx / whRatio), null, System.IntPtr.Zero);
             }            
         }
 
