@@ -42,8 +42,8 @@ namespace SolveVia
         [Author("Sample Author", Version = 1, Date = "07.07.2009")]
         public Client()
         {
-            // Replaces the loopback default with the first address the host name resolves to. If
-            // the host has no addresses, this becomes an empty string.
+            // Replaces the loopback default with the first IPv4 address the host name resolves to.
+            // If the host has no IPv4 addresses, this becomes an empty string.
             _ipAddress = GetIP();
         }
 
@@ -244,6 +244,10 @@ namespace SolveVia
             {
                 log.Write(se);
             }
+            catch (IOException ioe)
+            {
+                log.Write(ioe);
+            }
         }
 
         // Fire the receive event to an attached event handler
@@ -353,10 +357,12 @@ namespace SolveVia
             string strHostName = Dns.GetHostName();
             IPHostEntry iphe = Dns.GetHostEntry(strHostName);
             string ipFound = string.Empty;
-            // The loop returns on its first pass, so only the first address is used. It may be
-            // IPv6, and an IPv6 address makes the InterNetwork connect fail.
+            // Only the first IPv4 address is used, because this client creates InterNetwork
+            // sockets.
             foreach (IPAddress ipheal in iphe.AddressList)
             {
+                if (ipheal.AddressFamily != AddressFamily.InterNetwork)
+                    continue;
                 ipFound = ipheal.ToString();
                 return ipFound;
             }
@@ -433,9 +439,13 @@ namespace SolveVia
             try
             {
                 SocketPacketClient theSockId = (SocketPacketClient)asyn.AsyncState;
-                // A result of 0 means the server closed the connection. An empty message is still
-                // raised, and another receive is posted.
+                // A result of 0 means the server closed the connection, so the client is released.
                 int iRx = theSockId.thisSocket.EndReceive(asyn);
+                if (iRx == 0)
+                {
+                    Release();
+                    return;
+                }
                 // The extra slot is headroom. Only charLen characters are turned into the string.
                 char[] chars = new char[iRx + 1];
 
@@ -458,6 +468,8 @@ namespace SolveVia
             catch (SocketException se)
             {
                 log.Write(se);
+                LastError = se.Message;
+                Release();
             }
 
 
