@@ -52,9 +52,11 @@ namespace SolveVia.CommandParser
                     }
                     else
                     {
-                        // This is not checked against existing keys, so a repeated bare name
-                        // throws ArgumentException.
-                        commands.Add(blaString, string.Empty);
+                        // Later duplicates are ignored, as for valued entries.
+                        if (commands.ContainsKey(blaString) == false)
+                        {
+                            commands.Add(blaString, string.Empty);
+                        }
                     }
                 }
             }// of each
