@@ -13,11 +13,6 @@ namespace SolveVia
     public class Log
     {
         bool showLog = false;
-        /// <summary>
-        /// Static, so all Log instances share one writer field; two instances writing at the same
-        /// time use the same field.
-        /// </summary>
-        static StreamWriter sw;
         string logFile = "LogFile.txt";
 
         /// <summary>
@@ -211,7 +206,7 @@ namespace SolveVia
             try
             {
                 // Opens in append mode, so every entry adds to the end of the file.
-                sw = new StreamWriter(this.GetPath(), true);
+                StreamWriter sw = new StreamWriter(this.GetPath(), true);
                 sw.WriteLine("-------------------------------------------------------------------");
                 sw.WriteLine("Source\t\t: " + objException.Source.ToString().Trim());
                 // Source, TargetSite and StackTrace are null for an exception that was never
@@ -255,7 +250,7 @@ namespace SolveVia
             try
             {
                 // Opens in append mode; the entry format is the same as in the Exception overload.
-                sw = new StreamWriter(this.GetPath(), true);
+                StreamWriter sw = new StreamWriter(this.GetPath(), true);
                 sw.WriteLine("-------------------------------------------------------------------");
                 sw.WriteLine("Source\t\t: " + objException.Source.ToString().Trim());
                 sw.WriteLine("Method\t\t: " + objException.TargetSite.Name.ToString());
@@ -292,7 +287,7 @@ namespace SolveVia
         public void Write(string source, string methode, string message)
         {
             // Not wrapped in try, so an empty path or an I/O error reaches the caller.
-            sw = new StreamWriter(this.GetPath(), true);
+            StreamWriter sw = new StreamWriter(this.GetPath(), true);
 
             sw.WriteLine("-------------------------------------------------------------------");
             sw.WriteLine("Source\t\t: " + source);
