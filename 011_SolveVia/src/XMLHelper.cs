@@ -94,7 +94,7 @@ namespace SolveVia
         public static string GetObjectXMLData(string theObjectString)
         {
             // split object declaration and xml data
-            string[] subStrings = theObjectString.Split(';');
+            string[] subStrings = theObjectString.Split(new char[] { ';' }, 2);
 
             // get xml data
             string xmlString = subStrings[1];
