@@ -240,6 +240,8 @@ namespace EvvaTra.Common
             // Chroma as a double so the hue division below is done in floating point.
             double c = max - min;
 
+            hsi.I = max;
+
             //Compute S
             if (c == 0)
             {
