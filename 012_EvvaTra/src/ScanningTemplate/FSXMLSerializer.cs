@@ -1686,6 +1686,8 @@ namespace EvvaTra.ScanningTemplate
                                 scanWell.MosaicTileImageOverlapX = curWellData[s][x][y].MosaicTileImageOverlapX;
                                 scanWell.MosaicTileImageOverlapY = curWellData[s][x][y].MosaicTileImageOverlapY;
                                 scanWell.MosaicFlipImage = curWellData[s][x][y].MosaicFlipImage;
+                                scanWell.FieldXStartCoordinate = curWellData[s][x][y].FieldXStartCoordinate;
+                                scanWell.FieldYStartCoordinate = curWellData[s][x][y].FieldYStartCoordinate;
 
                                 scanWell.WellXOffset = curWellData[s][x][y].WellXOffset;
                                 scanWell.WellYOffset = curWellData[s][x][y].WellYOffset;
@@ -1715,6 +1717,8 @@ namespace EvvaTra.ScanningTemplate
                                         f.Indicator = curData[s][x][y][x1][y1].Indicator;
                                         f.JobAssigned = curData[s][x][y][x1][y1].JobAssigned;
                                         f.Description = curData[s][x][y][x1][y1].Description;
+                                        f.MatrixPattern = curData[s][x][y][x1][y1].MatrixPattern;
+                                        f.IsAutofocusScanField = curData[s][x][y][x1][y1].IsAutofocusScanField;
                                         f.JobName = curData[s][x][y][x1][y1].JobName;
                                         f.LabelX = curData[s][x][y][x1][y1].LabelX;
                                         f.LabelY = curData[s][x][y][x1][y1].LabelY;
@@ -1731,6 +1735,8 @@ namespace EvvaTra.ScanningTemplate
                                         f.DriftSliceCount = curData[s][x][y][x1][y1].DriftSliceCount;
                                         f.DriftScanRange = curData[s][x][y][x1][y1].DriftScanRange;
                                         f.Enabled = curData[s][x][y][x1][y1].Enabled;
+                                        f.AFScore = curData[s][x][y][x1][y1].AFScore;
+                                        f.AFJobId = curData[s][x][y][x1][y1].AFJobId;
                                         f.SlideNo = curData[s][x][y][x1][y1].SlideNo;
                                         f.FieldX = curData[s][x][y][x1][y1].FieldX;
                                         f.FieldY = curData[s][x][y][x1][y1].FieldY;
