@@ -280,9 +280,9 @@ namespace EvvaTra.ScanningTemplate
         /// </summary>
         public FSLogFileWriter()
         {
-            // {0:d} is the culture's short date, which gives one file per day. Separators such as
-            // '/' in some cultures end up inside the path.
-            LogFileFormat = "Log--{0:d}.log";
+            // A fixed day-month-year date gives one file per day, whatever the culture's short
+            // date separators are.
+            LogFileFormat = "Log--{0:dd.MM.yyyy}.log";
             // The date is passed twice in effect: {0} supplies the time and {0:fff} the
             // milliseconds; {1} is the message text.
             LogMessageFormat = "{0:dd.MM.yyyy--HH:mm:ss}--{0:fff}ms: {1}";
@@ -297,7 +297,7 @@ namespace EvvaTra.ScanningTemplate
         /// <param name="logPath">The path where log files will be saved.</param>
         public FSLogFileWriter(string logPath)
         {
-            LogFileFormat = "Log--{0:d}.log";
+            LogFileFormat = "Log--{0:dd.MM.yyyy}.log";
             LogMessageFormat = "{0:dd.MM.yyyy--HH:mm:ss}--{0:fff}ms: {1}";
             LogPath = logPath;
             Enabled = true;
@@ -479,7 +479,7 @@ namespace EvvaTra.ScanningTemplate
         /// Gets or sets the format of log file names.
         /// </summary>
         [Description("Specifyes the file name format")]
-        [DefaultValue("Log--{0:d}.log")]
+        [DefaultValue("Log--{0:dd.MM.yyyy}.log")]
         public string LogFileFormat { get; set; }
         /// <summary>
         /// Gets or sets the path where log files will be saved.
