@@ -287,11 +287,10 @@ namespace EvvaTra.ScanningTemplate.LUT
             // 84 that red and green each have.
             lut[252].Red = 0; lut[252].Green = 0; lut[252].Blue = 251;
             lut[253].Red = 0; lut[253].Green = 0; lut[253].Blue = 251;
-            // The final pair, indices 254–255, holds a blue value of 1 rather than continuing
-            // upward from 251. Any code that maps the top input values should expect these two
-            // entries to be nearly black.
-            lut[254].Red = 0; lut[254].Green = 0; lut[254].Blue = 1;
-            lut[255].Red = 0; lut[255].Green = 0; lut[255].Blue = 1;
+            // The final pair, indices 254–255, stays at 251, the top of the blue ramp, as in the
+            // ALRATO.IA copy of this table; another step of 6 would pass the byte limit.
+            lut[254].Red = 0; lut[254].Green = 0; lut[254].Blue = 251;
+            lut[255].Red = 0; lut[255].Green = 0; lut[255].Blue = 251;
         }
     }
 }
