@@ -31,41 +31,41 @@ namespace EvvaTra.ScanningTemplate
 
         [Common.Author("Jonas Weber", Version = 1, Date = "27.08.2010")]
         [Common.IsTested]
-        [XmlAttribute("MatrixApplication")]
+        [XmlElement("MatrixApp0")]
         public MatrixAppHeadLine MatrixApp0 { get; set; }
         [Common.IsTested]
-        [XmlAttribute("MatrixApplication")]
+        [XmlElement("MatrixApp1")]
         [Common.Author("Jonas Weber", Version = 1, Date = "27.08.2010")]
         public MatrixAppHeadLine MatrixApp1 { get; set; }
-        [XmlAttribute("MatrixApplication")]
+        [XmlElement("MatrixApp2")]
         [Common.IsTested]
         [Common.Author("Jonas Weber", Version = 1, Date = "27.08.2010")]
         public MatrixAppHeadLine MatrixApp2 { get; set; }
 
         [Common.Author("Jonas Weber", Version = 1, Date = "27.08.2010")]
-        [XmlAttribute("MatrixApplication")]
+        [XmlElement("MatrixApp3")]
         [Common.IsTested]
         public MatrixAppHeadLine MatrixApp3 { get; set; }
-        [XmlAttribute("MatrixApplication")]
+        [XmlElement("MatrixApp4")]
         [Common.Author("Jonas Weber", Version = 1, Date = "27.08.2010")]
         [Common.IsTested]
         public MatrixAppHeadLine MatrixApp4 { get; set; }
         
         [Common.Author("Jonas Weber", Version = 1, Date = "27.08.2010")]
         [Common.IsTested]
-        [XmlAttribute("MosaicApplication")]
+        [XmlElement("MosaicApp0")]
         public MatrixAppHeadLine MosaicApp0 { get; set; }
         [Common.Author("Jonas Weber", Version = 1, Date = "27.08.2010")]
         [Common.IsTested]
-        [XmlAttribute("MosaicApplication")]
+        [XmlElement("MosaicApp1")]
         public MatrixAppHeadLine MosaicApp1 { get; set; }
         
-        [XmlAttribute("MosaicApplication")]
+        [XmlElement("MosaicApp2")]
         [Common.Author("Jonas Weber", Version = 1, Date = "27.08.2010")]
         [Common.IsTested]
         public MatrixAppHeadLine MosaicApp2 { get; set; }
         [Common.IsTested]
-        [XmlAttribute("MosaicApplication")]
+        [XmlElement("MosaicApp3")]
         [Common.Author("Jonas Weber", Version = 1, Date = "27.08.2010")]
         public MatrixAppHeadLine MosaicApp3 { get; set; }
     }
@@ -89,23 +89,23 @@ namespace EvvaTra.ScanningTemplate
             Visible = true;
         }
         [Common.IsTested]
-        [XmlAttribute("MatrixAppHeadLine")]
+        [XmlAttribute("ThumbNail")]
         [Common.Author("Jonas Weber", Version = 1, Date = "27.08.2010")]
         public string ThumbNail { get; set; }
-        [XmlAttribute("MatrixAppHeadLine")]
+        [XmlAttribute("Visible")]
         [Common.Author("Jonas Weber", Version = 1, Date = "27.08.2010")]
         [Common.IsTested]
         public bool Visible { get; set; }
         [Common.IsTested]
-        [XmlAttribute("MatrixAppHeadLine")]
+        [XmlIgnore]
         [Common.Author("Jonas Weber", Version = 1, Date = "27.08.2010")]
         public Color Color { get; set; }
         [Common.Author("Jonas Weber", Version = 1, Date = "27.08.2010")]
         [Common.IsTested]
-        [XmlAttribute("MatrixAppHeadLine")]
+        [XmlAttribute("Text")]
         public string Text { get; set; }
         [Common.IsTested]
-        [XmlAttribute("MatrixAppHeadLine")]
+        [XmlIgnore]
         [Common.Author("Jonas Weber", Version = 1, Date = "27.08.2010")]
         public System.Drawing.Font Font { get; set; }
     }
