@@ -954,7 +954,7 @@ namespace RenvaVel.Common
 				scanningTemplate.FlipText = true;
                 scanningTemplate.EnableDescription = true;
 				scanningTemplate.Description = description;
-				scanningTemplate.ApplicationType = EAPPLICATIONTYPE.MatrixMarkAndFind;
+				scanningTemplate.ApplicationType = EAPPLICATIONTYPE.Matrix;
 				scanningTemplate.EnableControlRedraw = true;
 				scanningTemplate.Refresh();
 			}
@@ -978,7 +978,7 @@ namespace RenvaVel.Common
 				scanningTemplate.FlipText = true;
                 scanningTemplate.EnableDescription = true;
 				scanningTemplate.Description = description;
-				scanningTemplate.ApplicationType = EAPPLICATIONTYPE.MatrixMarkAndFind;
+				scanningTemplate.ApplicationType = EAPPLICATIONTYPE.MatrixMultipleMatrices;
 				scanningTemplate.EnableControlRedraw = true;
 				scanningTemplate.Refresh();
 			}
