@@ -582,11 +582,11 @@ namespace ALRATO.IA
             {
                 return source;
             }
-            else if ((source_array.Length > 0) && (source_array[0].Length > maxCharCount))
+            else if ((source_array.Length > 0) && (source_array[0].Length + 5 > maxCharCount))
             {
-                // A first word longer than the limit is cut to maxCharCount minus 4 characters
-                // plus " ..."; e.g. limit 10 gives 6 characters and 4 more, 10 in total. A limit
-                // below 4 makes Substring throw.
+                // A first word that does not fit with " ..." is cut to maxCharCount minus 4
+                // characters plus " ..."; e.g. limit 10 gives 6 characters and 4 more, 10 in total.
+                // A limit below 4 makes Substring throw.
                 return source_array[0].Substring(0, maxCharCount - 4) + " ...";
             }
             else

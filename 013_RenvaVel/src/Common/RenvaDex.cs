@@ -350,7 +350,7 @@ namespace RenvaVel.Common
 
             // When even the first word does not fit, it is cut to maxCharCount - 4 so that " ..."
             // brings the result back to exactly maxCharCount.
-            if ((words.Length > 0) && (words[0].Length > maxCharCount))
+            if ((words.Length > 0) && (words[0].Length + 5 > maxCharCount))
             {
                 //abschneiden... mit " ..."
                 return words[0].Substring(0, maxCharCount - 4) + " ...";
