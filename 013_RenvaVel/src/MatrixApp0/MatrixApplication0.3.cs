@@ -626,11 +626,10 @@ namespace RenvaVel.MatrixApp0
 			// Rounded to two decimals, so a 100 s run at a 30 s repeat gives 3.33 loops; the
 			// NumericUpDown then applies its own DecimalPlaces when it shows the value.
 			decimal countOfLoops = Math.Round(totalRunTimeValue / timeRepeatValue, 2);
-			// Raising Maximum before setting Value keeps the assignment below in range; the
-			// pre-increment also lifts countOfLoops itself by one, so the stored loop count
-			// becomes one more than the ratio.
+			// Raising Maximum before setting Value keeps the assignment below in range; the new
+			// Maximum leaves one loop of headroom above the ratio.
 			if (countOfLoops > this.numCountLoops.Maximum)
-				this.numCountLoops.Maximum = ++countOfLoops;
+				this.numCountLoops.Maximum = countOfLoops + 1;
 
 			// A run time shorter than one repeat interval cannot hold a loop, so the run time is
 			// recomputed from the current loop count instead of setting a loop count below one.

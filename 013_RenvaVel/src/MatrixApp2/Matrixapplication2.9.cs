@@ -145,10 +145,9 @@ namespace RenvaVel.MatrixApp2
             // here because SetMinimalRepeatTime may have changed the three fields.
             decimal count = Math.Round(hms / hms2, 2);
 
-            // The pre-increment changes count itself, so both the new Maximum and the Value set
-            // below become count + 1.
+            // Maximum is raised above count before Value is set below.
             if (count > numCountLoops.Maximum)
-                numCountLoops.Maximum = ++count;
+                numCountLoops.Maximum = count + 1;
 
             // A count below 1 means one repeat is longer than the whole run. In that case the run
             // time is rebuilt from the loop count instead of lowering the loop count.
