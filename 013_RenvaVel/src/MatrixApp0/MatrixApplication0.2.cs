@@ -816,18 +816,18 @@ namespace RenvaVel.MatrixApp0
     {
       try
       {
-        // The job IDs are only updated when combo text is selected. Any lookup error is swallowed
+        // The job IDs are only updated when a job is selected. Any lookup error is swallowed
         // so the save dialog still opens.
-        if (comboBoxTrackingJob.SelectedText != string.Empty)
+        if (comboBoxTrackingJob.SelectedItem != null)
         {
           scanningTemplate.TrackingJobID = (int)scanningTemplate.GetJobID(comboBoxTrackingJob.SelectedItem.ToString());
-          scanningTemplate.SelectedTrackJobName = comboBoxTrackingJob.SelectedText;
+          scanningTemplate.SelectedTrackJobName = comboBoxTrackingJob.SelectedItem.ToString();
         }
         
-        if (comboBoxAFJob.SelectedText != string.Empty)
+        if (comboBoxAFJob.SelectedItem != null)
         {
           scanningTemplate.AutofocusJobID = (int)scanningTemplate.GetJobID(comboBoxAFJob.SelectedItem.ToString());
-          scanningTemplate.SelectedAutofocusJobName = comboBoxAFJob.SelectedText;
+          scanningTemplate.SelectedAutofocusJobName = comboBoxAFJob.SelectedItem.ToString();
         }
       }
       catch (Exception)

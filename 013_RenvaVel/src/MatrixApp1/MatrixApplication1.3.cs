@@ -675,18 +675,18 @@ namespace RenvaVel.MatrixApp1
             
             try
             {
-                // Job IDs are stored only when a text is selected; a failed lookup is swallowed so
+                // Job IDs are stored only when a job is selected; a failed lookup is swallowed so
                 // the template is still saved.
-                if ((this.comboBoxTrackingJob.SelectedText as string) != string.Empty)
+                if (this.comboBoxTrackingJob.SelectedItem != null)
                 {
                     this.scanningTemplate.TrackingJobID = (int)this.scanningTemplate.GetJobID(this.comboBoxTrackingJob.SelectedItem.ToString());
-                    this.scanningTemplate.SelectedTrackJobName = this.comboBoxTrackingJob.SelectedText;
+                    this.scanningTemplate.SelectedTrackJobName = this.comboBoxTrackingJob.SelectedItem.ToString();
                 }
 
-                if ((this.comboBoxAFJob.SelectedText as string) != string.Empty)
+                if (this.comboBoxAFJob.SelectedItem != null)
                 {
                     this.scanningTemplate.AutofocusJobID = (int)this.scanningTemplate.GetJobID(this.comboBoxAFJob.SelectedItem.ToString());
-                    this.scanningTemplate.SelectedAutofocusJobName = this.comboBoxAFJob.SelectedText;
+                    this.scanningTemplate.SelectedAutofocusJobName = this.comboBoxAFJob.SelectedItem.ToString();
                 
                 }
             }

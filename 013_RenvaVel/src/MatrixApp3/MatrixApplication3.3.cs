@@ -298,15 +298,15 @@ namespace RenvaVel.MatrixApp3
             // stored job IDs.
             try
             {
-                if (comboBoxTrackingJob.SelectedText != string.Empty)
+                if (comboBoxTrackingJob.SelectedItem != null)
                 {
                     scanningTemplate.TrackingJobID = (int)scanningTemplate.GetJobID(comboBoxTrackingJob.SelectedItem.ToString());
-                    scanningTemplate.SelectedTrackJobName = comboBoxTrackingJob.SelectedText;
+                    scanningTemplate.SelectedTrackJobName = comboBoxTrackingJob.SelectedItem.ToString();
                 }
-                if (comboBoxAFJob.SelectedText != string.Empty)
+                if (comboBoxAFJob.SelectedItem != null)
                 {
                     scanningTemplate.AutofocusJobID = (int)scanningTemplate.GetJobID(comboBoxAFJob.SelectedItem.ToString());
-                    scanningTemplate.SelectedAutofocusJobName = comboBoxAFJob.SelectedText;
+                    scanningTemplate.SelectedAutofocusJobName = comboBoxAFJob.SelectedItem.ToString();
                 }
             }
             catch (Exception)

@@ -680,10 +680,10 @@ namespace RenvaVel.MosaicApp2
             {
                 // Any failure while resolving the autofocus job is swallowed, so saving always
                 // proceeds.
-                if (comboBoxAFJob.SelectedText != String.Empty)
+                if (comboBoxAFJob.SelectedItem != null)
                 {
                     scanningTemplate.AutofocusJobID = (int)scanningTemplate.GetJobID(comboBoxAFJob.SelectedItem.ToString());
-                    scanningTemplate.SelectedAutofocusJobName = comboBoxAFJob.SelectedText;
+                    scanningTemplate.SelectedAutofocusJobName = comboBoxAFJob.SelectedItem.ToString();
                 }
             }
             catch (Exception) {}
