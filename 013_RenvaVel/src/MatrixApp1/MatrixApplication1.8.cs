@@ -495,7 +495,8 @@ namespace RenvaVel.MatrixApp1
       set
       {
         numDistanceFieldX = value;
-        numDistanceFieldX.Value = -numDistanceFieldX.Value;
+        if (numDistanceFieldX.Value > 0 && -numDistanceFieldX.Value >= numDistanceFieldX.Minimum)
+          numDistanceFieldX.Value = -numDistanceFieldX.Value;
       }
     }
 
