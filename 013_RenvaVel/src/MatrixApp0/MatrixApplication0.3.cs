@@ -206,6 +206,7 @@ namespace RenvaVel.MatrixApp0
 					EvvaTra.ScanningTemplate.ELogLevel.eError,
 					"InitControl", ec, new System.Diagnostics.StackTrace(0, true)
 				);
+				this.scanningTemplate.EnableControlRedraw = true;
 			}
 		} // end InitControl
 

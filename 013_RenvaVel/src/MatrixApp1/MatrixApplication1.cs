@@ -548,6 +548,7 @@ namespace RenvaVel.MatrixApp1
             {
                 Console.WriteLine(ex);
                 scanningTemplate.OnLogDetailsEvent(ELogLevel.eError, "InitControl", ex, new StackTrace(true));
+                scanningTemplate.EnableControlRedraw = true;
             }
         }
         //--------------------------------------------------------------------------------------------------

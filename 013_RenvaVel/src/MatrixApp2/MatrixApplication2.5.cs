@@ -912,6 +912,8 @@ namespace RenvaVel.MatrixApp2
                 Console.WriteLine(exc);
                 scanningTemplate.OnLogDetailsEvent(ELogLevel.eException, "InitControl", exc,
                                                    new StackTrace(0, true));
+                scanningTemplate.EnableControlRedraw = true;
+                scanningTemplate.Refresh();
                 isLoading = false;
             }
         }

@@ -409,6 +409,7 @@ namespace RenvaVel.MatrixApp3
 
                 scanningTemplate.OnLogDetailsEvent(ELogLevel.FATAL_ERROR,
                     "InitControl", ex, new StackTrace(true));
+                scanningTemplate.EnableControlRedraw = true;
             }
         }
 

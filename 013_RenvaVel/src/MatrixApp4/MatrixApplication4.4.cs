@@ -568,6 +568,7 @@ namespace RenvaVel.MatrixApp4
       {
         Console.WriteLine(exp);
         scanningTemplate.OnLogDetailsEvent(EvvaTra.ScanningTemplate.ELogLevel.eError, "InitControl", exp, new StackTrace(true));
+        scanningTemplate.EnableControlRedraw = true;
       }
     }
 

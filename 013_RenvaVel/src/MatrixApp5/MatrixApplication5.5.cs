@@ -529,8 +529,7 @@ namespace RenvaVel.MatrixApp5
             try
             {
                 // Redraw stays off while the grid settings are copied into the inputs and is
-                // turned back on before the refresh. An exception before that point goes to the
-                // catch and leaves redraw off.
+                // turned back on before the refresh, or by the catch after an exception.
                 scanningTemplate.EnableControlRedraw = false;
                 scanningTemplate.MatrixMainAppType = EMATRIXMAINAPPTYPE.eMatrixApp;
                 chkEnableIndividualFieldCount.Checked = scanningTemplate.EnableIndividualWellScanFieldCount;
@@ -695,6 +694,7 @@ namespace RenvaVel.MatrixApp5
             {
                 Console.WriteLine(ex);
                 scanningTemplate.OnLogDetailsEvent(ELogLevel.log_error, "InitControl", ex, new StackTrace(0, true));
+                scanningTemplate.EnableControlRedraw = true;
             }
         }
 

@@ -258,6 +258,7 @@ namespace RenvaVel.MosaicApp2
                 Console.WriteLine(ex);
 
                 this.scanningTemplate.OnLogDetailsEvent( EvvaTra.ScanningTemplate.ELogLevel.Error, "InitControl", ex, new StackTrace( 0, true ) );
+                this.scanningTemplate.EnableControlRedraw = true;
             }
         }
 

@@ -279,6 +279,7 @@ namespace RenvaVel.MosaicApp3
                 Console.WriteLine(ex);
 
                 this.scanningTemplate.OnLogDetailsEvent( EvvaTra.ScanningTemplate.ELogLevel.Error, "InitControl", ex, new StackTrace( 0, true ) );
+                this.scanningTemplate.EnableControlRedraw = true;
             }
         }
         #endregion

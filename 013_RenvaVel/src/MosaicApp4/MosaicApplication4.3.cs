@@ -23,8 +23,7 @@ namespace RenvaVel.MosaicApp4
             try
             {
                 // Redraw stays off while dozens of properties change, so the template does not
-                // repaint with half-set values. Any early exception leaves it off, because the
-                // catch block does not re-enable it.
+                // repaint with half-set values. The catch block re-enables it after an exception.
                 scanningTemplate.EnableControlRedraw = false;
                 scanningTemplate.ScanningTemplateType = ESCANTYPE.WAVE;
                 scanningTemplate.EnableIndividualWellScanFieldCount = true;
@@ -249,7 +248,7 @@ namespace RenvaVel.MosaicApp4
             catch (System.Exception exep)
             {
                 // Any failure is logged as a warning and swallowed. The control then stays partly
-                // initialised, possibly with redraw still disabled.
+                // initialised.
                 Console.WriteLine(exep);
                 scanningTemplate.OnLogDetailsEvent(
                     ELogLevel.Warning,
@@ -257,6 +256,7 @@ namespace RenvaVel.MosaicApp4
                     exep,
                     new System.Diagnostics.StackTrace(0, true)
                 );
+                scanningTemplate.EnableControlRedraw = true;
             }
         }
 
