@@ -1080,18 +1080,18 @@ namespace RenvaVel.MatrixApp2
             try
             {
                 // set jobname and job id to xml
-                if (this.comboBoxTrackingJob.SelectedText != string.Empty)
+                if (this.comboBoxTrackingJob.Text != string.Empty)
                 {
                     // GetJobID is cast to int, and a null SelectedItem throws here; any such
                     // exception is swallowed and saving still proceeds.
                     this.scanningTemplate.TrackingJobID = (int)this.scanningTemplate.GetJobID(this.comboBoxTrackingJob.SelectedItem.ToString());
-                    this.scanningTemplate.SelectedTrackJobName = this.comboBoxTrackingJob.SelectedText;
+                    this.scanningTemplate.SelectedTrackJobName = this.comboBoxTrackingJob.Text;
                 }
 
-                if (this.comboBoxAFJob.SelectedText != string.Empty)
+                if (this.comboBoxAFJob.Text != string.Empty)
                 {
                     this.scanningTemplate.AutofocusJobID = (int)this.scanningTemplate.GetJobID(this.comboBoxAFJob.SelectedItem.ToString());
-                    this.scanningTemplate.SelectedAutofocusJobName = this.comboBoxAFJob.SelectedText;
+                    this.scanningTemplate.SelectedAutofocusJobName = this.comboBoxAFJob.Text;
                 }
             }
             catch (Exception)
