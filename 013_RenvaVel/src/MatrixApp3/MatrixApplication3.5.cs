@@ -264,10 +264,10 @@ namespace RenvaVel.MatrixApp3
                 numDriftScanRange.Enabled =
                     chkEnableDriftCompensation.Checked;
 
-                numDriftCountSlices.Value = 
-                    scanningTemplate.DriftSliceCount;
-                numDriftScanRange.Value = 
-                    (decimal)scanningTemplate.DriftScanRange;
+                numDriftCountSlices.Value = Math.Max(
+                    scanningTemplate.DriftSliceCount, numDriftCountSlices.Minimum);
+                numDriftScanRange.Value = Math.Max(
+                    (decimal)scanningTemplate.DriftScanRange, numDriftScanRange.Minimum);
                 
                 numAFOffset.Enabled =
                     scanningTemplate.EnableAutoFocusDZOffset;
