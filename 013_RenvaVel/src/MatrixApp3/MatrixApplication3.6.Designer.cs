@@ -18,7 +18,8 @@ namespace RenvaVel.MatrixApp3 {
             get { return numDistanceFieldX; }
             set {
                 numDistanceFieldX = value;
-                numDistanceFieldX.Value = -numDistanceFieldX.Value;
+                if (numDistanceFieldX.Value > 0 && -numDistanceFieldX.Value >= numDistanceFieldX.Minimum)
+                    numDistanceFieldX.Value = -numDistanceFieldX.Value;
             }
         }
 
