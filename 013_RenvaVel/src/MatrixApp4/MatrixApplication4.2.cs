@@ -283,17 +283,17 @@ namespace RenvaVel.MatrixApp4
 			if (clippingAreaIsCircle == true)
 			{
 				int n=0;
-				// Candidates are drawn in a square with half-width r/2 and kept only if they lie
-				// within r of the origin. The loop ends only after countOfItems points have been
-				// accepted.
+				// Candidates are drawn in a square with half-width r and kept only if they lie
+				// no farther than r from the origin. The loop ends only after countOfItems points
+				// have been accepted.
 				while (n < countOfItems)
 				{
 					double r = diameter/2;
-					double clippingX = (random.Next (-(int) r/2*10,(int) r/2*10)) / 10.0;
-					double clippingY = (random.Next (-(int) r/2*10,(int) r/2*10)) / 10.0;
+					double clippingX = (random.Next (-(int) r*10,(int) r*10)) / 10.0;
+					double clippingY = (random.Next (-(int) r*10,(int) r*10)) / 10.0;
 					double clippingZ = zStart;
 					double dist = Math.Sqrt ( Math.Pow (clippingX,2) + Math.Pow (clippingY,2));
-					if (dist < r)
+					if (dist <= r)
 					{
 						// Adding r moves the origin-centered sample so that it is centered at
 						// (xStart + r, yStart + r). For example, diameter 100 at start (0, 0)
