@@ -53,15 +53,15 @@ namespace RenvaVel.MatrixApp4
             // the save still goes ahead.
             try
             {
-                  if (comboBoxTrackingJob.SelectedText != String.Empty)
+                  if (comboBoxTrackingJob.SelectedItem != null)
                    {
                        scanningTemplate.TrackingJobID = (int)scanningTemplate.GetJobID(comboBoxTrackingJob.SelectedItem.ToString());
-                       scanningTemplate.SelectedTrackJobName = comboBoxTrackingJob.SelectedText;
+                       scanningTemplate.SelectedTrackJobName = comboBoxTrackingJob.SelectedItem.ToString();
                    }
-                   if (comboBoxAFJob.SelectedText != String.Empty)
+                   if (comboBoxAFJob.SelectedItem != null)
                    {
                        scanningTemplate.AutofocusJobID = (int)scanningTemplate.GetJobID(comboBoxAFJob.SelectedItem.ToString());
-                       scanningTemplate.SelectedAutofocusJobName = comboBoxAFJob.SelectedText;
+                       scanningTemplate.SelectedAutofocusJobName = comboBoxAFJob.SelectedItem.ToString();
                    }
             }
             catch (Exception ex1) { }
@@ -198,7 +198,7 @@ namespace RenvaVel.MatrixApp4
 
             // The Mark And Find meta tag is appended when the name does not already contain it, so
             // saved files carry the tag exactly once.
-            if (!fileName.Contains(scanningTemplate.MetaTagMarkAndFindPoints))
+            if (fileName != String.Empty && !fileName.Contains(scanningTemplate.MetaTagMarkAndFindPoints))
             {
                 fileName = scanningTemplate.AddMetaTag(fileName, scanningTemplate.MetaTagMarkAndFindPoints);
             }
