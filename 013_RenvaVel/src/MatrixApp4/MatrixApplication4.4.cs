@@ -448,8 +448,8 @@ namespace RenvaVel.MatrixApp4
         numDriftCountSlices.Enabled = chkEnableDriftCompensation.Checked;
         numDriftScanRange.Enabled = chkEnableDriftCompensation.Checked;
 
-        numDriftCountSlices.Value = scanningTemplate.DriftSliceCount;
-        numDriftScanRange.Value = (decimal)scanningTemplate.DriftScanRange;
+        numDriftCountSlices.Value = Math.Max(numDriftCountSlices.Minimum, scanningTemplate.DriftSliceCount);
+        numDriftScanRange.Value = Math.Max(numDriftScanRange.Minimum, (decimal)scanningTemplate.DriftScanRange);
 
         // *
         // SHOW A ContextMenu for selecting the location to mave to during a autofocus region scan
