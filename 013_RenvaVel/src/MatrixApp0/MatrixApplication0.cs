@@ -827,10 +827,10 @@ namespace RenvaVel.MatrixApp0
                 // The new control is stored first so that the negation below acts on it and not on
                 // the control previously held.
                 numDistanceFieldX = value;
-                // The assigned control's current value is negated on every set, because the stage
-                // X axis runs inverted; assigning the same control twice flips the sign back, e.g.
-                // 200 becomes -200 and then 200 again.
-                numDistanceFieldX.Value = -numDistanceFieldX.Value;
+                // A positive value of the assigned control is negated, because the stage X axis
+                // runs inverted; e.g. 200 becomes -200, and -200 stays -200.
+                if (numDistanceFieldX.Value > 0 && -numDistanceFieldX.Value >= numDistanceFieldX.Minimum)
+                    numDistanceFieldX.Value = -numDistanceFieldX.Value;
             }
             get { return numDistanceFieldX; }
         }

@@ -369,7 +369,8 @@ namespace RenvaVel.MatrixApp2
                 // The new control is stored before its value is changed, so the sign flip below
                 // acts on the control just passed in.
                 numDistanceFieldX = value;
-                numDistanceFieldX.Value = -numDistanceFieldX.Value;
+                if (numDistanceFieldX.Value > 0 && -numDistanceFieldX.Value >= numDistanceFieldX.Minimum)
+                    numDistanceFieldX.Value = -numDistanceFieldX.Value;
             }
         }
 

@@ -189,7 +189,7 @@ namespace RenvaVel.MatrixApp4
                 item.BackColor = item.Selected ? Color.LightGray : Color.FromArgb(35, 39, 46);
 
                 // We want to move the stage to the current selected position in the list
-                if (chkMoveToPosition.Checked && btnEnableRubberBand2.ButtonOn)
+                if (chkMoveToPosition.Checked && btnEnableRubberBand2.ButtonOn && item.Index == listOfScanPoints.Items.Count - 1)
                 {
                     try
                     {
@@ -1042,10 +1042,12 @@ namespace RenvaVel.MatrixApp4
             set
             {
                 numDistanceFieldX       = value;
-                // Any value the new control carries is negated as soon as it is assigned, so 250
-                // becomes -250, and setting -250 gives 250. The existing comment names reverse
+                // A positive value the new control carries is negated as soon as it is assigned, so 250
+                // becomes -250, and -250 stays -250. A control whose minimum does not allow the
+                // negative value keeps its value. The existing comment names reverse
                 // scan stage execution as the reason the distance has to be negative.
-                numDistanceFieldX.Value = -numDistanceFieldX.Value;
+                if (numDistanceFieldX.Value > 0 && -numDistanceFieldX.Value >= numDistanceFieldX.Minimum)
+                    numDistanceFieldX.Value = -numDistanceFieldX.Value;
                 // due the effect of the reverse scan stage execution, the value must be negative
             }
         }
