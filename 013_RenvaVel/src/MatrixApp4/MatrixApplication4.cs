@@ -453,6 +453,7 @@ namespace RenvaVel.MatrixApp4
 					// every time the page is shown, not just once.
 					this.scanningTemplate.Parent = this.scanningTemplatePanel1;
 					this.scanningTemplate.ShowIndividualWellSelected = true;
+					this.countOfLoopsPanel.Parent = this.experimentPanel1;
 					this.countOfLoopsPanel.Top = 202;
 					tp.Refresh();
 					tp.Show();
