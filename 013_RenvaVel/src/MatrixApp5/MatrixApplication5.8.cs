@@ -367,20 +367,20 @@ namespace RenvaVel.MatrixApp5
         {
             try
             {
-                // Job IDs are written only for combo boxes with selected text. Any exception while
+                // Job IDs are written only for combo boxes with a selected item. Any exception while
                 // resolving them is swallowed, so the save dialog below always opens.
-                if (comboBoxTrackingJob.SelectedText != string.Empty)
+                if (comboBoxTrackingJob.SelectedItem != null)
                 {
-                    // GetJobID's result is cast to int. The name stored is SelectedText, while the
-                    // ID comes from SelectedItem.
+                    // GetJobID's result is cast to int. Both the name and the ID come from
+                    // SelectedItem.
                     scanningTemplate.TrackingJobID = (int)scanningTemplate.GetJobID(comboBoxTrackingJob.SelectedItem.ToString());
-                    scanningTemplate.SelectedTrackJobName = comboBoxTrackingJob.SelectedText;
+                    scanningTemplate.SelectedTrackJobName = comboBoxTrackingJob.SelectedItem.ToString();
                 }
 
-                if (comboBoxAFJob.SelectedText != string.Empty)
+                if (comboBoxAFJob.SelectedItem != null)
                 {
                     scanningTemplate.AutofocusJobID = (int)scanningTemplate.GetJobID(comboBoxAFJob.SelectedItem.ToString());
-                    scanningTemplate.SelectedAutofocusJobName = comboBoxAFJob.SelectedText;
+                    scanningTemplate.SelectedAutofocusJobName = comboBoxAFJob.SelectedItem.ToString();
                 }
             }
             catch (Exception)
@@ -532,8 +532,7 @@ namespace RenvaVel.MatrixApp5
 
                 monitor.ValueSpaceOnDisc = string.Format("{0} MB", FreeSpaceOfDrive);
                 // The warning limit is compared in whole MiB (bytes / 1048576), the same unit used
-                // for the text above. The value passed is the total number of bytes, not the
-                // free-bytes output.
+                // for the text above. FSDriveSpace fills its second argument with the free bytes.
                 long spaceOnDisc = ((long)lpTotalNumberOfBytes) / (1024L * 1024L);
 
                 // Below the limit the field is highlighted. Otherwise it copies the
