@@ -459,7 +459,8 @@ namespace RenvaVel.MatrixApp5
 			// change the UI directly.
 			get{return numDistanceFieldX;}
 			set{numDistanceFieldX = value; 
-				numDistanceFieldX.Value = -numDistanceFieldX.Value;}
+				if (numDistanceFieldX.Value > 0 && -numDistanceFieldX.Value >= numDistanceFieldX.Minimum)
+					numDistanceFieldX.Value = -numDistanceFieldX.Value;}
 		}
 
 
