@@ -337,10 +337,10 @@ namespace RenvaVel.MosaicApp0
         {
             try
             {
-                if (comboBoxAFJob.SelectedText != string.Empty)
+                if (comboBoxAFJob.SelectedItem != null)
                 {
                     scanningTemplate.AutofocusJobID = (int)scanningTemplate.GetJobID(comboBoxAFJob.SelectedItem.ToString());
-                    scanningTemplate.SelectedAutofocusJobName = comboBoxAFJob.SelectedText;
+                    scanningTemplate.SelectedAutofocusJobName = comboBoxAFJob.SelectedItem.ToString();
                 }
             }
             catch(Exception)
@@ -474,7 +474,7 @@ namespace RenvaVel.MosaicApp0
 	            
 	            string driveSpaceText               = string.Empty;
 	            
-	            driveSpace.GetDriveSpace(root, ref lpFreeBytesAvailable, ref lpTotalNumberOfBytes, ref lpTotalNumberOfFreeBytes);
+	            driveSpace.GetDriveSpace(root, ref lpTotalNumberOfBytes, ref lpFreeBytesAvailable, ref lpTotalNumberOfFreeBytes);
 	            driveSpaceText  = driveSpaceString.ByteToMegaByte((long)lpFreeBytesAvailable, "#,###.##");
 	            monitor.ValueSpaceOnDisc = string.Format("{0} MB", driveSpaceText);
 
