@@ -500,8 +500,8 @@ namespace RenvaVel.MosaicApp1
                     indexFieldY = 1;
                 }
 
-                double x = scanningTemplate.ScanWellStageDistanceX;
-                double y = scanningTemplate.ScanWellStageDistanceY;
+                double x = scanningTemplate.Matrix.Data[0][0][0][indexFieldX][indexFieldY].FieldXCoordinate;
+                double y = scanningTemplate.Matrix.Data[0][0][0][indexFieldX][indexFieldY].FieldYCoordinate;
 
                 scanningTemplate.MoveToXY(x, y);
                 scanningTemplate.SetCurrentScanField(0, 0, 0, indexFieldX, indexFieldY);
