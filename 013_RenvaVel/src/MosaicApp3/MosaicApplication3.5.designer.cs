@@ -101,14 +101,14 @@ namespace RenvaVel.MosaicApp3
             //--
             try
             {
-                if (comboBoxAFJob.SelectedText != String.Empty)
+                if (comboBoxAFJob.SelectedItem != null)
                 {
                     scanningTemplate.AutofocusJobID =
                         (int)this.scanningTemplate.GetJobID(
                         comboBoxAFJob.SelectedItem.ToString());
 
                     scanningTemplate.SelectedAutofocusJobName =
-                        (string)comboBoxAFJob.SelectedText;
+                        comboBoxAFJob.SelectedItem.ToString();
                 }
             }
             catch (Exception)
