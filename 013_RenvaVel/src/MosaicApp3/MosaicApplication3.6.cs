@@ -407,7 +407,7 @@ using Enumerations = RenvaVel.Common.Enumerations;
                 // distance, which is stored in microns.
                 double x = xFld01 + xDist;
                 double y = yFld01 + yDist;
-                this.scanningTemplate.MoveToXY(x, y);
+                this.scanningTemplate.MoveToXY(x * MicronsToMeter, y * MicronsToMeter);
                 this.scanningTemplate.SetCurrentScanField(0, wX, wY, 0, 0);
             }
 
