@@ -113,7 +113,7 @@ fileName=string.Empty;if(saveFileDialogLocal.ShowDialog()==System.Windows
 .Forms.DialogResult.OK){fileName=saveFileDialogLocal.FileName;}
 // The mosaic-sections meta tag is added to the name when it is missing, so saved files carry the
 // tag the loader side expects.
-saveFileDialogLocal.Dispose();if(!fileName.Contains(scanningTemplate.
+saveFileDialogLocal.Dispose();if(fileName!=string.Empty&&!fileName.Contains(scanningTemplate.
 MetaTagMosaicSections)){fileName=scanningTemplate.AddMetaTag(fileName,
 scanningTemplate.MetaTagMosaicSections);}EvvaTra.GUILibrary.ScanningTemplate
 .ValneNix.MosaicSectionList mosaicSectionList=new EvvaTra.GUILibrary.
@@ -144,10 +144,10 @@ if(saveFileDialog.ShowDialog()==System.Windows.Forms.DialogResult.OK)
 {scanningTemplate.SaveAsImage(saveFileDialog.FileName,System.Drawing.Imaging
 .ImageFormat.Png);}saveFileDialog.Dispose();}private void btnPrintTemplate_Select(
 EvvaTra.Button.Button sender){scanningTemplate.Print();}private void btnSaveTemplate_Select
-(EvvaTra.Button.Button sender){try{if(comboBoxAFJob.SelectedText!=string.
+(EvvaTra.Button.Button sender){try{if(comboBoxAFJob.SelectedItem!=null&&comboBoxAFJob.SelectedItem.ToString()!=string.
 Empty){scanningTemplate.AutofocusJobID=(int)scanningTemplate.GetJobID(comboBoxAFJob.
 SelectedItem.ToString());scanningTemplate.SelectedAutofocusJobName=comboBoxAFJob.
-SelectedText;}}catch(System.Exception){}scanningTemplate.IgnoreMouseEvents=true;
+SelectedItem.ToString();}}catch(System.Exception){}scanningTemplate.IgnoreMouseEvents=true;
 // Mouse input to the template is blocked while the save dialog is open and released afterwards.
 // Failures in the job lookup above are swallowed, so the template still saves.
 scanningTemplate.SaveToXMLFileDialog();scanningTemplate.IgnoreMouseEvents
