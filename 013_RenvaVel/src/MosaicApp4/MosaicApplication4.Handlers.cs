@@ -374,8 +374,8 @@ namespace RenvaVel.MosaicApp4 {
                     ignoreOnCalibrationValueChanged = true;
                     this.updateMosImgHeight = false;
                     // The overlap assignments in this case are not handled again because the guard
-                    // is already set, so the template receives only the height and the distance
-                    // derived here.
+                    // is already set, so the new overlaps are written to the template directly
+                    // here.
                     if (this.chkEnablePercent.Checked) {
                         // Rechnerische Ermittlung des %-satzes bei Änderung/Angabe der Pixelwerte
                         Double _height = (double)this.numSingleImgHeight.Value;
@@ -385,6 +385,12 @@ namespace RenvaVel.MosaicApp4 {
 
                         this.numTileImgOverlapX.Value = (decimal)_overlapX;
                         this.numTileImgOverlapY.Value = (decimal)_overlapY;
+                        this.scanningTemplate.MosaicCalibrationTileImageOverlapXToAllWells(
+                            0,
+                            (double)this.numTileImgOverlapX.Value * MicronsToMeter);
+                        this.scanningTemplate.MosaicCalibrationTileImageOverlapYToAllWells(
+                            0,
+                            (double)this.numTileImgOverlapY.Value * MicronsToMeter);
                     }
                     this.Cursor = Cursors.WaitCursor;
                     this.Refresh();
@@ -408,6 +414,12 @@ namespace RenvaVel.MosaicApp4 {
 
                         this.numTileImgOverlapX.Value = (decimal)_overlapX;
                         this.numTileImgOverlapY.Value = (decimal)_overlapY;
+                        this.scanningTemplate.MosaicCalibrationTileImageOverlapXToAllWells(
+                            0,
+                            (double)this.numTileImgOverlapX.Value * MicronsToMeter);
+                        this.scanningTemplate.MosaicCalibrationTileImageOverlapYToAllWells(
+                            0,
+                            (double)this.numTileImgOverlapY.Value * MicronsToMeter);
                     }
                     this.Cursor = Cursors.WaitCursor;
                     this.Refresh();
