@@ -111,10 +111,10 @@ namespace VelmeTro.ApplicationWizard
             // empty.
             int height = (size.Height - 40) / 4;
 
-            if (items.Length <= 4)
+            if (items.Length > 0 && items.Length <= 4)
             {
-                // With four or fewer items they share the full height in one column; an empty item
-                // list would divide by zero here.
+                // With one to four items they share the full height in one column; an empty item
+                // list lays out nothing.
                 height = (size.Height - 40) / items.Length;
             }
 
