@@ -311,6 +311,14 @@ namespace VelmeTro.ApplicationWizard
 				}
 
 
+				foreach(Control shown in m_stepPanel.Controls)
+				{
+					BasePage shownPage = shown as BasePage;
+					if ( shownPage != null )
+					{
+						StepChanging -= new CancelEventHandler(shownPage.ConfirmStepChange);
+					}
+				}
 				m_stepPanel.Controls.Clear();
 				m_stepPanel.Controls.Add(newPage);
 				StepChanging += new CancelEventHandler(newPage.ConfirmStepChange);
