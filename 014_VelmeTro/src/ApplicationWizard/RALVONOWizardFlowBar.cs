@@ -750,7 +750,11 @@ namespace VelmeTro.ApplicationWizard
 
 				IFlowItem item = ItemClicked(e.X, e.Y);
 
-				if (item != null)
+				if (item != null && actIndex >= 0 && m_Items[actIndex] == item)
+				{
+					RestoreActiveItem(actIndex);
+				}
+				else if (item != null)
 				{
 					if (!(item.Disabled) && !(item.Active)) 
 					{
