@@ -234,9 +234,9 @@ namespace VelmeTro.BaseControls
 					if(DisplayMember != string.Empty)
 					{
 						// DisplayMember is read by reflection as a field or property, so the
-						// member must exist and return a non-null value.
+						// member must exist; a null value gives empty text.
 						Object value = lbObject.GetType().InvokeMember(DisplayMember, System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.GetProperty, null, lbObject, new object[0]);
-						txt = value.ToString();
+						txt = (value != null) ? value.ToString() : "";
 					}
 					else
 						txt =lbObject.ToString();

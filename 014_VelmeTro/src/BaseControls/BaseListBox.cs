@@ -203,9 +203,9 @@ namespace VelmeTro.BaseControls
                     {
                         Type type = o.GetType();
                         // DisplayMember is read by reflection as a field or property of the item;
-                        // a null result from that member would fail on ToString.
+                        // a null result from that member gives empty text.
                         Object obj = type.InvokeMember(this.DisplayMember, BindingFlags.GetField | BindingFlags.GetProperty, null, o, new Object[] { });
-                        strText = obj.ToString();
+                        strText = (obj != null) ? obj.ToString() : "";
                     }
                     else
                         strText = o.ToString();                    

@@ -1112,7 +1112,7 @@ namespace VelmeTro.GUI
 						// more complex operation via field or property
 						IList objects = (IList)this.DataSource;
 						object selecteditem = objects[ nIndex ].GetType().InvokeMember( this.DisplayMember, BindingFlags.GetField | BindingFlags.GetProperty, null, objects[ nIndex ], new object[0] );
-						str =  selecteditem.ToString();
+						str =  (selecteditem != null) ? selecteditem.ToString() : "";
 					}
 					else
 					{
@@ -1158,7 +1158,7 @@ namespace VelmeTro.GUI
 						// more complex operation via field or property
 						IList objects = (IList)this.DataSource;
 						object selecteditem = objects[ nIndex ].GetType().InvokeMember( this.DisplayMember, BindingFlags.GetField | BindingFlags.GetProperty, null, objects[ nIndex ], new object[0] );
-						str =  selecteditem.ToString();
+						str =  (selecteditem != null) ? selecteditem.ToString() : "";
 					}
 					else
 					{
