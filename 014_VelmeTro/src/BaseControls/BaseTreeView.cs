@@ -296,14 +296,16 @@ namespace VelmeTro.BaseControls
 			{
 				case (int)WindowsAPIUnManaged.WindowsMessage.WM_VSCROLL:
 				case (int)WindowsAPIUnManaged.WindowsMessage.WM_HSCROLL:
-					// Scroll messages set the scroll position from the low word (scroll code) and
-					// high word (thumb position) of WParam, then still go through PreWndProc and
+					// Thumb scroll messages set the position of the matching bar from the high
+					// word (thumb position) of WParam, then still go through PreWndProc and
 					// the base procedure.
-					WindowsAPI.SetScrollPos(
-						this.Handle,
-						(int)Tools.LoWord( (int)message.WParam ),
-						(int)Tools.HiWord( (int)message.WParam ),
-						true );
+					int scrollCode = (int)Tools.LoWord( (int)message.WParam );
+					if ( scrollCode == 4 || scrollCode == 5 ) // SB_THUMBPOSITION, SB_THUMBTRACK
+						WindowsAPI.SetScrollPos(
+							this.Handle,
+							message.Msg == (int)WindowsAPIUnManaged.WindowsMessage.WM_VSCROLL ? 1 : 0, // SB_VERT : SB_HORZ
+							(int)Tools.HiWord( (int)message.WParam ),
+							true );
 					message.Result = (IntPtr)1;
 					break;
 			}
@@ -440,15 +442,17 @@ namespace VelmeTro.BaseControls
 					// find out if the click is over the arrow
 					Rectangle rect = clickNode.Bounds;
 
-					rect.X -= ARROW_PADDING;
+					rect.X -= ARROW_PADDING + ARROW_WIDTH;
 					Image img = GetNodeImage( clickNode );
 					if ( img != null )
 						rect.X -= ( img.Width + ARROW_PADDING );
+					if ( CheckBoxes )
+						rect.X -= CheckedBoxImage.Width + 2;
 
 					if ( clickNode.Nodes.Count > 0 )
 					{
 						// handle click on padding + arrow
-						rect.Width = ARROW_WIDTH;
+						rect.Width = TotalArrowWidth;
 						if ( rect.Contains( e.X, e.Y ) )
 							clickNode.Toggle();
 					}
@@ -847,6 +851,7 @@ namespace VelmeTro.BaseControls
 				Image checkImage = node.Checked ? this.CheckedBoxImage : this.UnCheckedBoxImage;
 
 				Rectangle rect = node.Bounds;
+				rect.Y = 0;
 				Image img = GetNodeImage( node );
 				int imgWidthPadding = 0;
 				if ( img != null )
