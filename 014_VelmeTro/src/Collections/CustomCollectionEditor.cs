@@ -18,6 +18,7 @@ namespace VelmeTro.Collections
 	internal class CustomCollectionEditor : System.ComponentModel.Design.CollectionEditor
 	{
 		private int m_nUnique = 1;
+		private object m_editValue;
 		public CustomCollectionEditor(Type type) : base(type)
 		{
 		}
@@ -27,6 +28,7 @@ namespace VelmeTro.Collections
 			// The cast assumes the edited property belongs to a RALVONOListView; any other owner
 			// throws InvalidCastException.
 			LMSListView ralvonoView = (LMSListView)context.Instance;
+			m_editValue = value;
 			object val = base.EditValue (context, isp, value);
 			// Repaint the list view so column changes made in the dialog show at once.
 			ralvonoView.Refresh();
@@ -44,7 +46,7 @@ namespace VelmeTro.Collections
 				// The counter lives on the editor and grows on every pass, so later calls continue
 				// from the last number tried.
 				strUnique = "Column" + m_nUnique.ToString();
-				objFindColumns = GetItems(strUnique);
+				objFindColumns = FindColumns(strUnique);
 
 				// Go on for the next Unique name
 				m_nUnique++;
@@ -56,6 +58,18 @@ namespace VelmeTro.Collections
 			GLColumn cls = (GLColumn)(base.CreateInstance (itemType));
 			cls.Name = strUnique;
 			return cls;
+		}
+
+		private object[] FindColumns(string strName)
+		{
+			System.Collections.ArrayList found = new System.Collections.ArrayList();
+			foreach (object obj in GetItems(m_editValue))
+			{
+				GLColumn col = obj as GLColumn;
+				if (col != null && col.Name == strName)
+					found.Add(obj);
+			}
+			return found.ToArray();
 		}
 	}
 }
