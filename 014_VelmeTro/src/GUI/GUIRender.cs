@@ -150,8 +150,10 @@ namespace VelmeTro.GUI
                 {
                    // CreateRoundRectRgn takes right and bottom edges, not width and height; the
                    // corner ellipse is 2 by 2.
-                   using (Region region = Region.FromHrgn(WindowsAPI.CreateRoundRectRgn(r.Left, r.Top, r.Right, r.Bottom, 2, 2)))
+                   IntPtr hrgn = WindowsAPI.CreateRoundRectRgn(r.Left, r.Top, r.Right, r.Bottom, 2, 2);
+                   using (Region region = Region.FromHrgn(hrgn))
                    {
+                      region.ReleaseHrgn(hrgn);
                       GUIRender.LMSPaintWorkFlowItem(g, r, region, Selected, false, false, true);
                    }
                 }
@@ -423,7 +425,7 @@ namespace VelmeTro.GUI
 
             // At 100 percent or more the upper band covers the whole rectangle, so the lower band
             // is left out.
-            if (GradientFillPercentage < 100)
+            if (GradientFillPercentage < 100 && rect.Height != 0)
             {
                // The lower end factor is negated, so a positive LightenFactorLowerEnd darkens the
                // bottom edge.
@@ -480,10 +482,12 @@ namespace VelmeTro.GUI
 
             GraphicsPath gpIn = GUIRender.GetPath(Inflate(r, 0, 0), 8);
 
-            using (Region reg = Region.FromHrgn(WindowsAPI.CreateRoundRectRgn(r.Left,
+            IntPtr hrgn = WindowsAPI.CreateRoundRectRgn(r.Left,
                                                                        r.Top,
-                                                                       r.Right, r.Bottom, 8, 8)))
+                                                                       r.Right, r.Bottom, 8, 8);
+            using (Region reg = Region.FromHrgn(hrgn))
             {
+                reg.ReleaseHrgn(hrgn);
             }
             Pen pn = new Pen(Color.Black, 1);
             pn.Alignment = PenAlignment.Left;
@@ -551,10 +555,12 @@ namespace VelmeTro.GUI
             GraphicsPath gpOut = GUIRender.GetPath(r,1);
 
             GraphicsPath gpIn = GUIRender.GetPath(Inflate(r, 0, 0), 8);
-            using (Region reg = Region.FromHrgn(WindowsAPI.CreateRoundRectRgn(r.Left,
+            IntPtr hrgn = WindowsAPI.CreateRoundRectRgn(r.Left,
                                                                        r.Top,
-                                                                       r.Right, r.Bottom, 8, 8)))
+                                                                       r.Right, r.Bottom, 8, 8);
+            using (Region reg = Region.FromHrgn(hrgn))
             {
+                reg.ReleaseHrgn(hrgn);
             }
             
             Color clrPen= RALVONOColorRange.Lighten(RALVONOColor.GrayWhite, 10);
