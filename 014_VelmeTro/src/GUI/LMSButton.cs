@@ -385,7 +385,7 @@ namespace VelmeTro.GUI
 						if(m_sSecondLineText == string.Empty)
 						{
 							using(Brush txt = new SolidBrush(textColor))
-								gr.DrawString(sText, Font, txt, GetTextPoint(Text, rButton, Font));
+								gr.DrawString(sText, Font, txt, GetTextPoint(sText, rButton, Font));
 						}
 						else
 						{
@@ -568,8 +568,9 @@ namespace VelmeTro.GUI
 		{
 			rClient.Inflate(-5, -5);
 			PointF ptText = new PointF(0, 0);
-			Graphics g	  = Graphics.FromHwnd(Handle);
-			SizeF size	  = g.MeasureString(s, f);
+			SizeF size;
+			using(Graphics g = Graphics.FromHwnd(Handle))
+				size	  = g.MeasureString(s, f);
 			float nX	  = rClient.X + (rClient.Width - size.Width)/2;
 			float nY	  = rClient.Y + (rClient.Height - size.Height)/2;
 
@@ -588,8 +589,9 @@ namespace VelmeTro.GUI
 		{
 			rClient.Inflate(-5, -5);
 			PointF ptText = new PointF(0, 0);
-			Graphics g	  = Graphics.FromHwnd(Handle);
-			SizeF size	  = g.MeasureString(s, f);
+			SizeF size;
+			using(Graphics g = Graphics.FromHwnd(Handle))
+				size	  = g.MeasureString(s, f);
 			float nX	  = rClient.X + (rClient.Width - size.Width)/2;
 			float nY	  = rClient.Y + (rClient.Height - size.Height)/2;
 

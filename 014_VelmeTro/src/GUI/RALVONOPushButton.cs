@@ -440,6 +440,7 @@ namespace VelmeTro.GUI
             // runs.
             Graphics g              = Graphics.FromHwnd(Handle);
             SizeF  siTextSize       = g.MeasureString(s, f);
+            g.Dispose();
 
             float fTopCenter        = rClient.X + (rClient.Width - siTextSize.Width) / 2;
             float fMiddleCenter     = rClient.Y + (rClient.Height - siTextSize.Height) / 2;
@@ -459,6 +460,7 @@ namespace VelmeTro.GUI
             PointF p                = new PointF(0,0);
             Graphics g              = Graphics.FromHwnd(Handle);
             SizeF  siTextSize       = g.MeasureString(s, f);
+            g.Dispose();
             
             float fTopCenter        = rClient.X + (rClient.Width - siTextSize.Width) / 2;
             float fMiddleCenter     = rClient.Y + (rClient.Height - siTextSize.Height) / 2;

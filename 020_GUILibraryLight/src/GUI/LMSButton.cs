@@ -250,8 +250,8 @@ namespace GUILibraryLight.GUI
 
 				SizeF textSize = g.MeasureString(Text, Font);
 				string sText = Text;
-				// Text wider than the frame is shortened to the frame width minus 2. Drawing still
-				// positions it by measuring the full Text.
+				// Text wider than the frame is shortened to the frame width minus 2. Drawing
+				// positions it by measuring the shortened text.
 				if (rRoundedRect.Width < textSize.Width) sText = StringHelpers.TruncateString(Text, (int)(rRoundedRect.Width - 2), g, Font);
 
 				if(m_bFixAlignment)
@@ -261,7 +261,7 @@ namespace GUILibraryLight.GUI
 					{
 						using (SolidBrush sb = new SolidBrush(cButtonText))
 						{
-							g.DrawString(sText, Font,sb, GetTextPoint(Text, rRoundedRect, Font)); 
+							g.DrawString(sText, Font,sb, GetTextPoint(sText, rRoundedRect, Font)); 
 						}
 					}
 					else
@@ -460,8 +460,9 @@ namespace GUILibraryLight.GUI
 			rClient.Inflate(-5,-5);
 
 			PointF rText = new PointF(0,0);
-			Graphics g = Graphics.FromHwnd(Handle);
-			SizeF sizeString = g.MeasureString(s, f);
+			SizeF sizeString;
+			using(Graphics g = Graphics.FromHwnd(Handle))
+				sizeString = g.MeasureString(s, f);
 
 			float length = rClient.X + (rClient.Width - sizeString.Width) / 2f;
 			float height = rClient.Y + (rClient.Height - sizeString.Height) / 2f;
@@ -481,8 +482,9 @@ namespace GUILibraryLight.GUI
 			// inflate rClient to prevent text overlapping frame of button.
 			rClient.Inflate(-5,-5);
 			PointF ptTextAlignment = new PointF(0,0);
-			Graphics g = Graphics.FromHwnd(Handle);
-			SizeF sizeString = g.MeasureString(s, f);
+			SizeF sizeString;
+			using(Graphics g = Graphics.FromHwnd(Handle))
+				sizeString = g.MeasureString(s, f);
 
 			float length = rClient.X + (rClient.Width - sizeString.Width) / 2f;
 			float height = rClient.Y + (rClient.Height - sizeString.Height) / 2f;
