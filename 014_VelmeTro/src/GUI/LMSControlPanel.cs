@@ -662,6 +662,7 @@ namespace VelmeTro.GUI
 			foThis.FloatWithoutContainer = true;
 			foThis.Owner = ownerForm;
 			foThis.StartPosition = FormStartPosition.CenterScreen;
+			foThis.Closing += new System.ComponentModel.CancelEventHandler(form_Closing);
 			
 			if(bIsDialog == false)
 				foThis.Show();
@@ -675,10 +676,10 @@ namespace VelmeTro.GUI
 			}
 			foThis.BringToFront();
 
-			// For a modal window this runs only after ShowDialog returns, so the closing handler
-			// is not attached during that dialog.
-			foThis.Closing += new System.ComponentModel.CancelEventHandler(form_Closing);
-			FloatingState = true;
+			// For a modal window this runs only after ShowDialog returns, when the panel has
+			// already been docked again, so the floating state is set here only for a modeless window.
+			if(bIsDialog == false)
+				FloatingState = true;
 		}
 
 		private void form_Shown(object sender, EventArgs e)
@@ -714,6 +715,7 @@ namespace VelmeTro.GUI
 			foThis.Owner = ownerForm;
 			foThis.StartPosition = FormStartPosition.Manual;
 			foThis.Location = ptStartPosition;
+			foThis.Closing += new System.ComponentModel.CancelEventHandler(form_Closing);
 
 			if(bIsDialog == false)
 				foThis.Show();
@@ -724,8 +726,8 @@ namespace VelmeTro.GUI
 			}
 			foThis.BringToFront();
 
-			foThis.Closing += new System.ComponentModel.CancelEventHandler(form_Closing);
-			FloatingState = true;
+			if(bIsDialog == false)
+				FloatingState = true;
 		}
 
 		public void SetNewFloatingPosition(Point ptPosition)
