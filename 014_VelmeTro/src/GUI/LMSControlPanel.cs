@@ -138,8 +138,8 @@ namespace VelmeTro.GUI
 			rect.Location = new Point(rect.Location.X - 2, rect.Location.Y - 2);
 			rect.Size = new Size(rect.Size.Width + 3, rect.Size.Height + 3);
 
-			Graphics g = Graphics.FromHwnd(this.Handle);
-			Draw.RoundedRectangle(g, col.GetWhite(), 1, rect, new Size(4, 4));
+			using(Graphics g = Graphics.FromHwnd(this.Handle))
+				Draw.RoundedRectangle(g, col.GetWhite(), 1, rect, new Size(4, 4));
 		}
 
 		private void CloseBtnBox_Click(Object eventSender, System.EventArgs eventArgs)

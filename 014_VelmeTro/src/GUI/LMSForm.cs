@@ -703,8 +703,10 @@ namespace VelmeTro.GUI
             Rectangle MinimizeBtnBox = this.MinimizeBtnBox.Bounds;
             MinimizeBtnBox.Location = new Point(MinimizeBtnBox.Location.X - 2, MinimizeBtnBox.Location.Y - 2);
             MinimizeBtnBox.Size = new Size(MinimizeBtnBox.Size.Width + 3, MinimizeBtnBox.Size.Height + 3);
-            Graphics g = Graphics.FromHwnd(this.Handle);
-            Draw.RoundedRectangle(g, currentColor.GetWhite(), 1, MinimizeBtnBox, new Size(4, 4));
+            using (Graphics g = Graphics.FromHwnd(this.Handle))
+            {
+                Draw.RoundedRectangle(g, currentColor.GetWhite(), 1, MinimizeBtnBox, new Size(4, 4));
+            }
         }
 
         /// <summary>
@@ -716,8 +718,10 @@ namespace VelmeTro.GUI
             Rectangle MaximizeBtnBox = this.MaximizeBtnBox.Bounds;
             MaximizeBtnBox.Location = new Point(MaximizeBtnBox.Location.X - 2, MaximizeBtnBox.Location.Y - 2);
             MaximizeBtnBox.Size = new Size(MaximizeBtnBox.Size.Width + 3, MaximizeBtnBox.Size.Height + 3);
-            Graphics g = Graphics.FromHwnd(this.Handle);
-            Draw.RoundedRectangle(g, currentColor.GetWhite(), 1, MaximizeBtnBox, new Size(4, 4));
+            using (Graphics g = Graphics.FromHwnd(this.Handle))
+            {
+                Draw.RoundedRectangle(g, currentColor.GetWhite(), 1, MaximizeBtnBox, new Size(4, 4));
+            }
         }
 
         /// <summary>
@@ -729,8 +733,10 @@ namespace VelmeTro.GUI
             Rectangle CloseBtnBox = this.CloseBtnBox.Bounds;
             CloseBtnBox.Location = new Point(CloseBtnBox.Location.X - 2, CloseBtnBox.Location.Y - 2);
             CloseBtnBox.Size = new Size(CloseBtnBox.Size.Width + 3, CloseBtnBox.Size.Height + 3);
-            Graphics g = Graphics.FromHwnd(this.Handle);
-            Draw.RoundedRectangle(g, currentColor.GetWhite(), 1, CloseBtnBox, new Size(4, 4));
+            using (Graphics g = Graphics.FromHwnd(this.Handle))
+            {
+                Draw.RoundedRectangle(g, currentColor.GetWhite(), 1, CloseBtnBox, new Size(4, 4));
+            }
         }
 
         /// <summary>
