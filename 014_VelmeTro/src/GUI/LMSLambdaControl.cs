@@ -784,7 +784,7 @@ namespace VelmeTro.GUI
                     {
                         // This changes the ruler's step size, which ExcitationStepSize also reads,
                         // as a side effect of painting.
-                        VerticalRuler.StepSize = WindowsAPI.MulDiv( item.ExcitationEnd - item.ExcitationBegin, 10, ( item.Steps - 1 ) * 10 ); 
+                        VerticalRuler.StepSize = Limiter<int>.Limit( WindowsAPI.MulDiv( item.ExcitationEnd - item.ExcitationBegin, 10, ( item.Steps - 1 ) * 10 ), 1, int.MaxValue );
                     }
 
                     for ( int i = 0; i < item.Steps; i++ )

@@ -729,7 +729,7 @@ namespace GUILibraryLight.GUI
 					GUIRender.DrawRect(g,rect,Color.FromArgb(64,0,0,0));
 
 					if(item.Steps>1)
-						VerticalRuler.StepSize=WindowsAPI.MulDiv(item.ExcitationEnd-item.ExcitationBegin,10,(item.Steps-1)*10);
+						VerticalRuler.StepSize=WeldeRix.Limiter<int>.Limit(WindowsAPI.MulDiv(item.ExcitationEnd-item.ExcitationBegin,10,(item.Steps-1)*10),1,int.MaxValue);
 
 					// Markers are spaced evenly from top to bottom of the rectangle. With Steps of
 					// 1, MulDiv divides by zero for ix 0.
