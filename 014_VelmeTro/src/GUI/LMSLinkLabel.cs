@@ -271,7 +271,7 @@ namespace VelmeTro.GUI
 			base.OnMouseUp (mouseEventArgs);
 			if (mouseEventArgs.Button == MouseButtons.Left)
 			{
-				if (LinkClicked != null)
+				if (LinkClicked != null && m_LinkLabel.Links.Count > 0)
 				{
 					// Links[0] is the single link that LinkArea sets up over the whole text.
 					LinkLabelLinkClickedEventArgs e = new LinkLabelLinkClickedEventArgs (m_LinkLabel.Links [0]);
