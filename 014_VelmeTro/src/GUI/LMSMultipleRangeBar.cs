@@ -195,6 +195,10 @@ namespace VelmeTro.GUI
 			rng.EventRangeValuesChanged       -= new System.EventHandler(this.OnRangeValuesChanged);
 			rng.DoubleClick                   -= new System.EventHandler(this.OnRangeBarDoubleClick);
 			m_List.RemoveAt(index);
+			for (int i = index; i < m_List.Count; ++i)
+			{
+				((RangeBar) m_List[i]).Index = i;
+			}
 			rng.Dispose();
 			m_nNumOfControls = m_List.Count;
 		    Invalidate();
