@@ -53,6 +53,8 @@ namespace VelmeTro.GUI
 		{
 			container.Add (this);
 			InitializeComponent ();
+
+			CreateControls ();
 		}
 
 		/// <summary>
@@ -214,12 +216,12 @@ namespace VelmeTro.GUI
 
 				// create the right order nodes.
 				// from and to
-				LMSTreeNode nodeFrom = FirstNodeSelected;
+				LMSTreeNode nodeFrom = (FirstNodeSelected != null) ? FirstNodeSelected : node;
 				// Range runs from the anchor kept in BeforeSelectEvent to the node just selected.
 				LMSTreeNode nodeTo   = node;
 
 				// are we destending parents later in this...
-				bool bParent = IsParent(FirstNodeSelected, node);
+				bool bParent = IsParent(nodeFrom, node);
 
 				// if this node isn't a parent of the first selected then it might be the other way around..
 				if (bParent == false)
