@@ -144,6 +144,7 @@ namespace VelmeTro.GUI
             _SubControlPanel = new Panel();
             _SubControlPanel.Width = 20;
             _SubControlPanel.Height = 10;
+            _SubControlPanel.BackColor = Color.Transparent;
 
 			// While this flag is set, Controls returns the panel's own collection, so the triangle
 			// and inner panel are added to this control itself. It must be cleared afterwards.
@@ -168,6 +169,9 @@ namespace VelmeTro.GUI
             _SubControlPanel.Height = this.Height;
             _SubControlPanel.Width = this.Width;
             _SubControlPanel.Location = new Point(0, 0);
+            // Children keep coordinates from the top of this control; the caption stays outside
+            // the inner panel, so its mouse handling and painting reach this control.
+            _SubControlPanel.Region = new Region(new Rectangle(0, CaptionHeight, this.Width, Math.Max(0, this.Height - CaptionHeight)));
         }
 
 		/// <summary>
