@@ -91,8 +91,8 @@ namespace VelmeTro.GUI
 
         protected void _MouseDown(System.Object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            // A press starts a drag with any button; right then cancels it at once, and only a
-            // left release ends it.
+            // A press starts a drag with any button; right then cancels it at once, and a left or
+            // middle release ends it.
             if (dragInProgress == false)
             {
                     dragInProgress = true;                    
@@ -121,6 +121,8 @@ namespace VelmeTro.GUI
             Cursor.Current.Draw(g, new Rectangle(0, 0, bmp.Width, bmp.Height));
             bmp.MakeTransparent(Color.FromArgb(0, 0, 0));
             m_Control.Cursor = CreateCursor(bmp, Cursor.Current.HotSpot.X, Cursor.Current.HotSpot.Y);
+            g.Dispose();
+            bmp.Dispose();
 
             // move it if dragging
             if (dragInProgress)
@@ -147,7 +149,7 @@ namespace VelmeTro.GUI
 
         protected void _MouseUp(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left)
+            if (e.Button == MouseButtons.Left || e.Button == MouseButtons.Middle)
             {
                 dragInProgress = false;
             }
