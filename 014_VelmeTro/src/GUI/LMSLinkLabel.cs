@@ -326,6 +326,7 @@ namespace VelmeTro.GUI
 
             // get the width of the text to be displayed...
             SizeF sizeWidth = graphics.MeasureString(m_LinkLabel.Text, Font).ToSize();
+            graphics.Dispose();
 
             // get the centre positions.
             float fXCentre = (float)rClient.X + ((float)(rClient.Width - sizeWidth.Width) / 2.0f);

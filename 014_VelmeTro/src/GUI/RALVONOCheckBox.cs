@@ -305,6 +305,7 @@ namespace VelmeTro.GUI
 
 			Graphics graphics = Graphics.FromHwnd(this.Handle);
 			SizeF textSize = graphics.MeasureString(s, f);
+			graphics.Dispose();
 
 			// The centre positions are computed from the inset rectangle before any right-aligned
 			// check replaces rClient, so centred text ignores that replacement.
