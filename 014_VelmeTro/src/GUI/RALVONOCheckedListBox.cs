@@ -231,11 +231,8 @@ namespace VelmeTro.GUI
 			bDoubleClick = false;
 
 			//
-			// See if we need to show the context menu
+			// The context menu is shown by OnMouseUp below
 			//
-			if (e.Button == MouseButtons.Right && m_ContextMenu != null)
-				m_ContextMenu.Show(this, new Point(e.X, e.Y));
-
 			if (InternalMouseUp != null)
 				InternalMouseUp(this, e);
 
@@ -250,7 +247,7 @@ namespace VelmeTro.GUI
 			if (InternalMouseDown != null)
 				InternalMouseDown(this, e);
 
-			OnMouseDown(e);
+			OnMouseDown(new MouseEventArgs(e.Button, e.Clicks, e.X + m_ListBox.Left, e.Y + m_ListBox.Top, e.Delta));
 		}
 
 		//
@@ -817,7 +814,7 @@ namespace VelmeTro.GUI
 						VelmeTro.Drawing.Draw.OutlinedSpecialRoundedRect(g, m_ListBox.BackColor, Colors.GetBlackBlue(), rectTop, new Size(m_nRadius, m_nRadius), RoundedCorner.Top);
 
 					if (Index == Items.Count - 1)
-						VelmeTro.Drawing.Draw.OutlinedSpecialRoundedRect(g, m_ListBox.SelectionColor, Colors.GetBlackBlue(), rectBottom, new Size(m_nRadius, m_nRadius), RoundedCorner.Bottom);
+						VelmeTro.Drawing.Draw.OutlinedSpecialRoundedRect(g, m_ListBox.BackColor, Colors.GetBlackBlue(), rectBottom, new Size(m_nRadius, m_nRadius), RoundedCorner.Bottom);
 				}
 			}
 		}
