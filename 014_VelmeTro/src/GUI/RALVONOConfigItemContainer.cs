@@ -338,9 +338,24 @@ namespace VelmeTro.GUI
             }
             set
             {
-                // Handlers from the constructor are attached only to the first collection, so a
-                // collection set here raises no layout or activation events in this container.
+                // The handlers move from the previous collection to the collection set here.
+                if( m_ConfigItemList != null )
+                {
+                    m_ConfigItemList.ChangedEvent -= new ConfigItemChangedEventHandler(m_ConfigItemList_ChangedEvent);
+                    m_ConfigItemList.Inserted -= new CollectionWithEvents.CollectionChange(OnInsertedItem);
+                    m_ConfigItemList.Removed -= new CollectionWithEvents.CollectionChange(OnRemovedItem);
+                    m_ConfigItemList.Removing -= new CollectionWithEvents.CollectionChange(OnRemovingItem);
+                    m_ConfigItemList.Cleared -= new CollectionWithEvents.CollectionClear(OnClearedItems);
+                }
                 m_ConfigItemList = value;
+                if( m_ConfigItemList != null )
+                {
+                    m_ConfigItemList.ChangedEvent += new ConfigItemChangedEventHandler(m_ConfigItemList_ChangedEvent);
+                    m_ConfigItemList.Inserted += new CollectionWithEvents.CollectionChange(OnInsertedItem);
+                    m_ConfigItemList.Removed += new CollectionWithEvents.CollectionChange(OnRemovedItem);
+                    m_ConfigItemList.Removing += new CollectionWithEvents.CollectionChange(OnRemovingItem);
+                    m_ConfigItemList.Cleared += new CollectionWithEvents.CollectionClear(OnClearedItems);
+                }
             }
         }
         
