@@ -37,18 +37,20 @@ namespace VelmeTro.GUI
 		}
 
 		/// <summary>
-		/// This constructor leaves the form unset, so every property below dereferences null until
-		/// ShowDialog has run.
+		/// This constructor creates the form with no caller preview factory, so the wrapped
+		/// properties can be set before ShowDialog is called.
 		/// </summary>
 		public RALVONOFileSaveDialog()
 		{
+			this.m_TheFileDialog = new RALVONOFileSaveDialogForm(new RALVONOFileSaveDialog.DelegateCreateImage(this.CallCreatePreviewImage));
 		}
 
 		public System.Windows.Forms.DialogResult ShowDialog()
 		{
-			// A new form is built on every call, so property values set on the earlier form are
-			// not carried over to the one shown.
-			this.m_TheFileDialog = new RALVONOFileSaveDialogForm(new RALVONOFileSaveDialog.DelegateCreateImage(this.CallCreatePreviewImage));
+			// A new form is built only when none is usable, so property values set on the
+			// existing form are kept for the one shown.
+			if (this.m_TheFileDialog == null || this.m_TheFileDialog.IsDisposed)
+				this.m_TheFileDialog = new RALVONOFileSaveDialogForm(new RALVONOFileSaveDialog.DelegateCreateImage(this.CallCreatePreviewImage));
 			this.m_TheFileDialog.BringToFront();
 			this.m_TheFileDialog.ShowDialog(null);
 			// The result is read from the form after the modal loop ends, not from the return
