@@ -15,7 +15,6 @@ namespace VelmeTro.GUI {
 			this.BackColor = System.Drawing.Color.White;
 			BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 
-			_gr = this.CreateGraphics();
 			_BackBrush = new SolidBrush(this.BackColor);
 			VelmeTro.General.RALVONOColor c = new RALVONOColor(this.Enabled);
 			_DisabledBackBrush = new SolidBrush(c.GetGrayWhite());
@@ -31,7 +30,6 @@ namespace VelmeTro.GUI {
 					components.Dispose();
 				}
 			}
-			_gr.Dispose();
 			base.Dispose( disposing );
 		}
 
@@ -61,7 +59,9 @@ namespace VelmeTro.GUI {
 		
 		#region Overriding methods
 		protected override void OnPaint(System.Windows.Forms.PaintEventArgs e) {
+			_gr = e.Graphics;
 			Draw();
+			_gr = null;
 		}
 
 		#endregion
@@ -91,14 +91,14 @@ namespace VelmeTro.GUI {
 		#endregion
 		#region Public properties
 		public int Value { 
-			set { _Value = Math.Min(Math.Max(value, _MinValue),_MaxValue); Draw(); }
+			set { _Value = Math.Min(Math.Max(value, _MinValue),_MaxValue); Invalidate(); }
 			get { return _Value; }
 		}
 		public int MinValue { 
-			set {_MinValue = value; Draw(); } 
+			set {_MinValue = value; Invalidate(); } 
 			get { return _MinValue; }
 		}
-		public int MaxValue { set {_MaxValue = value; Draw();} 
+		public int MaxValue { set {_MaxValue = value; Invalidate();} 
 			get { return _MaxValue; }
 		}
 
