@@ -641,9 +641,9 @@ namespace VelmeTro.GUI
 			
 			int nHeightNew = this.Size.Height;
 			int nItemsCount = 0;
-			// The cast throws InvalidCastException when DataSource is set to a non-null object
-			// that is not an IList.
-			System.Collections.IList list = (System.Collections.IList)this.DataSource;
+			// A DataSource that is not an IList gives null here, and the bound Items are counted
+			// instead.
+			System.Collections.IList list = this.DataSource as System.Collections.IList;
 
 			if (list != null)
 				nItemsCount = list.Count;
@@ -692,7 +692,11 @@ namespace VelmeTro.GUI
 			{
 				// In the new style the inner list gets a plain rectangular region and no rounded
 				// outline is drawn.
-				m_ListBox.Region = new Region(ClientRectangle);
+				Region rNew = new Region(ClientRectangle);
+				if (m_ListBox.Region == null || !m_ListBox.Region.Equals(rNew, g))
+					m_ListBox.Region = rNew;
+				else
+					rNew.Dispose();
 		return;}
 			// Index is -1 when the list is empty, and then nothing is drawn.
 			if (Index != -1)
@@ -710,7 +714,9 @@ namespace VelmeTro.GUI
 				//这个问题出在DrawListBoxItem, 
 				//控制了条目的背景的绘制的同时同时也控制了边框矩形的绘制，
 				//所以单纯设置条目的背景是不可取的
-				SetRegion();
+				if (m_ListBox.Location != new Point(ClientRectangle.X, ClientRectangle.Y)
+					|| m_ListBox.Size != new Size(ClientRectangle.Width - 2, ClientRectangle.Height - 2))
+					SetRegion();
 
 				//如果当前条目是被选中的
 				if (selected && (!editSel))
