@@ -292,9 +292,11 @@ namespace VelmeTro.GUI
 				System.Drawing.Drawing2D.GraphicsPath	PathShape = new System.Drawing.Drawing2D.GraphicsPath();
 				PathShape.AddPolygon(aPointsLeft);
 				// The hit region for dragging is rebuilt on every paint, so it follows the drawn
-				// slice. It is only refreshed while the edge is set.
+				// slice. It is emptied while the edge is off.
 				m_RegionLeft = new Region(PathShape);
 			}
+			else
+				m_RegionLeft.MakeEmpty();
 
 			// right
 			int nYRight = 0;
@@ -310,6 +312,8 @@ namespace VelmeTro.GUI
 				PathShape.AddPolygon(aPointsRight);
 				m_RegionRight = new Region(PathShape);
 			}
+			else
+				m_RegionRight.MakeEmpty();
 
 
 			// step interval background
