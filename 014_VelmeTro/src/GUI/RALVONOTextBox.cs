@@ -212,12 +212,13 @@ namespace VelmeTro.GUI
                     // When the whole text is selected, the next character replaces it, so an
                     // existing minus or separator no longer blocks a new one.
                     bool allSelected = (this.SelectionLength == this.Text.Length);
-                    // A key press is let through only if it is a digit, a backspace (char 8), a
-                    // minus at position 0 when there is no minus yet or all text is selected, or,
-                    // in decimal mode only, one decimal separator when there is none yet or all
-                    // text is selected. Anything else is swallowed by setting Handled.
+                    // A key press is let through only if it is a digit, a backspace (char 8) or
+                    // other control character, a minus at position 0 when there is no minus yet or
+                    // all text is selected, or, in decimal mode only, one decimal separator when
+                    // there is none yet or all text is selected. Anything else is swallowed by
+                    // setting Handled.
                     e.Handled = !( char.IsDigit(e.KeyChar) || 
-                                  (e.KeyChar == 8) || 
+                                  (e.KeyChar == 8) || char.IsControl(e.KeyChar) || 
                                   ((e.KeyChar == '-') && ((!hasMinus || allSelected) && (this.SelectionStart == 0))) || 
                                   (e.KeyChar == decSeperator) && ((!hasDecimalDigit || allSelected) && IsDoubleDigit));
                 }
@@ -237,11 +238,12 @@ namespace VelmeTro.GUI
 
         /// <summary>
         /// With AutoSubmit on, each text change restarts this timer (SubmitInterval, 2000 ms by
-        /// default). The submit fires after that pause, but the timer is not stopped here, so it
-        /// keeps submitting every interval until Return or AutoSubmit false stops it.
+        /// default). The submit fires once after that pause, and the timer is stopped here until
+        /// the next text change.
         /// </summary>
         private void timer_Tick(object sender, System.EventArgs e)
         {
+            m_Timer.Stop();
             this.SendTextSubmitted();
         }
 
@@ -306,8 +308,9 @@ namespace VelmeTro.GUI
         {
             base.OnLostFocus(e);
 
-            // Focus loss restores the colour saved when select-all or read-only was last set.
-            this.BackColor = m_OldBackColor;
+            // Focus loss in select-all mode restores the colour saved when it was set.
+            if (m_bSelectAll)
+                this.BackColor = m_OldBackColor;
             m_PictureBox.Visible = false;
 
             if (m_SubmitTextOnLostFocus)
@@ -369,6 +372,7 @@ namespace VelmeTro.GUI
             base.OnTextChanged(e);
             if (this.AutoSubmit)
             {
+                m_Timer.Stop();
                 m_Timer.Start();
             }
         }
@@ -782,9 +786,10 @@ namespace VelmeTro.GUI
                 case User32.WM_LBUTTONDOWN:
                     {
                         // A single click clears select-all mode, puts the saved background back
-                        // and notifies listeners with SelectedAll false.
+                        // if select-all was active, and notifies listeners with SelectedAll false.
                         base.WndProc(ref m);
-                        this.BackColor = m_OldBackColor;
+                        if (m_bSelectAll)
+                            this.BackColor = m_OldBackColor;
                         m_bSelectAll = false;
                         this.SendSelectionChangedEvent(m_bSelectAll);
                         break;
@@ -819,7 +824,8 @@ namespace VelmeTro.GUI
                 case WM_KEYDOWN:
                     {
                         base.WndProc(ref m);
-                        this.BackColor = m_OldBackColor;
+                        if (m_bSelectAll)
+                            this.BackColor = m_OldBackColor;
                         m_bSelectAll = false;
                         // Shift alone, or Ctrl+Shift, extends the selection, so the overlay is
                         // redrawn. Any other key hides it.

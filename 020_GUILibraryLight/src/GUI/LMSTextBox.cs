@@ -262,6 +262,7 @@ namespace GUILibraryLight.GUI
 
 		private void timer_Tick(object sender, EventArgs e)
 		{
+			this.m_Timer.Stop();
 			SendTextSubmitted();
 		}
 		/// <summary>
@@ -330,13 +331,14 @@ namespace GUILibraryLight.GUI
 					// existing '-' or separator must not block it.
 					bool selAll = this.SelectionLength==this.Text.Length?true:false;
 				
-					// The key is blocked unless it is a digit, backspace (8), a '-' typed at
-					// position 0 while no '-' exists or all is selected, or the separator in
-					// double mode while none exists or all is selected. Setting Handled after
-					// base.OnKeyPress still stops the character from reaching the box.
+					// The key is blocked unless it is a digit, backspace (8) or another control
+					// character, a '-' typed at position 0 while no '-' exists or all is selected,
+					// or the separator in double mode while none exists or all is selected.
+					// Setting Handled after base.OnKeyPress still stops the character from
+					// reaching the box.
 					e.Handled = 
 						!(Char.IsDigit(e.KeyChar) ||
-								e.KeyChar==8 ||
+								e.KeyChar==8 || Char.IsControl(e.KeyChar) ||
 									(
 										e.KeyChar=='-' && 
 										(
@@ -376,13 +378,13 @@ namespace GUILibraryLight.GUI
 		}
 
 		/// <summary>
-		/// m_OldBackColor is restored even if no tint was applied. Until it is first set, it holds
-		/// the default Color value.
+		/// m_OldBackColor is restored only while select-all has tinted the box.
 		/// </summary>
 		protected override void OnLostFocus(EventArgs e)
 		{
 			base.OnLostFocus (e);
-			this.BackColor = m_OldBackColor;
+			if( m_bSelectAll )
+				this.BackColor = m_OldBackColor;
 			m_PictureBox.Visible = false;
 			if( m_SubmitTextOnLostFocus )
 				SendTextSubmitted();
@@ -434,7 +436,10 @@ namespace GUILibraryLight.GUI
 		{
 			base.OnTextChanged (e);
 			if( m_bAutoSubmit )
+			{
+				this.m_Timer.Stop();
 				this.m_Timer.Start();
+			}
 		}
 		protected override void OnReadOnlyChanged(EventArgs e)
 		{
@@ -508,7 +513,8 @@ namespace GUILibraryLight.GUI
 					break;
 				case (WindowsAPI.WM.WM_LBUTTONDOWN):
 					base.WndProc(ref m);
-					this.BackColor = m_OldBackColor;
+					if( m_bSelectAll )
+						this.BackColor = m_OldBackColor;
 					m_bSelectAll = false;
 					SendSelectionChangedEvent(m_bSelectAll);
 					break;
@@ -538,7 +544,8 @@ namespace GUILibraryLight.GUI
 					break;
 				case (WindowsAPI.WM.WM_KEYDOWN):
 					base.WndProc(ref m);
-					this.BackColor = m_OldBackColor;
+					if( m_bSelectAll )
+						this.BackColor = m_OldBackColor;
 					m_bSelectAll = false;
 					// Shift or Ctrl+Shift keys extend the selection, so the overlay is kept. Any
 					// other key hides it, and Enter submits.
