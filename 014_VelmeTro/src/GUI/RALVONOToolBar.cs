@@ -155,6 +155,17 @@ namespace VelmeTro.GUI
 		/// </summary>
 		protected void OnClearedItems()
 		{
+			for(int i = Controls.Count - 1; i >= 0; i--)
+			{
+				ToolBarBtn btn = Controls[i] as ToolBarBtn;
+				if(btn != null)
+				{
+					btn.Click -= new EventHandler(toolbarbtn_Click);
+					btn.MouseDown -= new System.Windows.Forms.MouseEventHandler(toolbarbtn_MouseDown);
+					btn.MouseUp -= new MouseEventHandler(toolbarbtn_MouseUp);
+					btn.Parent = null;
+				}
+			}
 			// With no buttons, CheckNewSize returns the control to its grid size.
 			CheckNewSize();
 			RecalculateButtons();
@@ -751,9 +762,17 @@ namespace VelmeTro.GUI
 			get { return m_Buttons; }
 			set
 			{
-				// The handlers attached in the constructor and on insert stay with the previous
-				// collection.
+				// The collection handlers move to the new collection. The handlers attached to
+				// buttons on insert stay with the previous buttons.
+				m_Buttons.Inserted -= new CollectionWithEvents.CollectionChange(OnInsertedItem);
+				m_Buttons.Removed -= new CollectionWithEvents.CollectionChange(OnRemovedItem);
+				m_Buttons.Removing -= new CollectionWithEvents.CollectionChange(OnRemovingItem);
+				m_Buttons.Cleared -= new VelmeTro.Collections.CollectionWithEvents.CollectionClear(OnClearedItems);
 				m_Buttons = value;
+				m_Buttons.Inserted += new CollectionWithEvents.CollectionChange(OnInsertedItem);
+				m_Buttons.Removed += new CollectionWithEvents.CollectionChange(OnRemovedItem);
+				m_Buttons.Removing += new CollectionWithEvents.CollectionChange(OnRemovingItem);
+				m_Buttons.Cleared += new VelmeTro.Collections.CollectionWithEvents.CollectionClear(OnClearedItems);
 				CheckNewSize();
 				RecalculateButtons();
 				Invalidate();

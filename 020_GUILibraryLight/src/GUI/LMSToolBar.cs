@@ -164,6 +164,17 @@ namespace VelmeTro.GUI
 		//===========================================================================================
 		protected void OnClearedItems()
 		{
+			for (int i = Controls.Count - 1; i >= 0; i--)
+			{
+				SubControls.ToolBarBtn btn = Controls[i] as SubControls.ToolBarBtn;
+				if (btn != null)
+				{
+					btn.Click -= new System.EventHandler(toolbarbtn_Click);
+					btn.MouseDown -= new System.Windows.Forms.MouseEventHandler(this.toolbarbtn_MouseDown);
+					btn.MouseUp -= new System.Windows.Forms.MouseEventHandler(this.toolbarbtn_MouseUp);
+					btn.Parent = null;
+				}
+			}
 			CheckNewSize();
 			RecalculateButtons();
 			Invalidate();
@@ -808,7 +819,15 @@ namespace VelmeTro.GUI
 			get { return m_Buttons; }
 			set 
 			{
+				m_Buttons.Inserted -= new VelmeTro.Collections.CollectionWithEvents.CollectionChange(OnInsertedItem);
+				m_Buttons.Removed -= new VelmeTro.Collections.CollectionWithEvents.CollectionChange(OnRemovedItem);
+				m_Buttons.Removing -= new VelmeTro.Collections.CollectionWithEvents.CollectionChange(OnRemovingItem);
+				m_Buttons.Cleared -= new VelmeTro.Collections.CollectionWithEvents.CollectionClear(OnClearedItems);
 				m_Buttons = value;
+				m_Buttons.Inserted += new VelmeTro.Collections.CollectionWithEvents.CollectionChange(OnInsertedItem);
+				m_Buttons.Removed += new VelmeTro.Collections.CollectionWithEvents.CollectionChange(OnRemovedItem);
+				m_Buttons.Removing += new VelmeTro.Collections.CollectionWithEvents.CollectionChange(OnRemovingItem);
+				m_Buttons.Cleared += new VelmeTro.Collections.CollectionWithEvents.CollectionClear(OnClearedItems);
 				CheckNewSize();
 				RecalculateButtons();
 				Invalidate();
