@@ -715,14 +715,14 @@ namespace VelmeTro.GUI
 					// vertical branch uses m_WidthTracker as well, because the vertical tracker is
 					// centered on pos using its width.
 					int d	= rect.Left + m_WidthTracker / 2;
-					offset	= e.X - d;
+					offset	= d - e.X;
 
 				}
 				else
 				{
 					int d = rect.Top + m_WidthTracker / 2;
-					// The sign is reversed relative to horizontal mode. This is the value added to
-					// e.Y in OnMouseMove and OnMouseUp.
+					// As in horizontal mode, this is the value added to e.Y in OnMouseMove and
+					// OnMouseUp.
 					offset = d - e.Y;
 				}
 			}
@@ -981,6 +981,8 @@ namespace VelmeTro.GUI
         
 				m_TrackerPosition = GetPixelPos(Value);
 			}
+
+			base.OnResize(e);
 		}
 
 		private void ResizeControl()

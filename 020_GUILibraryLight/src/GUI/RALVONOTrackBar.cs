@@ -784,13 +784,11 @@ namespace VelmeTro.GUI
 					// the thumb relative to where it was grabbed instead of jumping its centre to
 					// the cursor.
 					int curPos = rect.Left + m_WidthTracker / 2;
-					offset = e.X - curPos;
+					offset = curPos - e.X;
 				}
 				else
 				{
 					int curPos = rect.Top + m_WidthTracker / 2;
-					// Vertical offset is stored with reversed sign compared with the horizontal
-					// case.
 					offset = curPos - e.Y;
 				}
 			}
@@ -1027,6 +1025,8 @@ namespace VelmeTro.GUI
 				}
 				m_TrackerPosition = GetPixelPos(this.Value);
 			}			
+
+			base.OnResize(e);
 		}
 
 		#endregion Overrides
