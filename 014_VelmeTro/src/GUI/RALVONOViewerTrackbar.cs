@@ -533,6 +533,13 @@ namespace VelmeTro.GUI {
 		/// <summary>
 		protected override void OnResize(EventArgs e)
 		{
+			// The track bar's own layout is replaced by the one below, so the base runs as
+			// sizeable and only raises the resize.
+			bool bSizeable = m_bSizeable;
+			m_bSizeable = true;
+			base.OnResize (e);
+			m_bSizeable = bSizeable;
+
 			// The range line is recomputed only when IsSizeable is false.
 			if(IsSizeable == false)
 			{
