@@ -547,6 +547,7 @@ namespace VelmeTro.GUI
             // Show or hide the mode selector combo box
             if (m_ModeSelector.Count > 0) {
                 m_ModeSelector.Visible = true;
+                m_ModeSelector.Left = x;
                 x += m_ModeSelector.Width;
             }
             else
@@ -921,6 +922,7 @@ namespace VelmeTro.GUI
 			// Left Mouse Button
 			if (e.Button == MouseButtons.Left)
 			{
+				EnsureAdditionalItemRegions();
 				bool bItemclicked = false;
                 bool bAdditionalItemclicked = false;
                 bool Changed = false;
@@ -1055,6 +1057,7 @@ namespace VelmeTro.GUI
         protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint (e);
+			EnsureAdditionalItemRegions();
 
 			// define variables to start of
 			RALVONOColor ralvonoColor	= new RALVONOColor(this.Enabled);
@@ -1417,6 +1420,23 @@ namespace VelmeTro.GUI
         {
             CalculateItemRegions();
             Invalidate();
+        }
+
+        /// <summary>
+        /// Calculates the regions if an additional item has none yet.
+        /// </summary>
+        private void EnsureAdditionalItemRegions()
+        {
+            if (m_AdditionalItems == null)
+                return;
+            for (int i = 0; i < m_AdditionalItems.Count; i++)
+            {
+                if (((WorkflowItem)m_AdditionalItems[i]).m_RegionClick == null)
+                {
+                    CalculateItemRegions();
+                    return;
+                }
+            }
         }
 
 
