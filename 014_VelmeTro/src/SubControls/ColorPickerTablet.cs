@@ -99,6 +99,7 @@ namespace VelmeTro.SubControls
 			// Rebuilding drops every colour. Rows or Columns of zero leave the grid empty.
 			Controls.Clear();
 			m_ColorBoxes.Clear();
+			m_AddedIndex = 0;
 
 			Int32 x = 0;
 			Int32 y = 0;
