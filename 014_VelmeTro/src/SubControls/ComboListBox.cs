@@ -217,7 +217,7 @@ namespace VelmeTro.SubControls
           else
           {
             if (Index == Items.Count - 1)
-              VelmeTro.Drawing.Draw.OutlinedSpecialRoundedRect(g, m_ListBox.SelectionColor, lmscolor.GetWhite(), rBounds, new Size(m_nComboRadius, m_nComboRadius), m_CornerType);
+              VelmeTro.Drawing.Draw.OutlinedSpecialRoundedRect(g, m_ListBox.BackColor, lmscolor.GetWhite(), rBounds, new Size(m_nComboRadius, m_nComboRadius), m_CornerType);
           }
 				}
 			}
