@@ -942,9 +942,9 @@ namespace VelmeTro.SubControls
 		/// </summary>
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
-			// Only key-down messages aimed at this bar's own window are handled. Every other
-			// command key, and this branch too except for Space, ends in returning true, so the
-			// key is reported as processed and never reaches the parent form.
+			// Only key-down messages aimed at this bar's own window are handled. Only the keys
+			// that move the bar are reported as processed; every other command key goes to the
+			// base handler, so it still reaches the parent form.
 			if( msg.Msg == (int)VelmeTro.Win32.Win32Msg.WM_KEYDOWN && Handle == msg.HWnd )
 			{
 				double deltaSmall = MultipleRangeControl.TransScreenToWorldLenght_DX( 1 );
@@ -975,9 +975,10 @@ namespace VelmeTro.SubControls
 				{
 					m_WorldX1 = m_XMaxRight - deltaX;
 				}
-				// Space goes to the base handler before any value changes, so pressing Space never
-				// moves the bar.
-				if( keyData == Keys.Space )
+				// Keys other than arrows, Page and Home/End go to the base handler before any value
+				// changes, so they never move the bar.
+				if( keyData != Keys.Left && keyData != Keys.Down && keyData != Keys.Right && keyData != Keys.Up &&
+					keyData != Keys.Prior && keyData != Keys.Next && keyData != Keys.Home && keyData != Keys.End )
 				{
 					return base.ProcessCmdKey( ref msg, keyData );
 				}
@@ -1011,9 +1012,10 @@ namespace VelmeTro.SubControls
 				Location = new System.Drawing.Point( (int) m_PixelX1, 2 );
 				UpdateRanges( m_WorldX1, m_WorldX2, Index, ERangeBarAction.KEY_DOWN );
 				Parent.Refresh();
+				return true;
 			}
 
-			return true;
+			return base.ProcessCmdKey( ref msg, keyData );
 		}
 
 		/// <summary>
