@@ -504,8 +504,11 @@ namespace VelmeTro.SubControls
             // current font.
             rClient.Inflate (-5, -5); 
             PointF point = new PointF(0, 0);
-            Graphics g = Graphics.FromHwnd(Handle);
-            SizeF teckenBredd = (SizeF)g.MeasureString(Text, Font).ToSize();
+            SizeF teckenBredd;
+            using (Graphics g = Graphics.FromHwnd(Handle))
+            {
+                teckenBredd = (SizeF)g.MeasureString(Text, Font).ToSize();
+            }
             float middleX = rClient.X + ((rClient.Width - teckenBredd.Width) / 2);
             float middleY = rClient.Y + ((rClient.Height - teckenBredd.Height) / 2);
 

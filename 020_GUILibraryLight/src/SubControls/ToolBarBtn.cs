@@ -424,9 +424,10 @@ namespace GUILibraryLight.SubControls
 		{
 			rClient.Inflate(-5, -5);
 			PointF ptTXT = new PointF(0,0);
-			Graphics g = Graphics.FromHwnd(Handle);
+			SizeF sTXT;
 			// ToSize truncates the measured size to whole pixels before centring.
-			SizeF sTXT = g.MeasureString(this.Text, Font).ToSize();
+			using (Graphics g = Graphics.FromHwnd(Handle))
+				sTXT = g.MeasureString(this.Text, Font).ToSize();
 			float iRectPosX = rClient.X + ((rClient.Width - (sTXT.Width))/2);
 			float iRectPosY = rClient.Y + ((rClient.Height - (sTXT.Height))/2);
 
