@@ -120,7 +120,7 @@ namespace TableClasses.Items
 
 
 		/// <summary>
-		/// A null row is skipped without an event. A negative index appends; an index at or past
+		/// A null row is skipped without an event. A negative index appends; an index past
 		/// Count inserts nothing, yet the handler and parent are already set and the event still
 		/// fires.
 		/// </summary>
@@ -135,7 +135,7 @@ namespace TableClasses.Items
 				{
 					index =  this.List.Add(RowItem);
 				}
-				else if(index>=0 && index<  this.List.Count)
+				else if(index>=0 && index<=  this.List.Count)
 				{
 					this.List.Insert(index, RowItem);
 				}
