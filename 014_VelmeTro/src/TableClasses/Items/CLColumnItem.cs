@@ -11,7 +11,7 @@ namespace TableClasses.Items
 	/// rebuilds it through the parameterless constructor.
 	/// </summary>
 	[DesignTimeVisible(true)]
-	[TypeConverter("TableControl.Items.CLColumnItemConverter")]
+	[TypeConverter("TableClasses.Items.CLColumnItemConverter")]
 	public class CLColumnItem:TableClasses.Items.ItemInterface, IDisposable 
 	{
 		private CLSubItemCollection				m_SubItems;

@@ -10,7 +10,7 @@ namespace TableClasses.Items
 	/// Row item; unlike the column, changes from its sub-items are re-sent with this row as sender
 	/// and as the event's Item.
 	/// </summary>
-	[TypeConverter("TableControl.Items.CLRowItemConverter")]
+	[TypeConverter("TableClasses.Items.CLRowItemConverter")]
 	[DesignTimeVisible(true)]
 	public class CLRowItem:TableClasses.Items.ItemInterface, IDisposable 
 	{
