@@ -1551,8 +1551,8 @@ namespace GUILogic
             ROISet roiSet =
                 ROIRepository.Instance.GetROISet(ROIRepository.ROISetID_CellManipulationROI);
 
-            if (this.cellManipulationROIValidator.HasEntryChanged(ServerStateNode_Root.Instance.Confocal.ROIScan.CurrentBleachPoint) ||
-                this.cellManipulationROIValidator.HasEntryChanged(GUISubjectNode.Instance.SelectedRoiName))
+            if (this.cellManipulationROIValidator.HasEntryChanged(ServerStateNode_Root.Instance.Confocal.ROIScan.CurrentBleachPoint) &&
+                !this.cellManipulationROIValidator.HasEntryChanged(GUISubjectNode.Instance.SelectedRoiName))
             {
                 int index = ServerStateNode_Root.Instance.Confocal.ROIScan.CurrentBleachPoint.Value;
                 if (index >= 0 && index < roiSet.Count)
@@ -1564,7 +1564,8 @@ namespace GUILogic
                     }
                 }
             }
-            if (cellManipulationROIValidator.HasEntryChanged(roiSet.SubjectEntry))
+            if (cellManipulationROIValidator.HasEntryChanged(roiSet.SubjectEntry) ||
+                this.cellManipulationROIValidator.HasEntryChanged(GUISubjectNode.Instance.SelectedRoiName))
             {
                 string searchName = GUISubjectNode.Instance.SelectedRoiName.Value;
 
