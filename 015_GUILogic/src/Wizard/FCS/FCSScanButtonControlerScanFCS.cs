@@ -16,9 +16,9 @@ namespace GUILogic.Wizard.FCS
 
         public FCSScanButtonControlerScanFCS(ScanButtonSubjectNode node, string startText, string stopText, EScanState useScanStateVal ) : base( node, startText, stopText )
         {
-            // Any scan state other than correlation, busy or bleach falls back to correlation, so
-            // Validate always compares against one of these three.
-            if( useScanStateVal != EScanState.ESS_ScanFCS && useScanStateVal != EScanState.ESS_Busy && useScanStateVal != EScanState.ESS_FRAP )
+            // An idle scan state falls back to correlation, so
+            // Validate never compares against the idle state as its own scan.
+            if( useScanStateVal == EScanState.ESS_Idle )
                 useScanStateVal = EScanState.ESS_ScanFCS;
             useScanState = useScanStateVal; 
         }
