@@ -72,6 +72,8 @@ namespace GUILogic.Wizard.FRETAB
 			{
 				// Both fields are cleared first so a false return never leaves an image from an
 				// earlier pass in place.
+				if (currentImagePre != null) currentImagePre.Dispose();
+				if (currentImagePost != null && currentImagePost != currentImagePre) currentImagePost.Dispose();
 				currentImagePre = currentImagePost = null;
 				int viewerInputElementID = (int)resourceInfoData.ViewerInputElementID.Get();
 
