@@ -418,8 +418,8 @@ namespace GUILogic.Wizard.GIST
         }
 
         /// <summary>
-        /// The result only says whether the process started. The connection may still be missing
-        /// after the wait loop.
+        /// The result says whether the process started and a connection was made within the wait
+        /// loop.
         /// </summary>
         private bool StartGISTExe()
         {
@@ -431,6 +431,7 @@ namespace GUILogic.Wizard.GIST
                 // When no path was found, File.Exists fails and nothing is started.
                 if (File.Exists(gistexe_fullname))
                 {
+                    StopGISTExe();
                     gistExeProcess = new Process();
                     gistExeProcess.StartInfo.FileName = gistexe_fullname;
                     // The program runs with its own folder as its current directory.
@@ -442,10 +443,12 @@ namespace GUILogic.Wizard.GIST
                     if (success)
                     {
                         // wait up to 2 seconds for GIST to initialize
+                        success = false;
                         for (int i = 0; i < 10; i++)
                         {
                             if (CheckGISTInterface())
                             {
+                                success = true;
                                 break;
                             }
                             Thread.Sleep(200);
