@@ -125,8 +125,8 @@ namespace GUILogic.Wizard.GIST
 		public override void Validate(bool bAcquisitionAllowed)
 		{
 			ERunningGistBlock runningGistBlockType = GetRunningGISTBlockType();
-			// The button shows its checked/stop state while the pump block is running.
-			SetCheckedAndSetText(runningGistBlockType == ERunningGistBlock.EPump);
+			// The button shows its checked/stop state while the preview block is running.
+			SetCheckedAndSetText(runningGistBlockType == ERunningGistBlock.EPreview);
 			uint previewID = ServerStateNode_Root.Instance.Acquire.GIST.PreviewBlockID.Value;
 			// A preview block ID of 0 means no preview block exists, so there is nothing to start.
 			SetGISTEnabled(!(previewID == 0));
