@@ -22,5 +22,35 @@ namespace Tests.ChartControlTests
 			Assert.Equal(48.0, xmax, 6);
 			Assert.Same(view.TheTransform, graph.TheTransform);
 		}
+
+		[Fact]
+		public void LogLengthsUseLogScale()
+		{
+			// 1..1000 over 300 pixels on both axes: one decade is 100 pixels.
+			ScaleTransform t = new ScaleTransform();
+			t.m_xmin = t.m_ymin = 1;
+			t.m_xmax = t.m_ymax = 1000;
+			t.Origin = new PointF(0, 300);
+			t.EndPoint_X = new PointF(300, 300);
+			t.EndPoint_Y = new PointF(0, 0);
+
+			Assert.Equal(200.0, t.TransLogWorldToScreenLenght_DX(100), 6);
+			Assert.Equal(200.0, t.TransLogWorldToScreenLenght_DY(100), 6);
+		}
+
+		[Fact]
+		public void ChartAreaStopsAboveXAxis()
+		{
+			using (RALVONOChartControl chart = new RALVONOChartControl())
+			using (Bitmap bmp = new Bitmap(500, 300))
+			using (Graphics g = Graphics.FromImage(bmp))
+			{
+				Rectangle area = chart.CalculateOptimalChartArea(g, new Rectangle(0, 0, 500, 300));
+				float fXAxisHeight = chart.XAxisCtrl.CalculateXAxisDrawRectHeight(g);
+
+				Assert.Equal(5, area.Top);
+				Assert.True(area.Bottom <= 300 - fXAxisHeight);
+			}
+		}
 	}
 }
