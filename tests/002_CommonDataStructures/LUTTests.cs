@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Drawing;
 using System.IO;
 using CommonlLifeToolStuctures;
 using TaldeVel;
@@ -35,6 +36,16 @@ namespace Tests.CommonDataStructuresTests
 			Assert.InRange(table[128].R, 127, 128);
 			Assert.Equal("(255,0,0)", table[254].ToString());
 			Assert.Equal("(255,0,0)", table[255].ToString());
+		}
+
+		[Fact]
+		public void HorizontalBarRunsFromTheBottomToTheTopEntry()
+		{
+			using (Bitmap bar = LUTRepository.Instance.GetLUT("Glow (O&U)").GetBitmap(new Size(40, 2), false))
+			{
+				Assert.Equal(Color.FromArgb(0, 0, 255).ToArgb(), bar.GetPixel(0, 1).ToArgb());
+				Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), bar.GetPixel(39, 1).ToArgb());
+			}
 		}
 
 		[Fact]

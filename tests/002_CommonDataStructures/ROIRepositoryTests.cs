@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using CommonDataStructures.Attachments;
 using CommonDataStructures.ROIs;
 using CommonlLifeToolStuctures;
@@ -65,6 +66,30 @@ namespace Tests.CommonDataStructuresTests
 				Assert.Equal(roi.ROIColor.ToArgb(), loaded.ROIColor.ToArgb());
 				Assert.Equal(new RectangleF(1, 1, 4, 2), loaded.TransformedBounds.BoundingRect);
 				Assert.Equal(roi.TransformedVertices, loaded.TransformedVertices);
+			});
+		}
+
+		[Fact]
+		public void DataContainerROIsTakeAFreedIndexOnlyOnce()
+		{
+			UiThread.Run(() =>
+			{
+				DataManager.SetLogFileName(Path.Combine(Path.GetTempPath(), "DCLogFile.log"));
+				DataManager.AllocVirtualMemoryForStartUp();
+				DataManager.Instance.Init();
+
+				ROISet set = ROIRepository.Instance.CreateROISet(EROIType.Polygon, EROIAction.All, EROITransformationType.None, EROISetType.Multiple);
+				set.Add(new SingleROI(EROIType.Polygon, EROIAction.All, EROITransformationType.None));
+				set.Add(new SingleROI(EROIType.Polygon, EROIAction.All, EROITransformationType.None));
+				set.RemoveAt(0);
+				for (int i = 0; i < 2; i++)
+				{
+					SingleROI saved = new SingleROI(EROIType.Polygon, EROIAction.All, EROITransformationType.None);
+					saved.DataManagerROI = DMROISingle.CreateNewROISingle("Saved " + i, new DMROISingleDescription());
+					set.Add(saved);
+				}
+
+				Assert.Equal(new int[] { 1, 2, 3 }, new int[] { ((ROI)set[0]).index, ((ROI)set[1]).index, ((ROI)set[2]).index }.OrderBy(n => n));
 			});
 		}
 

@@ -31,5 +31,13 @@ namespace Tests.CommonDataStructuresTests
 			LMSQuantity q = new LMSQuantity(2500000.0, "");
 			Assert.Equal("2.5 10E6", q.ToString(EnumDataFormat.eSI));
 		}
+
+		[Fact]
+		public void UnitlessZeroAndNegativeValuesArePrintedPlainly()
+		{
+			Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+			Assert.Equal("-2.5", new LMSQuantity(-2.5, "").ToString(EnumDataFormat.eSI));
+			Assert.Equal("0", new LMSQuantity(0.0, "").ToStringPrecision(2));
+		}
 	}
 }
