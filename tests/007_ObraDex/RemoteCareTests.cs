@@ -51,5 +51,13 @@ namespace Tests.ObraDexTests
 				}
 			});
 		}
+
+		[Fact]
+		public void StoredTestTimeWithNegativeOffsetReadsBackTheSameClockTime()
+		{
+			DateTimeOffset executed = new DateTimeOffset(2020, 5, 4, 10, 30, 0, new TimeSpan(-5, 0, 0));
+			string stored = CRemoteCareTest.ConvertExecutionTimeToString(executed);
+			Assert.Equal(executed.DateTime, CRemoteCareTest.ConvertStringToExecutionTime(stored).DateTime);
+		}
 	}
 }
