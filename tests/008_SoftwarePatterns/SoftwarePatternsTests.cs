@@ -75,5 +75,27 @@ namespace Tests.SoftwarePatternsTests
 			Assert.Equal(new FileInfo(file).FullName, DebugSystem.FileName);
 			Assert.Contains("first 1", File.ReadAllText(DebugSystem.FileName));
 		}
+
+		[Fact]
+		public void NewLogFileIsRotatedOnceItPassesFourMegabytes()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "rotate" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			try
+			{
+				LogFileWriter writer = new LogFileWriter(Path.Combine(dir, "new.log"));
+				string line = new string('x', 1000);
+				for (int i = 0; i < 5000; i++)
+					writer.Trace(line);
+				writer.Flush();
+				Assert.True(new FileInfo(Path.Combine(dir, "new.log")).Length < 4 * 1024 * 1024);
+			}
+			finally
+			{
+				foreach (string stray in Directory.GetFiles(Path.GetTempPath(), "*" + Path.GetFileName(dir) + "*"))
+					File.Delete(stray);
+				Directory.Delete(dir, true);
+			}
+		}
 	}
 }
