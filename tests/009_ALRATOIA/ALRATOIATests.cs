@@ -115,6 +115,18 @@ namespace Tests.ALRATOIATests
 			Assert.Equal(0, r[20, 12]);
 			Assert.Equal(0, r[20, 30]);
 		}
+
+		[Fact]
+		public void AdaptiveThresholdLeavesAnEvenGreyImageBlackUpToItsBorder()
+		{
+			// the window at the border takes the nearest image pixels, so an even field is its own
+			// mean everywhere and nothing rises above it
+			byte[,] v = new byte[30, 30];
+			for (int y = 0; y < 30; y++)
+				for (int x = 0; x < 30; x++)
+					v[y, x] = 100;
+			Assert.Equal(new byte[30, 30], Bmp.Read8(new ALRATO.IA.Threshold.Adaptive(0).Apply(Bmp.Gray8(v))));
+		}
 	}
 
 	public class MorphologyTests
@@ -539,9 +551,12 @@ namespace Tests.ALRATOIATests
 		[Fact]
 		public void TextStripesAddABandAboveAndBelow()
 		{
-			Bitmap r = new ALRATO.IA.Visualisation.AddTextStripes(true, 1, Color.Red, 12).Get(Bmp.Gray8(new byte[20, 30]));
+			byte[,] v = new byte[20, 30];
+			v[10, 5] = 200;
+			Bitmap r = new ALRATO.IA.Visualisation.AddTextStripes(true, 1, Color.Red, 12).Get(Bmp.Gray8(v));
 			Assert.Equal(new Size(30, 44), r.Size);
 			Assert.Equal(PixelFormat.Format24bppRgb, r.PixelFormat);
+			Assert.Equal(Color.FromArgb(200, 200, 200).ToArgb(), r.GetPixel(5, 22).ToArgb());
 		}
 
 		[Fact]
