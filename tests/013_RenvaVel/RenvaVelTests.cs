@@ -1,3 +1,4 @@
+using System;
 using EvvaTra.ScanningTemplate;
 using RenvaVel.Common;
 using RenvaVel.Common.Enumerations;
@@ -56,6 +57,16 @@ namespace Tests.RenvaVelTests
 				Assert.False(isLoading);
 			});
 		}
+
+		/// <summary>
+		/// A text whose first word fits the limit only without " ..." is cut to the limit, not
+		/// reduced to the ellipsis alone.
+		/// </summary>
+		[Fact]
+		public void MatchStringLengthCutsFirstWordThatFitsOnlyWithoutEllipsis()
+		{
+			Assert.Equal("abcdef ...", RenvaDex.MatchStringLength("abcdefghi jkl", 10));
+		}
 	}
 
 	public class ApplicationTests
@@ -88,6 +99,37 @@ namespace Tests.RenvaVelTests
 					Assert.True(app.Controls.Count > 0, app.GetType().Name);
 					app.Dispose();
 				}
+			});
+		}
+
+		/// <summary>
+		/// Randomized test fields in a circular clip area of diameter 100 at (0, 0) lie within 50
+		/// of its centre (50, 50) and cover the circle, not only its inner square.
+		/// </summary>
+		[Fact]
+		public void RandomizedFieldsInCircleCoverTheCircle()
+		{
+			UiThread.Run(() =>
+			{
+				var app = new RenvaVel.MatrixApp4.MatrixApplication4();
+				app.ScanningTemplate.CountOfScanFieldsX = 10;
+				app.ScanningTemplate.CountOfScanFieldsY = 10;
+				app.AddRandomizedDataToList(60, 0, 0, 0, 100, true);
+
+				var list = (System.Windows.Forms.ListView)typeof(RenvaVel.MatrixApp4.MatrixApplication4)
+					.GetField("listOfScanPoints", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.GetValue(app);
+				Assert.Equal(60, list.Items.Count);
+				bool outsideInnerSquare = false;
+				foreach (System.Windows.Forms.ListViewItem item in list.Items)
+				{
+					double dx = double.Parse(item.SubItems[1].Text) - 50;
+					double dy = double.Parse(item.SubItems[2].Text) - 50;
+					Assert.True(Math.Sqrt(dx * dx + dy * dy) <= 50.1, item.SubItems[1].Text + " " + item.SubItems[2].Text);
+					outsideInnerSquare |= Math.Abs(dx) > 25 || Math.Abs(dy) > 25;
+				}
+				Assert.True(outsideInnerSquare);
+				app.Dispose();
 			});
 		}
 	}
