@@ -298,6 +298,60 @@ namespace Tests.VelmeTroTests
 		}
 	}
 
+	public class MultipleRangeBarTests
+	{
+		[Fact]
+		public void AfterRemovingTheFirstBarTheBarsAreActivatedByTheirNewPositions()
+		{
+			int active = -2;
+			UiThread.Run(() =>
+			{
+				using (Form form = new Form())
+				{
+					LMSMultipleRangeBar bars = new LMSMultipleRangeBar();
+					bars.Size = new Size(300, 20);
+					form.Controls.Add(bars);
+					form.Show();
+					bars.AddControl();
+					bars.AddControl();
+					bars.AddControl();
+					bars.RemoveControl(0);
+					bars.ActivateRangeBar(1);
+					active = bars.ActiveControl();
+					form.Close();
+				}
+			});
+			Assert.Equal(1, active);
+		}
+	}
+
+	public class LinkLabelTests
+	{
+		[Fact]
+		public void LeftClickRaisesLinkClickedAndOnAnEmptyLabelNothing()
+		{
+			int clicks = 0;
+			UiThread.Run(() =>
+			{
+				using (Form form = new Form())
+				{
+					LMSLinkLabel label = new LMSLinkLabel();
+					label.LinkClicked += delegate { clicks++; };
+					form.Controls.Add(label);
+					form.Show();
+					MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+					System.Reflection.MethodInfo mouseUp = typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+					label.Text = "Help";
+					mouseUp.Invoke(label, new object[] { left });
+					label.Text = "";
+					mouseUp.Invoke(label, new object[] { left });
+					form.Close();
+				}
+			});
+			Assert.Equal(1, clicks);
+		}
+	}
+
 	public class TreeViewTests
 	{
 		[Fact]
