@@ -118,10 +118,99 @@ namespace Tests.VelmeTroTests
 			Assert.Equal(2, events);
 		}
 
+		[Fact]
+		public void TrackerGrabbedOffItsCentreAndReleasedInPlaceKeepsTheValue()
+		{
+			int value = -1;
+			UiThread.Run(() =>
+			{
+				using (Form form = new Form())
+				{
+					RALVONOTrackBar bar = new RALVONOTrackBar();
+					bar.UpdateFrequency = -1;
+					bar.Minimum = 0;
+					bar.Maximum = 200;
+					bar.Width = 230;
+					form.Width = 300;
+					form.Controls.Add(bar);
+					form.Show();
+					bar.Value = 100;
+					bar.Refresh();
+					Rectangle tracker = (Rectangle)typeof(RALVONOTrackBar).GetField("m_RectTracker", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(bar);
+					// Pressed and released three pixels right of the tracker's centre.
+					MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, tracker.Left + tracker.Width / 2 + 3, tracker.Top + tracker.Height / 2, 0);
+					foreach (string name in new string[] { "OnMouseDown", "OnMouseUp" })
+						typeof(RALVONOTrackBar).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new Type[] { typeof(MouseEventArgs) }, null)
+							.Invoke(bar, new object[] { e });
+					value = bar.Value;
+					form.Close();
+				}
+			});
+			Assert.Equal(100, value);
+		}
+
 		private static void SendKey(Control control, Keys key)
 		{
 			typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
 				.Invoke(control, new object[] { new KeyEventArgs(key) });
+		}
+	}
+
+	public class TextBoxTests
+	{
+		[Fact]
+		public void AutoSubmitFiresOnceAfterTheTypingPause()
+		{
+			int submits = 0;
+			UiThread.Run(() =>
+			{
+				using (Form form = new Form())
+				{
+					RALVONOTextBox box = new RALVONOTextBox();
+					box.SubmitTextOnLostFocus = false;
+					box.SubmitInterval = 50;
+					box.TextSubmitted += delegate { submits++; };
+					form.Controls.Add(box);
+					form.Show();
+					box.AutoSubmit = true;
+					box.Text = "12";
+					DateTime end = DateTime.Now.AddMilliseconds(600);
+					while (DateTime.Now < end)
+					{
+						Application.DoEvents();
+						System.Threading.Thread.Sleep(10);
+					}
+					form.Close();
+				}
+			});
+			Assert.Equal(1, submits);
+		}
+	}
+
+	public class ListBoxTests
+	{
+		[Fact]
+		public void DataTableAsDataSourceListsItsRows()
+		{
+			int items = -1;
+			UiThread.Run(() =>
+			{
+				using (Form form = new Form())
+				{
+					RALVONOListBox list = new RALVONOListBox();
+					form.Controls.Add(list);
+					form.Show();
+					System.Data.DataTable table = new System.Data.DataTable();
+					table.Columns.Add("Name");
+					table.Rows.Add("Red");
+					table.Rows.Add("Green");
+					list.DisplayMember = "Name";
+					list.DataSource = table;
+					items = list.Items.Count;
+					form.Close();
+				}
+			});
+			Assert.Equal(2, items);
 		}
 	}
 
