@@ -59,6 +59,22 @@ namespace Tests.SolveViaTests
 		}
 	}
 
+	public class XMLHelperTests
+	{
+		/// <summary>
+		/// A file name with '&' is written as "&amp;", so the XML data holds a semicolon.
+		/// </summary>
+		[Fact]
+		public void XmlObjectWhoseDataHoldsASemicolonReadsBack()
+		{
+			FSCAMSharedObjects.IPSLoad load = new FSCAMSharedObjects.IPSLoad();
+			load.IPSFileName = "Plate A&B.ips";
+			string frame = XMLHelper.GetXMLObjectForServer(load);
+			FSCAMSharedObjects.IPSLoad read = (FSCAMSharedObjects.IPSLoad)XMLHelper.SetXMLStringToObject(XMLHelper.GetObjectXMLData(frame), typeof(FSCAMSharedObjects.IPSLoad));
+			Assert.Equal("Plate A&B.ips", read.IPSFileName);
+		}
+	}
+
 	public class CommandObjectTests
 	{
 		[Fact]
