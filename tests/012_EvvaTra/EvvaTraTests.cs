@@ -31,6 +31,13 @@ namespace Tests.EvvaTraTests
 					saved.EnableControlRedraw = true;
 					saved.SelectWell(4, 2);
 					saved.AssignJobToSelectedFields("Job A", 0);
+					saved.Matrix.Well[0][4][2].FieldXStartCoordinate = 1500.5;
+					saved.Matrix.Well[0][4][2].FieldYStartCoordinate = 2500.5;
+					ScanField afField = saved.Matrix.Data[0][4][2][1][0];
+					afField.MatrixPattern = "Pattern 1";
+					afField.IsAutofocusScanField = true;
+					afField.AFScore = 0.75;
+					afField.AFJobId = 3;
 					saved.SaveToXMLFile(file);
 
 					ScanningTemplate loaded = new ScanningTemplate();
@@ -42,6 +49,13 @@ namespace Tests.EvvaTraTests
 					Assert.Equal("Job A", loaded.Matrix.Data[0][4][2][2][1].JobName);
 					Assert.False(loaded.Matrix.Data[0][4][3][0][0].JobAssigned);
 					Assert.Equal(5, loaded.Matrix.Well[0][4][2].WellX);
+					Assert.Equal(1500.5, loaded.Matrix.Well[0][4][2].FieldXStartCoordinate);
+					Assert.Equal(2500.5, loaded.Matrix.Well[0][4][2].FieldYStartCoordinate);
+					ScanField afLoaded = loaded.Matrix.Data[0][4][2][1][0];
+					Assert.Equal("Pattern 1", afLoaded.MatrixPattern);
+					Assert.True(afLoaded.IsAutofocusScanField);
+					Assert.Equal(0.75, afLoaded.AFScore);
+					Assert.Equal(3, afLoaded.AFJobId);
 					Assert.Equal("Wellplate with 96 wells", loaded.Description);
 					Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), loaded.ColorWellFilled.ToArgb());
 					Assert.Equal(saved.GetJobID("Job A"), loaded.GetJobID("Job A"));
