@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using CommonDataStructures.License;
+using CommonDataStructures.ROIs;
 using GUILogic;
 using GUILogic.Forms;
 using GUISubject;
@@ -45,6 +46,41 @@ namespace Tests.GUILogicTests
 				}
 				finally
 				{
+					ApplicationLogic.DeleteInstance();
+					ServerInterface.DeInit();
+					LicenseLiveTimeChecker.Exit();
+				}
+			});
+		}
+
+		/// <summary>
+		/// Choosing a cell manipulation ROI by name keeps that choice instead of taking the name
+		/// back from the server's bleach point.
+		/// </summary>
+		[Fact]
+		public void SelectingACellManipulationROIByNameKeepsTheChoice()
+		{
+			UiThread.Run(() =>
+			{
+				LicenseLiveTimeChecker.Init();
+				DataManager.Instance.Init();
+				Assert.Equal(EInitServerResult.eOK, ServerInterface.Init());
+				Assert.True(ServerInterface.Instance().InitServerTree());
+				ApplicationLogic.InitInstance();
+				ROISet set = ROIRepository.Instance.GetROISet(ROIRepository.ROISetID_CellManipulationROI);
+				try
+				{
+					set.Add(new SingleROI(TaldeVel.EROIType.Polygon, TaldeVel.EROIAction.All, TaldeVel.EROITransformationType.None));
+					SingleROI second = new SingleROI(TaldeVel.EROIType.Polygon, TaldeVel.EROIAction.All, TaldeVel.EROITransformationType.None);
+					set.Add(second);
+					SubjectManager.Update();
+					GUISubjectNode.Instance.SelectedRoiName.Set(second.Name);
+					SubjectManager.Update();
+					Assert.Equal(second.Name, GUISubjectNode.Instance.SelectedRoiName.Value);
+				}
+				finally
+				{
+					set.Clear();
 					ApplicationLogic.DeleteInstance();
 					ServerInterface.DeInit();
 					LicenseLiveTimeChecker.Exit();

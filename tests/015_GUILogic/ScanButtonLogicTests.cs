@@ -100,6 +100,42 @@ namespace Tests.GUILogicTests
 			});
 		}
 
+		/// <summary>
+		/// The FCS wizard's special "Live" and "Capture" buttons keep their own scan states: a
+		/// live scan shows as the running scan of the "Live" button only.
+		/// </summary>
+		[Fact]
+		public void FCSLiveButtonTakesTheLiveScanAsItsOwn()
+		{
+			ScanButtonLogic logic = null;
+			ICurrentScanButtonsSubjectNode buttons = null;
+			UiThread.Run(() =>
+			{
+				LicenseLiveTimeChecker.Init();
+				Assert.Equal(EInitServerResult.eOK, ServerInterface.Init());
+				Assert.True(ServerInterface.Instance().InitServerTree());
+				logic = new ScanButtonLogic();
+				logic.SetMasterControler(new GUILogic.Wizard.FCS.FCSScanButtonMasterControler());
+				buttons = CurrentScanButtonsSubjectNode.Instance;
+				Assert.False(buttons.WizardSpecial1.Checked.Value);
+				buttons.Live.OnClick();
+			});
+
+			Assert.True(WaitFor(() => ScanState == (int)EScanState.eScanContinuous && buttons.WizardSpecial1.Checked.Value));
+			UiThread.Run(() =>
+			{
+				Assert.False(buttons.WizardSpecial2.Checked.Value);
+				buttons.Live.OnClick();
+			});
+			Assert.True(WaitFor(() => ScanState == (int)EScanState.eScanIdle));
+			UiThread.Run(() =>
+			{
+				logic.Dispose();
+				ServerInterface.DeInit();
+				LicenseLiveTimeChecker.Exit();
+			});
+		}
+
 		[Fact]
 		public void FLIMWizardHidesStartSeriesAndBestFocusUntilItEnds()
 		{
