@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using CommonDataStructures.License;
@@ -15,8 +16,11 @@ namespace Tests.GUILogicTests
 {
 	public class ApplicationLogicTests
 	{
-		[Fact]
-		public void WizardEntryEntersAndLeavesTheWizardOnTheRunningLogic()
+		/// <summary>
+		/// Runs the action on the UI thread with the licence checker, data container, hardware
+		/// server and application logic started, and stops them afterwards.
+		/// </summary>
+		private static void OnRunningLogic(Action action)
 		{
 			UiThread.Run(() =>
 			{
@@ -27,22 +31,7 @@ namespace Tests.GUILogicTests
 				ApplicationLogic.InitInstance();
 				try
 				{
-					ICurrentScanButtonsSubjectNode buttons = CurrentScanButtonsSubjectNode.Instance;
-					WizardMenu menu = new WizardMenu();
-					ToolStripItem flim = menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "FLIM");
-
-					flim.PerformClick();
-					Assert.True(menu.IsInWizard);
-					Assert.True(GUISubjectNode.Instance.IsFFLIMwizard.Value);
-					Assert.False(buttons.StartSeries.Visible.Value, "visible");
-
-					flim.PerformClick();
-					Assert.False(menu.IsInWizard, "inwizard");
-					Assert.False(GUISubjectNode.Instance.IsFFLIMwizard.Value, "flim");
-					Assert.True(buttons.StartSeries.Visible.Value);
-					// Without an acquisition licence the buttons stay disabled.
-					Assert.False(buttons.StartSeries.Enabled.Value, "enabled");
-					menu.Dispose();
+					action();
 				}
 				finally
 				{
@@ -53,6 +42,30 @@ namespace Tests.GUILogicTests
 			});
 		}
 
+		[Fact]
+		public void WizardEntryEntersAndLeavesTheWizardOnTheRunningLogic()
+		{
+			OnRunningLogic(() =>
+			{
+				ICurrentScanButtonsSubjectNode buttons = CurrentScanButtonsSubjectNode.Instance;
+				WizardMenu menu = new WizardMenu();
+				ToolStripItem flim = menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "FLIM");
+
+				flim.PerformClick();
+				Assert.True(menu.IsInWizard);
+				Assert.True(GUISubjectNode.Instance.IsFFLIMwizard.Value);
+				Assert.False(buttons.StartSeries.Visible.Value, "visible");
+
+				flim.PerformClick();
+				Assert.False(menu.IsInWizard, "inwizard");
+				Assert.False(GUISubjectNode.Instance.IsFFLIMwizard.Value, "flim");
+				Assert.True(buttons.StartSeries.Visible.Value);
+				// Without an acquisition licence the buttons stay disabled.
+				Assert.False(buttons.StartSeries.Enabled.Value, "enabled");
+				menu.Dispose();
+			});
+		}
+
 		/// <summary>
 		/// Choosing a cell manipulation ROI by name keeps that choice instead of taking the name
 		/// back from the server's bleach point.
@@ -60,13 +73,8 @@ namespace Tests.GUILogicTests
 		[Fact]
 		public void SelectingACellManipulationROIByNameKeepsTheChoice()
 		{
-			UiThread.Run(() =>
+			OnRunningLogic(() =>
 			{
-				LicenseLiveTimeChecker.Init();
-				DataManager.Instance.Init();
-				Assert.Equal(EInitServerResult.eOK, ServerInterface.Init());
-				Assert.True(ServerInterface.Instance().InitServerTree());
-				ApplicationLogic.InitInstance();
 				ROISet set = ROIRepository.Instance.GetROISet(ROIRepository.ROISetID_CellManipulationROI);
 				try
 				{
@@ -81,9 +89,6 @@ namespace Tests.GUILogicTests
 				finally
 				{
 					set.Clear();
-					ApplicationLogic.DeleteInstance();
-					ServerInterface.DeInit();
-					LicenseLiveTimeChecker.Exit();
 				}
 			});
 		}

@@ -148,46 +148,14 @@ namespace ObraDex.HWInterface
                     // ID, e.g. 3527700 gives 277. A value under five digits throws.
                     int currFWFam = Convert.ToInt32(lMachineType.ToString().Substring(2, 3), 10);
 
-                    // The first device is named, checked for channels, type and compensation
-                    // the same way as every later device.
-                    if (currFWFam == 277)
-                    {
-                        oInfo.sName = CAOTFIDs.IDtoString((short)oInfo.nAOTFPort);
-                    }
-                    else
-                    {
-                        oInfo.sName = (string)AOTFDeviceNames[currFWFam];
-                    }
-
-                    int[] nFirstVersion = CNetInstance.GetAOTFCTIVersion(oInfo.nAOTFPort);
-                    oInfo.nChannels = getSupportedAOTFChannels(oInfo.nAOTFPort, nFirstVersion[0] & 0x00ff);
-                    oInfo.cType = CNetInstance.GetAOTFType(oInfo.nAOTFPort);
-                    oInfo.nTempCompMode = CFirmwareInterface.GetAOTFTempCompMode(oInfo.nAOTFPort);
-
                     float[] fFaktorySetting = new float[5];
                     // The limits are set as a default; the factory setting stays all zero
-                    // unless the device has a known factory curve below.
+                    // unless the device has a known factory curve.
                     float[] fCoeffLimit = new float[5] { 0.0000001f, 0.00000001f, 0.0000000001f, 0.0000000000001f, 0.0f };
                     oInfo.SetTempCoeffSettings(fFaktorySetting, fCoeffLimit);
-                    if (oInfo.nTempCompMode != 0)
-                    {
-                        oInfo.fTempCoeff = CFirmwareInterface.GetAOTFTempCoefficients(oInfo.nAOTFPort);
-                        if ((oInfo.sName == CAOTFIDs.IDtoString(0))
-                            || (oInfo.sName == CAOTFIDs.IDtoString(6)))
-                        {
-                            fFaktorySetting = new float[5] { 2.621396E-2f, -4.33007E-4f, 3.114905E-6f, 0.0f, 0.0f };
-                            fCoeffLimit = new float[5] { 0.0000001f, 0.000000001f, 0.00000000001f, 0.0f, 0.0f };
-                            oInfo.SetTempCoeffSettings(fFaktorySetting, fCoeffLimit);
-                        }
-                        if ((oInfo.sName == CAOTFIDs.IDtoString(1))
-                            || (oInfo.sName == CAOTFIDs.IDtoString(7))
-                            || (oInfo.sName == CAOTFIDs.IDtoString(5)))
-                        {
-                            fFaktorySetting = new float[5] { -0.1465902f, 0.003888571f, -3.183898E-05f, 8.87547E-08f, 0.0f };
-                            fCoeffLimit = new float[5] { 0.0000001f, 0.00000001f, 0.0000000001f, 0.0000000000001f, 0.0f };
-                            oInfo.SetTempCoeffSettings(fFaktorySetting, fCoeffLimit);
-                        }
-                    }
+                    // The first device is named, checked for channels, type and compensation
+                    // the same way as every later device.
+                    ReadDeviceDetails(oInfo, currFWFam);
 
                     AOTFDevices.Add(oInfo);
 
@@ -223,51 +191,7 @@ namespace ObraDex.HWInterface
 
                             // Exta code from diag mod to ID
                             currFWFam = Convert.ToInt32(oInfo.lPlatformID.ToString().Substring(2, 3), 10);
-                            // Family 277 names the device from its port; every other family uses
-                            // the name table.
-                            if (currFWFam == 277)
-                            {
-                                oInfo.sName = CAOTFIDs.IDtoString((short)oInfo.nAOTFPort);
-                            }
-                            else
-                            {
-                                oInfo.sName = (string)AOTFDeviceNames[currFWFam];
-                            }
-
-                            int[] nVersion = CNetInstance.GetAOTFCTIVersion(oInfo.nAOTFPort);
-                            // Only the low byte of the first version word holds the channel count,
-                            // which is then capped per port.
-                            oInfo.nChannels = getSupportedAOTFChannels(oInfo.nAOTFPort, nVersion[0] & 0x00ff);
-
-                            oInfo.cType = CNetInstance.GetAOTFType(oInfo.nAOTFPort);
-
-                            oInfo.nTempCompMode = CFirmwareInterface.GetAOTFTempCompMode(oInfo.nAOTFPort);
-                            // Mode 0 means no temperature compensation, so neither coefficients
-                            // nor factory limits are loaded and both stay all zero.
-                            if (oInfo.nTempCompMode != 0)
-                            {
-                                oInfo.fTempCoeff = CFirmwareInterface.GetAOTFTempCoefficients(oInfo.nAOTFPort);
-
-                                // Factory settings and allowed deviations of the temperature coefficients
-                                if ((oInfo.sName == CAOTFIDs.IDtoString(0))
-                                    || (oInfo.sName == CAOTFIDs.IDtoString(6)))
-                                {
-                                    fFaktorySetting = new float[5] { 2.621396E-2f, -4.33007E-4f, 3.114905E-6f, 0.0f, 0.0f };
-                                    fCoeffLimit = new float[5] { 0.0000001f, 0.000000001f, 0.00000000001f, 0.0f, 0.0f };
-                                    oInfo.SetTempCoeffSettings(fFaktorySetting, fCoeffLimit);
-                                }
-
-                                // Ports 1, 7 and 5 use a third-order factory curve with a limit
-                                // for each coefficient up to the third power.
-                                if ((oInfo.sName == CAOTFIDs.IDtoString(1))
-                                    || (oInfo.sName == CAOTFIDs.IDtoString(7))
-                                    || (oInfo.sName == CAOTFIDs.IDtoString(5)))
-                                {
-                                    fFaktorySetting = new float[5] { -0.1465902f, 0.003888571f, -3.183898E-05f, 8.87547E-08f, 0.0f };
-                                    fCoeffLimit = new float[5] { 0.0000001f, 0.00000001f, 0.0000000001f, 0.0000000000001f, 0.0f };
-                                    oInfo.SetTempCoeffSettings(fFaktorySetting, fCoeffLimit);
-                                }
-                            }
+                            ReadDeviceDetails(oInfo, currFWFam);
                             AOTFDevices.Add(oInfo);
                         }
                         // Counts the reply that ends the walk as well, so nCount is one higher
@@ -278,6 +202,61 @@ namespace ObraDex.HWInterface
             }
             catch
             {
+            }
+        }
+
+        /// <summary>
+        /// Names the device from its family and reads its channels, type and temperature
+        /// compensation, with the factory coefficients of the known devices.
+        /// </summary>
+        private void ReadDeviceDetails(CAOTFDeviceInfoStructure oInfo, int currFWFam)
+        {
+            float[] fFaktorySetting;
+            float[] fCoeffLimit;
+            // Family 277 names the device from its port; every other family uses
+            // the name table.
+            if (currFWFam == 277)
+            {
+                oInfo.sName = CAOTFIDs.IDtoString((short)oInfo.nAOTFPort);
+            }
+            else
+            {
+                oInfo.sName = (string)AOTFDeviceNames[currFWFam];
+            }
+
+            int[] nVersion = CNetInstance.GetAOTFCTIVersion(oInfo.nAOTFPort);
+            // Only the low byte of the first version word holds the channel count,
+            // which is then capped per port.
+            oInfo.nChannels = getSupportedAOTFChannels(oInfo.nAOTFPort, nVersion[0] & 0x00ff);
+
+            oInfo.cType = CNetInstance.GetAOTFType(oInfo.nAOTFPort);
+
+            oInfo.nTempCompMode = CFirmwareInterface.GetAOTFTempCompMode(oInfo.nAOTFPort);
+            // Mode 0 means no temperature compensation, so neither coefficients
+            // nor factory limits are loaded and both stay all zero.
+            if (oInfo.nTempCompMode != 0)
+            {
+                oInfo.fTempCoeff = CFirmwareInterface.GetAOTFTempCoefficients(oInfo.nAOTFPort);
+
+                // Factory settings and allowed deviations of the temperature coefficients
+                if ((oInfo.sName == CAOTFIDs.IDtoString(0))
+                    || (oInfo.sName == CAOTFIDs.IDtoString(6)))
+                {
+                    fFaktorySetting = new float[5] { 2.621396E-2f, -4.33007E-4f, 3.114905E-6f, 0.0f, 0.0f };
+                    fCoeffLimit = new float[5] { 0.0000001f, 0.000000001f, 0.00000000001f, 0.0f, 0.0f };
+                    oInfo.SetTempCoeffSettings(fFaktorySetting, fCoeffLimit);
+                }
+
+                // Ports 1, 7 and 5 use a third-order factory curve with a limit
+                // for each coefficient up to the third power.
+                if ((oInfo.sName == CAOTFIDs.IDtoString(1))
+                    || (oInfo.sName == CAOTFIDs.IDtoString(7))
+                    || (oInfo.sName == CAOTFIDs.IDtoString(5)))
+                {
+                    fFaktorySetting = new float[5] { -0.1465902f, 0.003888571f, -3.183898E-05f, 8.87547E-08f, 0.0f };
+                    fCoeffLimit = new float[5] { 0.0000001f, 0.00000001f, 0.0000000001f, 0.0000000000001f, 0.0f };
+                    oInfo.SetTempCoeffSettings(fFaktorySetting, fCoeffLimit);
+                }
             }
         }
 
