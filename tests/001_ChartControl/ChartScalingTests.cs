@@ -1,5 +1,6 @@
 using System.Drawing;
 using ChartControl;
+using EScalingType = CommonDataStructures.EScalingType;
 using Xunit;
 
 namespace Tests.ChartControlTests
@@ -36,6 +37,19 @@ namespace Tests.ChartControlTests
 
 			Assert.Equal(200.0, t.TransLogWorldToScreenLenght_DX(100), 6);
 			Assert.Equal(200.0, t.TransLogWorldToScreenLenght_DY(100), 6);
+		}
+
+		[Fact]
+		public void InitKeepsAYRangeAboveThePanelsStartingMax()
+		{
+			// The panel's Y Max box starts at 10; a minimum above it must not be clamped to it.
+			using (ChartScalingDialog dlg = new ChartScalingDialog(false))
+			{
+				Assert.True(dlg.Init(0, 88, 50, 100, EAutoScalingType.eNone, EAutoScalingType.eNone, EScalingType.eNormal, EScalingType.eNormal));
+
+				Assert.Equal(50.0, dlg.Ymin, 6);
+				Assert.Equal(100.0, dlg.Ymax, 6);
+			}
 		}
 
 		[Fact]

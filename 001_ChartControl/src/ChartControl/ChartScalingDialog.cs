@@ -209,12 +209,12 @@ namespace ChartControl
 				bOK &= (!double.IsNaN(ymax));
 				if (bOK)
 				{
-					// Xmax is assigned before Xmin, while Ymin comes before Ymax; the panel
-					// setters may depend on this order.
+					// Max is assigned before min on both axes: the panel keeps each min at or
+					// below the max already set.
 					Xmax = xmax;
 					Xmin = xmin;
-					Ymin = ymin;
 					Ymax = ymax;
+					Ymin = ymin;
 					m_PanelScaling.XAutoScaling = eXScaleAuto;
 					m_PanelScaling.YAutoScaling = eYScaleAuto;
 					m_PanelScaling.XScalingType = eXScalingType;
