@@ -61,7 +61,7 @@ namespace GUISubject.Commands
 
 					if (!confirmed) 
 				    {
-					    continue;
+					    break;
 				    }
 				    
 				    if (experiment == null) 
