@@ -1835,11 +1835,10 @@ namespace GUISubject.Commands
 			foreach (XmlNode node in m_propertyDoc.SelectNodes("//FilterSettingRecord[@ClassName='CAotf']"))
 			{
 				string descr = node.Attributes["Description"].InnerText;
-				// Only records whose description starts with AOTF, AOM or MP are formatted. A
-				// description shorter than four characters throws before the checks are made.
-				if (descr.ToUpper().Substring(0,4)=="AOTF" || 
-					descr.ToUpper().Substring(0,3)=="AOM" || 
-                    descr.ToUpper().Substring(0, 2) == "MP")
+				// Only records whose description starts with AOTF, AOM or MP are formatted.
+				if (descr.ToUpper().StartsWith("AOTF", StringComparison.Ordinal) || 
+					descr.ToUpper().StartsWith("AOM", StringComparison.Ordinal) || 
+                    descr.ToUpper().StartsWith("MP", StringComparison.Ordinal))
 				{
 					try
 					{
