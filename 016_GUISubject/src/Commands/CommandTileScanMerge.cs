@@ -768,7 +768,7 @@ namespace GUISubject.Commands
 
                         MergeFilter.AddInputImage(images[n].Image);
 
-                        idListOrdered.Add(idListVal[n]);
+                        idListOrdered.Add(images[n].ID);
                     }
                 }
                 #endregion feed filter with images
@@ -842,6 +842,7 @@ namespace GUISubject.Commands
         private bool? UpdateXYImageData(List<DMImage> resultImageList, EDimIdentifier subVolumeDim, int subVolumeId, int tempId, out XYImage data, ref bool hasChildCollections)
         {
             data = new XYImage();
+            data.ID = tempId;
             int subVolumeIndex = -1;
             int parentId = -1;
             switch (subVolumeDim)
@@ -1029,6 +1030,7 @@ namespace GUISubject.Commands
             public double XPos;
             public double YPos;
             public IImage Image;
+            public int ID;
 
             public double GetPos(int dim)
             {

@@ -656,10 +656,9 @@ namespace GUISubject.Commands
 						// along Y, the roles swap, so the same cell reads 2*3 + 1 = 7.
 						int iIndex = iX * iImageOffset + iY * iImageHeight;
 						m_Filter.AddInputImage(sortedImages[iIndex].Image);
-						// IDList is indexed with the same index as sortedImages. The two line up
-						// only while no entry of IDList was skipped as a collection or as an image
-						// without stage info.
-						m_IDListOrdered.Add(IDList[iIndex]);
+						// The ID is taken from the tile itself, so it stays paired with the image
+						// added above even when entries of IDList were skipped.
+						m_IDListOrdered.Add(sortedImages[iIndex].Image.ElementID);
 					}
 				}
 			}
