@@ -162,21 +162,36 @@ namespace CommonlLifeToolStuctures
 
 			if (ExperimentList == null) return true;
 
-			int Count = ExperimentList.GetNumberOfChildren();
-
-			// Paths are compared case-insensitively, e.g. "D:\Exp" matches "d:\exp".
-			string Lower = Name.ToLower();
-			for (int i=Count-1; i >= 0; i--)
+			try
 			{
-				DMObject Element = ExperimentList.GetChild(i);
-				if (Element is DMExperiment)
+				int Count = ExperimentList.GetNumberOfChildren();
+
+				// Paths are compared case-insensitively, e.g. "D:\Exp" matches "d:\exp".
+				string Lower = Name.ToLower();
+				for (int i=Count-1; i >= 0; i--)
 				{
-					DMExperiment Exp = (DMExperiment) Element;
-					if (Lower.CompareTo(Exp.GetPath().ToLower()) == 0)
+					DMObject Element = ExperimentList.GetChild(i);
+					try
 					{
-						return true;
+						if (Element is DMExperiment)
+						{
+							DMExperiment Exp = (DMExperiment) Element;
+							if (Lower.CompareTo(Exp.GetPath().ToLower()) == 0)
+							{
+								return true;
+							}
+						}
+					}
+					finally
+					{
+						if (Element != null)
+							Element.Dispose();
 					}
 				}
+			}
+			finally
+			{
+				ExperimentList.Dispose();
 			}
 
 			return false;

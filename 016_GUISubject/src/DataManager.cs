@@ -289,17 +289,26 @@ namespace GUISubject {
       if (FdsObj == null)
         return true;
 
-      int NumChildren = FdsObj.GetNumberOfChildren();
-      String nameLower = Name.ToLower();
-      for (int i = NumChildren-1; i >= 0 ; i--) {
-        DMObject obj = FdsObj.GetChild(i);
-        if (obj is DMExperiment) {
-          DMExperiment Exp = (DMExperiment)obj;
-          // The comparison ignores case and uses the full experiment path, so "C:\A.lif" matches
-          // "c:\a.LIF".
-          if (nameLower.CompareTo(Exp.GetPath().ToLower())== 0)
-            return true;
+      try {
+        int NumChildren = FdsObj.GetNumberOfChildren();
+        String nameLower = Name.ToLower();
+        for (int i = NumChildren-1; i >= 0 ; i--) {
+          DMObject obj = FdsObj.GetChild(i);
+          try {
+            if (obj is DMExperiment) {
+              DMExperiment Exp = (DMExperiment)obj;
+              // The comparison ignores case and uses the full experiment path, so "C:\A.lif" matches
+              // "c:\a.LIF".
+              if (nameLower.CompareTo(Exp.GetPath().ToLower())== 0)
+                return true;
+            }
+          } finally {
+            if (obj != null)
+              obj.Dispose();
+          }
         }
+      } finally {
+        FdsObj.Dispose();
       }
 
       return false;
