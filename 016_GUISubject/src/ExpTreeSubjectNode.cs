@@ -71,7 +71,7 @@ namespace GUISubject
         private void InitializeEntries()
         {
             SelectedElementID = m_Subject.CreateEntry<int>("SelectedElementID", 0);
-            RightButtonSelectedElementID = m_Subject.CreateEntry<int>("SelectedElementID", 0);
+            RightButtonSelectedElementID = m_Subject.CreateEntry<int>("RightButtonSelectedElementID", 0);
             HighlightedElementID = m_Subject.CreateEntry<int>("HighlightedElementID", 0);
             FileOperation     = m_Subject.CreateEntry<int>("FileOperation", 0);
             // An empty array keeps the multi-selection readable before the tree sets it.
