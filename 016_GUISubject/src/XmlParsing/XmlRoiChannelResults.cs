@@ -1,5 +1,6 @@
 using System;
 using System.Xml;
+using System.Globalization;
 using System.Collections;
 
 using Quantification;
@@ -122,39 +123,39 @@ namespace GUISubject.XmlParsing
 						}
 					}
 					XmlElement xmlElement = m_XMLDocument.CreateElement("Default_ZA_Value");
-					xmlElement.SetAttribute("DoubleValue", parameter.Default_ZA_Val.ToString());
+					xmlElement.SetAttribute("DoubleValue", parameter.Default_ZA_Val.ToString(CultureInfo.InvariantCulture));
 
 					xmlElementParameterSet.AppendChild(xmlElement);
 					xmlElement = m_XMLDocument.CreateElement("Default_ZB_Value");
-					xmlElement.SetAttribute("DoubleValue", parameter.Default_ZB_Val.ToString());
+					xmlElement.SetAttribute("DoubleValue", parameter.Default_ZB_Val.ToString(CultureInfo.InvariantCulture));
 
 					xmlElementParameterSet.AppendChild(xmlElement);
 					xmlElement = m_XMLDocument.CreateElement("Default_NA_Value");
-					xmlElement.SetAttribute("DoubleValue", parameter.Default_NA_Val.ToString());
+					xmlElement.SetAttribute("DoubleValue", parameter.Default_NA_Val.ToString(CultureInfo.InvariantCulture));
 
 					xmlElementParameterSet.AppendChild(xmlElement);
 					xmlElement = m_XMLDocument.CreateElement("Default_NB_Value");
-					xmlElement.SetAttribute("DoubleValue", parameter.Default_NB_Val.ToString());
+					xmlElement.SetAttribute("DoubleValue", parameter.Default_NB_Val.ToString(CultureInfo.InvariantCulture));
 					xmlElementParameterSet.AppendChild(xmlElement);
 
 					xmlElement = m_XMLDocument.CreateElement("Const_V");
-					xmlElement.SetAttribute("DoubleValue", parameter.Const_V.ToString());
+					xmlElement.SetAttribute("DoubleValue", parameter.Const_V.ToString(CultureInfo.InvariantCulture));
 
 					xmlElementParameterSet.AppendChild(xmlElement);
 					xmlElement = m_XMLDocument.CreateElement("Const_ZA");
-					xmlElement.SetAttribute("DoubleValue", parameter.Const_ZA.ToString());
+					xmlElement.SetAttribute("DoubleValue", parameter.Const_ZA.ToString(CultureInfo.InvariantCulture));
 
 					xmlElementParameterSet.AppendChild(xmlElement);
 					xmlElement = m_XMLDocument.CreateElement("Const_ZB");
-					xmlElement.SetAttribute("DoubleValue", parameter.Const_ZB.ToString());
+					xmlElement.SetAttribute("DoubleValue", parameter.Const_ZB.ToString(CultureInfo.InvariantCulture));
 
 					xmlElementParameterSet.AppendChild(xmlElement);
 					xmlElement = m_XMLDocument.CreateElement("Const_NA");
-					xmlElement.SetAttribute("DoubleValue", parameter.Const_NA.ToString());
+					xmlElement.SetAttribute("DoubleValue", parameter.Const_NA.ToString(CultureInfo.InvariantCulture));
 
 					xmlElementParameterSet.AppendChild(xmlElement);
 					xmlElement = m_XMLDocument.CreateElement("Const_NB");
-					xmlElement.SetAttribute("DoubleValue", parameter.Const_NB.ToString());
+					xmlElement.SetAttribute("DoubleValue", parameter.Const_NB.ToString(CultureInfo.InvariantCulture));
 					xmlElementParameterSet.AppendChild(xmlElement);
 
 				}
@@ -169,6 +170,19 @@ namespace GUISubject.XmlParsing
 			return m_XMLDocument;
 		}
 
+
+		/// <summary>
+		/// Values are written with the invariant culture. A file of an older version holds them in
+		/// the culture it was saved under, for example "0,5", and is read with the current one.
+		/// </summary>
+		private static double ReadDouble(XmlElement xmlElement)
+		{
+			string text = xmlElement.GetAttribute("DoubleValue");
+			double value;
+			if (Double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+				return value;
+			return System.Convert.ToDouble(text);
+		}
 
 		/// <summary>
 		/// Finds the first child of the root that has any attribute equal to
@@ -265,39 +279,39 @@ namespace GUISubject.XmlParsing
 
 							if (xmlElement.Name == "Default_ZA_Value")
 							{
-								param.Default_ZA_Val = System.Convert.ToDouble(xmlElement.GetAttribute("DoubleValue"));
+								param.Default_ZA_Val = ReadDouble(xmlElement);
 							}
 							if (xmlElement.Name == "Default_ZB_Value")
 							{
-								param.Default_ZB_Val = System.Convert.ToDouble(xmlElement.GetAttribute("DoubleValue"));
+								param.Default_ZB_Val = ReadDouble(xmlElement);
 							}
 							if (xmlElement.Name == "Default_NA_Value")
 							{
-								param.Default_NA_Val = System.Convert.ToDouble(xmlElement.GetAttribute("DoubleValue"));
+								param.Default_NA_Val = ReadDouble(xmlElement);
 							}
 							if (xmlElement.Name == "Default_NB_Value")
 							{
-								param.Default_NB_Val = System.Convert.ToDouble(xmlElement.GetAttribute("DoubleValue"));
+								param.Default_NB_Val = ReadDouble(xmlElement);
 							}
 							if (xmlElement.Name == "Const_V")
 							{
-								param.Const_V = System.Convert.ToDouble(xmlElement.GetAttribute("DoubleValue"));
+								param.Const_V = ReadDouble(xmlElement);
 							}
 							if (xmlElement.Name == "Const_ZA")
 							{
-								param.Const_ZA = System.Convert.ToDouble(xmlElement.GetAttribute("DoubleValue"));
+								param.Const_ZA = ReadDouble(xmlElement);
 							}
 							if (xmlElement.Name == "Const_ZB")
 							{
-								param.Const_ZB = System.Convert.ToDouble(xmlElement.GetAttribute("DoubleValue"));
+								param.Const_ZB = ReadDouble(xmlElement);
 							}
 							if (xmlElement.Name == "Const_NA")
 							{
-								param.Const_NA = System.Convert.ToDouble(xmlElement.GetAttribute("DoubleValue"));
+								param.Const_NA = ReadDouble(xmlElement);
 							}
 							if (xmlElement.Name == "Const_NB")
 							{
-								param.Const_NB = System.Convert.ToDouble(xmlElement.GetAttribute("DoubleValue"));
+								param.Const_NB = ReadDouble(xmlElement);
 							}
 						}
 					}
