@@ -166,9 +166,9 @@ namespace HWServerConnection
         override protected bool DoCommand()
         {
             Set("Command", "SaveBleachPoints");
-            // Set here, then written over by base.DoCommand with the inherited FileName, so the
-            // FileName field is the one that reaches the server.
-            Set("FileName", NewFileName);
+            // NewFileName, when given, is copied into the inherited FileName field, which
+            // base.DoCommand sends as "FileName".
+            FileName = NewFileName ?? FileName;
 
             return base.DoCommand();
         }
@@ -181,9 +181,9 @@ namespace HWServerConnection
         override protected bool DoCommand()
         {
             Set("Command", "LoadBleachPoints");
-            // Same override as in SaveBleachPoints: base.DoCommand resets "FileName" to the
-            // inherited FileName field.
-            Set("FileName", NewFileName);
+            // Same as in SaveBleachPoints: NewFileName, when given, becomes the inherited
+            // FileName field that base.DoCommand sends.
+            FileName = NewFileName ?? FileName;
 
             return base.DoCommand();
         }
@@ -196,7 +196,7 @@ namespace HWServerConnection
         override protected bool DoCommand()
         {
             Set("Command", "SaveRFC");
-            Set("FileName", NewFileName);
+            FileName = NewFileName ?? FileName;
 
             return base.DoCommand();
         }
@@ -209,7 +209,7 @@ namespace HWServerConnection
         override protected bool DoCommand()
         {
             Set("Command", "LoadRFC");
-            Set("FileName", NewFileName);
+            FileName = NewFileName ?? FileName;
 
             return base.DoCommand();
         }
