@@ -24,10 +24,9 @@ namespace HWServerConnection
             Set("ChamberV", ChamberV.ToString());
             Set("FieldX", FieldX.ToString());
             Set("FieldY", FieldY.ToString());
-            // Stage positions use the current culture's decimal separator, unlike the wait times
-            // that use ParameterSafeArchive.Culture.
-            Set("StagePosX", StagePosX.ToString());
-            Set("StagePosY", StagePosY.ToString());
+            // Stage positions use ParameterSafeArchive.Culture, like the wait times.
+            Set("StagePosX", StagePosX.ToString(ParameterSafeArchive.Culture));
+            Set("StagePosY", StagePosY.ToString(ParameterSafeArchive.Culture));
             SendATLServerCmd("ATL_MatrixScreener_SetNewStagePosForField", (int)BlockID);
             return true;
         }
