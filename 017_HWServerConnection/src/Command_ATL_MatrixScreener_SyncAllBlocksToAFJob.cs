@@ -14,9 +14,9 @@ namespace HWServerConnection
             // The AF block ID goes both into the parameters and into the block ID of the server
             // command.
             Set("AFBlockID", AFBlockID.ToString());
-            // Formatted with the current culture, so the decimal separator follows the machine's
-            // locale.
-            Set("AFOffset", dblAFOffset.ToString());
+            // Formatted with ParameterSafeArchive.Culture, so the decimal separator does not depend
+            // on the machine's locale.
+            Set("AFOffset", dblAFOffset.ToString(ParameterSafeArchive.Culture));
             SendATLServerCmd("ATL_MatrixScreener_SyncAllBlocksToAFJob", (int)AFBlockID);
             return true;
         }
