@@ -330,9 +330,9 @@ namespace HWServerConnection
       Set("Sequence", nSequence.ToString());
       Set("LightSource", nLightSourceQualifier.ToString());
       Set("Wavelength", nWaveLength.ToString());
-      // Uses the current culture, so the decimal separator depends on the client's regional
-      // settings.
-      Set("Intensity", dblValue.ToString());
+      // Uses the invariant culture, so the decimal separator does not depend on the client's
+      // regional settings.
+      Set("Intensity", dblValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
       SendATLServerCmd("ATL_CAMRequestToChangeAOTFValue", (int)ID);
       return true;
     }
