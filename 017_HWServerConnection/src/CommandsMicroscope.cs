@@ -445,9 +445,9 @@ namespace HWServerConnection
         override protected bool DoCommand()
         {
             Set("Command", "HoldAFCOffset");
-            // Unlike the value read back by GetCurrentAFCOffset, this is formatted with the
-            // current culture.
-            Set("Offset", m_dblOffset.ToString());
+            // Like the value read back by GetCurrentAFCOffset, this uses "." as the decimal
+            // separator, whatever the machine's locale.
+            Set("Offset", m_dblOffset.ToString(CultureInfo.InvariantCulture));
 
             return base.DoCommand();
         }
