@@ -444,6 +444,11 @@ namespace HWServerConnection
 
             CreateDynamicChildrenConnection(ServerStateNode_ATL_SettingInfo.StaticNodeName);
         }
+
+        public override ServerStateNode CreateDynamicChildNode()
+        {
+            return new ServerStateNode_ATL_SettingInfo();
+        }
     }
     
     public class ServerStateNode_ATL_BlockInfo : ServerStateNode
