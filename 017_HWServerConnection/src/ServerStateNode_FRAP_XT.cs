@@ -66,7 +66,7 @@ namespace HWServerConnection
     public SoftwarePatterns.ITSubjectEntry<bool> IsSetBackGrd1ChnToZeroEnabled;
 
     public SoftwarePatterns.ITSubjectEntryReadOnly<int> CurrentFRAPStep;
-    public SoftwarePatterns.ITSubjectEntryReadOnly<bool> UseBleachPointInsteadOfROI;
+    public SoftwarePatterns.ITSubjectEntry<bool> UseBleachPointInsteadOfROI;
     public SoftwarePatterns.ITSubjectEntryReadOnly<bool> CanDoUseBleachPointInsteadOfROI;
     public SoftwarePatterns.ITSubjectEntryReadOnly<bool> CanDoFRAPStepPrePost;
     public SoftwarePatterns.ITSubjectEntryReadOnly<bool> CanDoFRAPStepBleach;
