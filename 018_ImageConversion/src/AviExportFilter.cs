@@ -756,8 +756,11 @@ namespace ImageConversion
 
 						// Here the markers go onto the unscaled frame before resizing, so they are
 						// scaled along with the image.
-						m_exportMarkerEntries.DrawToBitmap(m_bitmapConverter.GetBitmap());
-						BitmapFilter.ResizeBitmap(m_bitmapConverter.GetBitmap(), bitmap);
+						using (Bitmap frameBitmap = m_bitmapConverter.GetBitmap())
+						{
+							m_exportMarkerEntries.DrawToBitmap(frameBitmap);
+							BitmapFilter.ResizeBitmap(frameBitmap, bitmap);
+						}
 					}
 					else
 					{
@@ -843,17 +846,22 @@ namespace ImageConversion
                     }
 
                     Bitmap bitmap;
-                    // Frames of a different size are resized from the converter's current input
-                    // without running the plugin filter.
+                    // Frames of a different size are run through the plugin filter and then
+                    // resized to the first frame's size.
                     if (m_frameSize != frameFilter.GetFrameSize())
                     {
-                        m_bitmapConverter.InputImage = frameFilter.GetFrame(i);
+                        Plugin.Filter.InputImage = frameFilter.GetFrame(i);
+                        Plugin.Filter.GenerateOutputData();
+                        m_bitmapConverter.InputImage = Plugin.Filter.OutputImage;
 
                         bitmap = new Bitmap(m_frameSize.Width, m_frameSize.Height,
                             System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 
-                        m_exportMarkerEntries.DrawToBitmap(m_bitmapConverter.GetBitmap());
-                        BitmapFilter.ResizeBitmap(m_bitmapConverter.GetBitmap(), bitmap);
+                        using (Bitmap frameBitmap = m_bitmapConverter.GetBitmap())
+                        {
+                            m_exportMarkerEntries.DrawToBitmap(frameBitmap);
+                            BitmapFilter.ResizeBitmap(frameBitmap, bitmap);
+                        }
                     }
                     else
                     {
@@ -948,7 +956,10 @@ namespace ImageConversion
 					{
 						bitmap = new Bitmap(m_frameSize.Width, m_frameSize.Height, 
 							System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-						BitmapFilter.ResizeBitmap(m_bitmapConverter.GetBitmap(), bitmap);
+						using (Bitmap frameBitmap = m_bitmapConverter.GetBitmap())
+						{
+							BitmapFilter.ResizeBitmap(frameBitmap, bitmap);
+						}
 					}
 					else
 					{

@@ -872,7 +872,7 @@ namespace ImageConversion
 
 		/// <summary>
 		/// This is the plugin counterpart of SaveOverlayedImages. In the resize branch, the frame
-		/// is converted without passing through the plugin filter.
+		/// is run through the plugin filter too and then resized.
 		/// </summary>
 		private void SaveFilterImages(DMObject source, FilterPlugin Plugin, ref ImageProcessing.CQuickTimeExportFilter QTExporter, ref bool skipFirstFrame)
 		{
@@ -922,10 +922,15 @@ namespace ImageConversion
 						// Resize image if user made a filter preview
 						if (m_frameSize != filter.GetFrameSize())
 						{
-							m_bitmapConverter.InputImage = filter.GetFrame(frameCounter);
+							Plugin.Filter.InputImage = filter.GetFrame(frameCounter);
+							Plugin.Filter.GenerateOutputData();
+							m_bitmapConverter.InputImage = Plugin.Filter.OutputImage;
 							bitmap = new Bitmap(m_frameSize.Width, m_frameSize.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-							m_exportMarkerEntries.DrawToBitmap(m_bitmapConverter.GetBitmap());
-							BitmapFilter.ResizeBitmap(m_bitmapConverter.GetBitmap(), bitmap);
+							using (Bitmap sourceBitmap = m_bitmapConverter.GetBitmap())
+							{
+								m_exportMarkerEntries.DrawToBitmap(sourceBitmap);
+								BitmapFilter.ResizeBitmap(sourceBitmap, bitmap);
+							}
 						}
 						// This step copies the image multiple times..
 						else
@@ -1028,7 +1033,10 @@ namespace ImageConversion
 						if (m_frameSize != filter.GetFrameSize())
 						{
 							bitmap = new Bitmap(m_frameSize.Width, m_frameSize.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-							BitmapFilter.ResizeBitmap(m_bitmapConverter.GetBitmap(), bitmap);
+							using (Bitmap sourceBitmap = m_bitmapConverter.GetBitmap())
+							{
+								BitmapFilter.ResizeBitmap(sourceBitmap, bitmap);
+							}
 						}
 						// This step copies the image multiple times..
 						else
