@@ -87,7 +87,8 @@ namespace ImageConversion
                         // The fraction of frames done before this one, from 0 up to but not
                         // including 1.
                         ProgressEventArgs e = new ProgressEventArgs(framesdone / m_totalFrames);
-                        ProgressEvent(this, e);
+                        if (ProgressEvent != null)
+                            ProgressEvent(this, e);
                         framesdone++;
                         ImageProcessing.FrameFilter fframe = new ImageProcessing.FrameFilter();
                         fframe.InputImage = img;
@@ -136,7 +137,7 @@ namespace ImageConversion
                         double excWl = dimDesc.Origin*1e9 + stepSize * frameCounter;
                         
                         // translate to index into contourArray
-                        int iExWl=(int)(((yMax - excWl) / (yMax - yMin)) * (contourImage.GetImageDescription().GetDimDescription(1).NumberOfElements - 1));
+                        int iExWl=(int)(((excWl - yMin) / (yMax - yMin)) * (contourImage.GetImageDescription().GetDimDescription(1).NumberOfElements - 1));
                         // Emission is counted up from xMin. For example, with 500–600 nm over 101
                         // cells, 550 nm gives index 50. The cast truncates rather than rounds.
                         int iEmWl = (int)(((emissionWl - xMin) / (xMax - xMin)) * (contourImage.GetImageDescription().GetDimDescription(0).NumberOfElements - 1));
@@ -206,7 +207,7 @@ namespace ImageConversion
 
         /// <summary>
         /// Rebuilds the grids from the stored attachment and returns without change if the image
-        /// has none. Points here use the stored wavelengths.
+        /// has none. Points here use the stored wavelengths relative to the first stored one.
         /// </summary>
         public void InterpolateFromAttachment(DMImage img)
         {
@@ -239,8 +240,8 @@ namespace ImageConversion
                     m_rawArray[i % m_rawArray.GetLength(0), i / m_rawArray.GetLength(0)] = att.m_Values[i];
                     if (att.m_Values[i] != NoDataValue)
                     {
-                        int em = (int)att.m_Emission[i % m_rawArray.GetLength(0)];
-                        int ex = (int)att.m_Excitation[i / m_rawArray.GetLength(0)];
+                        int em = (int)att.m_Emission[i % m_rawArray.GetLength(0)] - (int)att.m_Emission[0];
+                        int ex = (int)att.m_Excitation[i / m_rawArray.GetLength(0)] - (int)att.m_Excitation[0];
 
                         m_PointList.Add(new Point(em, ex));
 
