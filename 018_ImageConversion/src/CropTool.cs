@@ -396,9 +396,9 @@ namespace ImageConversion
                                 // kept regardless of channel selection.
                                 if (ParamSet.UseChannel[channel] || nChannelInc == 1)
                                 {
-                                    // Index into the stamp list is frame times channel count plus
-                                    // channel. Example: 3 channels, frame 4, channel 1 gives 13.
-                                    int timeIndex = (m_InputDescription.NumberOfChannels * (int)srcframe) + channel;
+                                    // Index into the stamp list is frame times stamps per frame plus
+                                    // channel. Example: 3 stamps per frame, frame 4, channel 1 gives 13.
+                                    int timeIndex = ((int)nChannelInc * (int)srcframe) + channel;
                                     if (timeIndex < timeStampList.Count)
                                     {
                                         newTimeStampList.Add(timeStampList[timeIndex]);
@@ -472,9 +472,9 @@ namespace ImageConversion
                     bIsFrameRequired = false;
                     break;
                 }
-                // Stepping is measured from index 0, not from the crop start. With Every 2, only
-                // even indices pass.
-                if ((m_UseEvery[nDim]) && ((iDimFrame % (long)m_Every[nDim] != 0)))
+                // Stepping is measured from the crop start. With Every 2, every second index from
+                // the start passes.
+                if ((m_UseEvery[nDim]) && (((iDimFrame - (long)m_Start[nDim]) % (long)m_Every[nDim] != 0)))
                 {
                     bIsFrameRequired = false;
                     break;
@@ -865,7 +865,7 @@ namespace ImageConversion
                                 // Spacing between elements. Example: length 10 over 11 elements
                                 // gives spacing 1, and step 2 makes it 2.
                                 oldInc = dimDesc.Length / (dimDesc.NumberOfElements - 1);
-                                newInc = oldInc * (m_Every[dim]);
+                                newInc = m_UseEvery[dim] ? oldInc * (m_Every[dim]) : oldInc;
                             }
                             desc2.Length = newInc * (desc2.NumberOfElements - 1);
                             // A single remaining element keeps one spacing as its length instead
@@ -1006,6 +1006,10 @@ namespace ImageConversion
 
                     // Create the Cropped Image
                     CreateOutputImage(pOutputImage);
+                    if (base.StopExecution)
+                    {
+                        pOutputImage = null;
+                    }
 
                     #endregion
                 }
