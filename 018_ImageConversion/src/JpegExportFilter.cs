@@ -20,6 +20,8 @@ namespace ImageConversion
 			set
 			{
 				m_quality = value;
+				m_encoderParameter = new EncoderParameter(m_encoder, m_quality);
+				m_encoderParameters.Param[0] = m_encoderParameter;
 			}
 		}
 		private long m_quality = 100;
@@ -32,7 +34,7 @@ namespace ImageConversion
 		public JpegExportFilter(string outputFolder, string filename, int quality)
 		{
 			// Must be set before Init, which copies the value into the encoder parameter; the
-			// Quality setter only changes m_quality.
+			// Quality setter needs the encoder parameters that Init creates.
 			m_quality = quality;
 			Init();
 			OutputFolder = outputFolder;
