@@ -822,8 +822,11 @@ namespace ImageConversion
 							bitmap = new Bitmap(m_frameSize.Width, m_frameSize.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 							// The markers are drawn onto the bitmap at its source size, before it
 							// is resized, so they are scaled together with the frame.
-							m_exportMarkerEntries.DrawToBitmap(m_bitmapConverter.GetBitmap());
-							BitmapFilter.ResizeBitmap(m_bitmapConverter.GetBitmap(), bitmap);
+							using (Bitmap sourceBitmap = m_bitmapConverter.GetBitmap())
+							{
+								m_exportMarkerEntries.DrawToBitmap(sourceBitmap);
+								BitmapFilter.ResizeBitmap(sourceBitmap, bitmap);
+							}
 						}
 						// This step copies the image multiple times..
 						else
