@@ -583,14 +583,18 @@ namespace ImageConversion
 				
 					//Green
 					DMChannelDescription channelDescG = (DMChannelDescription) m_InputDescription.GetChannelDescription(channelNr+1).Clone();
-					// G and B keep their input resolution and sit 1 and 2 bytes after R for 8-bit,
+					// G and B take the new resolution and sit 1 and 2 bytes after R for 8-bit,
 					// or 2 and 4 bytes after R otherwise.
+					channelDescG.Resolution = m_NewBitDepth;
+					channelDescG.Max   = System.Math.Pow(2,m_NewBitDepth) - 1;
 					channelDescG.MemoryOffset.BytesInc = channelMemOffset + (channelDescG.Resolution==8?(ulong)1:(ulong)2);
 				
 					desc.AddChannelDescription(channelDescG,true);
 				
 					//Blue
 					DMChannelDescription channelDescB = (DMChannelDescription) m_InputDescription.GetChannelDescription(channelNr+2).Clone();
+					channelDescB.Resolution = m_NewBitDepth;
+					channelDescB.Max   = System.Math.Pow(2,m_NewBitDepth) - 1;
 					channelDescB.MemoryOffset.BytesInc = channelMemOffset + (channelDescB.Resolution==8?(ulong)2:(ulong)4);
 				
 					desc.AddChannelDescription(channelDescB,true);
