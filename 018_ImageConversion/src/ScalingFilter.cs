@@ -52,9 +52,12 @@ namespace ImageConversion
 			ROIEvaluator roiEv = new ROIEvaluator();
 			roiEv.InputImage = frame;		
 			ROIStatistics roiStats = roiEv.GetStatistics();
-			// Min and Max of frame 0 only are passed on; ScaleImage treats them as fractions of
-			// the full input range.
-			ScaleImage(roiStats.Min, roiStats.Max, false);		//Scale the image and define a range via the found minimum and maximum
+			// Min and Max of frame 0 only are passed on, divided by the full input range, since
+			// ScaleImage treats them as fractions of the full input range.
+			ImageReader readIn = new ImageReader(m_Inimage);
+			double inMax = (double)((ulong)(1 << (int)readIn.Resolution) - 1);
+			readIn.Dispose();
+			ScaleImage(roiStats.Min / inMax, roiStats.Max / inMax, false);		//Scale the image and define a range via the found minimum and maximum
 		}
 
 		/// <summary>
