@@ -203,6 +203,7 @@ namespace ImageProcessing
 				// row by the Y increment, and source and destination use the same steps, so both
 				// buffers must share one layout.
 				srcOffset = (System.UInt32)pChannelDesc.MemoryOffset.BytesInc;
+				destOffset = srcOffset;
 
 				for(System.UInt32 y = 0; y < pDimY.NumberOfElements; y++)
 				{
@@ -215,12 +216,12 @@ namespace ImageProcessing
 						if(bEightBit)
 						{
 							value = *(pSrc + srcPos);
-							*(pDest + destPos) = (byte)CorrectionLUTs[currentChannelNumber, value];
+							*(pDest + destPos) = (byte)CorrectionLUTs[channel, value];
 						}
 						else
 						{
 							value = (System.UInt16)(valueMask & *(System.UInt16*)(pSrc + srcPos));
-							*(System.UInt16*)(pDest + destPos) = CorrectionLUTs[currentChannelNumber, value];
+							*(System.UInt16*)(pDest + destPos) = CorrectionLUTs[channel, value];
 						}
 					}
 
