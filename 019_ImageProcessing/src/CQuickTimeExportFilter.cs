@@ -101,6 +101,7 @@ namespace ImageProcessing
 
 			AppendFrame((HBITMAP__*)hBitmap.ToPointer());
 			DeleteObject(hBitmap);
+			corrected.Dispose();
 			corrected = null;
 		}
 
