@@ -964,7 +964,7 @@ namespace ImageProcessing
 				lInChannelDesc.MemoryOffset.BytesInc = 0;
 				lInputDescription.RemoveAllChannelDescriptions();
 				lInputDescription.AddChannelDescription(lInChannelDesc, true);
-				for (n = 3; n < lInputDescription.NumberOfDimensions; n++)
+				for (n = (int)lInputDescription.NumberOfDimensions - 1; n >= 3; n--)
 					lInputDescription.RemoveDimDescription(n);
 				lInputSubImage = m_pInputImage.GetSubImage(lMemnOffsetSave, lInputDescription);
 
