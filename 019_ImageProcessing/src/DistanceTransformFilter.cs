@@ -16,6 +16,8 @@ public class DistanceTransformFilter : ImageToImageFilter, System.IDisposable
 
     public DistanceTransformFilter()
     {
+        m_Parameters = new DistanceTransformFilter.ParameterSet();
+
         return;
     }
 
