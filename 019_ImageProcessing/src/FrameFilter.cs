@@ -55,8 +55,8 @@ namespace ImageProcessing
 				m_pInputImage = value;
 				// The factor and the frame count are both recomputed whenever the image changes,
 				// so GetFrame always uses the current geometry.
-				UpdateDownscalingFactor();
 				EvaluateParameters();
+				UpdateDownscalingFactor();
 			}
 		}
 
@@ -88,6 +88,7 @@ namespace ImageProcessing
 		{
 			m_Parameters = new ParameterSet();
 			EvaluateParameters();
+			UpdateDownscalingFactor();
 		}
 
 		public void EvaluateParameters()
