@@ -109,8 +109,8 @@ namespace ImageProcessing
                                 val = 0;
                                 if (bIsByte)
                                 {
-                                    // Byte samples are used unmasked as bin indexes.
-                                    val = *(pSrc + srcIndex + (srcXIndex * dmdX.MemoryIncrement.BytesInc));
+                                    // Byte samples are masked to resolution bits before use as bin indexes.
+                                    val = (ushort)(mask & *(pSrc + srcIndex + (srcXIndex * dmdX.MemoryIncrement.BytesInc)));
                                     nHistogramArray[val].HistValue++;
                                 }
                                 else
