@@ -8,7 +8,7 @@ namespace ImageProcessing
 {
     /// <summary>
     /// Holds the XZ and ZY section images as caches. They are built on first read and cleared when
-    /// the section position or height changes.
+    /// the section position, height or summing mode changes.
     /// </summary>
     public class IntensityProfileFilter : ImageFilter, IDisposable
     {
@@ -87,13 +87,13 @@ namespace ImageProcessing
                 return parametersClone;
             }
 
-            // Parameters are replaced only when XYPosition or Height differs. A value that differs
-            // only in Sum is not stored, so Sum keeps its previous value.
+            // Parameters are replaced only when XYPosition, Height or Sum differs.
             set
             {
                 // Clear output data.
                 if ((m_Parameters.XYPosition != value.XYPosition) ||
-                    (m_Parameters.Height != value.Height))
+                    (m_Parameters.Height != value.Height) ||
+                    (m_Parameters.Sum != value.Sum))
                 {
                     // Both caches are cleared together, so neither section is left over from the
                     // old position.
