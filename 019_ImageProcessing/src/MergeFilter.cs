@@ -111,8 +111,8 @@ namespace ImageProcessing
 
         /// <summary>
         /// Ratio of the pixel spacing along dimension 0 of the two inputs, larger over smaller, so
-        /// the result is at least 1. Example: 2 mm over 11 elements gives 2e3 / 10 = 200, and 1 mm
-        /// over 11 elements gives 100, so the factor is 2.
+        /// the result is at least 1. Example: 2 mm over 11 elements gives 2e-3 / 10 = 2e-4, and 1 mm
+        /// over 11 elements gives 1e-4, so the factor is 2.
         /// </summary>
         private double GetResulutionDiffenceFactor()
         {
@@ -142,15 +142,15 @@ namespace ImageProcessing
             // image's length enters unscaled.
             if (resolutionUnit.Equals("nm"))
             {
-                factor1 = 1e9;
+                factor1 = 1e-9;
             }
             else if (resolutionUnit.Equals("µm"))
             {
-                factor1 = 1e6;
+                factor1 = 1e-6;
             }
             else if (resolutionUnit.Equals("mm"))
             {
-                factor1 = 1e3;
+                factor1 = 1e-3;
             }
             else if (resolutionUnit.Equals("m"))
             {
@@ -171,15 +171,15 @@ namespace ImageProcessing
             factor2 = 1;
             if (resolutionUnit2.Equals("nm"))
             {
-                factor2 = 1e9;
+                factor2 = 1e-9;
             }
             else if (resolutionUnit2.Equals("µm"))
             {
-                factor2 = 1e6;
+                factor2 = 1e-6;
             }
             else if (resolutionUnit2.Equals("mm"))
             {
-                factor2 = 1e3;
+                factor2 = 1e-3;
             }
             else if (resolutionUnit2.Equals("m"))
             {
