@@ -32,13 +32,13 @@ internal class Module1
         ManagementObject managementObject;
         text = null;
         managementObject = null;
-        // The query keeps everything up to and including the first backslash. For example,
-        // "C:\Temp" gives "win32_logicaldisk.deviceid='C:\'". If there is no backslash, IndexOf
+        // The query keeps everything before the first backslash. For example,
+        // "C:\Temp" gives "win32_logicaldisk.deviceid='C:'". If there is no backslash, IndexOf
         // returns -1 and the device ID is empty.
         text = string.Concat(new string[]
         {
                 "win32_logicaldisk.deviceid='",
-                pTempDir.Substring(0, pTempDir.IndexOf("\\") + 1)
+                pTempDir.Substring(0, pTempDir.IndexOf("\\") + 1).TrimEnd('\\')
         });
         text = text + "'";
         managementObject = new ManagementObject(text);
