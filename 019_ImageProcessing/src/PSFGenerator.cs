@@ -229,12 +229,12 @@ namespace ImageProcessing
 
             Module1.sdata = (ushort*)Module1.malloc((uint)(lpaper1 * lpaper1 * sizeof(ushort)));
 
-            // ldifs restarts at each channel's memory offset.
+            // ldifs restarts at half of each channel's byte memory offset.
             for (int ch = 0; ch < pImageDesc.NumberOfChannels; ch++)
             {
                 chaninfo = pImageDesc.GetChannelDescription(ch);
                 offset = (uint)chaninfo.MemoryOffset.BytesInc;
-                ldifs = offset;
+                ldifs = offset / 2;
 
                 onePlane(i, framecount, lpaper1);
 
