@@ -116,6 +116,7 @@ namespace ImageProcessing
 				DMChannelDescription pChannelDesc = pImageDesc.GetChannelDescription(chan);
 				srcOffset = (uint)pChannelDesc.MemoryOffset.BytesInc;
 				destOffset = srcOffset;
+				even = true;
 
 				uint resolution = pChannelDesc.Resolution;
 
@@ -257,7 +258,7 @@ namespace ImageProcessing
 					throw new Exception("PhaseCorrectionFilter: Image format not supported");
 				}
 
-				for(uint s2 = 0; s2 < pImageDimY.NumberOfElements; s2 = s2 + 2)
+				for(uint s2 = 0; s2 + 1 < pImageDimY.NumberOfElements; s2 = s2 + 2)
 				{
 					offset = 0;
 					// Compares width - 1 - |displacement| samples per pair, e.g. 507 for width 512
@@ -414,9 +415,12 @@ namespace ImageProcessing
 					{
 						yStart = 1;
 
-						Int32 dummy = topLines;
-						topLines = bottomLines;
-						bottomLines = dummy;
+						if (chan == 0)
+						{
+							Int32 dummy = topLines;
+							topLines = bottomLines;
+							bottomLines = dummy;
+						}
 					}
 					for(xs = 0; xs < bottomLines; xs++)
 					{
@@ -425,7 +429,7 @@ namespace ImageProcessing
 					}
 					// The right block starts at column width - topLines. Its lost lines have the
 					// opposite parity to those of the left block.
-					destOffset = (uint)pImageDimX.MemoryIncrement.BytesInc * ((uint) pImageDimX.NumberOfElements - (uint) topLines);
+					destOffset = (uint)pChannelDesc.MemoryOffset.BytesInc + (uint)pImageDimX.MemoryIncrement.BytesInc * ((uint) pImageDimX.NumberOfElements - (uint) topLines);
 					if (yStart == 0)
 					{
 						yStart = 1;
