@@ -25,7 +25,7 @@ namespace ImageProcessing
 			// 512x512x10 at 2 bytes gives strides 2, 1024 and 524288, and a block of 5242880.
 			for(i = 0; i < outImageDesc.NumberOfDimensions; i++)
 			{
-				dim = imageDesc.GetDimDescription(i);
+				dim = outImageDesc.GetDimDescription(i);
 				dim.MemoryIncrement.BytesInc = newMemBytes;
 				newMemBytes *= dim.NumberOfElements;
 			}
@@ -33,7 +33,7 @@ namespace ImageProcessing
 			// size.
 			for(i = 0; i < outImageDesc.NumberOfChannels; i++)
 			{
-				chan = imageDesc.GetChannelDescription(i);
+				chan = outImageDesc.GetChannelDescription(i);
 				chan.MemoryOffset.BytesInc = newMemBytes*(ulong)i;
 			}
 			return outImageDesc;
