@@ -28,8 +28,8 @@ namespace VelmeTro.Drawing
             // passed straight to the Bitmap constructor.
             if ((m_BufferBitmap == null) || (bufferSize != m_BufferBitmap.Size))
             {
-                // The replaced bitmap is not disposed here, unlike GetBufferGraphicsDevice, which
-                // disposes it before reallocating.
+                // The replaced bitmap is disposed first, as GetBufferGraphicsDevice does.
+                ClearBuffer();
                 m_BufferBitmap = new Bitmap(bufferSize.Width, bufferSize.Height, pixelFormat);
             }
 

@@ -32,10 +32,13 @@ namespace GUILibraryLight.Drawing
         /// <param name="pixelFormat">The Pixel format for the buffer</param>
         public Bitmap GetBufferBitmap(Size bufferSize, PixelFormat pixelFormat)
         {
-            // A resized bitmap replaces the old one without disposing it, unlike
-            // GetBufferGraphicsDevice; a zero size is passed straight to Bitmap.
+            // A resized bitmap disposes and replaces the old one, as
+            // GetBufferGraphicsDevice does; a zero size is passed straight to Bitmap.
             if (m_BufferBitmap == null || bufferSize != m_BufferBitmap.Size)
+            {
+                ClearBuffer();
                 m_BufferBitmap = new Bitmap(bufferSize.Width, bufferSize.Height, pixelFormat);
+            }
             return m_BufferBitmap;
         }
         /// <summary>
