@@ -189,9 +189,9 @@ namespace VelmeTro.Drawing
 			Pen pen=new Pen(color);
 
 			g.SmoothingMode=SmoothingMode.Default;
-			// This overload only draws the four arcs. The returned path is always empty, and no
-			// straight edges are drawn.
-			GraphicsPath path = new GraphicsPath();
+			// The whole outline is drawn without smoothing first, and then the four arcs are
+			// redrawn over it with anti-aliasing.
+			GraphicsPath path = InversRoundedRectangle(g, color, r, s);
 
 			if(r.Width >= s.Width && r.Height >= s.Height)
 			{
@@ -1224,6 +1224,8 @@ namespace VelmeTro.Drawing
 		public static GraphicsPath OutlinedSpecialRoundedRect(Graphics g, Color colorBG, Color colorFG, Rectangle r, Size s, RoundedCorner type, bool bOnlyArcAntiAliasing)
 		{
 			SpecialFillRoundedRect(g, colorBG, r, s, type, bOnlyArcAntiAliasing);
+			if(type == RoundedCorner.Round)
+				return RoundedRectangle(g, colorFG, r, s, bOnlyArcAntiAliasing);
 			return SpecialRoundedRect(g, colorFG, r, s, type, bOnlyArcAntiAliasing);
 		}
 		
@@ -1346,12 +1348,11 @@ namespace VelmeTro.Drawing
 						// Only pixels that are not fully transparent black are changed; each
 						// channel is reduced by a step from GetDisableScale and clamped at 0.
 						// Example: a channel of 210 loses 120 and becomes 90, a channel of 40
-						// loses 10 and becomes 30. The rebuilt colour has no alpha argument, so
-						// every changed pixel becomes fully opaque.
+						// loses 10 and becomes 30. The rebuilt colour keeps the pixel's own alpha.
 						int r = Math.Max(clr.R - GetDisableScale(clr.R), 0);
 						int grn = Math.Max(clr.G - GetDisableScale(clr.G), 0);
 						int b = Math.Max(clr.B - GetDisableScale(clr.B), 0);
-						Color clrGray = Color.FromArgb(r, grn, b);
+						Color clrGray = Color.FromArgb(clr.A, r, grn, b);
 						bmGrayScale.SetPixel(i, j, clrGray);
 					}
 				}
