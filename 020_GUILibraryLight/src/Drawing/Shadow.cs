@@ -102,6 +102,9 @@ namespace VelmeTro.Drawing
 			if(!UseShadow)
 				return;
 
+			if (m_LightGP == null || m_DarkGP == null)
+				CreateShadowPaths();
+
 			RALVONOColor color = new RALVONOColor(Enabled);
 
 			// The caller's smoothing mode is saved and restored so the anti-aliasing here does not
@@ -150,7 +153,7 @@ namespace VelmeTro.Drawing
 		{
 			// When shadows are disabled at construction, the paths are never created. Turning
 			// Enabled or SystemEnabled on afterwards without setting an offset leaves them null,
-			// and Render would then fill a null path.
+			// so Render creates them before its first fill.
 			if(!UseShadow)
 				return;
 
