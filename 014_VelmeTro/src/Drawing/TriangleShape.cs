@@ -30,7 +30,7 @@ namespace VelmeTro.Drawing
 
 		public float Rotation;
 		/// <summary>
-		/// These stay zero until the control's first Resize, and Paint draws nothing while either
+		/// These follow the control's size from attaching on, and Paint draws nothing while either
 		/// is zero.
 		/// </summary>
 		public int       Width;
@@ -48,6 +48,8 @@ namespace VelmeTro.Drawing
 			{
 				ctr.Paint += new PaintEventHandler(ctr_Paint);
 				ctr.Resize += new EventHandler(ctr_Resize);
+				Width = ctr.Width;
+				Height = ctr.Height;
 			}
 		}
 

@@ -31,6 +31,8 @@ namespace GUILibraryLight.Drawing
             {
                 ctr.Paint += ctr_Paint;
                 ctr.Resize += ctr_Resize;
+                Width = ctr.Width;
+                Height = ctr.Height;
             }
         }
 
