@@ -125,8 +125,10 @@ namespace GUILibraryLight.GUI
                 r.Offset(0, 1);
                 try
                 {
-                    using (Region rg = Region.FromHrgn(WindowsAPI.CreateRoundRectRgn(r.Left, r.Top, r.Right, r.Bottom, 2, 2)))
+                    IntPtr hrgn = WindowsAPI.CreateRoundRectRgn(r.Left, r.Top, r.Right, r.Bottom, 2, 2);
+                    using (Region rg = Region.FromHrgn(hrgn))
                     {
+                        rg.ReleaseHrgn(hrgn);
                         LMSPaintWorkFlowItem(g, r, rg, Selected, false, false, true);
                     }
                 }
@@ -434,8 +436,9 @@ namespace GUILibraryLight.GUI
             SmoothingMode oldSM = g.SmoothingMode;
             g.SmoothingMode = SmoothingMode.AntiAlias;
             GraphicsPath gp = GetPath(r, 12);
-            using (Region rg = Region.FromHrgn(WindowsAPI.CreateRoundRectRgn(r.Left, r.Top, r.Right, r.Bottom, 8, 8)))
-            { }
+            IntPtr hrgn = WindowsAPI.CreateRoundRectRgn(r.Left, r.Top, r.Right, r.Bottom, 8, 8);
+            using (Region rg = Region.FromHrgn(hrgn))
+            { rg.ReleaseHrgn(hrgn); }
 
             GraphicsPath gp1 = GetPath(Inflate(r, 0, 0), 8);
             Pen p = new Pen(Color.Black, 1);
@@ -488,8 +491,10 @@ namespace GUILibraryLight.GUI
             SmoothingMode oldSM = g.SmoothingMode;
             g.SmoothingMode = SmoothingMode.AntiAlias;
             GraphicsPath gp = GetPath(r, 1);
-            using (Region rg = Region.FromHrgn(WindowsAPI.CreateRoundRectRgn(r.Left, r.Top, r.Right, r.Bottom, 8, 8)))
+            IntPtr hrgn = WindowsAPI.CreateRoundRectRgn(r.Left, r.Top, r.Right, r.Bottom, 8, 8);
+            using (Region rg = Region.FromHrgn(hrgn))
             {
+                rg.ReleaseHrgn(hrgn);
             }
             GraphicsPath gp1 = GetPath(Inflate(r, 0, 0), 8);
 
