@@ -506,8 +506,8 @@ namespace VelmeTro.GUI
                             {
                                 DisposeOfRightView();
                                 DisplayAreaPanel.Controls.Remove(RightView);
-                                this.Controls.Remove(m_RightViewLabel);
                             }
+                            this.Controls.Remove(m_RightViewLabel);
                             if (!DisplayAreaPanel.Controls.Contains(LeftView))
                             {
                                 InitializeLeftView();
@@ -578,12 +578,21 @@ namespace VelmeTro.GUI
         {
             set
             {
-                // Only a non-null view is added to DisplayAreaPanel. It is not sized or given a
-                // paint handler here; ResizeDisplays and the DisplayMode setter handle that.
+                // Only a non-null view is added to DisplayAreaPanel. It is not sized here;
+                // ResizeDisplays handles that. The paint handler moves from the old view to the
+                // new one here, not through the virtual Initialize/DisposeOf methods, which
+                // derived viewers override to create and dispose their views.
+                if (m_LeftView != null)
+                {
+                    m_LeftView.Paint -= new PaintEventHandler(OnPaintLeftView);
+                    DisplayAreaPanel.Controls.Remove(m_LeftView);
+                }
+
                 m_LeftView = value;
 
                 if (m_LeftView != null)
                 {
+                    m_LeftView.Paint += new PaintEventHandler(OnPaintLeftView);
                     DisplayAreaPanel.Controls.Add(m_LeftView);
                 }
             }
