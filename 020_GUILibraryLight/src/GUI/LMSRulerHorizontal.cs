@@ -80,7 +80,7 @@ namespace GUILibraryLight.GUI
 							g.TextRenderingHint = ResourceObjects.Instance.TextRenderingHint;
 							using (SolidBrush textBrush = new SolidBrush(this.TextColor))
 							{
-								g.DrawString(string.Format("{0}", this._LimitLower + this.Range / this.RulerUnits * index), GUIRender.GetFont(null), textBrush, new Point(pos - (int)(labelSize.Height / 2f), Height - this._RulerHeight + this._RulerHeight / 4), format);
+								g.DrawString(label, GUIRender.GetFont(null), textBrush, new Point(pos - (int)(labelSize.Height / 2f), Height - this._RulerHeight + this._RulerHeight / 4), format);
 							}
 							lastLabelPos = pos;
 						}
