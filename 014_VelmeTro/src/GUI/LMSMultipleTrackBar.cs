@@ -624,13 +624,12 @@ namespace VelmeTro.GUI
                 {
                     this.Cursor = Cursors.SizeWE;
                     int x = m_RectTracker.Left + m_WidthTracker / 2;
-                    offset = e.X - x;
+                    offset = x - e.X;
                 }
                 else
                 {
                     this.Cursor = Cursors.SizeNS;
-                    // Vertically the sign is reversed (centre minus mouse), because values grow
-                    // upward while Y grows downward.
+                    // As horizontally, the offset is centre minus mouse.
                     int y = m_RectTracker.Top + m_WidthTracker / 2;
                     offset = y - e.Y;
                 }

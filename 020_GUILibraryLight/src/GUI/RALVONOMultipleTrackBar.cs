@@ -1131,14 +1131,13 @@ namespace GUILibraryLight.GUI
 				Cursor = Cursors.SizeWE;
 				// mouseposition - half the tracker -> room pos
 				int trackerCenter = m_RectTracker.Left + (int)(m_WidthTracker / 2);
-				offset = e.X - trackerCenter;
+				offset = trackerCenter - e.X;
 			}
 			else
 			{
 				Cursor = Cursors.SizeNS;
 				int trackerCenter = m_RectTracker.Top + (int)(m_WidthTracker / 2);
-				// In vertical layout the offset sign is reversed because values grow upward as Y
-				// gets smaller.
+				// As in horizontal layout, the offset is the centre minus the pointer.
 				offset = trackerCenter - e.Y;
 			}
 		}
