@@ -411,13 +411,12 @@ namespace GUILibraryLight.GUI
 					int center = m_RectTracker.Left + (int)(m_RectTracker.Width / 2);
 					// Storing where the pointer sits against the tracker centre keeps the tracker
 					// from jumping to the pointer when the drag starts.
-					offset = e.X - center;
+					offset = center - e.X;
 				}
 				else
 				{
 					int center = m_RectTracker.Top + (int)(m_RectTracker.Height / 2);
-					// In vertical layout the sign is reversed because values grow as Y gets
-					// smaller.
+					// As in horizontal layout, the offset is the centre minus the pointer.
 					offset = center - e.Y;
 				}
 
@@ -453,7 +452,7 @@ namespace GUILibraryLight.GUI
 				return;
 
 			m_bMouseOver = false;
-			bool redraw = false;
+			bool redraw = m_bMouseDown;
 
 			// redraw when raised up
 			if(!m_bMouseDown)
