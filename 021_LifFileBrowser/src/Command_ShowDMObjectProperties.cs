@@ -1361,7 +1361,7 @@ namespace LifFileBrowser
 
             xquery = "//ScannerSettingRecord[@Identifier='fWFC" + channelNum.ToString() + "ExposureTime']";
             node = m_propertyDoc.SelectSingleNode(xquery);
-            if (node != null)
+            if (node != null && !useSameExpTime)
             {
                 exposureTime = node.Attributes["Variant"].InnerText;
                 found = true;
@@ -1628,7 +1628,7 @@ namespace LifFileBrowser
                                 // the number of elements; for example, 100 over 512 gives "0.195".
                                 // The element count defaults to 1 when it is missing or not a
                                 // number.
-                                stringNum = ((double)numElements / noElements).ToString("0.000", m_formatter);
+                                stringNum = ((double)numElements / xyzMagOffset / noElements).ToString("0.000", m_formatter);
                             }
                         }
                         else
@@ -2099,9 +2099,9 @@ namespace LifFileBrowser
                 src = aotfNode.Attributes["Description"].InnerText;
                 // Only records whose description starts with AOTF, AOM or MP, in any letter case,
                 // are changed.
-                if (src.ToUpper().Substring(0, 4) == "AOTF" ||
-                    src.ToUpper().Substring(0, 3) == "AOM"  ||
-                    src.ToUpper().Substring(0, 2) == "MP")
+                if (src.ToUpper().StartsWith("AOTF", StringComparison.Ordinal) ||
+                    src.ToUpper().StartsWith("AOM", StringComparison.Ordinal)  ||
+                    src.ToUpper().StartsWith("MP", StringComparison.Ordinal))
                 {
                     try
                     {
