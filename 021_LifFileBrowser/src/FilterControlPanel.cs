@@ -313,6 +313,7 @@ namespace LifFileBrowser
 						TreeNode new_node = Node.Nodes[N];
 						N++;
 						new_node.Tag = LifFile;
+						new_node.Nodes.Clear();
 						if(new_node.Text != LifFile.DisplayName)
 						{
 							new_node.Text = LifFile.DisplayName;
