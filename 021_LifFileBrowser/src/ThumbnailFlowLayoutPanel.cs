@@ -61,7 +61,16 @@ namespace LifFileBrowser
         public void Clear()
         {
             // remove all
+            Control[] removed = new Control[Controls.Count];
+            Controls.CopyTo(removed, 0);
             Controls.Clear();
+            foreach (Control c in removed)
+            {
+                RALVONOThumbNail t = c as RALVONOThumbNail;
+                if (t != null)
+                    OnImageSizeChanged -= new ThumbnailImageEventHandler(t.ImageSizeChanged);
+                c.Dispose();
+            }
             // also clean Tooltips
             _ToolTip.RemoveAll();
         }
@@ -94,8 +103,7 @@ namespace LifFileBrowser
             t.MouseClick += new MouseEventHandler(thumb_MouseClick);
 
             _ToolTip.SetToolTip(t, Name);
-            // Each thumbnail stays subscribed after Clear, so removed thumbnails still receive
-            // size changes and are kept alive by this event.
+            // Each thumbnail stays subscribed until Clear removes it.
             OnImageSizeChanged += new ThumbnailImageEventHandler(t.ImageSizeChanged);
             // The thumbnail must not keep this image, because it is disposed right after
             // LoadImage.
