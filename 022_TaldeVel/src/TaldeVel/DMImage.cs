@@ -38,9 +38,9 @@ namespace TaldeVel
         {
             Rectangle retVal = Rectangle.Intersect(FrameRectangle, region);
 
-            // The test is on the request, not the clipped rectangle. A request wholly outside the
-            // frame therefore still goes on with a zero size.
-            if (!region.IsEmpty)
+            // The test is on the clipped rectangle, not the request. A request wholly outside the
+            // frame therefore gives null.
+            if (retVal.Width > 0 && retVal.Height > 0)
             {
                 DMImageDescription srcImgDesc = (GetImageDescription().Clone() as DMImageDescription);
                 DMDimensionDescription xDesc = srcImgDesc.GetDimDescription((int)DMDimensionDescription.eImageDimIndex.eXDim);
