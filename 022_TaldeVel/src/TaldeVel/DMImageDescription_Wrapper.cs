@@ -239,6 +239,18 @@ namespace TaldeVel
         [return: MarshalAs(UnmanagedType.U1)]
         public bool AddChannelDescription(DMChannelDescription ChannelDesc, [MarshalAs(UnmanagedType.U1)]bool bOverwriteTaggedChannel)
         {
+            if (bOverwriteTaggedChannel && ChannelDesc.ChannelTag != 0)
+            {
+                for (int I = 0; I < m_ChannelList.Count; I++)
+                {
+                    if ((m_ChannelList[I] as DMChannelDescription).ChannelTag == ChannelDesc.ChannelTag)
+                    {
+                        m_ChannelList[I] = ChannelDesc.Clone();
+                        return true;
+                    }
+                }
+            }
+
             m_ChannelList.Add(ChannelDesc.Clone());
             return true;
         }
