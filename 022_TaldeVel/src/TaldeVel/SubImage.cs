@@ -41,7 +41,7 @@ namespace TaldeVel
         {
             // Intersect returns an empty rectangle when there is no overlap, and the frame is
             // empty for images with fewer than two dimensions, so those always yield null.
-            if (!Rectangle.Intersect(FrameRectangle, region).IsEmpty)
+            if (Rectangle.Intersect(FrameRectangle, region).Width > 0 && Rectangle.Intersect(FrameRectangle, region).Height > 0)
             {
                 DMImageDescription tempImageDesc;
                 DMDimensionDescription DimXDesc, DimYDesc;
