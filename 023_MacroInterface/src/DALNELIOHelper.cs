@@ -538,11 +538,13 @@ namespace MacroInterface
         public void StartJob(string name)
         {
             // activate first
-            SelectBlock(name);
+            if (!SelectBlock(name))
+                return;
 
-            // Reads the selection after SelectBlock; if the name was not found, the previous
-            // selection is run, and a null selection throws here.
+            // Reads the selection after SelectBlock; nothing is run when there is no selection.
             HWServerConnection.ServerStateNode_ATL_SequenceBlockInfo block = Root.Instance.Acquire.ATL.CurrentSequenceList.SelectedBlock;
+            if (block == null)
+                return;
 
             HWServerConnection.Command_ATL_Block_RunBlock command = new HWServerConnection.Command_ATL_Block_RunBlock();
             command.CurrentDCObjectID = MacroServer.SelectedElementID.Value;
