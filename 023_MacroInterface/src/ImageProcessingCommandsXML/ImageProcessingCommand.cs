@@ -54,10 +54,12 @@ namespace MacroInterface.ImageProcessingCommandsXML
                         string fileName = stitchCmd.XLIFFileName;
                         // Relative names are rebased onto mediaPath: ".\a.xlif" becomes mediaPath
                         // + "a.xlif", so mediaPath must end with a separator.
-                        if (fileName.StartsWith(".") || fileName.StartsWith("\\"))
+                        if ((fileName.StartsWith(".") || fileName.StartsWith("\\")) && !fileName.StartsWith("\\\\"))
                         {
-                            fileName = fileName.TrimStart('.');
-                            fileName = fileName.TrimStart('\\');
+                            if (fileName.StartsWith(".\\"))
+                                fileName = fileName.Substring(2);
+                            else if (fileName.StartsWith("\\"))
+                                fileName = fileName.Substring(1);
                             fileName = mediaPath + fileName;
                             stitchCmd.XLIFFileName = fileName;
                         }
