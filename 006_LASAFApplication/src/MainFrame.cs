@@ -25,8 +25,8 @@ namespace LASLife
         private Dictionary<int, StringBuilder> m_ReceivedFileNames = new Dictionary<int, StringBuilder>();
 
         /// <summary>
-        /// The CAM socket server and the macro service; null with "/nomacrointerface" and in the
-        /// free version.
+        /// The CAM socket server and the macro service; null with "/nomacrointerface", in the
+        /// free version and when it could not open.
         /// </summary>
         private MacroInterface.MacroServer m_MacroServer = null;
 
@@ -101,7 +101,14 @@ namespace LASLife
             // stays off in the free version.
             if (!DebugSwitches.bNoMacroInterface && !CommonDataStructures.License.LicenseHelper.IsFreeVersion)
             {
-                m_MacroServer = new MacroInterface.MacroServer(GUISubject.ExpTreeSubjectNode.Instance.SelectedElementID, this);
+                try
+                {
+                    m_MacroServer = new MacroInterface.MacroServer(GUISubject.ExpTreeSubjectNode.Instance.SelectedElementID, this);
+                }
+                catch (Exception)
+                {
+                    // The server has traced why it did not open; the program runs without it.
+                }
             }
         }
 

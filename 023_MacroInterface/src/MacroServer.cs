@@ -42,8 +42,9 @@ namespace MacroInterface
         // Throws exception if fails.
         public MacroServer(ITSubjectEntry<int> SelectedElementID, Form Main)
         {
-            // Any exception here is written to the debug trace and not rethrown, so construction
-            // can complete with either host unopened.
+            // Any exception here is written to the debug trace and rethrown, so construction
+            // fails if either host does not open; what did open is closed first, so that a new
+            // server can open it again.
             try
             {
                 // Main and SelectedElementID are static, so the most recently constructed server
@@ -68,19 +69,20 @@ namespace MacroInterface
                 _ScanningTemplate.InitCAMInterpreter();
                 _ScanningTemplate.MatrixActionEvent += new ScanningTemplate.MatrixActionEventHandler(_ScanningTemplate_MatrixActionEvent);
 
-                // The instance is published before the hosts open, so Instance is set even if
-                // opening fails.
-                MacroServer._Instance = this;
-
                 // Open cam server and macro host.
                 CamServer.Open();
                 MacroHost.Open();
+
+                // The instance is published only after both hosts have opened.
+                MacroServer._Instance = this;
             }
             catch (Exception ex)
             {
                 DebugTracer DT = new DebugTracer();
                 DT.Write(ex);
                 DT.Trace();
+                Dispose();
+                throw;
             }
         }
 
