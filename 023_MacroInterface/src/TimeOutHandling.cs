@@ -117,7 +117,7 @@ namespace MacroInterface
 				{
 					Do = cmd;
 				}
-				while (EntryUpdated == false && to.IsTimedOut() == false)
+				while ((EntryUpdated == false || (Wanted != null && !Equals(entry.Get(), Wanted))) && to.IsTimedOut() == false)
 				{
 					Application.DoEvents();
 				}
