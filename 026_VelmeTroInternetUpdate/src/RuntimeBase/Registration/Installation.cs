@@ -113,7 +113,7 @@ namespace VelmeTro.InternetUpdate.RuntimeBase.Registration
                 new Attribute ("Name", This.Name),
                 new Attribute ("Version", This.Version),
                 new Attribute ("InstallationFolders", This.InstallationFolders),
-                new Attribute ("RegistrationTime", This.RegistrationTime.ToString ("u")),
+                new Attribute ("RegistrationTime", This.RegistrationTime.ToUniversalTime ().ToString ("u")),
                 new Attribute ("Registrar", This.Registrar),
 				This.Deleted ? new Attribute("Deleted", "true") : null
                 });
