@@ -25,6 +25,7 @@ namespace VelmeTro.InternetUpdate.RuntimeBase
 					// Without "://" the whole prefix is dropped and the result starts with "...".
 					nopasswd = _url.Substring(0, ixStart + "://".Length);
 				}
+				else nopasswd = string.Empty;
 				nopasswd += "...";
 				nopasswd += _url.Substring(ixAt);
 			}
