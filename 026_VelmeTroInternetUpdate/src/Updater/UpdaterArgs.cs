@@ -92,7 +92,7 @@ namespace VelmeTro.InternetUpdate.Updater
 				args.Add(key + "=" + _keyValues[key]);
 			}
 
-			// Wanted updates go out as bare words, which Parse would read as the URL; they come
+			// Wanted updates go out as UPDATE key-value pairs; they come
 			// last so earlier keys are set first.
 			if (_wantedUpdates.Count > 0) {
 				// must be put last, as the rest follows
@@ -102,7 +102,7 @@ namespace VelmeTro.InternetUpdate.Updater
 				_keyValues.TryGetValue(UPDATE, out updateInKeys);
 				foreach (string up in _wantedUpdates) {
 					if (up != null && up.Length > 0 && up != updateInKeys) {
-						args.Add (up);
+						args.Add (UPDATE + "=" + up);
 					}
 				}
 			}
