@@ -122,9 +122,9 @@ namespace Viewer.Decorator
         /// </summary>
         public override void OnDoubleClick(object sender, EventArgs e)
         {
-            // The list is indexed without a count check, so a double click with no points throws;
-            // a polygon whose last point equals the first is ignored.
-            if (m_First.Equals(m_ROIPointList[m_ROIPointList.Count-1]))
+            // A double click with no points is ignored, as is a polygon whose last point equals
+            // the first.
+            if (m_ROIPointList.Count == 0 || m_First.Equals(m_ROIPointList[m_ROIPointList.Count-1]))
                 return;
 
             // World points are filled only when a transformation exists; otherwise the array holds
