@@ -1064,8 +1064,12 @@ namespace Viewer.Decorator
 				RebuildGraphicsObjectList();
 				UpdateGraphicsObjectsScaling();
 				// The transformation decorator is rebuilt after the list rebuild, so that it holds
-				// a snapshot that includes any new composite. The previous instance is replaced
-				// here without being disposed.
+				// a snapshot that includes any new composite. The previous instance is disposed
+				// before it is replaced.
+				if (m_ActiveChildDecorator != null)
+				{
+					m_ActiveChildDecorator.Dispose();
+				}
 				m_ActiveChildDecorator = new DecoratorROITransformation(m_ViewerSubject, m_AssociatedControl, (ArrayList) m_GraphicsObjectList.Clone());
 				((IViewerDecoratable)m_AssociatedControl).EventProxy.RegisterDecoratorWithEventSet(m_ActiveChildDecorator, EDecoratorEventSet.eMouse | EDecoratorEventSet.eKeyboard | EDecoratorEventSet.ePainting);
 				selectedItems = ((DecoratorROITransformation) m_ActiveChildDecorator).SelectedItems;
