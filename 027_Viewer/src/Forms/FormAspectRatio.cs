@@ -173,9 +173,15 @@ namespace Viewer.Forms
 		}
 		private void ralvonoButtonOK_Click(object sender, System.EventArgs e)
 		{
-			// Parses with the current culture; non-numeric or empty text throws here and the value
-			// is not set. SubjectManager.Update then publishes the new ratio to every observer.
-			m_ratio.Set( (double)double.Parse(((TextBox)ralvonoTextBoxRatio).Text));
+			// Parses with the current culture; non-numeric or empty text keeps the dialog open and
+			// the value is not set. SubjectManager.Update then publishes the new ratio to every observer.
+			double value;
+			if (!double.TryParse(((TextBox)ralvonoTextBoxRatio).Text, out value))
+			{
+				this.DialogResult = DialogResult.None;
+				return;
+			}
+			m_ratio.Set(value);
 			SubjectManager.Update();
 		}
 	}
