@@ -92,8 +92,8 @@ namespace Viewer
             m_ViewerSubject = viewerSubject;
 
             // Filter plugins, gallery and histogram entries exist only on the multiple-viewer
-            // subject. On a plain subject they stay null, and the filter buttons are then skipped.
-            // The gallery flag has no such guard, so it needs these entries.
+            // subject. On a plain subject they stay null, and the filter buttons and the gallery
+            // flag's update for a new image are then skipped.
             if ((object)viewerSubject is GUISubject.SubjectNodes.MultipleViewerSubjectNode)
             {
                 m_FilterPluginsEntry = ((object)viewerSubject as GUISubject.SubjectNodes.MultipleViewerSubjectNode).FilterPlugins;
@@ -837,7 +837,8 @@ namespace Viewer
                         m_CurrentImageDimCount == 3 && image.GetImageDescription().HasDimension(EDimIdentifier.eDimZ) &&
                         image.GetImageDescription().HasDimension(EDimIdentifier.eDimY) && image.GetImageDescription().HasDimension(EDimIdentifier.eDimX) &&
                         (bool)m_ViewerSubject.OrthoSectioning.Get());
-                    m_GalleryEnabledEntry.Set(m_CurrentImageDimCount > 2 && (bool)m_GalleryEnabledEntry.Get() && (bool)m_HistogramEnabledEntry.Get() != true);
+                    if (m_GalleryEnabledEntry != null && m_HistogramEnabledEntry != null)
+                        m_GalleryEnabledEntry.Set(m_CurrentImageDimCount > 2 && (bool)m_GalleryEnabledEntry.Get() && (bool)m_HistogramEnabledEntry.Get() != true);
 
                     bFillButtons = true;
                     bRefresh = true;
@@ -916,6 +917,7 @@ namespace Viewer
                     && (bool)m_ViewerSubject.MaxProjection.Get()
                     && (bool)ServerStateNode_Root.Instance.Acquire.IsOnlineMaxProjectionActive.Get()
                     && (uint)ServerStateNode_Root.Instance.Acquire.ScanUpdate.CurrentOnlineProjectionDCImageID.Get() != 0 // we have the first image....
+                    && m_OnlineMaxProjectionCommand != null
                 )
             {
                 m_OnlineMaxProjectionCommand.Do();
