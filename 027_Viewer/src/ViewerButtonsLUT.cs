@@ -286,7 +286,7 @@ namespace Viewer
             if (m_Observer.HasEntryChanged(m_ROISet_ROIScaling.SubjectEntry_Members))
             {
                 // if scaling rois are removed but the scaling tool is still active
-                if ((m_ROISet_ROIScaling.Count < 1) && (m_ButtonROIScaling.CheckState))
+                if ((m_ROISet_ROIScaling.Count < 1) && (m_ButtonROIScaling != null) && (m_ButtonROIScaling.CheckState))
                 {
                     this.RemoveScalingROI();
                 }
@@ -1205,15 +1205,15 @@ namespace Viewer
                             {
                                 if (m_ViewerSubject.AutoScalingState.Value < 2)
                                 {
-                                    m_CurrentLUTSetting.RangeBegin = m_TrackbarLUT.Value1 / 255.0;
-                                    m_CurrentLUTSetting.RangeEnd = m_TrackbarLUT.Value3 / 255.0;
+                                    setting[partition[i]].RangeBegin = m_TrackbarLUT.Value1 / 255.0;
+                                    setting[partition[i]].RangeEnd = m_TrackbarLUT.Value3 / 255.0;
                                 }
                                 else
                                 {
                                     // Inverse of the frozen mapping: tracker 63 with Min 100, Max
                                     // 300 gives 63/255*200+100 = 149.4.
-                                    m_CurrentLUTSetting.RangeBegin = m_TrackbarLUT.Value1 / 255.0 * (m_CurrentLUTSetting.Max - m_CurrentLUTSetting.Min) + m_CurrentLUTSetting.Min;
-                                    m_CurrentLUTSetting.RangeEnd = m_TrackbarLUT.Value3 / 255.0 * (m_CurrentLUTSetting.Max - m_CurrentLUTSetting.Min) + m_CurrentLUTSetting.Min;
+                                    setting[partition[i]].RangeBegin = m_TrackbarLUT.Value1 / 255.0 * (setting[partition[i]].Max - setting[partition[i]].Min) + setting[partition[i]].Min;
+                                    setting[partition[i]].RangeEnd = m_TrackbarLUT.Value3 / 255.0 * (setting[partition[i]].Max - setting[partition[i]].Min) + setting[partition[i]].Min;
                                 }
                             }
                         }
