@@ -153,7 +153,7 @@ namespace Viewer
                     int defaultHorizontalIndex = -1;
                     ArrayList statusList = new ArrayList();
                     ExperimentManager manager = ExperimentManager.Instance;
-                    DCNode node = manager.GetNode(element.ElementID);
+                    DCNode node = (element != null) ? manager.GetNode(element.ElementID) : null;
 
                     // reset members
                     this.m_ImageIDSequence.Clear();
