@@ -543,7 +543,9 @@ namespace Viewer
 
 		private ArrayList CreateFilterPluginDisplayPartitions( ImageProcessing.FilterPlugin[] filterPluginList )
 		{
-			ArrayList partitionList = new ArrayList();
+			// Plugin partitions are appended to m_PartitionList as they are created, so each
+			// focus index built from m_PartitionList.Count matches the partition's list position.
+			ArrayList partitionList = m_PartitionList;
 			for ( int i = 0; i < filterPluginList.Length; i++ )
 			{
 				if ( filterPluginList[i].bActive )
@@ -597,11 +599,9 @@ namespace Viewer
 							EDecoratorEventSet.eKeyboard|
 							EDecoratorEventSet.ePainting) );
 
-						// The index adds i, the position in the plugin array, to
-						// m_PartitionList.Count. m_PartitionList already holds channel, overlay
-						// and ortho partitions at this point, and skipped or special plugins also
-						// shift i.
-						DecoratorFocus focus = new DecoratorFocus( partition, m_PartitionList.Count + i, m_ViewerSubject.ActivePartitionIndex );
+						// m_PartitionList.Count is the index this partition gets when it is
+						// appended below, after all partitions created so far.
+						DecoratorFocus focus = new DecoratorFocus( partition, m_PartitionList.Count, m_ViewerSubject.ActivePartitionIndex );
 						filterDisplay.EventProxy.RegisterDecoratorWithEventSet( focus, EDecoratorEventSet.eMouse | EDecoratorEventSet.eFocus );
 						partition.EventProxy.RegisterDecoratorWithEventSet( focus, EDecoratorEventSet.eMouse | EDecoratorEventSet.eFocus | EDecoratorEventSet.ePainting );
 						focus.Margin = partition.PartitionMargin;
@@ -700,7 +700,7 @@ namespace Viewer
 				}
 				if ( m_ViewerSubject.FilterPlugins.Value.Length > 0 )
 				{
-					m_PartitionList.AddRange( CreateFilterPluginDisplayPartitions( m_ViewerSubject.FilterPlugins.Value ) );
+					CreateFilterPluginDisplayPartitions( m_ViewerSubject.FilterPlugins.Value );
 				}
 				foreach ( ViewerPartition partition in m_PartitionList )
 				{
@@ -821,6 +821,10 @@ namespace Viewer
 							{
 								if ( nonUsedPartition == activePartition )
 								{
+									if ( !this.Controls.Contains( nonUsedPartition ) )
+									{
+										this.Controls.Add( nonUsedPartition );
+									}
 									nonUsedPartition.Size = this.ClientRectangle.Size;
 									nonUsedPartition.Location = this.ClientRectangle.Location;
 									nonUsedPartition.Refresh();
