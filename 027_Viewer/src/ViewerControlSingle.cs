@@ -292,6 +292,7 @@ namespace Viewer {
                         // The frame number belongs to the finished scan's current frame, which no
                         // longer exists, so no dimension positions are derived from it.
                         CurFrameNrChanged = false;
+                        DCImageChanged = false;
                     }
                     // Otherwise we ought to have received a different CurrentFrameNr just a moment earlier with a 
                     // valid DCImageID, and display the current image using the CurrentFrameNr from then.
