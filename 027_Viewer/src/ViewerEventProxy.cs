@@ -314,7 +314,7 @@ namespace Viewer
 
     protected void OnLeave(object sender, EventArgs e)
     {
-      ArrayList relevantListeners = GetRelevantListeners(EDecoratorEvent.eClick, EDecoratorEventSet.eFocus);
+      ArrayList relevantListeners = GetRelevantListeners(EDecoratorEvent.eLeave, EDecoratorEventSet.eFocus);
       foreach(Viewer.Decorator.BDecorator listener in relevantListeners) listener.OnLeave(sender, e);
     }
 
@@ -381,7 +381,7 @@ namespace Viewer
 
     protected void OnKeyUp(object sender, KeyEventArgs e)
     {
-      ArrayList relevantListeners = GetRelevantListeners(EDecoratorEvent.eClick, EDecoratorEventSet.eKeyboard);
+      ArrayList relevantListeners = GetRelevantListeners(EDecoratorEvent.eKeyUp, EDecoratorEventSet.eKeyboard);
       foreach(Viewer.Decorator.BDecorator listener in relevantListeners) listener.OnKeyUp(sender, e);
     }
 
