@@ -997,10 +997,10 @@ namespace Viewer
 				{
 					UpdateThumbnailDisplay(m_HScrollbar.Value - 1, ScrollDirection.Beginning);
 					this.UpdateSelectedExposure(m_viewerImageID, m_selectedFrame);
-					SetScrollBars(1 + currentFrame, -1);
+					SetScrollBars(1 + currentFrame * m_imageSize.Width, -1);
 					if (m_forceOverlayMode)
 					{
-						SetScrollBars(1 + currentFrame, -1);
+						SetScrollBars(1 + currentFrame * m_imageSize.Width, -1);
 					}
 				}
 				else
