@@ -98,6 +98,10 @@ namespace Viewer
 		{
 			// used to enable/disable intensity profile
 			m_bIntensity = bIntensity;
+			if (m_bIntensity && m_XZSection == null)
+			{
+				UpdateSectionDisplayImages();
+			}
 			
 		}
 
