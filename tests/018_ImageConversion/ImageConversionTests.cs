@@ -266,6 +266,58 @@ namespace Tests.ImageConversionTests
 		}
 
 		[Fact]
+		public unsafe void ResizeOfAnRGBImageTo16BitsKeepsEachColour()
+		{
+			// 2 x 2 packed RGB, 8 bits: R, G, B at bytes 0, 1, 2 of each pixel.
+			DMImageDescription desc = new DMImageDescription();
+			desc.AddDimDescription(MakeDim(EDimIdentifier.eDim_x, 2, 3), true);
+			desc.AddDimDescription(MakeDim(EDimIdentifier.eDim_y, 2, 6), true);
+			EChannelTag[] tags = { EChannelTag.eChan_R, EChannelTag.eChan_G, EChannelTag.eChan_B };
+			for (int c = 0; c < 3; c++)
+			{
+				DMChannelDescription ch = new DMChannelDescription();
+				ch.Resolution = 8;
+				ch.ChannelTag = tags[c];
+				ch.MemoryOffset.BytesInc = (ulong)c;
+				desc.AddChannelDescription(ch, true);
+			}
+			DMImage image = DMImage.CreateNewImage("rgb", "", desc);
+			byte[] data = new byte[12];
+			for (int i = 0; i < 12; i++)
+				data[i] = (byte)(10 + i);
+			ImageTests.Write(image, data);
+
+			IImage output = null;
+			UiThread.Run(() =>
+			{
+				ResizeTool resize = new ResizeTool(null);
+				resize.InputImage = image;
+				ResizeTool.ParameterSet param = new ResizeTool.ParameterSet();
+				param.NewWidth = 2;
+				param.NewHeight = 2;
+				param.NewBitDepth = 16;
+				resize.ParamSet = param;
+				resize.GenerateOutputData();
+				output = resize.OutputImage;
+			});
+			DMImageDescription outDesc = output.GetImageDescription();
+			using (MemoryAccess mem = output.GetMemory(false))
+			{
+				byte* p = (byte*)mem.GetMemoryPtr();
+				for (int y = 0; y < 2; y++)
+					for (int x = 0; x < 2; x++)
+						for (int c = 0; c < 3; c++)
+						{
+							Assert.Equal(16U, outDesc.GetChannelDescription(c).Resolution);
+							ulong at = outDesc.GetChannelDescription(c).MemoryOffset.BytesInc
+								+ (ulong)x * outDesc.GetDimDescription(0).MemoryIncrement.BytesInc
+								+ (ulong)y * outDesc.GetDimDescription(1).MemoryIncrement.BytesInc;
+							Assert.Equal((ushort)(data[6 * y + 3 * x + c] << 8), *(ushort*)(p + at));
+						}
+			}
+		}
+
+		[Fact]
 		public void PolygonROIIsDrawnThroughTheConverter()
 		{
 			SingleROI roi = new SingleROI(EROIType.Polygon, EROIAction.All, EROITransformationType.None);
