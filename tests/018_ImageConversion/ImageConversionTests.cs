@@ -423,5 +423,23 @@ namespace Tests.ImageConversionTests
 				reader.Dispose();
 			}
 		}
+
+		[Fact]
+		public void NormalizeStretchesTheFoundRangeToTheFullOutputRange()
+		{
+			// Channel 0 holds x + 4 * y, 0 to 11.
+			ScalingFilter scaling = new ScalingFilter(MakeTestImage(1), false);
+			scaling.NormalizeImage();
+			ImageReader reader = new ImageReader(scaling.m_Outimage);
+			try
+			{
+				Assert.Equal(0UL, reader.GetPixel(0, 0));
+				Assert.Equal(255UL, reader.GetPixel(3, 2));
+			}
+			finally
+			{
+				reader.Dispose();
+			}
+		}
 	}
 }
