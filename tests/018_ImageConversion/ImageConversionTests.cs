@@ -243,6 +243,32 @@ namespace Tests.ImageConversionTests
 		}
 
 		[Fact]
+		public void CropStoppedWhileRunningGivesNoOutputImage()
+		{
+			DMImage image = MakeTestImage(3);
+			IImage output = image;
+			UiThread.Run(() =>
+			{
+				CropTool crop = new CropTool(null);
+				crop.InputImage = image;
+				crop.ParamSet.UseChannel = new bool[] { true, true };
+				crop.ParamSet.StartDim = new ulong[] { 1, 1, 1 };
+				crop.ParamSet.StopDim = new ulong[] { 4, 3, 3 };
+				crop.ParamSet.EveryDim = new ulong[] { 1, 1, 1 };
+				crop.ParamSet.UseEveryDim = new bool[] { false, false, false };
+				// The user stops the crop once the first frame is done.
+				crop.ProgressInterface.Progress += (progress, message) =>
+				{
+					if (progress > 0 && progress < 1)
+						crop.StopExecution = true;
+				};
+				crop.GenerateOutputData();
+				output = crop.OutputImage;
+			});
+			Assert.Null(output);
+		}
+
+		[Fact]
 		public void ResizeGivesTheNewSize()
 		{
 			DMImage image = MakeTestImage(1);
