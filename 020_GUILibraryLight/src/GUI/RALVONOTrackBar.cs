@@ -242,6 +242,7 @@ namespace VelmeTro.GUI
 		/// <summary>to update the value control </summary>
 		private int LastValueChangedTimeStamp = Environment.TickCount;
 		private int _UpdateFrequency = 20;
+		private bool m_bValueChangedPending;
 		[Category("UpdateFrequency")]
 		[Browsable(true)]
 		public int UpdateFrequency
@@ -549,8 +550,13 @@ namespace VelmeTro.GUI
 					// Ne pas lancer l'évènement trop frequemment !
 					if (ValueChanged != null && (Environment.TickCount - LastValueChangedTimeStamp) > _UpdateFrequency)
 					{
+						m_bValueChangedPending = false;
 						LastValueChangedTimeStamp = Environment.TickCount ;
 	                    ValueChanged(this, new System.EventArgs());
+					}
+					else if (ValueChanged != null)
+					{
+						m_bValueChangedPending = true;
 					}
 				}
 			}
@@ -1741,6 +1747,12 @@ namespace VelmeTro.GUI
 			{
 				m_ScrollTimer.Stop();
 				m_bStartScroll = false;
+				if (m_bValueChangedPending && ValueChanged != null)
+				{
+					m_bValueChangedPending = false;
+					LastValueChangedTimeStamp = Environment.TickCount;
+					ValueChanged(this, new System.EventArgs());
+				}
 				if (EndScroll != null)
 				{
 					EndScroll(this, new System.EventArgs());
