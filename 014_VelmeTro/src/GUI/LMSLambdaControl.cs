@@ -585,9 +585,8 @@ namespace VelmeTro.GUI
 
                 DrawHeader( g );
 
-                // DrawGrid runs before DrawItems(g), which rewrites VerticalRuler.StepSize. The
-                // grid therefore uses the step size left by the last multi-step item of the
-                // previous paint, not the ExcitationStepSize last set.
+                // DrawGrid runs before DrawItems(g), which puts VerticalRuler.StepSize back
+                // after its loop, so the grid uses the ExcitationStepSize last set.
                 DrawGrid( g );
 
                 DrawItems( g );
@@ -754,6 +753,7 @@ namespace VelmeTro.GUI
                 ItemPath.FillMode = FillMode.Winding;
             }
 
+            int excitationStepSize = VerticalRuler.StepSize;
             foreach ( LambdaStepItem item in StepItemList )
             {
                 // ExcitationEnd gives the top edge, because higher excitation values map to
@@ -782,8 +782,8 @@ namespace VelmeTro.GUI
                     // Example: 500..520 with 3 steps gives MulDiv(20, 10, 20) = 10.
                     if ( item.Steps > 1 )
                     {
-                        // This changes the ruler's step size, which ExcitationStepSize also reads,
-                        // as a side effect of painting.
+                        // This changes the ruler's step size only while the items are drawn; the
+                        // ExcitationStepSize value is put back after the loop.
                         VerticalRuler.StepSize = Limiter<int>.Limit( WindowsAPI.MulDiv( item.ExcitationEnd - item.ExcitationBegin, 10, ( item.Steps - 1 ) * 10 ), 1, int.MaxValue );
                     }
 
@@ -806,6 +806,7 @@ namespace VelmeTro.GUI
                     }
                 }
             }
+            VerticalRuler.StepSize = excitationStepSize;
         }
         #endregion OnPaint
         #endregion Events
