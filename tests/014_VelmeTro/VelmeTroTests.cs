@@ -156,6 +156,29 @@ namespace Tests.VelmeTroTests
 		}
 	}
 
+	public class DrawTests
+	{
+		[Fact]
+		public void DisabledImageKeepsHalfTransparentPixelsSeeThrough()
+		{
+			Color drawn;
+			using (Bitmap icon = new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
+			using (Bitmap target = new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
+			{
+				// A half transparent light gray edge pixel, as anti-aliased icons have.
+				icon.SetPixel(0, 0, Color.FromArgb(128, 200, 200, 200));
+				using (Graphics g = Graphics.FromImage(target))
+				{
+					g.Clear(Color.White);
+					VelmeTro.Drawing.Draw.DisabledImage(g, icon, Point.Empty, Color.White);
+				}
+				drawn = target.GetPixel(0, 0);
+			}
+			// Dimmed to 110 and half covering white gives about 182; an opaque pixel gives 110.
+			Assert.InRange(drawn.R, 170, 195);
+		}
+	}
+
 	public class TextBoxTests
 	{
 		[Fact]
