@@ -149,6 +149,41 @@ namespace Tests.VelmeTroTests
 			Assert.Equal(100, value);
 		}
 
+		[Fact]
+		public void TwoQuickKeysEndWithValueChangedForTheLastValue()
+		{
+			int seen = -1;
+			int value = -1;
+			UiThread.Run(() =>
+			{
+				using (Form form = new Form())
+				{
+					RALVONOTrackBar bar = new RALVONOTrackBar();
+					bar.UpdateFrequency = 200;
+					bar.Minimum = 0;
+					bar.Maximum = 50;
+					bar.SmallChange = 5;
+					form.Controls.Add(bar);
+					form.Show();
+					bar.ValueChanged += delegate { seen = bar.Value; };
+					System.Threading.Thread.Sleep(250);
+					// The second key comes within the throttle interval of the first.
+					SendKey(bar, Keys.Right);
+					SendKey(bar, Keys.Right);
+					DateTime end = DateTime.Now.AddMilliseconds(600);
+					while (DateTime.Now < end)
+					{
+						Application.DoEvents();
+						System.Threading.Thread.Sleep(10);
+					}
+					value = bar.Value;
+					form.Close();
+				}
+			});
+			Assert.Equal(10, value);
+			Assert.Equal(10, seen);
+		}
+
 		private static void SendKey(Control control, Keys key)
 		{
 			typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
