@@ -220,7 +220,7 @@ namespace LifFileBrowser
             // scaled.
             if (dValue != 0 && (Math.Abs(dValue) > 999999 || Math.Abs(dValue) < 0.001))
             {
-                int nPotenz = RALVONOUnits.GetNextPotential(Math.Log10(Math.Abs(dValue)));
+                int nPotenz = RALVONOUnits.GetNextPotential(NormalizeDoubleValue(dValue, 0).Exponent);
                 dValue = Math.Round(dValue / Math.Pow(10, nPotenz), 2);
                 strFixed = dValue.ToString() + " " + GetScientificNominator(m_Value);
             }
@@ -252,7 +252,7 @@ namespace LifFileBrowser
 
             if (dValue != 0 && (Math.Abs(dValue) > 999999 || Math.Abs(dValue) < 0.001))
             {
-                int nPotenz = RALVONOUnits.GetNextPotential(Math.Log10(Math.Abs(dValue)));
+                int nPotenz = RALVONOUnits.GetNextPotential(NormalizeDoubleValue(dValue, 0).Exponent);
 
                 dValue = Math.Round(dValue / Math.Pow(10, nPotenz), precision);
 
@@ -449,7 +449,7 @@ namespace LifFileBrowser
             // a prefix letter.
             if (m_BaseUnit.Length == 0)
             {
-                m_Unit = GetScientificNominator(m_Value);
+                m_Unit = (int)eWantedPotenz != 0 ? "10E" + ((int)eWantedPotenz).ToString() : "";
                 if (m_Unit.Length > 0)
                     m_Unit = "* " + m_Unit;
             }

@@ -255,11 +255,10 @@ namespace CommonDataStructures.SISystem
                 double value = m_Value;
                 string retVal;
                 // Unitless values whose magnitude is outside [0.001, 999999] are scaled by the power
-                // returned for the log10 of their magnitude and given a "10E" suffix. Zero is not
-                // scaled.
+                // of their "10E" suffix and given that suffix. Zero is not scaled.
                 if (value != 0 && (System.Math.Abs(value) > 999999 || System.Math.Abs(value) < 0.001))
                 {
-                    int potential = LMSUnits.GetNextPotential( System.Math.Log10(System.Math.Abs(value)) );
+                    int potential = LMSUnits.GetNextPotential( NormalizeDoubleValue(value, 0).Exponent );
                     value = System.Math.Round( value / System.Math.Pow(10.0, potential) , 2);
                     retVal = value.ToString() + " " + GetScientificNominator(m_Value);
                 }
@@ -306,7 +305,7 @@ namespace CommonDataStructures.SISystem
                 string retVal;
                 if ( value != 0 && (System.Math.Abs(value) > 999999 || System.Math.Abs(value) < 0.001) )
                 {
-                    int potential = LMSUnits.GetNextPotential( System.Math.Log10(System.Math.Abs(value)) );
+                    int potential = LMSUnits.GetNextPotential( NormalizeDoubleValue(value, 0).Exponent );
                     value = System.Math.Round( value / System.Math.Pow(10.0, potential) , precision);
                     // This overload joins the mantissa and the suffix with no space between them,
                     // while ToString(EnumDataFormat) inserts one.
@@ -487,7 +486,7 @@ namespace CommonDataStructures.SISystem
             // 0. With a base unit, it is the prefix for the power followed by the base unit.
             if (m_BaseUnit.Length==0) 
             {
-                m_Unit = GetScientificNominator(m_Value);
+                m_Unit = (int)eWantedPotenz != 0 ? "10E" + ((int)eWantedPotenz).ToString() : "";
                 if (m_Unit.Length>0) 
                     m_Unit = "* " + m_Unit;
             }
