@@ -94,6 +94,32 @@ namespace Tests.MacroInterfaceTests
 		}
 
 		[Fact]
+		public void ServiceClientStartingAJobThatIsNotListedRunsNothing()
+		{
+			RunWithMacroServer(ServiceClientStartingAJobThatIsNotListedRunsNothingBody);
+		}
+
+		private static void ServiceClientStartingAJobThatIsNotListedRunsNothingBody()
+		{
+			MacroServer Server = StartMacroServer();
+			ChannelFactory<ILDM> Factory = new ChannelFactory<ILDM>(new BasicHttpBinding(), "http://localhost:8896/MacroOperations/LDM");
+			try
+			{
+				ILDM LDM = Factory.CreateChannel();
+				Assert.DoesNotContain("Job 1", LDM.DALNELIOGetJobList());
+
+				// Recorded here: a service fault does not cross back to the test's domain.
+				Assert.Null(Record.Exception(() => LDM.DALNELIOStartJob("Job 1")));
+				Assert.Equal(EScanState.eScanIdle, (EScanState)ServerStateNode_Root.Instance.Acquire.ScanState.Value);
+			}
+			finally
+			{
+				Factory.Abort();
+				StopMacroServer(Server);
+			}
+		}
+
+		[Fact]
 		public void CamClientOnPort8895GetsTheScanObjectAnswered()
 		{
 			RunWithMacroServer(CamClientOnPort8895GetsTheScanObjectAnsweredBody);
