@@ -91,5 +91,33 @@ namespace Tests.HWServerConnectionTests
 				Assert.Null(ServerInterface.Instance());
 			});
 		}
+
+		/// <summary>
+		/// Reads back the attributes the server's reply echoes.
+		/// </summary>
+		private class SaveBleachPoints : CommandSettings_SaveBleachPoints
+		{
+			public string Sent(string Name) { return GetResult(Name); }
+		}
+
+		[Fact]
+		public void SaveBleachPointsSendsTheGivenFileName()
+		{
+			UiThread.Run(() =>
+			{
+				Assert.Equal(EInitServerResult.eOK, ServerInterface.Init());
+				try
+				{
+					SaveBleachPoints cmd = new SaveBleachPoints();
+					cmd.NewFileName = "points.xml";
+					Assert.True(cmd.Do());
+					Assert.Equal("points.xml", cmd.Sent("FileName"));
+				}
+				finally
+				{
+					ServerInterface.DeInit();
+				}
+			});
+		}
 	}
 }
