@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using HWServerConnection;
@@ -100,6 +101,11 @@ namespace Tests.HWServerConnectionTests
 			public string Sent(string Name) { return GetResult(Name); }
 		}
 
+		private class SetNewStagePosForField : Command_ATL_MatrixScreener_SetNewStagePosForField
+		{
+			public string Sent(string Name) { return GetResult(Name); }
+		}
+
 		[Fact]
 		public void SaveBleachPointsSendsTheGivenFileName()
 		{
@@ -115,6 +121,31 @@ namespace Tests.HWServerConnectionTests
 				}
 				finally
 				{
+					ServerInterface.DeInit();
+				}
+			});
+		}
+
+		[Fact]
+		public void StagePositionIsSentWithAPointWhateverTheLocale()
+		{
+			UiThread.Run(() =>
+			{
+				CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+				Assert.Equal(EInitServerResult.eOK, ServerInterface.Init());
+				try
+				{
+					Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+					SetNewStagePosForField cmd = new SetNewStagePosForField();
+					cmd.StagePosX = 1.5;
+					cmd.StagePosY = -20.25;
+					Assert.True(cmd.Do());
+					Assert.Equal("1.5", cmd.Sent("StagePosX"));
+					Assert.Equal("-20.25", cmd.Sent("StagePosY"));
+				}
+				finally
+				{
+					Thread.CurrentThread.CurrentCulture = culture;
 					ServerInterface.DeInit();
 				}
 			});
