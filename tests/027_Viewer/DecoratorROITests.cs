@@ -74,6 +74,11 @@ namespace Tests.ViewerTests
 				Mouse("move", (x1 + x2) / 2, (y1 + y2) / 2);
 				Mouse("up", x2, y2);
 			}
+
+			public void DoubleClick()
+			{
+				OnDoubleClick(EventArgs.Empty);
+			}
 		}
 
 		/// <summary>
@@ -317,6 +322,47 @@ namespace Tests.ViewerTests
 						Assert.Equal(centre, pasted.X + pasted.Width / 2, 9);
 						Assert.Equal(centre, pasted.Y + pasted.Height / 2, 9);
 						Assert.NotEqual(copied.X, pasted.X, 9);
+					}
+					finally
+					{
+						decorator.Dispose();
+					}
+				}
+			});
+		}
+
+		[Fact]
+		public void PolygonToolIgnoresADoubleClickBeforeAnyPointAndThenClosesTheClickedPolygon()
+		{
+			UiThread.Run(() =>
+			{
+				DMImage image = TenByTenImage();
+				ROISet set = ROIRepository.Instance.CreateROISet(EROIType.Polygon | EROIType.Ellipse, EROIAction.All, EROITransformationType.All, EROISetType.Multiple, false);
+				ViewerSubjectNode viewer = new ViewerSubjectNode();
+				using (TestDisplay display = new TestDisplay())
+				{
+					DecoratorROI decorator = DecoratedDisplay(image, set.ID, viewer, display);
+					try
+					{
+						viewer.RoiButtons.CurrentRoiAction.Set(EViewerROIMode.eCreatePolygon);
+						SubjectManager.Update();
+
+						// a double click before the first point
+						display.DoubleClick();
+						Assert.Equal(0, set.Count);
+
+						display.Mouse("down", 20, 20);
+						display.Mouse("up", 20, 20);
+						display.Mouse("down", 60, 20);
+						display.Mouse("up", 60, 20);
+						display.Mouse("down", 40, 60);
+						display.Mouse("up", 40, 60);
+						display.DoubleClick();
+
+						Assert.Equal(1, set.Count);
+						RectangleF bounds = ((ROI)set[0]).TransformedBounds.BoundingRect;
+						Assert.Equal(4.0, bounds.Width, 3);
+						Assert.Equal(4.0, bounds.Height, 3);
 					}
 					finally
 					{
