@@ -87,6 +87,52 @@ namespace Tests.ViewerTests
 			});
 		}
 
+		[Fact]
+		public void SingleViewShowsTheNewlyActivePartitionAfterAResize()
+		{
+			UiThread.Run(() =>
+			{
+				GUISubject.DataManager.Instance.Init();
+				GUISubject.DataManager.Instance.DataContainer.SetTempDirPath(Path.GetTempPath());
+				// 2x1, two channels
+				DMImage image = PutImageIntoAnExperiment(ImageProcessingFilterTests.MakeImage(2, 1, 1, 2, new byte[] { 1, 9, 5, 2 }));
+
+				MultipleViewerSubjectNode subject = MultipleViewerSubjectNode.Instance;
+				subject.Overlay.Set(false);
+				subject.ActiveChannels.Set((uint)3);
+				subject.ViewMode.Set(GUISubject.Enums.EViewMode.eChannel);
+				subject.ActivePartitionIndex.Set(0);
+				ViewerControlMultiple viewer = new ViewerControlMultiple();
+				try
+				{
+					viewer.Size = new Size(400, 200);
+					subject.InputElementID.Set(image.ElementID);
+					SubjectManager.Update();
+					Assert.Equal(2, viewer.Controls.Count);
+					ViewerPartition second = (ViewerPartition)viewer.Controls[1];
+
+					// the first channel alone, then the second channel becomes the active one
+					subject.ViewMode.Set(GUISubject.Enums.EViewMode.eSingle);
+					SubjectManager.Update();
+					Assert.Equal(1, viewer.Controls.Count);
+					subject.ActivePartitionIndex.Set(1);
+					SubjectManager.Update();
+
+					viewer.Size = new Size(300, 200);
+					Assert.Equal(1, viewer.Controls.Count);
+					Assert.Same(second, viewer.Controls[0]);
+					Assert.Equal(viewer.ClientRectangle.Size, second.Size);
+				}
+				finally
+				{
+					subject.ViewMode.Set(GUISubject.Enums.EViewMode.eChannel);
+					subject.ActivePartitionIndex.Set(0);
+					SubjectManager.Update();
+					viewer.Dispose();
+				}
+			});
+		}
+
 		/// <summary>
 		/// The LUT slider's range stretches the LUT over [RangeBegin, RangeEnd]: values below the
 		/// begin draw black, the range runs over the whole ramp, values above the end draw at full
