@@ -1,5 +1,8 @@
+using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using CommonDataStructures.LUTs;
 using GUISubject.SubjectNodes;
 using SoftwarePatterns;
@@ -126,6 +129,47 @@ namespace Tests.ViewerTests
 				finally
 				{
 					subject.ViewMode.Set(GUISubject.Enums.EViewMode.eChannel);
+					subject.ActivePartitionIndex.Set(0);
+					SubjectManager.Update();
+					viewer.Dispose();
+				}
+			});
+		}
+
+		[Fact]
+		public void ClickOnAPluginPartitionFocusesThatPartitionBehindAnInactivePlugin()
+		{
+			UiThread.Run(() =>
+			{
+				GUISubject.DataManager.Instance.Init();
+				GUISubject.DataManager.Instance.DataContainer.SetTempDirPath(Path.GetTempPath());
+				// 2x1, two channels
+				DMImage image = PutImageIntoAnExperiment(ImageProcessingFilterTests.MakeImage(2, 1, 1, 2, new byte[] { 10, 40, 20, 10 }));
+
+				MultipleViewerSubjectNode subject = MultipleViewerSubjectNode.Instance;
+				subject.Overlay.Set(false);
+				subject.ActiveChannels.Set((uint)3);
+				subject.ViewMode.Set(GUISubject.Enums.EViewMode.eChannel);
+				subject.ActivePartitionIndex.Set(0);
+				subject.FilterPlugins.Set(new ImageProcessing.FilterPlugin[] {
+					new ImageProcessing.FilterPlugin(new ImageProcessing.RatioFilter(), false, "Off"),
+					new ImageProcessing.FilterPlugin(new ImageProcessing.RatioFilter(), true, "Ratio") });
+				ViewerControlMultiple viewer = new ViewerControlMultiple();
+				try
+				{
+					viewer.Size = new Size(600, 200);
+					subject.InputElementID.Set(image.ElementID);
+					SubjectManager.Update();
+					// two channels and the active plugin
+					Assert.Equal(3, viewer.Controls.Count);
+
+					Control ratio = viewer.Controls[2];
+					typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ratio, new object[] { EventArgs.Empty });
+					Assert.Equal(2, subject.ActivePartitionIndex.Value);
+				}
+				finally
+				{
+					subject.FilterPlugins.Set(new ImageProcessing.FilterPlugin[0]);
 					subject.ActivePartitionIndex.Set(0);
 					SubjectManager.Update();
 					viewer.Dispose();
