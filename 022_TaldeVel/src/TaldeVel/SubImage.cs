@@ -41,7 +41,8 @@ namespace TaldeVel
         {
             // Intersect returns an empty rectangle when there is no overlap, and the frame is
             // empty for images with fewer than two dimensions, so those always yield null.
-            if (Rectangle.Intersect(FrameRectangle, region).Width > 0 && Rectangle.Intersect(FrameRectangle, region).Height > 0)
+            Rectangle intersection = Rectangle.Intersect(FrameRectangle, region);
+            if (intersection.Width > 0 && intersection.Height > 0)
             {
                 DMImageDescription tempImageDesc;
                 DMDimensionDescription DimXDesc, DimYDesc;
@@ -50,8 +51,6 @@ namespace TaldeVel
 
                 // Calculate the index and the offset of the subimage region, and create
                 // and temporary image description for it.
-                Rectangle intersection = Rectangle.Intersect(FrameRectangle, region);
-
                 tempImageDesc = GetImageDescription().Clone() as DMImageDescription;
 
                 DimXDesc = tempImageDesc.GetDimDescription(0);
