@@ -103,6 +103,7 @@ namespace ImageProcessing
 			{
 				DMChannelDescription chan = (DMChannelDescription)channels[c];
 				chan.MemoryOffset.BytesInc = frame * (ulong)c;
+				MergeFilter.UntagChannel(chan);
 				r.AddChannelDescription(chan, true);
 			}
 			return r;

@@ -1,4 +1,5 @@
 using System;
+using CommonDataStructures.LUTs;
 using TaldeVel;
 
 namespace ImageProcessing
@@ -127,9 +128,26 @@ namespace ImageProcessing
 			{
 				DMChannelDescription pChan = ((c < pDesc1.NumberOfChannels) ? pDesc1.GetChannelDescription(c) : pDesc2.GetChannelDescription(c - pDesc1.NumberOfChannels)).Clone() as DMChannelDescription;
 				pChan.MemoryOffset.BytesInc = frame * (ulong)c;
+				if (m_Parameters.ChannelMerge)
+				{
+					UntagChannel(pChan);
+				}
 				r.AddChannelDescription(pChan, true);
 			}
 			return r;
+		}
+
+		/// <summary>
+		/// A channel that joins the channels of another image has its colour tag converted into a
+		/// LUT name, then the tag is cleared, so that channels with one tag don't replace each other.
+		/// </summary>
+		internal static void UntagChannel(DMChannelDescription pChan)
+		{
+			if (pChan.ChannelTag != EChannelTag.eccNone)
+			{
+				pChan.LUTName = new LUTSetting(pChan).ImageLUT;
+				pChan.ChannelTag = EChannelTag.eccNone;
+			}
 		}
 
 		/// <summary>

@@ -8,6 +8,7 @@ using GUISubject;
 using GUISubject.Commands;
 using TaldeVel;
 using Xunit;
+using ImageTests = Tests.ImageProcessingTests.ImageProcessingFilterTests;
 
 namespace Tests.GUISubjectTests
 {
@@ -89,6 +90,40 @@ namespace Tests.GUISubjectTests
 				Assert.Equal(second.ElementID, coll2.GetParentElement().ElementID);
 				first.Delete();
 				second.Delete();
+			});
+		}
+
+		// A 4 x 3 RGB image in exp; sample (x, y) of channel c is first + step * c + x + 4 * y.
+		private static DMImage RgbImage(DMExperiment exp, int first, int step)
+		{
+			byte[] data = new byte[36];
+			for (int i = 0; i < 36; i++)
+				data[i] = (byte)(first + step * (i / 12) + i % 12);
+			DMImage image = ImageTests.MakeImage(4, 3, 1, 3, data, EChannelTag.eChan_R, EChannelTag.eChan_G, EChannelTag.eChan_B);
+			exp.AddChild(image);
+			return image;
+		}
+
+		[Fact]
+		public void MergeOfTwoRgbImagesKeepsEveryChannel()
+		{
+			UiThread.Run(() =>
+			{
+				DataContainer.Connect();
+				DMExperiment exp = NewExperiment();
+				Notificator notificator = new Notificator();
+				Command_MergeImages cmd = new Command_MergeImages(notificator);
+				cmd.IDs = new int[] { RgbImage(exp, 10, 40).ElementID, RgbImage(exp, 150, 30).ElementID };
+				Assert.True(cmd.Do());
+				Assert.Empty(notificator.Messages);
+				DMImage overlay = (DMImage)DataManager.Instance.Factory.GetElement(ExpTreeSubjectNode.Instance.SelectedElementID.Value);
+				DMImageDescription desc = overlay.GetImageDescription();
+				Assert.Equal(6, desc.NumberOfChannels);
+				Assert.Equal("Red", desc.GetChannelDescription(3).LUTName);
+				Assert.Equal(EChannelTag.eChan_none, desc.GetChannelDescription(3).ChannelTag);
+				Assert.Equal(10 + 80 + 3 + 8, ImageTests.Read(overlay, 2, 3, 2));
+				Assert.Equal(150 + 60 + 3 + 8, ImageTests.Read(overlay, 5, 3, 2));
+				exp.Delete();
 			});
 		}
 

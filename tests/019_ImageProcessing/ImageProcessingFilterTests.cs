@@ -19,9 +19,10 @@ namespace Tests.ImageProcessingTests
 
 		/// <summary>
 		/// An 8-bit image of width x height with the given planes of dimension z; channels are
-		/// planes of their own. data runs x fastest, then y, then channel, then z.
+		/// planes of their own, tagged with tags if given. data runs x fastest, then y, then channel,
+		/// then z.
 		/// </summary>
-		internal static DMImage MakeImage(int width, int height, int planes, int channels, byte[] data)
+		internal static DMImage MakeImage(int width, int height, int planes, int channels, byte[] data, params EChannelTag[] tags)
 		{
 			DMImageDescription desc = new DMImageDescription();
 			ulong frame = (ulong)(width * height);
@@ -34,6 +35,8 @@ namespace Tests.ImageProcessingTests
 				DMChannelDescription ch = new DMChannelDescription();
 				ch.Resolution = 8;
 				ch.MemoryOffset.BytesInc = frame * (ulong)c;
+				if (tags.Length > 0)
+					ch.ChannelTag = tags[c];
 				desc.AddChannelDescription(ch, true);
 			}
 			DMImage image = DMImage.CreateNewImage("test", "", desc);
