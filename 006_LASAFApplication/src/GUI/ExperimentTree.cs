@@ -233,23 +233,25 @@ namespace LASLife.GUI
 
         /// <summary>
         /// A right click selects the node under the mouse before the context menu opens; on a
-        /// selected node it keeps the other selected nodes.
+        /// selected node it keeps the other selected nodes. The release is taken, not the node
+        /// click: a press that ends an open label edit gets no node click under Mono.
         /// </summary>
-        protected override void OnNodeMouseClick(TreeNodeMouseClickEventArgs e)
+        protected override void OnMouseUp(MouseEventArgs e)
         {
-            base.OnNodeMouseClick(e);
-            if (e.Button == MouseButtons.Right)
+            base.OnMouseUp(e);
+            TreeNode node = GetNodeAt(e.Location);
+            if (e.Button == MouseButtons.Right && node != null)
             {
                 m_bRightClick = true;
                 try
                 {
-                    SelectedNode = e.Node;
+                    SelectedNode = node;
                 }
                 finally
                 {
                     m_bRightClick = false;
                 }
-                ExpTreeSubjectNode.Instance.RightButtonSelectedElementID.Value = (int)e.Node.Tag;
+                ExpTreeSubjectNode.Instance.RightButtonSelectedElementID.Value = (int)node.Tag;
                 SubjectManager.Update();
             }
         }
