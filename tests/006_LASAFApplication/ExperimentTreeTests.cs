@@ -7,7 +7,9 @@ using LASLife.GUI;
 using Tests.GUISubjectTests;
 using Xunit;
 
-namespace Tests.LASAFApplicationTests
+// A namespace, and so a test host, of its own: the start-up tests' closed main frame leaves the
+// application logic's validators on the tree's selection, which throw on its next change.
+namespace Tests.LASAFApplicationTreeTests
 {
 	[Collection("GUISubject data container")]
 	public class ExperimentTreeTests
