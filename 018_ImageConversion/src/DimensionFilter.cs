@@ -145,7 +145,7 @@ namespace ImageConversion
 							frameCopy.Delete();
 						}
 						if (progressDisplay != null)
-							progressDisplay.Set((double)(channel * frames + frame + 1) / (double)(channels * frames));
+							progressDisplay.Set((double)(channel * frames + frame + 1) / (channels * frames));
 					}
 
 					if (m_EndDimension != null)

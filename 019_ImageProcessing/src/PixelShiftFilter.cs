@@ -134,10 +134,10 @@ namespace ImageProcessing
 			}
 
 			if (xDim.NumberOfElements > 1)
-				xDim.Length = (double)(width - 1) * xDim.Length / (double)(xDim.NumberOfElements - 1);
+				xDim.Length = (width - 1) * xDim.Length / (xDim.NumberOfElements - 1);
 			xDim.NumberOfElements = width;
 			if (yDim.NumberOfElements > 1)
-				yDim.Length = (double)(height - 1) * yDim.Length / (double)(yDim.NumberOfElements - 1);
+				yDim.Length = (height - 1) * yDim.Length / (yDim.NumberOfElements - 1);
 			yDim.NumberOfElements = height;
 			return pDesc;
 		}

@@ -43,7 +43,7 @@ namespace ImageProcessing
 				m_pOutputImage = m_pInputImage;
 				return;
 			}
-			if (m_pOutputImage == null || (object)m_pOutputImage == (object)m_pInputImage || !m_pOutputImage.GetImageDescription().Equals(OutputImageDescription))
+			if (m_pOutputImage == null || m_pOutputImage == m_pInputImage || !m_pOutputImage.GetImageDescription().Equals(OutputImageDescription))
 			{
 				m_pOutputImage = CreateOutputImage(GetType().ToString());
 			}

@@ -232,9 +232,9 @@ namespace ImageProcessing
 			DMDimensionDescription xDim = tileDesc.GetDimDescription(0).Clone() as DMDimensionDescription;
 			DMDimensionDescription yDim = tileDesc.GetDimDescription(1).Clone() as DMDimensionDescription;
 			if (xDim.NumberOfElements > 1)
-				xDim.Length = xDim.Length * (m_OutputWidth - 1) / (double)(xDim.NumberOfElements - 1);
+				xDim.Length = xDim.Length * (m_OutputWidth - 1) / (xDim.NumberOfElements - 1);
 			if (yDim.NumberOfElements > 1)
-				yDim.Length = yDim.Length * (m_OutputHeight - 1) / (double)(yDim.NumberOfElements - 1);
+				yDim.Length = yDim.Length * (m_OutputHeight - 1) / (yDim.NumberOfElements - 1);
 			xDim.NumberOfElements = (ulong)m_OutputWidth;
 			yDim.NumberOfElements = (ulong)m_OutputHeight;
 			xDim.MemoryIncrement.BytesInc = bytes;

@@ -105,7 +105,7 @@ namespace LifFileBrowser
 					DMChannelDescription	chan	= desc.GetChannelDescription(c);
 					Color					color	= ChannelColor(chan, bRGB, desc.NumberOfChannels);
 					bool					b8		= chan.Resolution <= 8;
-					float					max		= (float)((1UL << (int)Math.Max(chan.Resolution, 1U)) - 1);
+					float					max		= (1UL << (int)Math.Max(chan.Resolution, 1U)) - 1;
 					for (int y = 0; y < H; y++)
 					{
 						for (int x = 0; x < W; x++)

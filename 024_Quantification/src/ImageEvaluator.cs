@@ -173,7 +173,7 @@ namespace Quantification
 		{
 			if (dim.NumberOfElements < 2)
 				return 1;
-			return Math.Abs(dim.Length) / (double)(dim.NumberOfElements - 1);
+			return Math.Abs(dim.Length) / (dim.NumberOfElements - 1);
 		}
 
 		private unsafe double GetShadingValue(MemoryAccess memory, DMImageDescription desc, int x, int y)

@@ -52,7 +52,7 @@ namespace Viewer.Decorator
 			base.OnMouseDown(sender, e);
 			if (e.Button == MouseButtons.Left)
 			{
-				m_First = new PointF((float)e.X, (float)e.Y);
+				m_First = new PointF(e.X, e.Y);
 				m_RoiPoints = new PointF[0];
 				m_AssociatedControl.Invalidate();
 				m_AssociatedControl.Update();
@@ -67,7 +67,7 @@ namespace Viewer.Decorator
 			base.OnMouseMove(sender, e);
 			if (e.Button == MouseButtons.Left)
 			{
-				m_RoiPoints = new PointF[] { m_First, new PointF((float)e.X, (float)e.Y) };
+				m_RoiPoints = new PointF[] { m_First, new PointF(e.X, e.Y) };
 				m_AssociatedControl.Invalidate();
 				m_AssociatedControl.Update();
 			}
@@ -85,7 +85,7 @@ namespace Viewer.Decorator
 					return;
 				}
 
-				PointF last = new PointF((float)e.X, (float)e.Y);
+				PointF last = new PointF(e.X, e.Y);
 				if (!m_First.Equals(last) && m_RoiSet != null && m_WorldTransformation != null)
 				{
 					m_WorldPoints = new PointF[] { m_WorldTransformation.TransScreenToWorld(m_First), m_WorldTransformation.TransScreenToWorld(last) };

@@ -45,7 +45,7 @@ namespace Viewer.Decorator
 						}
 					}
 
-					m_WorldPoints = new PointF[] { m_WorldTransformation.TransScreenToWorld(new PointF((float)e.X, (float)e.Y)) };
+					m_WorldPoints = new PointF[] { m_WorldTransformation.TransScreenToWorld(new PointF(e.X, e.Y)) };
 					AnnotationROI newROI = new AnnotationROI(EROIType.eAnnotationCountROI, EROIAction.eUndefined, m_RoiSet.ROITransformType);
 					newROI.Vertices = m_WorldPoints;
 					newROI.AnnText = (count + 1).ToString();

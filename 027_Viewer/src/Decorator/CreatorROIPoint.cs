@@ -35,7 +35,7 @@ namespace Viewer.Decorator
 
 				if (m_RoiSet != null && m_WorldTransformation != null)
 				{
-					m_WorldPoints = new PointF[] { m_WorldTransformation.TransScreenToWorld(new PointF((float)e.X, (float)e.Y)) };
+					m_WorldPoints = new PointF[] { m_WorldTransformation.TransScreenToWorld(new PointF(e.X, e.Y)) };
 					SingleROI newROI = new SingleROI(EROIType.ePointROI, EROIAction.eUndefined, m_RoiSet.ROITransformType);
 					newROI.Vertices = m_WorldPoints;
 					if (!m_RoiSet.ROISetType.Equals(EROISetType.eMultiContainerSet) && m_RoiSet.Count == 1)

@@ -122,7 +122,7 @@ namespace Viewer.Decorator
 				return Size.Empty;
 			DMImageDescription description = image.GetImageDescription();
 			Size size = new Size((int)description.GetDimDescription(0).NumberOfElements, (int)description.GetDimDescription(1).NumberOfElements);
-			((DMObject)image).Dispose();
+			image.Dispose();
 			return size;
 		}
 	}
