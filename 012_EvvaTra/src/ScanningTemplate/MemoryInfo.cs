@@ -39,13 +39,13 @@ namespace EvvaTra.ScanningTemplate
                 ManagementObjectSearcher wmiSearch = new ManagementObjectSearcher(query);
                 ManagementObjectCollection objectsCol = wmiSearch.Get();
                 long bytes = 0;
-                long num1 = 0;
+                long moduleGigabytes = 0;
                 foreach (ManagementObject mObject in objectsCol)
                 {
                     // Each module is truncated to whole GiB before summing, so two 512 MiB modules
                     // give 0 + 0 = 0, while a 4294967296-byte module gives 4.
-                    num1 = Convert.ToInt64(mObject["Capacity"]) / 1024L / 1024L / 1024L;
-                    bytes += num1;
+                    moduleGigabytes = Convert.ToInt64(mObject["Capacity"]) / 1024L / 1024L / 1024L;
+                    bytes += moduleGigabytes;
                 }                
                 return bytes;
             }
