@@ -451,61 +451,61 @@ namespace RenvaVel.MosaicApp0
         // partial result counts as valid.
         this.mosaic.Reset();
 
-        double num1 = this.mosaicMeasPt1.X;
-        double num2 = this.mosaicMeasPt1.Y;
-        double num3 = this.mosaicMeasPt2.X;
-        double num4 = this.mosaicMeasPt2.Y;
+        double x1 = this.mosaicMeasPt1.X;
+        double y1 = this.mosaicMeasPt1.Y;
+        double x2 = this.mosaicMeasPt2.X;
+        double y2 = this.mosaicMeasPt2.Y;
         double width = 0;
         double height = 0;
 
         // compute width
-        if (num1 > num3)
+        if (x1 > x2)
         {
           // The two measured points may be in any order. rangeStart always gets the smaller X and
           // Y and rangeEnd the larger.
-          width = num1 - num3;
-          rangeStart.X = num3;
-          rangeEnd.X = num1;
+          width = x1 - x2;
+          rangeStart.X = x2;
+          rangeEnd.X = x1;
         }
-        else if (num1 <= num3)
+        else if (x1 <= x2)
         {
-          width = num3 - num1;
-          rangeStart.X = num1;
-          rangeEnd.X = num3;
+          width = x2 - x1;
+          rangeStart.X = x1;
+          rangeEnd.X = x2;
         }
 
         // compute height
-        if (num2 > num4)
+        if (y1 > y2)
         {
-          height = (num2 - num4);
-          rangeStart.Y = num4;
-          rangeEnd.Y = num2;
+          height = (y1 - y2);
+          rangeStart.Y = y2;
+          rangeEnd.Y = y1;
         }
-        else if (num2 <= num4)
+        else if (y1 <= y2)
         {
-          height = (num4 - num2);
-          rangeStart.Y = num2;
-          rangeEnd.Y = num4;
+          height = (y2 - y1);
+          rangeStart.Y = y1;
+          rangeEnd.Y = y2;
         }
 
         // compute center point
         center.X = 0;
         center.Y = 0;
-        if (num1 > num3)
+        if (x1 > x2)
         {
-          center.X = num3 + (width / 2);        
+          center.X = x2 + (width / 2);        
         }
-        else if (num1 <= num3)
+        else if (x1 <= x2)
         {
-          center.X = num1 + (width / 2);
+          center.X = x1 + (width / 2);
         }
-        if (num2 > num4)
+        if (y1 > y2)
         {                
-          center.Y = num4 + (height / 2);
+          center.Y = y2 + (height / 2);
         }
-        else if (num2 <= num4)
+        else if (y1 <= y2)
         {
-          center.Y = num2 + (height / 2);
+          center.Y = y1 + (height / 2);
         }
        
         // compute area

@@ -287,10 +287,10 @@ namespace RenvaVel.MosaicApp0
 					OnButtonLearnMoveStartPtClick(cC, e);
 					//Big Mosaic
 					mosaicMeasPt1 = this.GetCurrentStagePosition();
-					scanningTemplate.ScanFieldStageStartPositionX = (double)mosaicMeasPt1.X;
-					scanningTemplate.ScanFieldStageStartPositionY = (double)mosaicMeasPt1.Y;
-					scanningTemplate.Matrix.Data[0][0][0][0][0].FieldXCoordinate = (double)mosaicMeasPt1.X * MicronsToMeter;
-					scanningTemplate.Matrix.Data[0][0][0][0][0].FieldYCoordinate = (double)mosaicMeasPt1.Y * MicronsToMeter;
+					scanningTemplate.ScanFieldStageStartPositionX = mosaicMeasPt1.X;
+					scanningTemplate.ScanFieldStageStartPositionY = mosaicMeasPt1.Y;
+					scanningTemplate.Matrix.Data[0][0][0][0][0].FieldXCoordinate = mosaicMeasPt1.X * MicronsToMeter;
+					scanningTemplate.Matrix.Data[0][0][0][0][0].FieldYCoordinate = mosaicMeasPt1.Y * MicronsToMeter;
 					scanningTemplate.SetCurrentScanField(0, 0, 0, 0, 0);
 
 					//Big Mosaic
@@ -332,10 +332,10 @@ namespace RenvaVel.MosaicApp0
 
 					//Big Mosaic
 					mosaicMeasPt1 = this.GetCurrentStagePosition();
-					scanningTemplate.ScanFieldStageStartPositionX = (double)mosaicMeasPt1.X;
-					scanningTemplate.ScanFieldStageStartPositionY = (double)mosaicMeasPt1.Y;
-					scanningTemplate.Matrix.Data[0][0][0][0][0].FieldXCoordinate = (double)mosaicMeasPt1.X * MicronsToMeter;
-					scanningTemplate.Matrix.Data[0][0][0][0][0].FieldYCoordinate = (double)mosaicMeasPt1.Y * MicronsToMeter;
+					scanningTemplate.ScanFieldStageStartPositionX = mosaicMeasPt1.X;
+					scanningTemplate.ScanFieldStageStartPositionY = mosaicMeasPt1.Y;
+					scanningTemplate.Matrix.Data[0][0][0][0][0].FieldXCoordinate = mosaicMeasPt1.X * MicronsToMeter;
+					scanningTemplate.Matrix.Data[0][0][0][0][0].FieldYCoordinate = mosaicMeasPt1.Y * MicronsToMeter;
 					scanningTemplate.SetCurrentScanField(0,0,0,0,0);
 
 					//Big Mosaic
