@@ -16,10 +16,10 @@ namespace EvvaTra.ScanningTemplate
                 ObjectQuery query = new ObjectQuery("SELECT * FROM Win32_PhysicalMemory");
                 ManagementObjectSearcher wmiSearch = new ManagementObjectSearcher(query);
                 ManagementObjectCollection objectsCol = wmiSearch.Get();
-                int num = 0;
+                int banks = 0;
                 foreach (ManagementObject mObject in objectsCol)
-                    ++num;                
-                return num;
+                    ++banks;                
+                return banks;
             }
             catch (Exception e)
             {
@@ -38,16 +38,16 @@ namespace EvvaTra.ScanningTemplate
                 ObjectQuery query = new ObjectQuery("SELECT * FROM Win32_PhysicalMemory");
                 ManagementObjectSearcher wmiSearch = new ManagementObjectSearcher(query);
                 ManagementObjectCollection objectsCol = wmiSearch.Get();
-                long bytes = 0;
+                long gigabytes = 0;
                 long moduleGigabytes = 0;
                 foreach (ManagementObject mObject in objectsCol)
                 {
                     // Each module is truncated to whole GiB before summing, so two 512 MiB modules
                     // give 0 + 0 = 0, while a 4294967296-byte module gives 4.
                     moduleGigabytes = Convert.ToInt64(mObject["Capacity"]) / 1024L / 1024L / 1024L;
-                    bytes += moduleGigabytes;
+                    gigabytes += moduleGigabytes;
                 }                
-                return bytes;
+                return gigabytes;
             }
             catch (Exception e)
             {
