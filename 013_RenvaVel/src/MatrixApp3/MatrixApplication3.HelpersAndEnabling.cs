@@ -444,7 +444,7 @@ namespace RenvaVel.MatrixApp3
 		[Common.Author( "Chris Walker", Version = 1, Date = "07.08.2009" )]
 		public void ShowHelpFileTopic( String helpFileTopic )
 		{
-			MatrixHelper.ShowHelpFileTopic( (Object)this, thisApp, helpFileTopic );
+			MatrixHelper.ShowHelpFileTopic( this, thisApp, helpFileTopic );
 		}
 
 		/// <summary>
@@ -454,7 +454,7 @@ namespace RenvaVel.MatrixApp3
 		[Common.Author( "Chris Walker", Version = 1, Date = "07.08.2009" )]
 		public void ShowHelp()
 		{
-			MatrixHelper.ShowHelpFileTopic( (Object)this, thisApp );
+			MatrixHelper.ShowHelpFileTopic( this, thisApp );
 
 		}
 

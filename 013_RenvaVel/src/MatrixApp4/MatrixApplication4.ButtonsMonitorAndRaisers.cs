@@ -445,8 +445,8 @@ namespace RenvaVel.MatrixApp4
             int heigth = scanningTemplate.BlinkerField.WellY;     
             double dx = scanningTemplate.ScanFieldStageDistanceX;
             double dy = scanningTemplate.ScanFieldStageDistanceY;
-            double x0 =     (double)((double)numStartPtX2.Value);
-            double y0 =     (double)((double)numStartPtY2.Value);
+            double x0 =     (double)numStartPtX2.Value;
+            double y0 =     (double)numStartPtY2.Value;
             scanningTemplate.MatrixComputeScanMatrixFieldPositionsInWell(x0, y0, dx, dy, width - 1, heigth - 1);
 
         }

@@ -322,8 +322,8 @@ namespace RenvaVel.MatrixApp4
 			bool useCircle = rdoClippingAreaIsCircle.Checked;
 			int countOfItems = (int)numClippingAreaScanFieldCount.Value;
 			double diameter = (int) numClippingAreaCircleRadius.Value;
-			double xStart = (double)(scanningTemplate.Matrix.Data [0][tX-1][tY-1][0][0].FieldXCoordinate * MeterToMicrons);
-			double yStart = (double)(scanningTemplate.Matrix.Data [0][tX-1][tY-1][0][0].FieldYCoordinate * MeterToMicrons);
+			double xStart = scanningTemplate.Matrix.Data [0][tX-1][tY-1][0][0].FieldXCoordinate * MeterToMicrons;
+			double yStart = scanningTemplate.Matrix.Data [0][tX-1][tY-1][0][0].FieldYCoordinate * MeterToMicrons;
 			double zStart = (double)numCurrentZPos.Value;
 			
 			AddRandomizedDataToList (countOfItems,xStart,yStart,zStart,diameter,useCircle);

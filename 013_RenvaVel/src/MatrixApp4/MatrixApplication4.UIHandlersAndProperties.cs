@@ -335,7 +335,7 @@ namespace RenvaVel.MatrixApp4
             {
                 // The area is r²·π, so radius 10 shows 314.2. Focus() moves the input focus and
                 // returns whether it worked, and the label only updates when it returns true.
-                var radius = (double) (double) numClippingAreaCircleRadius.Value;
+                var radius = (double) numClippingAreaCircleRadius.Value;
                 double area = Math.Pow(radius, 2)*Math.PI;
                 // "#0.0" always gives one decimal and at least one integer digit, so 0.05 shows as
                 // 0.1.
@@ -350,8 +350,8 @@ namespace RenvaVel.MatrixApp4
             // checked here. The area is width·height, so 20 by 15 shows 300.0.
             if (numClippingAreaRectWidth.Focus() || numClippingAreaRectWidth.Focus())
             {
-                var x = (double) (double) numClippingAreaRectWidth.Value;
-                var y = (double) (double) numClippingAreaRectHeight.Value;
+                var x = (double) numClippingAreaRectWidth.Value;
+                var y = (double) numClippingAreaRectHeight.Value;
                 lblClippingRectArea.Text = String.Format("{0:#0.0}", x*y);
             }
         }

@@ -354,8 +354,8 @@ namespace RenvaVel.MatrixApp4
 				StagePosition stagePosition = scanningTemplate.CurrentStagePositionXYZ;
 				// Stage positions are multiplied by MeterToMicrons for the editors, but are stored
 				// unscaled in the matrix coordinates.
-				scanningTemplate.ScanFieldStageStartPositionX = (double)((double)(stagePosition.XPosition) * MeterToMicrons);
-				scanningTemplate.ScanFieldStageStartPositionY = (double)((double)(stagePosition.YPosition) * MeterToMicrons);
+				scanningTemplate.ScanFieldStageStartPositionX = stagePosition.XPosition * MeterToMicrons;
+				scanningTemplate.ScanFieldStageStartPositionY = stagePosition.YPosition * MeterToMicrons;
 				scanningTemplate.Matrix.Data[0][0][0][0][0].FieldXCoordinate = stagePosition.XPosition;
 				scanningTemplate.Matrix.Data[0][0][0][0][0].FieldYCoordinate = stagePosition.YPosition;
 				scanningTemplate.SetCurrentScanField(0, 0, 0, 0, 0);
@@ -373,8 +373,8 @@ namespace RenvaVel.MatrixApp4
 				scanningTemplate.GetCurrentStagePosition();
 				StagePosition stagePosition = scanningTemplate.CurrentStagePositionXYZ;
 
-				decimal xposition = (decimal)((double)(stagePosition.XPosition) * MeterToMicrons);
-				decimal yposition = (decimal)((double)(stagePosition.YPosition) * MeterToMicrons);
+				decimal xposition = (decimal)(stagePosition.XPosition * MeterToMicrons);
+				decimal yposition = (decimal)(stagePosition.YPosition * MeterToMicrons);
 
 				if (chkEnableIndividualStartCoordinates.Checked)
 				{
@@ -392,8 +392,8 @@ namespace RenvaVel.MatrixApp4
 				}
 				else
 				{
-					scanningTemplate.ScanFieldStageStartPositionX = (double)((double)(stagePosition.XPosition) * MeterToMicrons);
-					scanningTemplate.ScanFieldStageStartPositionY = (double)((double)(stagePosition.YPosition) * MeterToMicrons);
+					scanningTemplate.ScanFieldStageStartPositionX = stagePosition.XPosition * MeterToMicrons;
+					scanningTemplate.ScanFieldStageStartPositionY = stagePosition.YPosition * MeterToMicrons;
 					scanningTemplate.Matrix.Data[0][0][0][0][0].FieldXCoordinate = stagePosition.XPosition;
 					scanningTemplate.Matrix.Data[0][0][0][0][0].FieldYCoordinate = stagePosition.YPosition;
 
@@ -466,8 +466,8 @@ namespace RenvaVel.MatrixApp4
 			if (ignoreActionEvents) return;
 			this.CurrentAssignedJobs(this.scanningTemplate.TotalAssignedJobs);
 
-			string text = scanningTemplate.TotalAssignedJobs.ToString();
-			string text2 = this.scanningTemplate.TotalCountOfFields.ToString();
+			string assignedJobs = scanningTemplate.TotalAssignedJobs.ToString();
+			string totalCountOfFields = this.scanningTemplate.TotalCountOfFields.ToString();
 			int internalFieldPos_x = scanningTemplate.BlinkerField.FieldX;
 			int internalFieldPos_y = scanningTemplate.BlinkerField.FieldY;
 			int u = scanningTemplate.CurrentSelectedScanWell.WellX;
@@ -542,9 +542,9 @@ namespace RenvaVel.MatrixApp4
 			{
 				// Matrix coordinates are multiplied by MeterToMicrons for display in the
 				// current-position editors.
-				this.numCurrentXPos.Value = (decimal)((double)(e.MatrixActionData.OnScanField.FieldXCoordinate) * MeterToMicrons);
-				this.numCurrentYPos.Value = (decimal)((double)(e.MatrixActionData.OnScanField.FieldYCoordinate) * MeterToMicrons);
-				this.numCurrentZPos.Value = (decimal)((double)(e.MatrixActionData.OnScanField.FieldZCoordinate) * MeterToMicrons);
+				this.numCurrentXPos.Value = (decimal)(e.MatrixActionData.OnScanField.FieldXCoordinate * MeterToMicrons);
+				this.numCurrentYPos.Value = (decimal)(e.MatrixActionData.OnScanField.FieldYCoordinate * MeterToMicrons);
+				this.numCurrentZPos.Value = (decimal)(e.MatrixActionData.OnScanField.FieldZCoordinate * MeterToMicrons);
 				if (monitor.MonitorUpdateEnabled)
 				{
 					monitor.ValueCurrentXPosition = string.Format("{0:#0.0} µm", this.numCurrentXPos.Value);
@@ -571,8 +571,8 @@ namespace RenvaVel.MatrixApp4
 			// new start coordinates
 			if (e.MatrixAction == EMatrixAction.eNewStartCoordinateOccurs)
 			{
-				decimal xposition = (decimal)((double)(e.MatrixActionData.OnNewStartCoordinates.StartCoordinateX));
-				decimal yposition = (decimal)((double)(e.MatrixActionData.OnNewStartCoordinates.StartCoordinateY));
+				decimal xposition = (decimal)e.MatrixActionData.OnNewStartCoordinates.StartCoordinateX;
+				decimal yposition = (decimal)e.MatrixActionData.OnNewStartCoordinates.StartCoordinateY;
 				this.numStartPtX2.Value = xposition;
 				this.numStartPtY2.Value = yposition;
 				this.numStartPtX.Value = xposition;
@@ -593,8 +593,8 @@ namespace RenvaVel.MatrixApp4
 			{
 				this.lblStartCoordinateForWell.Text = string.Format("For Well [{0},{1}]", u, v);
 				// u and v are 1-based well numbers, while Matrix.Data indices start at 0.
-				this.numStartPtX2.Value = (decimal)((scanningTemplate.Matrix.Data[0][(int)u - 1][(int)v - 1][0][0]).FieldXCoordinate * MeterToMicrons);
-				this.numStartPtY2.Value = (decimal)((scanningTemplate.Matrix.Data[0][(int)u - 1][(int)v - 1][0][0]).FieldYCoordinate * MeterToMicrons);
+				this.numStartPtX2.Value = (decimal)((scanningTemplate.Matrix.Data[0][u - 1][v - 1][0][0]).FieldXCoordinate * MeterToMicrons);
+				this.numStartPtY2.Value = (decimal)((scanningTemplate.Matrix.Data[0][u - 1][v - 1][0][0]).FieldYCoordinate * MeterToMicrons);
 				string toolTipString1 = string.Format("The current stage position will used for the first, upper, left scan field in Well [{0},{1}]", u, v);
 				string toolTipString2 = "The current Well position will used for the first, upper, left scan field as start position for the scan matrix";
 				MatrixHelper.SetToolTipToButton(ref toolTip, ref btnLearnStartPtXY2, toolTipString1);
@@ -654,8 +654,8 @@ namespace RenvaVel.MatrixApp4
 			//if auto focus drive area limits
 			if (e.MatrixAction == EMatrixAction.eAutoFocusDriveLimits)
 			{
-				numAFScanRange.Minimum = (decimal)((double)(e.MatrixActionData.OnAutoFocusDriveLimits.MinValue) * MeterToMicrons);
-				numAFScanRange.Maximum = (decimal)((double)(e.MatrixActionData.OnAutoFocusDriveLimits.MaxValue) * MeterToMicrons);
+				numAFScanRange.Minimum = (decimal)(e.MatrixActionData.OnAutoFocusDriveLimits.MinValue * MeterToMicrons);
+				numAFScanRange.Maximum = (decimal)(e.MatrixActionData.OnAutoFocusDriveLimits.MaxValue * MeterToMicrons);
 
 			}
 
@@ -665,35 +665,35 @@ namespace RenvaVel.MatrixApp4
 			{ 
 				if(e.MatrixAction == EMatrixAction.eTransferPositionChanged )
 				{
-					monitor.ValueTotalCountOfFields = string.Format("{0} assigned / {1} total", text, text2);
+					monitor.ValueTotalCountOfFields = string.Format("{0} assigned / {1} total", assignedJobs, totalCountOfFields);
 					monitor.CurrentStatusBarMaximum = scanningTemplate.TotalAssignedJobs;
 					monitor.CurrentStatusBarMinimum = 0;
 					monitor.CurrentStatusBarValue = 0;
 				}
 				if(e.MatrixAction == EMatrixAction.eTransferPositionAppend )
 				{
-					monitor.ValueTotalCountOfFields = string.Format("{0} assigned / {1} total", text, text2);
+					monitor.ValueTotalCountOfFields = string.Format("{0} assigned / {1} total", assignedJobs, totalCountOfFields);
 					monitor.CurrentStatusBarMaximum = scanningTemplate.TotalAssignedJobs;
 					monitor.CurrentStatusBarMinimum = 0;
 					monitor.CurrentStatusBarValue = 0;
 				}
 				if(e.MatrixAction == EMatrixAction.eTransferPositionDublicateChanged )
 				{
-					monitor.ValueTotalCountOfFields = string.Format("{0} assigned / {1} total", text, text2);
+					monitor.ValueTotalCountOfFields = string.Format("{0} assigned / {1} total", assignedJobs, totalCountOfFields);
 					monitor.CurrentStatusBarMaximum = scanningTemplate.TotalAssignedJobs;
 					monitor.CurrentStatusBarMinimum = 0;
 					monitor.CurrentStatusBarValue = 0;
 				}
 				if(e.MatrixAction == EMatrixAction.eTransferPositionDublicateAppend )
 				{
-					monitor.ValueTotalCountOfFields = string.Format("{0} assigned / {1} total", text, text2);
+					monitor.ValueTotalCountOfFields = string.Format("{0} assigned / {1} total", assignedJobs, totalCountOfFields);
 					monitor.CurrentStatusBarMaximum = scanningTemplate.TotalAssignedJobs;
 					monitor.CurrentStatusBarMinimum = 0;
 					monitor.CurrentStatusBarValue = 0;
 				}
 				if( e.MatrixAction == EMatrixAction.eTransferPositionRemoved )
 				{
-					monitor.ValueTotalCountOfFields = string.Format("{0} assigned / {1} total", text, text2);
+					monitor.ValueTotalCountOfFields = string.Format("{0} assigned / {1} total", assignedJobs, totalCountOfFields);
 					monitor.CurrentStatusBarMaximum = scanningTemplate.TotalAssignedJobs;
 					monitor.CurrentStatusBarMinimum = 0;
 					monitor.CurrentStatusBarValue = 0;

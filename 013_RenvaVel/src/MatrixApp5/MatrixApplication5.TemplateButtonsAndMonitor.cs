@@ -490,7 +490,7 @@ namespace RenvaVel.MatrixApp5
 
             // Same figure as in SetTotalRunTime. Example: 10 loops of 00:15:00 give 9000 s, shown
             // as "00d 02h 30m 00s".
-            int secondsNeededForComplete = (int)countOfLoops * repeatTimeInSeconds;
+            int secondsNeededForComplete = countOfLoops * repeatTimeInSeconds;
 
             System.TimeSpan t = System.TimeSpan.FromSeconds(secondsNeededForComplete);
 
@@ -710,7 +710,7 @@ namespace RenvaVel.MatrixApp5
 
             // int product: loops times repeat seconds overflows past Int32.MaxValue, about 68
             // years of run time. TimeSpan.FromSeconds then receives a wrapped value.
-            int secondsNeededForComplete = (int)countOfLoops * repeatTimeInSeconds;
+            int secondsNeededForComplete = countOfLoops * repeatTimeInSeconds;
 
             System.TimeSpan t = System.TimeSpan.FromSeconds(secondsNeededForComplete);
 

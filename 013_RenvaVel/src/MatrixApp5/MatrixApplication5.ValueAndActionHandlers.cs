@@ -52,7 +52,7 @@ namespace RenvaVel.MatrixApp5
 
                     // The loop bar maximum comes from the control, not from the template loop
                     // count, so it follows whatever the loop count box currently shows.
-                    monitor.LoopStatusBarMaximum = (double)(decimal)this.numCountLoops.Value;
+                    monitor.LoopStatusBarMaximum = (double)this.numCountLoops.Value;
                     monitor.LoopStatusBarMinimum = 0;
                     monitor.LoopStatusBarValue = loop;
                     monitor.LoopStatusBarShowPercent = false;
@@ -184,7 +184,7 @@ namespace RenvaVel.MatrixApp5
             {
                 this.scanningTemplate.ExperimentLoopCount = (int)num.Value;
                 if (monitor.MonitorUpdateEnabled)
-                    monitor.LoopStatusBarMaximum = (double)(decimal)num.Value;
+                    monitor.LoopStatusBarMaximum = (double)num.Value;
                 if (monitor.MonitorUpdateEnabled)
                     monitor.LoopStatusBarValue = 0;
 
@@ -810,7 +810,7 @@ namespace RenvaVel.MatrixApp5
 
             if (aButton == this.btnSetImagePlane)
             {
-                double focusZ = (double)this.scanningTemplate.BlinkerField.FieldZCoordinate;
+                double focusZ = this.scanningTemplate.BlinkerField.FieldZCoordinate;
                 double imagePlaneZ = (double)this.numCurrentZPos.Value * MicronsToMeter;
 
                 // Example: a field Z of 100 µm and a current Z of 103 µm give an offset of 3 µm,
@@ -824,7 +824,7 @@ namespace RenvaVel.MatrixApp5
 
             if (aButton == this.btnMoveToFocusPlane)
             {
-                double pitchZ = (double)this.scanningTemplate.BlinkerField.FieldZCoordinate;
+                double pitchZ = this.scanningTemplate.BlinkerField.FieldZCoordinate;
                 scanningTemplate.MoveToZ(pitchZ);
                 this.monitor.ValueCurrentZPosition = string.Format("{0:#0.0} µm", pitchZ * MeterToMicrons);
                 this.numCurrentZPos.Value = (decimal)(pitchZ * MeterToMicrons); 
@@ -832,7 +832,7 @@ namespace RenvaVel.MatrixApp5
 
             if (aButton == this.btnMoveToImagePlane)
             {
-                double focusZ = (double)this.scanningTemplate.BlinkerField.FieldZCoordinate;
+                double focusZ = this.scanningTemplate.BlinkerField.FieldZCoordinate;
                 double dz = (double)this.numAFOffset.Value * MicronsToMeter;
                 // The image plane is the focus Z plus the offset. For example, 100 µm plus 3 µm
                 // moves the stage to 103 µm.
