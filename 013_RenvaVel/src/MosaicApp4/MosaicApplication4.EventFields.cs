@@ -3,7 +3,7 @@ using System;
 namespace RenvaVel.MosaicApp4
 {
     /// <summary>
-    /// Handler lists behind the synchronized event accessors of MosaicApplication4.2.cs, one per
+    /// Handler lists behind the synchronized event accessors of MosaicApplication4.Events.cs, one per
     /// event.
     /// </summary>
     public partial class MosaicApplication4
