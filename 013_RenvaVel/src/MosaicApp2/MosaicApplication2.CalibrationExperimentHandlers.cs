@@ -144,8 +144,8 @@ namespace RenvaVel.MosaicApp2
             {
                 // The second corner is the first corner plus the mosaic size in both axes,
                 // whichever of the two was edited.
-                mosaicMeasPt2.X = (double)(mosaicMeasPt1.X + (double)numMosaicImgWidth.Value);
-                mosaicMeasPt2.Y = (double)(mosaicMeasPt1.Y + (double)numMosaicImgHeight.Value);
+                mosaicMeasPt2.X = mosaicMeasPt1.X + (double)numMosaicImgWidth.Value;
+                mosaicMeasPt2.Y = mosaicMeasPt1.Y + (double)numMosaicImgHeight.Value;
                 CalculateRectangleMosaicArea();
                 UpdateGUIElements();
                 CalculateMosaic();
@@ -153,8 +153,8 @@ namespace RenvaVel.MosaicApp2
 
             if (num == numMosaicImgWidth && num.Focused == true && refreshMosaicSize == true)
             {
-                mosaicMeasPt2.X = (double)(mosaicMeasPt1.X + (double)numMosaicImgWidth.Value);
-                mosaicMeasPt2.Y = (double)(mosaicMeasPt1.Y + (double)numMosaicImgHeight.Value);
+                mosaicMeasPt2.X = mosaicMeasPt1.X + (double)numMosaicImgWidth.Value;
+                mosaicMeasPt2.Y = mosaicMeasPt1.Y + (double)numMosaicImgHeight.Value;
                 CalculateRectangleMosaicArea();
                 UpdateGUIElements();
                 CalculateMosaic();

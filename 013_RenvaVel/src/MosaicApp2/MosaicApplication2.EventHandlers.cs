@@ -70,12 +70,11 @@ namespace RenvaVel.MosaicApp2
 					{
 						if ( btnCreateFocusMap.Enabled == true )
 						{
-							System.EventArgs e1 = new EventArgs();
 							// ButtonOn is set before the call because OnButtonCreateFocusMap
 							// branches on it. True takes the path that validates the settings and
 							// starts the focus map.
 							btnCreateFocusMap.ButtonOn = true;
-							this.OnButtonCreateFocusMap(btnCreateFocusMap, e1);
+							this.OnButtonCreateFocusMap(btnCreateFocusMap, new EventArgs());
 						}
 					}
 					else if ( e.MatrixActionData.OnCAMCommand.ToDo == ECAMCOMMANDTYPE.eCommandPAUSEBlock )
@@ -84,11 +83,10 @@ namespace RenvaVel.MosaicApp2
 						// block cannot interrupt focus map creation.
 						if ( (btnPause.Enabled == true) && (btnCreateFocusMap.ButtonOn == false) )
 						{
-							System.EventArgs e1 = new EventArgs();
 							// The state is flipped before the handler runs, so PauseScan sees the
 							// requested pause state and not the old one.
 							btnPause.ButtonOn = !btnPause.ButtonOn;
-							this.OnStartStopPause(btnPause, e1);
+							this.OnStartStopPause(btnPause, new EventArgs());
 						}
 					}
 				}
@@ -428,8 +426,8 @@ namespace RenvaVel.MosaicApp2
 			double x0	= (double) this.numCurrentXPos.Value*MicronsToMeter;
 			double y0	= (double) this.numCurrentYPos.Value*MicronsToMeter;
 			double z1	= (double) this.numCurrentZPos.Value*MicronsToMeter;
-			double dx	= (double) scanningTemplate.ScanFieldStageDistanceX * MicronsToMeter;
-			double dy	= (double) scanningTemplate.ScanFieldStageDistanceY * MicronsToMeter;
+			double dx	= scanningTemplate.ScanFieldStageDistanceX * MicronsToMeter;
+			double dy	= scanningTemplate.ScanFieldStageDistanceY * MicronsToMeter;
 			
 			// SlideNo starts with 1
 			this.scanningTemplate.MosaicComputeNewMosaicPosition(z, u, v, x, y, x0, y0, z1, dx, dy);
@@ -511,7 +509,7 @@ namespace RenvaVel.MosaicApp2
 			if ( sdr == this.btnSetImagePlane )
 			{
 				// FieldZCoordinate is already in meters, so only the current Z needs converting.
-				double zb = (double) scanningTemplate.BlinkerField.FieldZCoordinate;
+				double zb = scanningTemplate.BlinkerField.FieldZCoordinate;
 				double zi = (double) this.numCurrentZPos.Value * MicronsToMeter;
 				
 				// The offset is the image plane minus the focus plane of the blinking field,
@@ -525,7 +523,7 @@ namespace RenvaVel.MosaicApp2
 			
 			if ( (sdr == this.btnMoveToFocusPlane ) )
 			{
-				double to = (double) scanningTemplate.BlinkerField.FieldZCoordinate;
+				double to = scanningTemplate.BlinkerField.FieldZCoordinate;
 				this.scanningTemplate.MoveToZ(to);
 
 				this.monitor.ValueCurrentZPosition	= string.Format("{0:#0.0} µm", to * MeterToMicrons);
@@ -534,7 +532,7 @@ namespace RenvaVel.MosaicApp2
 
 			if ( (sdr == this.btnMoveToImagePlane ) )
 			{
-				double zb = (double) scanningTemplate.BlinkerField.FieldZCoordinate;
+				double zb = scanningTemplate.BlinkerField.FieldZCoordinate;
 				double zo = (double) this.numAFOffset.Value * MicronsToMeter;
 				// Example: a focus plane at 100 µm and an offset of 5 µm move the stage to 105 µm.
 				double zi = zb + zo;

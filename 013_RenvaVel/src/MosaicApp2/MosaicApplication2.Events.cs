@@ -662,9 +662,9 @@ namespace RenvaVel.MosaicApp2
             // The template start position is always set in microns even when the numeric boxes
             // below skip the value for being out of range, so the boxes and the template can
             // disagree afterwards.
-            scanningTemplate.ScanFieldStageStartPositionX = (double)StagePositionArgs.XPosition *
+            scanningTemplate.ScanFieldStageStartPositionX = StagePositionArgs.XPosition *
                 MeterToMicrons;
-            scanningTemplate.ScanFieldStageStartPositionY = (double) StagePositionArgs.YPosition *
+            scanningTemplate.ScanFieldStageStartPositionY = StagePositionArgs.YPosition *
                 MeterToMicrons;
             // The bounds are exclusive, so a position exactly at Minimum or Maximum leaves the box
             // unchanged rather than clamped, and assigning an out-of-range Value would throw. For

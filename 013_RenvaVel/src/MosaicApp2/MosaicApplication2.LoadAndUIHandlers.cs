@@ -314,13 +314,13 @@ namespace RenvaVel.MosaicApp2
       numTileImgOverlapY.Enabled       = !chkEnablePercent.Checked;
       if (chkEnablePercent.Checked == true)
       {
-        var height = (double)((double)numSingleImgHeight.Value);
-        var width  = (double)((double)numSingleImgWidth.Value);
+        var height = (double)numSingleImgHeight.Value;
+        var width  = (double)numSingleImgWidth.Value;
         // Math.Round rounds halves to even, e.g. width 1040 at 10 % gives 104, and height 1025 at
         // 10 % gives 102.5, stored as 102. A result outside the numeric box's Minimum..Maximum
         // throws ArgumentOutOfRangeException when assigned.
-        int heightPercent = Convert.ToInt32(Math.Round(height * (double)((double)numTileImgOverlapPercent.Value) / 100.0));
-        int widthPercent  = Convert.ToInt32(Math.Round(width  * (double)((double)numTileImgOverlapPercent.Value) / 100.0));
+        int heightPercent = Convert.ToInt32(Math.Round(height * (double)numTileImgOverlapPercent.Value / 100.0));
+        int widthPercent  = Convert.ToInt32(Math.Round(width  * (double)numTileImgOverlapPercent.Value / 100.0));
         int newHeight = heightPercent;
         int newWidth  = widthPercent;
         // Width feeds the X overlap and height the Y overlap. The same calculation is repeated in
@@ -367,10 +367,10 @@ namespace RenvaVel.MosaicApp2
         Common.MatrixHelper.OnMosaicJobSelected(ref scanningTemplate, ref jobListBox, ref chkShowLiveJob, ref btnTestAutoFocus, ref comboBoxAFJob, ref numAFScanRange);
         // Recomputed from the percent value whether or not percent mode is checked, so pixel
         // overlaps typed by hand are replaced on every job selection.
-        var height = (double)((double)numSingleImgHeight.Value);
-        var width  = (double)((double)numSingleImgWidth.Value);
-        int heightPercent = Convert.ToInt32(Math.Round(height * (double)((double)numTileImgOverlapPercent.Value) / 100.0));
-        int widthPercent = Convert.ToInt32(Math.Round(width * (double)((double)numTileImgOverlapPercent.Value) / 100.0));
+        var height = (double)numSingleImgHeight.Value;
+        var width  = (double)numSingleImgWidth.Value;
+        int heightPercent = Convert.ToInt32(Math.Round(height * (double)numTileImgOverlapPercent.Value / 100.0));
+        int widthPercent = Convert.ToInt32(Math.Round(width * (double)numTileImgOverlapPercent.Value / 100.0));
         int newHeight = heightPercent;
         int newWidth = widthPercent;
         numTileImgOverlapX.Value = newWidth;
@@ -403,10 +403,10 @@ namespace RenvaVel.MosaicApp2
         // The timer is switched off after the first pass that finds a selected job; while the list
         // is empty it keeps firing and does nothing.
         timer.Enabled = false;
-        var height = (double)((double)numSingleImgHeight.Value);
-        var width  = (double)((double)numSingleImgWidth.Value);
-        int heightPercent = Convert.ToInt32(Math.Round(height * (double)((double)numTileImgOverlapPercent.Value) / 100.0));
-        int widthPercent = Convert.ToInt32(Math.Round(width * (double)((double)numTileImgOverlapPercent.Value) / 100.0));
+        var height = (double)numSingleImgHeight.Value;
+        var width  = (double)numSingleImgWidth.Value;
+        int heightPercent = Convert.ToInt32(Math.Round(height * (double)numTileImgOverlapPercent.Value / 100.0));
+        int widthPercent = Convert.ToInt32(Math.Round(width * (double)numTileImgOverlapPercent.Value / 100.0));
         int newHeight = heightPercent;
         int newWidth = widthPercent;
         numTileImgOverlapX.Value = newWidth;

@@ -477,9 +477,8 @@ using Enumerations = RenvaVel.Common.Enumerations;
                         // button, but only if that button is enabled.
                         if (btnCreateFocusMap.Enabled == true)
                         {
-                            EventArgs e2 = new EventArgs();
                             this.btnCreateFocusMap.ButtonOn = true;
-                            this.OnButtonCreateFocusMap(this.btnCreateFocusMap, e2);
+                            this.OnButtonCreateFocusMap(this.btnCreateFocusMap, new EventArgs());
                         }
                     }
 
@@ -488,9 +487,8 @@ using Enumerations = RenvaVel.Common.Enumerations;
                         // CondesorTop toggles pause, but never while focus-map creation is active.
                         if (btnPause.Enabled == true && this.btnCreateFocusMap.ButtonOn == false)
                         {
-                            EventArgs e2 = new EventArgs();
                             this.btnPause.ButtonOn = !this.btnPause.ButtonOn;
-                            this.OnStartStopPause(this.btnPause, e2);
+                            this.OnStartStopPause(this.btnPause, new EventArgs());
                         }
                     }
                 }

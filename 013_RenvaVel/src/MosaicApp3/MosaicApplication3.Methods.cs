@@ -323,8 +323,8 @@ namespace RenvaVel.MosaicApp3
             scanningTemplate.Matrix.Data[0][0][0][0][0].FieldXCoordinate = stagePositionXYZ.XPosition;
             scanningTemplate.Matrix.Data[0][0][0][0][0].FieldYCoordinate = stagePositionXYZ.YPosition;
 
-            decimal startvalueX = (decimal)(stagePositionXYZ.XPosition * (double)MeterToMicrons);
-            decimal startvalueY = (decimal)(stagePositionXYZ.YPosition * (double)MeterToMicrons);
+            decimal startvalueX = (decimal)(stagePositionXYZ.XPosition * MeterToMicrons);
+            decimal startvalueY = (decimal)(stagePositionXYZ.YPosition * MeterToMicrons);
 
             // The template start position is stored in microns, while the matrix field coordinates
             // above stay in meters.
@@ -347,8 +347,8 @@ namespace RenvaVel.MosaicApp3
             scanningTemplate.Matrix.Data[0][0][0][0][0].FieldXCoordinate = stagePosition.XPosition;
             scanningTemplate.Matrix.Data[0][0][0][0][0].FieldYCoordinate = stagePosition.YPosition;
 
-            decimal startvalueX = (decimal)(stagePosition.XPosition * (double)MeterToMicrons);
-            decimal startvalueY = (decimal)(stagePosition.YPosition * (double)MeterToMicrons);
+            decimal startvalueX = (decimal)(stagePosition.XPosition * MeterToMicrons);
+            decimal startvalueY = (decimal)(stagePosition.YPosition * MeterToMicrons);
 
             scanningTemplate.ScanFieldStageStartPositionX = (stagePosition.XPosition * MeterToMicrons);
             scanningTemplate.ScanFieldStageStartPositionY = (stagePosition.YPosition * MeterToMicrons);
@@ -425,8 +425,8 @@ namespace RenvaVel.MosaicApp3
 			// proceed as if confirmed.
 			if (!CanDoMsgBox) { return System.Windows.Forms.DialogResult.OK; }
 			
-			if (GlobalVariable.EnableLASAFMsgBoxes) { return MatrixHelper.ShowMessageBox(this, thisApp, text, caption, mbb, (MessageBoxIcon)mbi); }
-			else { return System.Windows.Forms.MessageBox.Show(this, text, caption, mbb, (MessageBoxIcon)mbi); }
+			if (GlobalVariable.EnableLASAFMsgBoxes) { return MatrixHelper.ShowMessageBox(this, thisApp, text, caption, mbb, mbi); }
+			else { return System.Windows.Forms.MessageBox.Show(this, text, caption, mbb, mbi); }
 		}
 
 		#endregion ShowMessageBox(string, string, MessageBoxButtons, MessageBoxIcon)
@@ -567,54 +567,54 @@ namespace RenvaVel.MosaicApp3
                 // also needs a value strictly inside its Minimum and Maximum, or it is skipped.
                 if (o_imgHeight >= 1.0)
                 {
-                    num = (decimal)(double)o_imgHeight;
+                    num = (decimal)o_imgHeight;
 
                     if (num < this.numSingleImgHeight.Maximum && num > this.numSingleImgHeight.Minimum) { this.numSingleImgHeight.Value = num; }
                 }
 
                 if (o_imgWidth >= 1.0)
                 {
-                    num = (decimal)(double)o_imgWidth;
+                    num = (decimal)o_imgWidth;
                     if (num < this.numSingleImgWidth.Maximum && num > this.numSingleImgWidth.Minimum) { this.numSingleImgWidth.Value = num; }
                 }
 
                 // Rotation is only taken within -90 to 90 degrees and is not unit-converted.
                 if (o_scanImgRotation >= (-90.0) && o_scanImgRotation <= 90.0)
                 {
-                    num = (decimal)(double)o_scanImgRotation;
+                    num = (decimal)o_scanImgRotation;
                     if (num < this.numScanImgRotation.Maximum && num > this.numScanImgRotation.Minimum) { this.numScanImgRotation.Value = num; }
                 }
 
                 if (o_mosImgHeight >= 1.0)
                 {
-                    num = (decimal)(double)o_mosImgHeight;
+                    num = (decimal)o_mosImgHeight;
                     if (num < this.numMosaicImgHeight.Maximum && num > this.numMosaicImgHeight.Minimum) { this.numMosaicImgHeight.Value = num; }
                 }
 
                 if (o_mosImgWidth >= 1.0)
                 {
-                    num = (decimal)(double)o_mosImgWidth;
+                    num = (decimal)o_mosImgWidth;
                     if (num < this.numMosaicImgWidth.Maximum && num > this.numMosaicImgWidth.Minimum) { this.numMosaicImgWidth.Value = num; }
                 }
 
                 // Overlaps, start and end points have no lower cutoff of 1 µm, so zero or negative
                 // values are copied if they lie within the field's range.
-                num = (decimal)(double)o_tileImgOverlapX;
+                num = (decimal)o_tileImgOverlapX;
                 if (num < this.numTileImgOverlapX.Maximum && num > this.numTileImgOverlapX.Minimum) { this.numTileImgOverlapX.Value = num; }
 
-                num = (decimal)(double)o_tileImgOverlapY;
+                num = (decimal)o_tileImgOverlapY;
                 if (num < this.numTileImgOverlapY.Maximum && num > this.numTileImgOverlapY.Minimum) { this.numTileImgOverlapY.Value = num; }
 
-                num = (decimal)(double)o_mosImgStartX;
+                num = (decimal)o_mosImgStartX;
                 if (num < this.numMosaicImgStartX.Maximum && num > this.numMosaicImgStartX.Minimum) { this.numMosaicImgStartX.Value = num; }
 
-                num = (decimal)(double)o_mosImgStartY;
+                num = (decimal)o_mosImgStartY;
                 if (num < this.numMosaicImgStartY.Maximum && num > this.numMosaicImgStartY.Minimum) { this.numMosaicImgStartY.Value = num; }
 
-                num = (decimal)(double)o_mosImgEndX;
+                num = (decimal)o_mosImgEndX;
                 if (num < this.numMosaicImgEndX.Maximum && num > this.numMosaicImgEndX.Minimum) { this.numMosaicImgEndX.Value = num; }
 
-                num = (decimal)(double)o_mosImgEndY;
+                num = (decimal)o_mosImgEndY;
                 if (num < this.numMosaicImgEndY.Maximum && num > this.numMosaicImgEndY.Minimum) { this.numMosaicImgEndY.Value = num; }
 
                 chkFlipImage.Checked = o_flipImage;
@@ -651,9 +651,9 @@ namespace RenvaVel.MosaicApp3
 				if (unit == RenvaVel.Common.Enumerations.EUnit.eMeter) 
 				{
 					this.isLoading = true;
-					this.numSingleImgHeight.Value = (decimal)(imgHeight * (double)MeterToMicrons);
+					this.numSingleImgHeight.Value = (decimal)(imgHeight * MeterToMicrons);
 					this.isLoading = false;
-					this.numSingleImgWidth.Value = (decimal)(imgWidth * (double)MeterToMicrons);
+					this.numSingleImgWidth.Value = (decimal)(imgWidth * MeterToMicrons);
 				}
 
 				AssignScanJobToFields();

@@ -320,18 +320,18 @@ namespace RenvaVel.MosaicApp3
                 if (curScanState == EScanState.eScanSeries) { return; }
 
                 // The first scan field of the matrix is anchored at the rectangle's start corner.
-                scanningTemplate.Matrix.Data[0][0][0][0][0].FieldXCoordinate = ((double)mosaic.RangeStart.X * MicronsToMeter);
-                scanningTemplate.Matrix.Data[0][0][0][0][0].FieldYCoordinate = ((double)mosaic.RangeStart.Y * MicronsToMeter);
+                scanningTemplate.Matrix.Data[0][0][0][0][0].FieldXCoordinate = (mosaic.RangeStart.X * MicronsToMeter);
+                scanningTemplate.Matrix.Data[0][0][0][0][0].FieldYCoordinate = (mosaic.RangeStart.Y * MicronsToMeter);
 
 
-                scanningTemplate.MosaicCalibrationImageStartXToAllWells(0, (double)mosaic.RangeStart.X * MicronsToMeter);
-                scanningTemplate.MosaicCalibrationImageStartYToAllWells(0, (double)mosaic.RangeStart.Y * MicronsToMeter);
+                scanningTemplate.MosaicCalibrationImageStartXToAllWells(0, mosaic.RangeStart.X * MicronsToMeter);
+                scanningTemplate.MosaicCalibrationImageStartYToAllWells(0, mosaic.RangeStart.Y * MicronsToMeter);
 
-                scanningTemplate.MosaicCalibrationImageEndXToAllWells(0, (double)mosaic.RangeEnd.X * MicronsToMeter);
-                scanningTemplate.MosaicCalibrationImageEndYToAllWells(0, (double)mosaic.RangeEnd.Y * MicronsToMeter);
+                scanningTemplate.MosaicCalibrationImageEndXToAllWells(0, mosaic.RangeEnd.X * MicronsToMeter);
+                scanningTemplate.MosaicCalibrationImageEndYToAllWells(0, mosaic.RangeEnd.Y * MicronsToMeter);
 
-                scanningTemplate.MosaicCalibrationImageHeightToAllWells(0, (double)mosaic.Height * MicronsToMeter);
-                scanningTemplate.MosaicCalibrationImageWidthToAllWells(0, (double)mosaic.Width * MicronsToMeter);
+                scanningTemplate.MosaicCalibrationImageHeightToAllWells(0, mosaic.Height * MicronsToMeter);
+                scanningTemplate.MosaicCalibrationImageWidthToAllWells(0, mosaic.Width * MicronsToMeter);
 
 
                 scanningTemplate.MosaicCalibrationTileImageOverlapXToAllWells(0, (double)numTileImgOverlapX.Value * MicronsToMeter);

@@ -183,9 +183,8 @@ namespace RenvaVel.MosaicApp4
                         // branch.
                         if (btnCreateFocusMap.Enabled)
                         {
-                            EventArgs evt = new EventArgs();
                             btnCreateFocusMap.ButtonOn = true;
-                            OnButtonCreateFocusMap(btnCreateFocusMap, evt);
+                            OnButtonCreateFocusMap(btnCreateFocusMap, new EventArgs());
                         }
                     }
                     else
@@ -196,9 +195,8 @@ namespace RenvaVel.MosaicApp4
                             // resumes. It is ignored while a focus map is being created.
                             if (btnPause.Enabled && !btnCreateFocusMap.ButtonOn)
                             {
-                                EventArgs evt = new EventArgs();
                                 btnPause.ButtonOn = !btnPause.ButtonOn;
-                                OnStartStopPause(btnPause, evt);
+                                OnStartStopPause(btnPause, new EventArgs());
                             }
                         }
                     }
@@ -521,8 +519,8 @@ namespace RenvaVel.MosaicApp4
             double x = (double)numCurrentXPos.Value * MicronsToMeter;
             double y = (double)numCurrentYPos.Value * MicronsToMeter;
             double z = (double)numCurrentZPos.Value * MicronsToMeter;
-            double dX = (double)scanningTemplate.ScanFieldStageDistanceX * MicronsToMeter;
-            double dY = (double)scanningTemplate.ScanFieldStageDistanceY * MicronsToMeter;
+            double dX = scanningTemplate.ScanFieldStageDistanceX * MicronsToMeter;
+            double dY = scanningTemplate.ScanFieldStageDistanceY * MicronsToMeter;
 
             scanningTemplate.MosaicComputeNewMosaicPosition(
                 selectedSlideNumber,
@@ -586,7 +584,7 @@ namespace RenvaVel.MosaicApp4
             if (object.ReferenceEquals(btn, btnSetImagePlane))
             {
                 // Adjust offset between focus and image plane
-                double currZPos = (double)scanningTemplate.BlinkerField.FieldZCoordinate;
+                double currZPos = scanningTemplate.BlinkerField.FieldZCoordinate;
                 double imagePlane = (double)numCurrentZPos.Value * MicronsToMeter;
                 double diff = imagePlane - currZPos;                                //  m
                 double ofset = diff * MeterToMicrons;              // µm
@@ -598,7 +596,7 @@ namespace RenvaVel.MosaicApp4
 
             if (object.ReferenceEquals(btn, btnMoveToFocusPlane))
             {
-                double currZPos = (double)scanningTemplate.BlinkerField.FieldZCoordinate;
+                double currZPos = scanningTemplate.BlinkerField.FieldZCoordinate;
                 scanningTemplate.MoveToZ(currZPos);
                 monitor.ValueCurrentZPosition = string.Format("{0:#0.0} µm", (currZPos * MeterToMicrons));
                 numCurrentZPos.Value = (decimal)(currZPos * MeterToMicrons);
@@ -606,7 +604,7 @@ namespace RenvaVel.MosaicApp4
 
             if (object.ReferenceEquals(btn, btnMoveToImagePlane))
             {
-                double currZPos = (double)scanningTemplate.BlinkerField.FieldZCoordinate;
+                double currZPos = scanningTemplate.BlinkerField.FieldZCoordinate;
                 // The offset control is in microns and is converted to meters before it is added
                 // to the field Z.
                 double newZPos = (double)numAFOffset.Value * MicronsToMeter;

@@ -518,10 +518,10 @@ namespace RenvaVel.MosaicApp4
         /// </summary>
         private void MosaicComputeCalibrationValuesForAllWells(int slideNo)
         {
-            double to = (double)numTileImgOverlapX.Value * (double)MicronsToMeter;
-            double to2 = (double)numTileImgOverlapY.Value * (double)MicronsToMeter;
-            double sih = (double)numSingleImgHeight.Value * (double)MicronsToMeter;
-            double siw = (double)numSingleImgWidth.Value * (double)MicronsToMeter;
+            double to = (double)numTileImgOverlapX.Value * MicronsToMeter;
+            double to2 = (double)numTileImgOverlapY.Value * MicronsToMeter;
+            double sih = (double)numSingleImgHeight.Value * MicronsToMeter;
+            double siw = (double)numSingleImgWidth.Value * MicronsToMeter;
             for (int yi = 0; yi < this.scanningTemplate.CountOfWellsY; yi++)
             {
                 for (int xi = 0; xi < scanningTemplate.CountOfWellsX; xi++)
@@ -540,16 +540,16 @@ namespace RenvaVel.MosaicApp4
         /// </summary>
         private void CalibrationNumFieldsToScanningTemplate()
         {
-            double wsih = (double)this.numSingleImgHeight.Value * (double)MicronsToMeter;
-            double wsiw = (double)numSingleImgWidth.Value * (double)MicronsToMeter;
-            double wmisx = (double)numMosaicImgStartX.Value * (double)MicronsToMeter;
-            double wmisy = (double)numMosaicImgStartY.Value * (double)MicronsToMeter;
-            double wmiex = (double)numMosaicImgEndX.Value * (double)MicronsToMeter;
-            double wmiey = (double)numMosaicImgEndY.Value * (double)MicronsToMeter;
-            double wmih = (double)numMosaicImgHeight.Value * (double)MicronsToMeter;
-            double wmiw = (double)numMosaicImgWidth.Value * (double)MicronsToMeter;
-            double wto = (double)numTileImgOverlapX.Value * (double)MicronsToMeter;
-            double wto2 = (double)numTileImgOverlapY.Value * (double)MicronsToMeter;
+            double wsih = (double)this.numSingleImgHeight.Value * MicronsToMeter;
+            double wsiw = (double)numSingleImgWidth.Value * MicronsToMeter;
+            double wmisx = (double)numMosaicImgStartX.Value * MicronsToMeter;
+            double wmisy = (double)numMosaicImgStartY.Value * MicronsToMeter;
+            double wmiex = (double)numMosaicImgEndX.Value * MicronsToMeter;
+            double wmiey = (double)numMosaicImgEndY.Value * MicronsToMeter;
+            double wmih = (double)numMosaicImgHeight.Value * MicronsToMeter;
+            double wmiw = (double)numMosaicImgWidth.Value * MicronsToMeter;
+            double wto = (double)numTileImgOverlapX.Value * MicronsToMeter;
+            double wto2 = (double)numTileImgOverlapY.Value * MicronsToMeter;
             double wsi = (double)numScanImgRotation.Value;
             bool wfp = chkFlipImage.Checked;
             scanningTemplate.MosaicCalibrationDataToAllWells(0, wsi,wto, wto2, 

@@ -673,7 +673,7 @@ namespace RenvaVel.MosaicApp4
             scanningTemplate.WellsDistanceY = 1;
 
             //font settings
-            m_textFont = new Font("Arial", 12, (FontStyle)(FontStyle.Bold));
+            m_textFont = new Font("Arial", 12, FontStyle.Bold);
             scanningTemplate.TextFont = m_textFont;
             scanningTemplate.DrawText = true;
             scanningTemplate.FlipText = false;
@@ -723,7 +723,7 @@ namespace RenvaVel.MosaicApp4
             scanningTemplate.WellsDistanceY = 2;
 
             //font settings
-            m_textFont = new Font("Arial", 12, (FontStyle)(FontStyle.Bold));
+            m_textFont = new Font("Arial", 12, FontStyle.Bold);
             scanningTemplate.TextFont = m_textFont;
             scanningTemplate.DrawText = true;
             scanningTemplate.FlipText = false;
@@ -770,7 +770,7 @@ namespace RenvaVel.MosaicApp4
             scanningTemplate.WellsDistanceY = 2;
 
             //font settings
-            m_textFont = new Font("Arial", 12, (FontStyle)(FontStyle.Bold));
+            m_textFont = new Font("Arial", 12, FontStyle.Bold);
             scanningTemplate.TextFont = m_textFont;
             scanningTemplate.DrawText = true;
             scanningTemplate.FlipText = false;
@@ -817,7 +817,7 @@ namespace RenvaVel.MosaicApp4
             scanningTemplate.WellsDistanceY = 4;
 
             //font settings
-            m_textFont = new Font("Arial", 12, (FontStyle)(FontStyle.Bold));
+            m_textFont = new Font("Arial", 12, FontStyle.Bold);
             scanningTemplate.TextFont = m_textFont;
             scanningTemplate.DrawText = true;
             scanningTemplate.FlipText = true;
@@ -864,7 +864,7 @@ namespace RenvaVel.MosaicApp4
             scanningTemplate.WellsDistanceY = 2;
 
             //font settings
-            m_textFont = new Font("Arial", 12, (FontStyle)(FontStyle.Bold));
+            m_textFont = new Font("Arial", 12, FontStyle.Bold);
             scanningTemplate.TextFont = m_textFont;
             scanningTemplate.DrawText = true;
             scanningTemplate.FlipText = true;
@@ -911,7 +911,7 @@ namespace RenvaVel.MosaicApp4
             scanningTemplate.WellsDistanceY = 2;
 
             //font settings
-            m_textFont = new Font("Arial", 12, (FontStyle)(FontStyle.Bold));
+            m_textFont = new Font("Arial", 12, FontStyle.Bold);
             scanningTemplate.TextFont = m_textFont;
             scanningTemplate.DrawText = true;
             scanningTemplate.FlipText = true;
