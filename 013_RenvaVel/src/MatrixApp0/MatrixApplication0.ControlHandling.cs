@@ -188,8 +188,8 @@ namespace RenvaVel.MatrixApp0
 
       // The X position is read in meters and scaled by MeterToMicrons to give the value shown in
       // the start point controls.
-      decimal x = (decimal)((double)(location.XPosition * MeterToMicrons));
-      decimal y = (decimal)((double)(location.YPosition * MeterToMicrons));
+      decimal x = (decimal)(location.XPosition * MeterToMicrons);
+      decimal y = (decimal)(location.YPosition * MeterToMicrons);
 
       // The template's start position is stored before the range checks, so it always takes the
       // stage position even when a control below cannot show it.

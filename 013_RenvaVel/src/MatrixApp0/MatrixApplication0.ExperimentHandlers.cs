@@ -578,9 +578,9 @@ namespace RenvaVel.MatrixApp0
 				OnLearnCurrentXYZClick(ctrl, e);				
 				// The current position controls are in microns and are scaled to meters before
 				// they are stored in the current field.
-				this.scanningTemplate.MatrixSetXYZValueToCurrentScanField( (double) ((double)this.numCurrentXPos.Value * MicronsToMeter),
-																		   (double) ((double)this.numCurrentYPos.Value * MicronsToMeter),
-																		   (double) ((double)this.numCurrentZPos.Value * MicronsToMeter));
+				this.scanningTemplate.MatrixSetXYZValueToCurrentScanField( (double)this.numCurrentXPos.Value * MicronsToMeter,
+																		   (double)this.numCurrentYPos.Value * MicronsToMeter,
+																		   (double)this.numCurrentZPos.Value * MicronsToMeter);
 			}
 			
 
@@ -595,7 +595,7 @@ namespace RenvaVel.MatrixApp0
 			if(ctrl==this.btnSetZCurrentToAll)
 			{
 				OnButtonSetZCurrentToAll(ctrl, e);
-				double Zpos = (double) ((double)this.numCurrentZPos.Value * MicronsToMeter);
+				double Zpos = (double)this.numCurrentZPos.Value * MicronsToMeter;
 				scanningTemplate.MatrixSetZPositionForAllFields(Zpos);
 			}
 
@@ -605,7 +605,7 @@ namespace RenvaVel.MatrixApp0
 			if(ctrl==this.btnSetFocusPlane || ctrl == this.btnSetZCurrentToAll)
 			{
 				OnButtonSetZCurrentToAll(ctrl, e);
-				double focusPlaneBefore =  (double) ((double)this.numCurrentZPos.Value * MicronsToMeter);
+				double focusPlaneBefore =  (double)this.numCurrentZPos.Value * MicronsToMeter;
 				double imagePlaneBefore = focusPlaneBefore;
 
 				// With a zero offset the image plane is taken as equal to the focus plane, so the
@@ -627,7 +627,7 @@ namespace RenvaVel.MatrixApp0
 			if(ctrl==this.btnSetImagePlane)
 			{ 
 				double focusPlane = this.scanningTemplate.BlinkerField.FieldZCoordinate; // [m]
-				double lightCameraztubeCombination = (double) ((double)this.numCurrentZPos.Value * MicronsToMeter);
+				double lightCameraztubeCombination = (double)this.numCurrentZPos.Value * MicronsToMeter;
 				// The offset is the current Z minus the Z of the blinking field. Example: Z 1050
 				// µm and field Z 1000 µm give 50 µm.
 				double manipulatedOffset = (lightCameraztubeCombination - focusPlane);
@@ -649,7 +649,7 @@ namespace RenvaVel.MatrixApp0
 			if(ctrl==this.btnMoveToImagePlane)
 			{
 				double focusPlane = this.scanningTemplate.BlinkerField.FieldZCoordinate;
-				double offset = (double) ((double)this.numAFOffset.Value * MicronsToMeter);
+				double offset = (double)this.numAFOffset.Value * MicronsToMeter;
 				// The image plane is the focus plane plus the offset; an offset of 50 µm on a
 				// plane at 1.0e-3 m moves to 1.05e-3 m.
 				double lightCameraztubeCombination =  focusPlane + offset;

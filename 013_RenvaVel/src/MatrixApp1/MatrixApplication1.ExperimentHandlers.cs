@@ -29,100 +29,100 @@ namespace RenvaVel.MatrixApp1
             // The one handler serves many NumericUpDown controls, and each branch compares the
             // sender by reference. Any other sender type makes this cast throw
             // InvalidCastException.
-            NumericUpDown sender2 = (NumericUpDown)sender;
+            NumericUpDown numeric = (NumericUpDown)sender;
 
-            if (sender2 == numPumpDelay)
-                scanningTemplate.PumpDelay = (int)sender2.Value;
+            if (numeric == numPumpDelay)
+                scanningTemplate.PumpDelay = (int)numeric.Value;
 
-            if (sender2 == numPumpTime)
-                scanningTemplate.PumpTime = (int)sender2.Value;
+            if (numeric == numPumpTime)
+                scanningTemplate.PumpTime = (int)numeric.Value;
 
-            if (sender2 == numPumpRepeatInterval)
-                scanningTemplate.PumpRepeatInterval = (int)sender2.Value;
+            if (numeric == numPumpRepeatInterval)
+                scanningTemplate.PumpRepeatInterval = (int)numeric.Value;
 
-            if (sender2 == numDriftCountSlices)
+            if (numeric == numDriftCountSlices)
             {
-                scanningTemplate.DriftSliceCount = (int)sender2.Value;
+                scanningTemplate.DriftSliceCount = (int)numeric.Value;
                 // The dz label depends on both the drift range and the slice count, so it is
                 // recomputed whichever of the two changes.
                 double dz = MatrixHelper.GetSliceDistance(numDriftScanRange.Value, numDriftCountSlices.Value);
                 lbldzDrift.Text = string.Format("dz = {0:#0.0} µm", dz);
             }
 
-            if (sender2 == numDriftScanRange)
+            if (numeric == numDriftScanRange)
             {                
-                scanningTemplate.DriftScanRange = (double)sender2.Value;
+                scanningTemplate.DriftScanRange = (double)numeric.Value;
                 double dz = MatrixHelper.GetSliceDistance(numDriftScanRange.Value, numDriftCountSlices.Value);
                 lbldzDrift.Text = string.Format("dz = {0:#0.0} µm", dz);
             }
 
-            if (sender2 == numTrackRepeatInterval)
-                scanningTemplate.TrackRepeatInterval = (int)sender2.Value;
+            if (numeric == numTrackRepeatInterval)
+                scanningTemplate.TrackRepeatInterval = (int)numeric.Value;
 
-            if (sender2 == numTrackAdaptiveThreshold)
+            if (numeric == numTrackAdaptiveThreshold)
                 scanningTemplate.TrackAdaptiveThreshold = (int)numTrackAdaptiveThreshold.Value;
 
-            if (sender2 == numTrackSmallObjects)
+            if (numeric == numTrackSmallObjects)
                 scanningTemplate.TrackSizeOfSmallObject = (int)numTrackSmallObjects.Value;
 
-            if (sender2 == numAFOffset)
-                scanningTemplate.AutoFocusDzOffset = (double)sender2.Value;
+            if (numeric == numAFOffset)
+                scanningTemplate.AutoFocusDzOffset = (double)numeric.Value;
 
-            if (sender2 == numDriftCompensationRepeatInterval)
-                scanningTemplate.DriftRepeatInterval = (int)sender2.Value;
+            if (numeric == numDriftCompensationRepeatInterval)
+                scanningTemplate.DriftRepeatInterval = (int)numeric.Value;
 
-            if (sender2 == numStartPtX)
+            if (numeric == numStartPtX)
             {
-                scanningTemplate.ScanFieldStageStartPositionX = (double)sender2.Value;
+                scanningTemplate.ScanFieldStageStartPositionX = (double)numeric.Value;
                 // The two start X boxes mirror each other. NumericUpDown raises ValueChanged only
                 // when the value actually differs, so the echo from the twin box stops after one
                 // round. A value outside the twin's Minimum/Maximum throws
                 // ArgumentOutOfRangeException.
-                numStartPtX2.Value = sender2.Value;                
+                numStartPtX2.Value = numeric.Value;                
             }
 
-            if (sender2 == numStartPtY)
+            if (numeric == numStartPtY)
             {
-                scanningTemplate.ScanFieldStageStartPositionY = (double)sender2.Value;
+                scanningTemplate.ScanFieldStageStartPositionY = (double)numeric.Value;
                 // Mirrors Y into the twin box. The same one-round echo and range rule apply as for
                 // X.
-                numStartPtY2.Value = sender2.Value;
+                numStartPtY2.Value = numeric.Value;
             }
 
-            if (sender2 == numStartPtX2)
+            if (numeric == numStartPtX2)
             {
-                scanningTemplate.ScanFieldStageStartPositionX = (double)sender2.Value; 
+                scanningTemplate.ScanFieldStageStartPositionX = (double)numeric.Value; 
                 // This is the reverse direction of the mirror above. Both boxes write the same
                 // template property.
-                numStartPtX.Value = sender2.Value;                   
+                numStartPtX.Value = numeric.Value;                   
             }
 
-            if (sender2 == numStartPtY2)
+            if (numeric == numStartPtY2)
             {
-                scanningTemplate.ScanFieldStageStartPositionY = (double)sender2.Value;
-                numStartPtY.Value = sender2.Value;
+                scanningTemplate.ScanFieldStageStartPositionY = (double)numeric.Value;
+                numStartPtY.Value = numeric.Value;
             }
 
-            if (sender2 == numDistanceWellX)
-                scanningTemplate.ScanWellStageDistanceX = (double)sender2.Value;
+            if (numeric == numDistanceWellX)
+                scanningTemplate.ScanWellStageDistanceX = (double)numeric.Value;
 
-            if (sender2 == numDistanceWellY)
-                scanningTemplate.ScanWellStageDistanceY = (double)sender2.Value; 
+            if (numeric == numDistanceWellY)
+                scanningTemplate.ScanWellStageDistanceY = (double)numeric.Value; 
 
-            if (sender2 == numDistanceFieldX)
-                scanningTemplate.ScanFieldStageDistanceX = (double)sender2.Value;
+            if (numeric == numDistanceFieldX)
+                scanningTemplate.ScanFieldStageDistanceX = (double)numeric.Value;
 
-            if (sender2 == numDistanceFieldY)
-                scanningTemplate.ScanFieldStageDistanceY = (double)sender2.Value;
+            if (numeric == numDistanceFieldY)
+                scanningTemplate.ScanFieldStageDistanceY = (double)numeric.Value;
 
-            if (sender2 == numCountLoops)
+            if (numeric == numCountLoops)
             {
                 // The loop bar's maximum is the loop count, and its progress is reset to zero.
                 // Both are touched only while the monitor accepts updates.
-                scanningTemplate.ExperimentLoopCount = (int)sender2.Value;
+                scanningTemplate.ExperimentLoopCount = (int)numeric.Value;
 
                 if (monitor.MonitorUpdateEnabled)
-                    monitor.LoopStatusBarMaximum = (double)sender2.Value;
+                    monitor.LoopStatusBarMaximum = (double)numeric.Value;
 
                 if (monitor.MonitorUpdateEnabled)
                     monitor.LoopStatusBarValue = 0;
@@ -131,8 +131,8 @@ namespace RenvaVel.MatrixApp1
                 SetTotalRunTimeToMonitor();
             }
 
-            if ((sender2 == numTotalRunTimeH) || (sender2 == numTotalRunTimeM) || 
-                (sender2 == numTotalRunTimeS))
+            if ((numeric == numTotalRunTimeH) || (numeric == numTotalRunTimeM) || 
+                (numeric == numTotalRunTimeS))
             {
                 // Editing the total run time derives the loop count from it. Editing the repeat
                 // interval instead derives the total run time.
@@ -141,8 +141,8 @@ namespace RenvaVel.MatrixApp1
                 SetTotalRunTimeToMonitor();
             }
 
-            if ((sender2 == numTimeRepeatH) || (sender2 == numTimeRepeatM) || 
-                (sender2 == numTimeRepeatS))
+            if ((numeric == numTimeRepeatH) || (numeric == numTimeRepeatM) || 
+                (numeric == numTimeRepeatS))
             {
                 // The interval is stored in whole seconds. For example, 1 h 2 min 3 s gives 3600 +
                 // 120 + 3 = 3723.
@@ -159,20 +159,20 @@ namespace RenvaVel.MatrixApp1
 
             // Only edits made while the box has focus reach the template. Values changed by code,
             // such as a range clamp after drive limits change, are not written back.
-            if ((sender2 == numAFPointDesity) && (sender2.Focused))
-                scanningTemplate.AutoFocusScanFieldInterval = (int)sender2.Value;
+            if ((numeric == numAFPointDesity) && (numeric.Focused))
+                scanningTemplate.AutoFocusScanFieldInterval = (int)numeric.Value;
 
-            if ((sender2 == numAFScanRange) && (sender2.Focused))
+            if ((numeric == numAFScanRange) && (numeric.Focused))
             {
-                scanningTemplate.AutoFocusScanRange = (double)sender2.Value;
+                scanningTemplate.AutoFocusScanRange = (double)numeric.Value;
                 // Same dz rule as for drift, computed from the autofocus range and slice count.
                 double dz = MatrixHelper.GetSliceDistance(numAFScanRange.Value, numAFCountSlices.Value);
                 lbldz.Text = string.Format("dz = {0:#0.0} µm", dz);
             }
 
-            if ((sender2 == numAFCountSlices) && (sender2.Focused))
+            if ((numeric == numAFCountSlices) && (numeric.Focused))
             {
-                scanningTemplate.AutoFocusSliceCount = (int)sender2.Value;
+                scanningTemplate.AutoFocusSliceCount = (int)numeric.Value;
                 double dz = MatrixHelper.GetSliceDistance(
                     numAFScanRange.Value,
                     numAFCountSlices.Value        
@@ -195,10 +195,10 @@ namespace RenvaVel.MatrixApp1
             if (isLoading)
                 return;
 
-            NumericUpDown sender2 = (NumericUpDown)sender;
+            NumericUpDown numeric = (NumericUpDown)sender;
             DialogResult res;
 
-            if (sender2 == numCountFieldsX)
+            if (numeric == numCountFieldsX)
             {
                 res = ShowMessageBox(
                     Enumerations.EMsgBoxDesigns.eIsMsgBoxForScanFieldCountChanged, false); 
@@ -207,7 +207,7 @@ namespace RenvaVel.MatrixApp1
                 // the message box design.
                 if ((res == DialogResult.Yes) || (res == DialogResult.OK))
                 {
-                    scanningTemplate.CountOfScanFieldsX = (int)sender2.Value;
+                    scanningTemplate.CountOfScanFieldsX = (int)numeric.Value;
                     // A changed grid invalidates the learned start point, so the start point is
                     // learned again from the current stage position.
                     OnExperimentButtonClick(
@@ -220,19 +220,19 @@ namespace RenvaVel.MatrixApp1
                     // Rejected: the box is restored to the template's value. Wrapping the restore
                     // in isLoading keeps this handler from reacting to its own change.
                     isLoading = true;
-                    sender2.Value = (decimal)scanningTemplate.CountOfScanFieldsX;
+                    numeric.Value = (decimal)scanningTemplate.CountOfScanFieldsX;
                     isLoading = false;
                 }
             }
 
-            if (sender2 == numCountFieldsY)
+            if (numeric == numCountFieldsY)
             {
                 res = ShowMessageBox(
                     Enumerations.EMsgBoxDesigns.eIsMsgBoxForScanFieldCountChanged, false);
 
                 if ((res == DialogResult.Yes) || (res == DialogResult.OK))
                 {
-                    scanningTemplate.CountOfScanFieldsY = (int)sender2.Value;
+                    scanningTemplate.CountOfScanFieldsY = (int)numeric.Value;
                     OnExperimentButtonClick(
                         btnLearnStartPtXY, 
                         new System.EventArgs()
@@ -241,19 +241,19 @@ namespace RenvaVel.MatrixApp1
                 else
                 {
                     isLoading = true;
-                    sender2.Value = (decimal)scanningTemplate.CountOfScanFieldsY;
+                    numeric.Value = (decimal)scanningTemplate.CountOfScanFieldsY;
                     isLoading = false;
                 }
             }
 
-            if (sender2 == numCountWellsX)
+            if (numeric == numCountWellsX)
             {
                 res = ShowMessageBox(
                     Enumerations.EMsgBoxDesigns.eIsMsgBoxForWellCountChanged, false); 
 
                 if ((res == DialogResult.Yes) || (res == DialogResult.OK))
                 {
-                    scanningTemplate.CountOfWellsX = (int)sender2.Value;
+                    scanningTemplate.CountOfWellsX = (int)numeric.Value;
                     OnExperimentButtonClick(
                         btnLearnStartPtXY, 
                         new System.EventArgs()
@@ -262,19 +262,19 @@ namespace RenvaVel.MatrixApp1
                 else
                 {
                     isLoading = true;
-                    sender2.Value = (decimal)scanningTemplate.CountOfWellsX;
+                    numeric.Value = (decimal)scanningTemplate.CountOfWellsX;
                     isLoading = false;
                 }
             }
 
-            if (sender2 == numCountWellsY)
+            if (numeric == numCountWellsY)
             {
                 res = ShowMessageBox(
                     Enumerations.EMsgBoxDesigns.eIsMsgBoxForWellCountChanged, false);
 
                 if ((res == DialogResult.Yes) || (res == DialogResult.OK))
                 {
-                    scanningTemplate.CountOfWellsY = (int)sender2.Value;
+                    scanningTemplate.CountOfWellsY = (int)numeric.Value;
                     OnExperimentButtonClick(
                         btnLearnStartPtXY, 
                         new System.EventArgs()
@@ -283,26 +283,26 @@ namespace RenvaVel.MatrixApp1
                 else
                 {
                     isLoading = true;
-                    sender2.Value = (decimal)scanningTemplate.CountOfWellsY;
+                    numeric.Value = (decimal)scanningTemplate.CountOfWellsY;
                     isLoading = false;
                 }
             }
 
             // The distance and diameter values are truncated to int when stored.
-            if (sender2 == numFieldDistanceX)
-                scanningTemplate.ScanFieldDistanceX = (int)sender2.Value;
+            if (numeric == numFieldDistanceX)
+                scanningTemplate.ScanFieldDistanceX = (int)numeric.Value;
 
-            if (sender2 == numFieldDistanceY)
-                scanningTemplate.ScanFieldDistanceY = (int)sender2.Value;
+            if (numeric == numFieldDistanceY)
+                scanningTemplate.ScanFieldDistanceY = (int)numeric.Value;
 
-            if (sender2 == numWellDistanceX)
-                scanningTemplate.WellsDistanceX = (int)sender2.Value;
+            if (numeric == numWellDistanceX)
+                scanningTemplate.WellsDistanceX = (int)numeric.Value;
 
-            if (sender2 == numWellDistanceY)
-                scanningTemplate.WellsDistanceY = (int)sender2.Value;
+            if (numeric == numWellDistanceY)
+                scanningTemplate.WellsDistanceY = (int)numeric.Value;
 
-            if (sender2 == numFieldDiameter) 
-                scanningTemplate.ScanFieldDiameter = (int)sender2.Value;
+            if (numeric == numFieldDiameter) 
+                scanningTemplate.ScanFieldDiameter = (int)numeric.Value;
 
             // Any well design change, accepted or not, leaves rubber band selection enabled and
             // both rubber band buttons switched off but clickable.
@@ -322,13 +322,13 @@ namespace RenvaVel.MatrixApp1
             object sender, System.EventArgs e
         )
         {
-            EvvaTra.Button.Button sender2 = (EvvaTra.Button.Button)sender;
+            EvvaTra.Button.Button numeric = (EvvaTra.Button.Button)sender;
 
-            if (sender2 == btnLearnStartPtXY)
+            if (numeric == btnLearnStartPtXY)
             {
                 // The learn order matters: the stage position is read and applied first, and only
                 // then is the fresh position fetched into CurrentStagePositionXYZ.
-                OnButtonLearnMoveStartPtClick(sender2, e);
+                OnButtonLearnMoveStartPtClick(numeric, e);
                 SetCurrentStagePositionToStartPosition();
                 scanningTemplate.GetCurrentStagePosition();
 
@@ -354,15 +354,15 @@ namespace RenvaVel.MatrixApp1
                 scanningTemplate.Refresh();
             }
 
-            if (sender2 == btnMoveToStartPtXY)
+            if (numeric == btnMoveToStartPtXY)
             {
-                OnButtonLearnMoveStartPtClick(sender2, e);
+                OnButtonLearnMoveStartPtClick(numeric, e);
                 scanningTemplate.SetCurrentScanField(0, 0, 0, 0, 0);
             }
 
-            if (sender2 == btnLearnStartPtXY2)
+            if (numeric == btnLearnStartPtXY2)
             {
-                OnButtonLearnMoveStartPtClick(sender2, e);
+                OnButtonLearnMoveStartPtClick(numeric, e);
 
                 SetCurrentStagePositionToStartPosition();
                 scanningTemplate.GetCurrentStagePosition();
@@ -382,45 +382,45 @@ namespace RenvaVel.MatrixApp1
                 scanningTemplate.SetCurrentScanField(0, 0, 0, 0, 0);
             }
 
-            if (sender2 == btnMoveToStartPtXY2)
+            if (numeric == btnMoveToStartPtXY2)
             {
-                OnButtonLearnMoveStartPtClick(sender2, e);
+                OnButtonLearnMoveStartPtClick(numeric, e);
                 scanningTemplate.SetCurrentScanField(0, 0, 0, 0, 0);
             }
 
-            if (sender2 == btnLearnDistanceWellsXY)
+            if (numeric == btnLearnDistanceWellsXY)
             {
-                OnButtonLearnMoveWellDistanceClick(sender2, e);
+                OnButtonLearnMoveWellDistanceClick(numeric, e);
             }
 
-            if (sender2 == btnMoveToWellXY)
+            if (numeric == btnMoveToWellXY)
             {
-                OnButtonLearnMoveWellDistanceClick(sender2, e);
+                OnButtonLearnMoveWellDistanceClick(numeric, e);
                 // After a well distance move, the field with non-zero well indices is made current
                 // so the matrix shows the target of the move.
                 scanningTemplate.SetCurrentScanField(0, 1, 1, 0, 0);
             }
 
-            if (sender2 == btnLearnDistanceFieldsXY)
+            if (numeric == btnLearnDistanceFieldsXY)
             {
-                OnButtonLearnMoveFieldDistanceClick(sender2, e);
+                OnButtonLearnMoveFieldDistanceClick(numeric, e);
             }
 
-            if (sender2 == btnMoveToFieldXY)
+            if (numeric == btnMoveToFieldXY)
             {
-                OnButtonLearnMoveFieldDistanceClick(sender2, e);
+                OnButtonLearnMoveFieldDistanceClick(numeric, e);
                 // Same as for wells, but the non-zero indices are the field indices.
                 scanningTemplate.SetCurrentScanField(0, 0, 0, 1, 1);
             }
 
-            if (sender2 == btnLearnCurrentXYZ)
+            if (numeric == btnLearnCurrentXYZ)
             {
-                OnButtonLearnCurrentXYZClick(sender2, e);
+                OnButtonLearnCurrentXYZClick(numeric, e);
             }
 
-            if (sender2 == btnTestAutoFocus)
+            if (numeric == btnTestAutoFocus)
             {
-                OnButtonTestAutofocusClick(sender2, e);
+                OnButtonTestAutofocusClick(numeric, e);
             }
         }
 
@@ -856,12 +856,12 @@ namespace RenvaVel.MatrixApp1
             object sender, System.EventArgs e
         )
         {
-            EvvaTra.Button.Button sender2 = (EvvaTra.Button.Button)sender;
+            EvvaTra.Button.Button numeric = (EvvaTra.Button.Button)sender;
             double zzAll;
 
-            if (sender2 == btnLearnCurrentXYZ)
+            if (numeric == btnLearnCurrentXYZ)
             {
-                OnLearnCurrentXYZClick(sender2, e);
+                OnLearnCurrentXYZClick(numeric, e);
 
                 // The boxes hold microns. The matrix takes metres.
                 scanningTemplate.MatrixSetXYZValueToCurrentScanField(
@@ -871,18 +871,18 @@ namespace RenvaVel.MatrixApp1
                 );
             }
 
-            if (sender2 == btnSetAllZZero)
+            if (numeric == btnSetAllZZero)
             {
                 if (scanningTemplate.ZUseModus != EZUSEMODE.ezAutoFocus)
                 {
-                    OnButtonSetAllZZeroClick(sender2, e);
+                    OnButtonSetAllZZeroClick(numeric, e);
                     scanningTemplate.MatrixSetZPositionForAllFields(0);
                 }
             }
 
-            if (sender2 == btnSetZCurrentToAll)
+            if (numeric == btnSetZCurrentToAll)
             { 
-                OnButtonSetZCurrentToAll(sender2, e);
+                OnButtonSetZCurrentToAll(numeric, e);
 
                 scanningTemplate.MatrixSetXYZValueToCurrentScanField(
                     (double)numCurrentXPos.Value * MicronsToMeter,
@@ -895,9 +895,9 @@ namespace RenvaVel.MatrixApp1
                 scanningTemplate.MatrixSetZPositionForAllFields(zzAll);
             }
 
-            if (sender2 == btnSetZCurrentToWell)
+            if (numeric == btnSetZCurrentToWell)
             {
-                OnButtonSetZCurrentToWell(sender2, e);
+                OnButtonSetZCurrentToWell(numeric, e);
 
                 scanningTemplate.MatrixSetXYZValueToCurrentScanField(
                     (double)numCurrentXPos.Value * MicronsToMeter,
@@ -916,9 +916,9 @@ namespace RenvaVel.MatrixApp1
 
             // btnSetZCurrentToAll also reaches this block, after the block above, so
             // OnButtonSetZCurrentToAll runs twice for that button.
-            if ((sender2 == btnSetFocusPlane) || (sender2 == btnSetZCurrentToAll))
+            if ((numeric == btnSetFocusPlane) || (numeric == btnSetZCurrentToAll))
             {
-                OnButtonSetZCurrentToAll(sender2, e);
+                OnButtonSetZCurrentToAll(numeric, e);
 
                 double zCur = (double)numCurrentZPos.Value * MicronsToMeter;
                 double zImg = zCur;
@@ -937,7 +937,7 @@ namespace RenvaVel.MatrixApp1
                 numAFOffset.Value = (decimal)dzMicrons;
             }
 
-            if (sender2 == btnSetImagePlane)
+            if (numeric == btnSetImagePlane)
             {
                 // The focus plane is the current field's stored Z, and the image plane is the Z in
                 // the box.
@@ -949,7 +949,7 @@ namespace RenvaVel.MatrixApp1
                 currentImagePlaneInMeter = zImg;
             }
 
-            if (sender2 == btnMoveToFocusPlane)
+            if (numeric == btnMoveToFocusPlane)
             {
                 double zEstimated = scanningTemplate.BlinkerField.FieldZCoordinate;
                 scanningTemplate.MoveToZ(zEstimated);
@@ -958,7 +958,7 @@ namespace RenvaVel.MatrixApp1
                 numCurrentZPos.Value = (decimal)(zEstimated * MeterToMicrons);
             }
 
-            if (sender2 == btnMoveToImagePlane)
+            if (numeric == btnMoveToImagePlane)
             {
                 double zEstimated = scanningTemplate.BlinkerField.FieldZCoordinate;
                 double dz = (double)numAFOffset.Value * MicronsToMeter;

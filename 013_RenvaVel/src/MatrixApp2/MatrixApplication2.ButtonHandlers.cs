@@ -207,7 +207,7 @@ namespace RenvaVel.MatrixApp2
 
             if (b == this.btnSetImagePlane)
             {
-                double fp = (double)this.scanningTemplate.BlinkerField.FieldZCoordinate;
+                double fp = this.scanningTemplate.BlinkerField.FieldZCoordinate;
 
                 // Calculate offset to image plane
                 double v = ((double)this.numCurrentZPos.Value) * MicronsToMeter;
@@ -223,7 +223,7 @@ namespace RenvaVel.MatrixApp2
 
             if (b == this.btnMoveToFocusPlane)
             {
-                double fp = (double)this.scanningTemplate.BlinkerField.FieldZCoordinate;
+                double fp = this.scanningTemplate.BlinkerField.FieldZCoordinate;
 
                 this.scanningTemplate.MoveToZ(fp);
                 // "#0.0" always keeps one decimal and at least one integer digit, so 0.5 shows as
@@ -235,7 +235,7 @@ namespace RenvaVel.MatrixApp2
             if (b == this.btnMoveToImagePlane)
             {
                 // Calculate current image plane
-                double fp = (double)this.scanningTemplate.BlinkerField.FieldZCoordinate;
+                double fp = this.scanningTemplate.BlinkerField.FieldZCoordinate;
                 double os = ((double)this.numAFOffset.Value) * MicronsToMeter;
                 // This inverts the step used by btnSetImagePlane: image plane = field focus Z +
                 // offset. Example: 100 µm + 12.5 µm moves to 112.5 µm.

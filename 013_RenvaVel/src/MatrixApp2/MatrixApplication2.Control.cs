@@ -740,9 +740,9 @@ namespace RenvaVel.MatrixApp2
 
                 // A stored interval of 0 is shown as 1. This keeps the control from offering a
                 // repeat interval of zero, for example when a template never set this value.
-                decimal value = scanningTemplate.DriftRepeatInterval;
-                if (value != 0)
-                    numDriftCompensationRepeatInterval.Value = value;
+                decimal driftRepeatInterval = scanningTemplate.DriftRepeatInterval;
+                if (driftRepeatInterval != 0)
+                    numDriftCompensationRepeatInterval.Value = driftRepeatInterval;
                 else
                     numDriftCompensationRepeatInterval.Value = 1;
 
@@ -756,9 +756,9 @@ namespace RenvaVel.MatrixApp2
                 numPumpDelay.Value = (decimal)scanningTemplate.PumpDelay;
                 numPumpTime.Value = (decimal)scanningTemplate.PumpTime;
                 // The pump interval follows the same rule as the drift interval: 0 is shown as 1.
-                int value2 = scanningTemplate.PumpRepeatInterval;
+                int pumpRepeatInterval = scanningTemplate.PumpRepeatInterval;
 
-                if (value2 != 0)
+                if (pumpRepeatInterval != 0)
                     numPumpRepeatInterval.Value = scanningTemplate.PumpRepeatInterval;
                 else
                     numPumpRepeatInterval.Value = 1;

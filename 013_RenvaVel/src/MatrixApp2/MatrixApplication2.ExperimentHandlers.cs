@@ -457,8 +457,8 @@ namespace RenvaVel.MatrixApp2
                 // The conversion goes through decimal for the NumericUpDown boxes. Assigning a
                 // value outside a box's Minimum to Maximum range throws
                 // ArgumentOutOfRangeException.
-                decimal value1 = (decimal)(stagePositonPoint.XPosition * MeterToMicrons);
-                decimal value2 = (decimal)(stagePositonPoint.YPosition * MeterToMicrons);
+                decimal startPtX = (decimal)(stagePositonPoint.XPosition * MeterToMicrons);
+                decimal startPtY = (decimal)(stagePositonPoint.YPosition * MeterToMicrons);
 
                 // Individual Start Coordinates
                 if (chkEnableIndividualStartCoordinates.Checked)
@@ -468,10 +468,10 @@ namespace RenvaVel.MatrixApp2
                     scanningTemplate.Matrix.Data[0][x - 1][y - 1][0][0].FieldXCoordinate = stagePositonPoint.XPosition;
                     scanningTemplate.Matrix.Data[0][x - 1][y - 1][0][0].FieldYCoordinate = stagePositonPoint.YPosition;
 
-                    numStartPtX2.Value = value1;
-                    numStartPtY2.Value = value2;
-                    numStartPtX.Value = value1;
-                    numStartPtY.Value = value2;
+                    numStartPtX2.Value = startPtX;
+                    numStartPtY2.Value = startPtY;
+                    numStartPtX.Value = startPtX;
+                    numStartPtY.Value = startPtY;
                     // After one well's start changes, the field positions within the wells are
                     // recomputed from the new start points.
                     ComputeNewScanMatrixFieldPositionsInWell();
@@ -491,10 +491,10 @@ namespace RenvaVel.MatrixApp2
                     scanningTemplate.Matrix.Data[0][0][0][0][0].FieldXCoordinate = stagePositonPoint.XPosition;
                     scanningTemplate.Matrix.Data[0][0][0][0][0].FieldYCoordinate = stagePositonPoint.YPosition;
 
-                    numStartPtX2.Value = value1;
-                    numStartPtY2.Value = value2;
-                    numStartPtX.Value = value1;
-                    numStartPtY.Value = value2;
+                    numStartPtX2.Value = startPtX;
+                    numStartPtY2.Value = startPtY;
+                    numStartPtX.Value = startPtX;
+                    numStartPtY.Value = startPtY;
                     scanningTemplate.SetCurrentScanField(0, 0, 0, 0, 0);
                 }
             }
