@@ -1245,18 +1245,18 @@ namespace LifFileBrowser
 
             //FW and Detector settings for stringXQuery nodes
             stringXQuery = "//ScannerSettingRecord[@Identifier='bWFIsFastFilterWheelEmission1']";
-            bool flag1 = GetVariantBool(stringXQuery, out FW1EmValueFound);
+            bool useFW1Emission = GetVariantBool(stringXQuery, out FW1EmValueFound);
 
             stringXQuery = "//ScannerSettingRecord[@Identifier='bWFIsFastFilterWheelEmission2']";
-            bool flag2 = GetVariantBool(stringXQuery, out FW2EmValueFound);
+            bool useFW2Emission = GetVariantBool(stringXQuery, out FW2EmValueFound);
 
             stringXQuery = "//ScannerSettingRecord[@Identifier='bWFIsFastFilterWheelExcitation1']";
-            bool flag3 = GetVariantBool(stringXQuery, out FW1ExcValueFound);
+            bool useFW1Excitation = GetVariantBool(stringXQuery, out FW1ExcValueFound);
 
             stringXQuery = "//ScannerSettingRecord[@Identifier='bWFIsFastFilterWheelExcitation2']";
-            bool flag4 = GetVariantBool(stringXQuery, out FW2ExcValueFound);
+            bool useFW2Excitation = GetVariantBool(stringXQuery, out FW2ExcValueFound);
 
-            if (!flag1 && !flag2 && !flag3 && !flag4)
+            if (!useFW1Emission && !useFW2Emission && !useFW1Excitation && !useFW2Excitation)
             {
                 return null;
             }
@@ -1269,30 +1269,30 @@ namespace LifFileBrowser
 
 
             //FW/DetectorSettingRecord values for stringXQuery nodes
-            if (flag1)
+            if (useFW1Emission)
             {
                 stringXQuery = "//ScannerSettingRecord[@Identifier='sWFC" + channelNum.ToString() + "FFWEmission1']";
-                FW1EmissionValue = GetVariantValue(stringXQuery, out flag1);
+                FW1EmissionValue = GetVariantValue(stringXQuery, out useFW1Emission);
             }
 
-            if (flag2)
+            if (useFW2Emission)
             {
                 stringXQuery = "//ScannerSettingRecord[@Identifier='sWFC" + channelNum.ToString() + "FFWEmission2']";
-                FW2EmissionValue = GetVariantValue(stringXQuery, out flag2);
+                FW2EmissionValue = GetVariantValue(stringXQuery, out useFW2Emission);
             }
-            if (flag3)
+            if (useFW1Excitation)
             {
                 stringXQuery = "//ScannerSettingRecord[@Identifier='sWFC" + channelNum.ToString() + "FFWExcitation1']";
-                FW1ExcitationValue = GetVariantValue(stringXQuery, out flag3);
+                FW1ExcitationValue = GetVariantValue(stringXQuery, out useFW1Excitation);
             }
 
-            if (flag4)
+            if (useFW2Excitation)
             {
                 stringXQuery = "//ScannerSettingRecord[@Identifier='sWFC" + channelNum.ToString() + "FFWExcitation2']";
-                FW2ExcitationValue = GetVariantValue(stringXQuery, out flag4);
+                FW2ExcitationValue = GetVariantValue(stringXQuery, out useFW2Excitation);
             }
 
-            if (!flag1 && !flag2 && !flag3 && !flag4)
+            if (!useFW1Emission && !useFW2Emission && !useFW1Excitation && !useFW2Excitation)
             {
                 return null;
             }

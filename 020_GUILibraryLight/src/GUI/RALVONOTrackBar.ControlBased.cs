@@ -397,7 +397,7 @@ namespace GUILibraryLight.GUI
 			if(m_RectTracker.Contains(new  System.Drawing.Point(e.X, e.Y)))
 			{
 				// save current mouse position
-				m_SavedPos = new System.Drawing.Point((int)e.X, (int)e.Y);
+				m_SavedPos = new System.Drawing.Point(e.X, e.Y);
 			
 
 				m_bMouseDown = true;
@@ -408,14 +408,14 @@ namespace GUILibraryLight.GUI
 				// min = horizontal: left border of thumb, vertical: upper border of thumb 
 				if (Orientation == Orientation.Horizontal)
 				{
-					int center = m_RectTracker.Left + (int)(m_RectTracker.Width / 2);
+					int center = m_RectTracker.Left + m_RectTracker.Width / 2;
 					// Storing where the pointer sits against the tracker centre keeps the tracker
 					// from jumping to the pointer when the drag starts.
 					offset = center - e.X;
 				}
 				else
 				{
-					int center = m_RectTracker.Top + (int)(m_RectTracker.Height / 2);
+					int center = m_RectTracker.Top + m_RectTracker.Height / 2;
 					// As in horizontal layout, the offset is the centre minus the pointer.
 					offset = center - e.Y;
 				}
