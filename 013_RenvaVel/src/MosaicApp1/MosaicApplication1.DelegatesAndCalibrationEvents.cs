@@ -52,9 +52,9 @@ namespace RenvaVel.MosaicApp1
             // Synchronized locks the whole instance, so adding and removing handlers is serialized
             // with every other synchronized member of this control.
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { kk += value; }
+            add { buttonLearnMosaicImgStartPointClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { kk -= value; }
+            remove { buttonLearnMosaicImgStartPointClickHandler -= value; }
         }
         /// <summary>
         /// Raises the learn-start event with the caller's sender and arguments. With no subscribers
@@ -62,9 +62,9 @@ namespace RenvaVel.MosaicApp1
         /// </summary>
         public void OnButtonLearnMosaicImgStartPointClick(object sender, System.EventArgs e)
         {
-            if (kk != null)
+            if (buttonLearnMosaicImgStartPointClickHandler != null)
             {
-                kk(sender, e);
+                buttonLearnMosaicImgStartPointClickHandler(sender, e);
             }
         }
 
@@ -79,18 +79,18 @@ namespace RenvaVel.MosaicApp1
         {
             // Same instance-wide lock as the other accessors in this region.
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { kl += value; }
+            add { buttonLearnMosaicImgEndPointClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { kl -= value; }
+            remove { buttonLearnMosaicImgEndPointClickHandler -= value; }
         }
         /// <summary>
         /// Raises the learn-end event. With no subscribers it does nothing.
         /// </summary>
         public void OnButtonLearnMosaicImgEndPointClick(object sender, System.EventArgs e)
         {
-            if (kl != null)
+            if (buttonLearnMosaicImgEndPointClickHandler != null)
             {
-                kl(sender, e);
+                buttonLearnMosaicImgEndPointClickHandler(sender, e);
             }
         }
 
@@ -105,18 +105,18 @@ namespace RenvaVel.MosaicApp1
         public event EventHandler ButtonMoveToMosaicImgStartPointClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { km += value; }
+            add { buttonMoveToMosaicImgStartPointClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { km -= value; }
+            remove { buttonMoveToMosaicImgStartPointClickHandler -= value; }
         }
         /// <summary>
         /// Raises the move-to-start event. With no subscribers it does nothing.
         /// </summary>
         public void OnButtonMoveToMosaicImgStartPointClick(object sender, System.EventArgs e)
         {
-            if (km != null)
+            if (buttonMoveToMosaicImgStartPointClickHandler != null)
             {
-                km(sender, e);
+                buttonMoveToMosaicImgStartPointClickHandler(sender, e);
             }
         }
 
@@ -130,18 +130,18 @@ namespace RenvaVel.MosaicApp1
         public event EventHandler ButtonMoveToMosaicImgEndPointClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { kn += value; }
+            add { buttonMoveToMosaicImgEndPointClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { kn -= value; }
+            remove { buttonMoveToMosaicImgEndPointClickHandler -= value; }
         }
         /// <summary>
         /// Raises the move-to-end event. With no subscribers it does nothing.
         /// </summary>
         public void OnButtonMoveToMosaicImgEndPointClick(object sender, System.EventArgs e)
         {
-            if (kn != null)
+            if (buttonMoveToMosaicImgEndPointClickHandler != null)
             {
-                kn(sender, e);
+                buttonMoveToMosaicImgEndPointClickHandler(sender, e);
             }
         }
 
@@ -156,9 +156,9 @@ namespace RenvaVel.MosaicApp1
         {
             // Same instance-wide lock as the other accessors in this region.
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ko += value; }
+            add { scanJobSelectedHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ko -= value; }
+            remove { scanJobSelectedHandler -= value; }
         }
         /// <summary>
         /// Raises the scan-job event with the caller's sender and arguments. With no subscribers it
@@ -166,9 +166,9 @@ namespace RenvaVel.MosaicApp1
         /// </summary>
         public void OnScanJobSelected(object sender, System.EventArgs e)
         {
-            if (ko != null)
+            if (scanJobSelectedHandler != null)
             {
-                ko(sender, e);
+                scanJobSelectedHandler(sender, e);
             }
         }
 

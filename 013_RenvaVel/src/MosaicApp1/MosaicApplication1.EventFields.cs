@@ -5,10 +5,10 @@ namespace RenvaVel.MosaicApp1
     /// </summary>
     public partial class MosaicApplication1
     {
-        private EventHandler kk;
-        private EventHandler kl;
-        private EventHandler km;
-        private EventHandler kn;
-        private EventHandler ko;
+        private EventHandler buttonLearnMosaicImgStartPointClickHandler;
+        private EventHandler buttonLearnMosaicImgEndPointClickHandler;
+        private EventHandler buttonMoveToMosaicImgStartPointClickHandler;
+        private EventHandler buttonMoveToMosaicImgEndPointClickHandler;
+        private EventHandler scanJobSelectedHandler;
     }
 }

@@ -5,29 +5,29 @@ namespace RenvaVel.MosaicApp3
     /// </summary>
     public partial class MosaicApplication3
     {
-        private EventHandler es;
-        private EventHandler et;
-        private EventHandler eu;
-        private EventHandler ev;
-        private EventHandler ew;
-        private EventHandler ex;
-        private EventHandler ey;
-        private EventHandler ez;
-        private EventHandler fa;
-        private EventHandler fb;
-        private EventHandler fc;
-        private EventHandler fd;
-        private EventHandler fe;
-        private EventHandler ff;
-        private EventHandler fg;
-        private EventHandler fh;
-        private EventHandler fi;
-        private EventHandler fj;
-        private EventHandler fk;
-        private EventHandler fl;
-        private EventHandler fm;
-        private EventHandler fn;
-        private EventHandler fo;
-        private EventHandler fp;
+        private EventHandler buttonStartScanClickHandler;
+        private EventHandler buttonPauseCalibrationScanClickHandler;
+        private EventHandler buttonPauseScanClickHandler;
+        private EventHandler buttonStopCalibrationScanClickHandler;
+        private EventHandler buttonStopScanClickHandler;
+        private EventHandler buttonTestAutofocusClickHandler;
+        private EventHandler autofocusJobSelectionChangedHandler;
+        private EventHandler buttonLiveScanClickHandler;
+        private EventHandler buttonSaveTemplateClickHandler;
+        private EventHandler buttonLoadTemplateClickHandler;
+        private EventHandler buttonLearnCurrentXYZClickHandler;
+        private EventHandler buttonFocusMapPatternClickHandler;
+        private EventHandler buttonDriftCompensationClickHandler;
+        private EventHandler buttonIndividualAFPointClickHandler;
+        private EventHandler buttonSetPumpPointClickHandler;
+        private EventHandler buttonSetAllZZeroClickHandler;
+        private EventHandler buttonSetZCurrentToAllHandler;
+        private EventHandler buttonSetZCurrentToWellHandler;
+        private EventHandler buttonLearnCurrentXYZHandler;
+        private EventHandler buttonLearnMosaicImgStartPointClickHandler;
+        private EventHandler buttonLearnMosaicImgEndPointClickHandler;
+        private EventHandler buttonMoveToMosaicImgStartPointClickHandler;
+        private EventHandler buttonMoveToMosaicImgEndPointClickHandler;
+        private EventHandler scanJobSelectedHandler;
     }
 }

@@ -36,7 +36,7 @@ namespace RenvaVel.MosaicApp3
                 // Delegate combination builds a new invocation list and stores it back in the
                 // field. The lock keeps two concurrent subscribers from both reading the old list
                 // and one of them being lost.
-                this.es += value;
+                this.buttonStartScanClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
@@ -44,7 +44,7 @@ namespace RenvaVel.MosaicApp3
             {
                 // Removing a handler that was never added leaves the list unchanged. If the same
                 // handler was added twice, one remove drops only its last occurrence.
-                this.es -= value;
+                this.buttonStartScanClickHandler -= value;
             }
         }
 
@@ -62,13 +62,13 @@ namespace RenvaVel.MosaicApp3
             // The raise methods take no lock, so the field is read here and read again on the
             // invoke below. The null check means a click with no subscriber is dropped silently
             // and throws nothing.
-            if (this.es != null)
+            if (this.buttonStartScanClickHandler != null)
             {
                 // The sender is passed through unchanged, so handlers see the original button (or
                 // whatever the caller passes), not this control, unless the caller passes this.
                 // Handlers run in subscription order on the caller's thread. An exception in one
                 // handler stops the ones after it and reaches the caller.
-                this.es(sender, e);
+                this.buttonStartScanClickHandler(sender, e);
             }
         }
 
@@ -85,13 +85,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.et += value;
+                this.buttonPauseCalibrationScanClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.et -= value;
+                this.buttonPauseCalibrationScanClickHandler -= value;
             }
         }
 
@@ -106,9 +106,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonPauseCalibrationScanClick(object sender, EventArgs e)
         {
-            if (this.et != null)
+            if (this.buttonPauseCalibrationScanClickHandler != null)
             {
-                this.et(sender, e);
+                this.buttonPauseCalibrationScanClickHandler(sender, e);
             }
         }
 
@@ -125,13 +125,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.eu += value;
+                this.buttonPauseScanClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.eu -= value;
+                this.buttonPauseScanClickHandler -= value;
             }
         }
 
@@ -146,9 +146,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonPauseScanClick(object sender, EventArgs e)
         {
-            if (this.eu != null)
+            if (this.buttonPauseScanClickHandler != null)
             {
-                this.eu(sender, e);
+                this.buttonPauseScanClickHandler(sender, e);
             }
         }
 
@@ -165,13 +165,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.ev += value;
+                this.buttonStopCalibrationScanClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.ev -= value;
+                this.buttonStopCalibrationScanClickHandler -= value;
             }
         }
 
@@ -186,9 +186,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonStopCalibrationScanClick(object sender, EventArgs e)
         {
-            if (this.ev != null)
+            if (this.buttonStopCalibrationScanClickHandler != null)
             {
-                this.ev(sender, e);
+                this.buttonStopCalibrationScanClickHandler(sender, e);
             }
         }
 
@@ -205,13 +205,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.ew += value;
+                this.buttonStopScanClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.ew -= value;
+                this.buttonStopScanClickHandler -= value;
             }
         }
 
@@ -226,9 +226,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonStopScanClick(object sender, EventArgs e)
         {
-            if (this.ew != null)
+            if (this.buttonStopScanClickHandler != null)
             {
-                this.ew(sender, e);
+                this.buttonStopScanClickHandler(sender, e);
             }
         }
 
@@ -245,13 +245,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.ex += value;
+                this.buttonTestAutofocusClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.ex -= value;
+                this.buttonTestAutofocusClickHandler -= value;
             }
         }
 
@@ -266,9 +266,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonTestAutofocusClick(object sender, EventArgs e)
         {
-            if (this.ex != null)
+            if (this.buttonTestAutofocusClickHandler != null)
             {
-                this.ex(sender, e);
+                this.buttonTestAutofocusClickHandler(sender, e);
             }
         }
 
@@ -285,13 +285,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.ey += value;
+                this.autofocusJobSelectionChangedHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.ey -= value;
+                this.autofocusJobSelectionChangedHandler -= value;
             }
         }
 
@@ -306,9 +306,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnAutofocusJobSelectionChanged(object sender, EventArgs e)
         {
-            if (this.ey != null)
+            if (this.autofocusJobSelectionChangedHandler != null)
             {
-                this.ey(sender, e);
+                this.autofocusJobSelectionChangedHandler(sender, e);
             }
         }
 
@@ -325,13 +325,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.ez += value;
+                this.buttonLiveScanClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.ez -= value;
+                this.buttonLiveScanClickHandler -= value;
             }
         }
 
@@ -346,9 +346,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonLiveScanClick(object sender, EventArgs e)
         {
-            if (this.ez != null)
+            if (this.buttonLiveScanClickHandler != null)
             {
-                this.ez(sender, e);
+                this.buttonLiveScanClickHandler(sender, e);
             }
         }
 
@@ -365,13 +365,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.fa += value;
+                this.buttonSaveTemplateClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.fa -= value;
+                this.buttonSaveTemplateClickHandler -= value;
             }
         }
 
@@ -386,9 +386,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonSaveTemplateClick(object sender, EventArgs e)
         {
-            if (this.fa != null)
+            if (this.buttonSaveTemplateClickHandler != null)
             {
-                this.fa(sender, e);
+                this.buttonSaveTemplateClickHandler(sender, e);
             }
         }
 
@@ -405,13 +405,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.fb += value;
+                this.buttonLoadTemplateClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.fb -= value;
+                this.buttonLoadTemplateClickHandler -= value;
             }
         }
 
@@ -426,9 +426,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonLoadTemplateClick(object sender, EventArgs e)
         {
-            if (this.fb != null)
+            if (this.buttonLoadTemplateClickHandler != null)
             {
-                this.fb(sender, e);
+                this.buttonLoadTemplateClickHandler(sender, e);
             }
         }
 
@@ -445,13 +445,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.fc += value;
+                this.buttonLearnCurrentXYZClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.fc -= value;
+                this.buttonLearnCurrentXYZClickHandler -= value;
             }
         }
 
@@ -466,9 +466,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonLearnCurrentXYZClick(object sender, EventArgs e)
         {
-            if (this.fc != null)
+            if (this.buttonLearnCurrentXYZClickHandler != null)
             {
-                this.fc(sender, e);
+                this.buttonLearnCurrentXYZClickHandler(sender, e);
             }
         }
 
@@ -485,13 +485,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.fd += value;
+                this.buttonFocusMapPatternClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.fd -= value;
+                this.buttonFocusMapPatternClickHandler -= value;
             }
         }
 
@@ -506,9 +506,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonFocusMapPatternClick(object sender, EventArgs e)
         {
-            if (this.fd != null)
+            if (this.buttonFocusMapPatternClickHandler != null)
             {
-                this.fd(sender, e);
+                this.buttonFocusMapPatternClickHandler(sender, e);
             }
         }
 
@@ -525,13 +525,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.fe += value;
+                this.buttonDriftCompensationClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.fe -= value;
+                this.buttonDriftCompensationClickHandler -= value;
             }
         }
 
@@ -546,9 +546,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonDriftCompensationClick(object sender, EventArgs e)
         {
-            if (this.fe != null)
+            if (this.buttonDriftCompensationClickHandler != null)
             {
-                this.fe(sender, e);
+                this.buttonDriftCompensationClickHandler(sender, e);
             }
         }
 
@@ -565,13 +565,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.ff += value;
+                this.buttonIndividualAFPointClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.ff -= value;
+                this.buttonIndividualAFPointClickHandler -= value;
             }
         }
 
@@ -586,9 +586,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonIndividualAFPointClick(object sender, EventArgs e)
         {
-            if (this.ff != null)
+            if (this.buttonIndividualAFPointClickHandler != null)
             {
-                this.ff(sender, e);
+                this.buttonIndividualAFPointClickHandler(sender, e);
             }
         }
 
@@ -605,13 +605,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.fg += value;
+                this.buttonSetPumpPointClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.fg -= value;
+                this.buttonSetPumpPointClickHandler -= value;
             }
         }
 
@@ -626,9 +626,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonSetPumpPointClick(object sender, EventArgs e)
         {
-            if (this.fg != null)
+            if (this.buttonSetPumpPointClickHandler != null)
             {
-                this.fg(sender, e);
+                this.buttonSetPumpPointClickHandler(sender, e);
             }
         }
 
@@ -645,13 +645,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.fh += value;
+                this.buttonSetAllZZeroClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.fh -= value;
+                this.buttonSetAllZZeroClickHandler -= value;
             }
         }
 
@@ -666,9 +666,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonSetAllZZeroClick(object sender, EventArgs e)
         {
-            if (this.fh != null)
+            if (this.buttonSetAllZZeroClickHandler != null)
             {
-                this.fh(sender, e);
+                this.buttonSetAllZZeroClickHandler(sender, e);
             }
         }
 
@@ -685,13 +685,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.fi += value;
+                this.buttonSetZCurrentToAllHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.fi -= value;
+                this.buttonSetZCurrentToAllHandler -= value;
             }
         }
 
@@ -706,9 +706,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonSetZCurrentToAll(object sender, EventArgs e)
         {
-            if (this.fi != null)
+            if (this.buttonSetZCurrentToAllHandler != null)
             {
-                this.fi(sender, e);
+                this.buttonSetZCurrentToAllHandler(sender, e);
             }
         }
 
@@ -725,13 +725,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.fj += value;
+                this.buttonSetZCurrentToWellHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.fj -= value;
+                this.buttonSetZCurrentToWellHandler -= value;
             }
         }
 
@@ -746,9 +746,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonSetZCurrentToWell(object sender, EventArgs e)
         {
-            if (this.fj != null)
+            if (this.buttonSetZCurrentToWellHandler != null)
             {
-                this.fj(sender, e);
+                this.buttonSetZCurrentToWellHandler(sender, e);
             }
         }
 
@@ -765,13 +765,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.fk += value;
+                this.buttonLearnCurrentXYZHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.fk -= value;
+                this.buttonLearnCurrentXYZHandler -= value;
             }
         }
 
@@ -786,9 +786,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnLearnCurrentXYZClick(object sender, EventArgs e)
         {
-            if (this.fk != null)
+            if (this.buttonLearnCurrentXYZHandler != null)
             {
-                this.fk(sender, e);
+                this.buttonLearnCurrentXYZHandler(sender, e);
             }
         }
 
@@ -805,13 +805,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.fl += value;
+                this.buttonLearnMosaicImgStartPointClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.fl -= value;
+                this.buttonLearnMosaicImgStartPointClickHandler -= value;
             }
         }
 
@@ -826,9 +826,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonLearnMosaicImgStartPointClick(object sender, EventArgs e)
         {
-            if (this.fl != null)
+            if (this.buttonLearnMosaicImgStartPointClickHandler != null)
             {
-                this.fl(sender, e);
+                this.buttonLearnMosaicImgStartPointClickHandler(sender, e);
             }
         }
 
@@ -845,13 +845,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.fm += value;
+                this.buttonLearnMosaicImgEndPointClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.fm -= value;
+                this.buttonLearnMosaicImgEndPointClickHandler -= value;
             }
         }
 
@@ -866,9 +866,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonLearnMosaicImgEndPointClick(object sender, EventArgs e)
         {
-            if (this.fm != null)
+            if (this.buttonLearnMosaicImgEndPointClickHandler != null)
             {
-                this.fm(sender, e);
+                this.buttonLearnMosaicImgEndPointClickHandler(sender, e);
             }
         }
 
@@ -885,13 +885,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.fn += value;
+                this.buttonMoveToMosaicImgStartPointClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.fn -= value;
+                this.buttonMoveToMosaicImgStartPointClickHandler -= value;
             }
         }
 
@@ -906,9 +906,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonMoveToMosaicImgStartPointClick(object sender, EventArgs e)
         {
-            if (this.fn != null)
+            if (this.buttonMoveToMosaicImgStartPointClickHandler != null)
             {
-                this.fn(sender, e);
+                this.buttonMoveToMosaicImgStartPointClickHandler(sender, e);
             }
         }
 
@@ -925,13 +925,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.fo += value;
+                this.buttonMoveToMosaicImgEndPointClickHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.fo -= value;
+                this.buttonMoveToMosaicImgEndPointClickHandler -= value;
             }
         }
 
@@ -946,9 +946,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnButtonMoveToMosaicImgEndPointClick(object sender, EventArgs e)
         {
-            if (this.fo != null)
+            if (this.buttonMoveToMosaicImgEndPointClickHandler != null)
             {
-                this.fo(sender, e);
+                this.buttonMoveToMosaicImgEndPointClickHandler(sender, e);
             }
         }
 
@@ -965,13 +965,13 @@ namespace RenvaVel.MosaicApp3
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.fp += value;
+                this.scanJobSelectedHandler += value;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.fp -= value;
+                this.scanJobSelectedHandler -= value;
             }
         }
 
@@ -986,9 +986,9 @@ namespace RenvaVel.MosaicApp3
         /// </param>
         public void OnScanJobSelected(object sender, EventArgs e)
         {
-            if (this.fp != null)
+            if (this.scanJobSelectedHandler != null)
             {
-                this.fp(sender, e);
+                this.scanJobSelectedHandler(sender, e);
             }
         }
 

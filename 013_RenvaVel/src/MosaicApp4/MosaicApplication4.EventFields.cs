@@ -8,30 +8,30 @@ namespace RenvaVel.MosaicApp4
     /// </summary>
     public partial class MosaicApplication4
     {
-        private EventHandler dg;
-        private EventHandler dh;
-        private EventHandler di;
-        private EventHandler dj;
-        private EventHandler dk;
-        private EventHandler dl;
-        private EventHandler dm;
-        private EventHandler dn;
-        private EventHandler dp;
-        private EventHandler dq;
-        private EventHandler dr;
-        private EventHandler ds;
-        private EventHandler dt;
-        private EventHandler du;
-        private EventHandler dv;
-        private EventHandler dw;
-        private EventHandler dx;
-        private EventHandler dy;
-        private EventHandler dz;
-        private EventHandler ea;
-        private EventHandler eb;
-        private EventHandler ec;
-        private EventHandler ed;
-        private EventHandler ee;
-        private EventHandler ef;
+        private EventHandler buttonStartCalibrationScanClickHandler;
+        private EventHandler buttonStartScanClickHandler;
+        private EventHandler buttonPauseCalibrationScanClickHandler;
+        private EventHandler buttonPauseScanClickHandler;
+        private EventHandler buttonStopCalibrationScanClickHandler;
+        private EventHandler buttonStopScanClickHandler;
+        private EventHandler buttonTestAutofocusClickHandler;
+        private EventHandler autofocusJobSelectionChangedHandler;
+        private EventHandler buttonLiveScanClickHandler;
+        private EventHandler buttonSaveTemplateClickHandler;
+        private EventHandler buttonLoadTemplateClickHandler;
+        private EventHandler buttonLearnCurrentXYZClickHandler;
+        private EventHandler buttonFocusMapPatternClickHandler;
+        private EventHandler buttonDriftCompensationClickHandler;
+        private EventHandler buttonIndividualAFPointClickHandler;
+        private EventHandler buttonSetPumpPointClickHandler;
+        private EventHandler buttonSetAllZZeroClickHandler;
+        private EventHandler buttonSetZCurrentToAllHandler;
+        private EventHandler buttonSetZCurrentToWellHandler;
+        private EventHandler buttonLearnCurrentXYZHandler;
+        private EventHandler buttonLearnMosaicImgStartPointClickHandler;
+        private EventHandler buttonLearnMosaicImgEndPointClickHandler;
+        private EventHandler buttonMoveToMosaicImgStartPointClickHandler;
+        private EventHandler buttonMoveToMosaicImgEndPointClickHandler;
+        private EventHandler scanJobSelectedHandler;
     }
 }

@@ -28,9 +28,9 @@ namespace RenvaVel.MosaicApp4
             // and no handler is lost. The same lock also covers every other synchronized accessor
             // on this control, so they all wait on one another.
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dg += value; }
+            add { buttonStartCalibrationScanClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dg -= value; }
+            remove { buttonStartCalibrationScanClickHandler -= value; }
         }
         /// <summary>
         /// The panel's own button handler calls this to forward the click to the host. Raising it
@@ -41,8 +41,8 @@ namespace RenvaVel.MosaicApp4
             // The null check keeps a click with no subscriber from throwing
             // NullReferenceException. This raiser is not synchronized, so it does not take the
             // lock the accessors hold.
-            if (dg != null)
-                dg(sender, e);
+            if (buttonStartCalibrationScanClickHandler != null)
+                buttonStartCalibrationScanClickHandler(sender, e);
         }
 
         /// <summary>
@@ -59,9 +59,9 @@ namespace RenvaVel.MosaicApp4
             // Runs under the same instance lock as every other synchronized accessor on this
             // control.
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dh += value; }
+            add { buttonStartScanClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dh -= value; }
+            remove { buttonStartScanClickHandler -= value; }
         }
         /// <summary>
         /// The sender passed in is handed on unchanged, so a handler sees the original control, not
@@ -69,8 +69,8 @@ namespace RenvaVel.MosaicApp4
         /// </summary>
         public void OnButtonStartScanClick(object sender, System.EventArgs e)
         {
-            if (dh != null)
-                dh(sender, e);
+            if (buttonStartScanClickHandler != null)
+                buttonStartScanClickHandler(sender, e);
         }
 
         /// <summary>
@@ -85,9 +85,9 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonPauseCalibrationScanClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { di += value; }
+            add { buttonPauseCalibrationScanClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { di -= value; }
+            remove { buttonPauseCalibrationScanClickHandler -= value; }
         }
         /// <summary>
         /// Forwards the pause click for the calibration scan. Its handler list is separate from the
@@ -95,8 +95,8 @@ namespace RenvaVel.MosaicApp4
         /// </summary>
         public void OnButtonPauseCalibrationScanClick(object sender, System.EventArgs e)
         {
-            if (di != null)
-                di(sender, e);
+            if (buttonPauseCalibrationScanClickHandler != null)
+                buttonPauseCalibrationScanClickHandler(sender, e);
         }
 
         [BrowsableAttribute(true)]
@@ -107,14 +107,14 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonPauseScanClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dj += value; }
+            add { buttonPauseScanClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dj -= value; }
+            remove { buttonPauseScanClickHandler -= value; }
         }
         public void OnButtonPauseScanClick(object sender, System.EventArgs e)
         {
-            if (dj != null)
-                dj(sender, e);
+            if (buttonPauseScanClickHandler != null)
+                buttonPauseScanClickHandler(sender, e);
         }
 
         /// <summary>
@@ -129,9 +129,9 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonStopCalibrationScanClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dk += value; }
+            add { buttonStopCalibrationScanClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dk -= value; }
+            remove { buttonStopCalibrationScanClickHandler -= value; }
         }
         /// <summary>
         /// If a handler throws, the handlers after it are not called and the exception reaches the
@@ -139,8 +139,8 @@ namespace RenvaVel.MosaicApp4
         /// </summary>
         public void OnButtonStopCalibrationScanClick(object sender, System.EventArgs e)
         {
-            if (dk != null)
-                dk(sender, e);
+            if (buttonStopCalibrationScanClickHandler != null)
+                buttonStopCalibrationScanClickHandler(sender, e);
         }
 
         [BrowsableAttribute(true)]
@@ -151,14 +151,14 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonStopScanClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dl += value; }
+            add { buttonStopScanClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dl -= value; }
+            remove { buttonStopScanClickHandler -= value; }
         }
         public void OnButtonStopScanClick(object sender, System.EventArgs e)
         {
-            if (dl != null)
-                dl(sender, e);
+            if (buttonStopScanClickHandler != null)
+                buttonStopScanClickHandler(sender, e);
         }
 
         /// <summary>
@@ -173,14 +173,14 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonTestAutofocusClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dm += value; }
+            add { buttonTestAutofocusClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dm -= value; }
+            remove { buttonTestAutofocusClickHandler -= value; }
         }
         public void OnButtonTestAutofocusClick(object sender, System.EventArgs e)
         {
-            if (dm != null)
-                dm(sender, e);
+            if (buttonTestAutofocusClickHandler != null)
+                buttonTestAutofocusClickHandler(sender, e);
         }
 
         /// <summary>
@@ -195,9 +195,9 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler AutofocusJobSelectionChanged
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dn += value; }
+            add { autofocusJobSelectionChangedHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dn -= value; }
+            remove { autofocusJobSelectionChangedHandler -= value; }
         }
         /// <summary>
         /// Forwards the selection change with the original sender and arguments, so the handler can
@@ -205,8 +205,8 @@ namespace RenvaVel.MosaicApp4
         /// </summary>
         public void OnAutofocusJobSelectionChanged(object sender, System.EventArgs e)
         {
-            if (dn != null)
-                dn(sender, e);
+            if (autofocusJobSelectionChangedHandler != null)
+                autofocusJobSelectionChangedHandler(sender, e);
         }
 
         [BrowsableAttribute(true)]
@@ -217,14 +217,14 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonLiveScanClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dp += value; }
+            add { buttonLiveScanClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dp -= value; }
+            remove { buttonLiveScanClickHandler -= value; }
         }
         public void OnButtonLiveScanClick(object sender, System.EventArgs e)
         {
-            if (dp != null)
-                dp(sender, e);
+            if (buttonLiveScanClickHandler != null)
+                buttonLiveScanClickHandler(sender, e);
         }
 
         /// <summary>
@@ -239,14 +239,14 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonSaveTemplateClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dq += value; }
+            add { buttonSaveTemplateClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dq -= value; }
+            remove { buttonSaveTemplateClickHandler -= value; }
         }
         public void OnButtonSaveTemplateClick(object sender, System.EventArgs e)
         {
-            if (dq != null)
-                dq(sender, e);
+            if (buttonSaveTemplateClickHandler != null)
+                buttonSaveTemplateClickHandler(sender, e);
         }
 
         [BrowsableAttribute(true)]
@@ -257,14 +257,14 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonLoadTemplateClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dr += value; }
+            add { buttonLoadTemplateClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dr -= value; }
+            remove { buttonLoadTemplateClickHandler -= value; }
         }
         public void OnButtonLoadTemplateClick(object sender, System.EventArgs e)
         {
-            if (dr != null)
-                dr(sender, e);
+            if (buttonLoadTemplateClickHandler != null)
+                buttonLoadTemplateClickHandler(sender, e);
         }
 
 
@@ -280,17 +280,17 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonLearnCurrentXYZClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ds += value; }
+            add { buttonLearnCurrentXYZClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ds -= value; }
+            remove { buttonLearnCurrentXYZClickHandler -= value; }
         }
         /// <summary>
         /// Raises only ButtonLearnCurrentXYZClick. OnLearnCurrentXYZClick raises the other event.
         /// </summary>
         public void OnButtonLearnCurrentXYZClick(object sender, System.EventArgs e)
         {
-            if (ds != null)
-                ds(sender, e);
+            if (buttonLearnCurrentXYZClickHandler != null)
+                buttonLearnCurrentXYZClickHandler(sender, e);
         }
 
         /// <summary>
@@ -304,14 +304,14 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonFocusMapPatternClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dt += value; }
+            add { buttonFocusMapPatternClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dt -= value; }
+            remove { buttonFocusMapPatternClickHandler -= value; }
         }
         public void OnButtonFocusMapPatternClick(object sender, System.EventArgs e)
         {
-            if (dt != null)
-                dt(sender, e);
+            if (buttonFocusMapPatternClickHandler != null)
+                buttonFocusMapPatternClickHandler(sender, e);
         }
 
         [BrowsableAttribute(true)]
@@ -322,14 +322,14 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonDriftCompensationClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { du += value; }
+            add { buttonDriftCompensationClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { du -= value; }
+            remove { buttonDriftCompensationClickHandler -= value; }
         }
         public void OnButtonDriftCompensationClick(object sender, System.EventArgs e)
         {
-            if (du != null)
-                du(sender, e);
+            if (buttonDriftCompensationClickHandler != null)
+                buttonDriftCompensationClickHandler(sender, e);
         }
 
         [BrowsableAttribute(true)]
@@ -340,14 +340,14 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonIndividualAFPointClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dv += value; }
+            add { buttonIndividualAFPointClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dv -= value; }
+            remove { buttonIndividualAFPointClickHandler -= value; }
         }
         public void OnButtonIndividualAFPointClick(object sender, System.EventArgs e)
         {
-            if (dv != null)
-                dv(sender, e);
+            if (buttonIndividualAFPointClickHandler != null)
+                buttonIndividualAFPointClickHandler(sender, e);
         }
 
         [BrowsableAttribute(true)]
@@ -358,14 +358,14 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonSetPumpPointClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dw += value; }
+            add { buttonSetPumpPointClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dw -= value; }
+            remove { buttonSetPumpPointClickHandler -= value; }
         }
         public void OnButtonSetPumpPointClick(object sender, System.EventArgs e)
         {
-            if (dw != null)
-                dw(sender, e);
+            if (buttonSetPumpPointClickHandler != null)
+                buttonSetPumpPointClickHandler(sender, e);
         }
 
         /// <summary>
@@ -380,14 +380,14 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonSetAllZZeroClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dx += value; }
+            add { buttonSetAllZZeroClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dx -= value; }
+            remove { buttonSetAllZZeroClickHandler -= value; }
         }
         public void OnButtonSetAllZZeroClick(object sender, System.EventArgs e)
         {
-            if (dx != null)
-                dx(sender, e);
+            if (buttonSetAllZZeroClickHandler != null)
+                buttonSetAllZZeroClickHandler(sender, e);
         }
 
         /// <summary>
@@ -402,14 +402,14 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonSetZCurrentToAll
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dy += value; }
+            add { buttonSetZCurrentToAllHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dy -= value; }
+            remove { buttonSetZCurrentToAllHandler -= value; }
         }
         public void OnButtonSetZCurrentToAll(object sender, System.EventArgs e)
         {
-            if (dy != null)
-                dy(sender, e);
+            if (buttonSetZCurrentToAllHandler != null)
+                buttonSetZCurrentToAllHandler(sender, e);
         }
 
         [BrowsableAttribute(true)]
@@ -420,14 +420,14 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonSetZCurrentToWell
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dz += value; }
+            add { buttonSetZCurrentToWellHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dz -= value; }
+            remove { buttonSetZCurrentToWellHandler -= value; }
         }
         public void OnButtonSetZCurrentToWell(object sender, System.EventArgs e)
         {
-            if (dz != null)
-                dz(sender, e);
+            if (buttonSetZCurrentToWellHandler != null)
+                buttonSetZCurrentToWellHandler(sender, e);
         }
 
         [BrowsableAttribute(true)]
@@ -438,9 +438,9 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonLearnCurrentXYZ
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ea += value; }
+            add { buttonLearnCurrentXYZHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ea -= value; }
+            remove { buttonLearnCurrentXYZHandler -= value; }
         }
         /// <summary>
         /// This method's name has no "Button" prefix, yet it raises ButtonLearnCurrentXYZ, so
@@ -448,8 +448,8 @@ namespace RenvaVel.MosaicApp4
         /// </summary>
         public void OnLearnCurrentXYZClick(object sender, System.EventArgs e)
         {
-            if (ea != null)
-                ea(sender, e);
+            if (buttonLearnCurrentXYZHandler != null)
+                buttonLearnCurrentXYZHandler(sender, e);
         }
 
         /// <summary>
@@ -464,9 +464,9 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonLearnMosaicImgStartPointClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { eb += value; }
+            add { buttonLearnMosaicImgStartPointClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { eb -= value; }
+            remove { buttonLearnMosaicImgStartPointClickHandler -= value; }
         }
         /// <summary>
         /// The learn and move-to actions for the start and end points each use a separate event. A
@@ -474,8 +474,8 @@ namespace RenvaVel.MosaicApp4
         /// </summary>
         public void OnButtonLearnMosaicImgStartPointClick(object sender, System.EventArgs e)
         {
-            if (eb != null)
-                eb(sender, e);
+            if (buttonLearnMosaicImgStartPointClickHandler != null)
+                buttonLearnMosaicImgStartPointClickHandler(sender, e);
         }
 
 
@@ -487,14 +487,14 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonLearnMosaicImgEndPointClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ec += value; }
+            add { buttonLearnMosaicImgEndPointClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ec -= value; }
+            remove { buttonLearnMosaicImgEndPointClickHandler -= value; }
         }
         public void OnButtonLearnMosaicImgEndPointClick(object sender, System.EventArgs e)
         {
-            if (ec != null)
-                ec(sender, e);
+            if (buttonLearnMosaicImgEndPointClickHandler != null)
+                buttonLearnMosaicImgEndPointClickHandler(sender, e);
         }
 
         [BrowsableAttribute(true)]
@@ -505,14 +505,14 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonMoveToMosaicImgStartPointClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ed += value; }
+            add { buttonMoveToMosaicImgStartPointClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ed -= value; }
+            remove { buttonMoveToMosaicImgStartPointClickHandler -= value; }
         }
         public void OnButtonMoveToMosaicImgStartPointClick(object sender, System.EventArgs e)
         {
-            if (ed != null)
-                ed(sender, e);
+            if (buttonMoveToMosaicImgStartPointClickHandler != null)
+                buttonMoveToMosaicImgStartPointClickHandler(sender, e);
         }
 
         [BrowsableAttribute(true)]
@@ -523,14 +523,14 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ButtonMoveToMosaicImgEndPointClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ee += value; }
+            add { buttonMoveToMosaicImgEndPointClickHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ee -= value; }
+            remove { buttonMoveToMosaicImgEndPointClickHandler -= value; }
         }
         public void OnButtonMoveToMosaicImgEndPointClick(object sender, System.EventArgs e)
         {
-            if (ee != null)
-                ee(sender, e);
+            if (buttonMoveToMosaicImgEndPointClickHandler != null)
+                buttonMoveToMosaicImgEndPointClickHandler(sender, e);
         }
 
         /// <summary>
@@ -545,14 +545,14 @@ namespace RenvaVel.MosaicApp4
         public event EventHandler ScanJobSelected
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ef += value; }
+            add { scanJobSelectedHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ef -= value; }
+            remove { scanJobSelectedHandler -= value; }
         }
         public void OnScanJobSelected(object sender, System.EventArgs e)
         {
-            if (ef != null)
-                ef(sender, e);
+            if (scanJobSelectedHandler != null)
+                scanJobSelectedHandler(sender, e);
         }
 
         #endregion
