@@ -104,7 +104,7 @@ namespace ImageProcessing
 					// The length grows by the spacing of the first input per added element.
 					if (n1 > 1)
 					{
-						pDim.Length = pDim.Length * (double)(n - 1) / (double)(n1 - 1);
+						pDim.Length = pDim.Length * (n - 1) / (n1 - 1);
 					}
 					pDim.NumberOfElements = n;
 				}
