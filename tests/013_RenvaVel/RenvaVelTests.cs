@@ -132,5 +132,47 @@ namespace Tests.RenvaVelTests
 				app.Dispose();
 			});
 		}
+
+		/// <summary>
+		/// Without the rubber band, the individual AF point and the pump point buttons toggle the
+		/// flag of their own on the current field, whatever its drift compensation flag is.
+		/// </summary>
+		[Theory]
+		[InlineData(typeof(RenvaVel.MatrixApp0.MatrixApplication0))]
+		[InlineData(typeof(RenvaVel.MatrixApp1.MatrixApplication1))]
+		[InlineData(typeof(RenvaVel.MatrixApp2.MatrixApplication2))]
+		[InlineData(typeof(RenvaVel.MatrixApp3.MatrixApplication3))]
+		[InlineData(typeof(RenvaVel.MatrixApp4.MatrixApplication4))]
+		[InlineData(typeof(RenvaVel.MosaicApp0.MosaicApplication0))]
+		[InlineData(typeof(RenvaVel.MosaicApp1.MosaicApplication1))]
+		[InlineData(typeof(RenvaVel.MosaicApp2.MosaicApplication2))]
+		[InlineData(typeof(RenvaVel.MosaicApp3.MosaicApplication3))]
+		[InlineData(typeof(RenvaVel.MosaicApp4.MosaicApplication4))]
+		public void IndividualAFAndPumpButtonsToggleTheirOwnFlag(Type appType)
+		{
+			UiThread.Run(() =>
+			{
+				var app = (System.Windows.Forms.UserControl)Activator.CreateInstance(appType);
+				var template = (ScanningTemplate)appType.GetProperty("ScanningTemplate").GetValue(app, null);
+				template.EnableRubberBand = false;
+				ScanField field = template.BlinkerField;
+				Action<string> click = name => appType
+					.GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(app, new object[] { app, EventArgs.Empty });
+
+				click("OnBtnIndividualAFPoint");
+				Assert.True(field.IsIndividualAutofocusScanField);
+				click("OnBtnIndividualAFPoint");
+				Assert.False(field.IsIndividualAutofocusScanField);
+
+				field.IsDriftCompensationField = true;
+				click("OnBtnSetPumpPoint");
+				Assert.True(field.IsPumpScanField);
+				click("OnBtnSetPumpPoint");
+				Assert.False(field.IsPumpScanField);
+				Assert.True(field.IsDriftCompensationField);
+				app.Dispose();
+			});
+		}
 	}
 }

@@ -715,7 +715,7 @@ namespace RenvaVel.MatrixApp0
 			{
 				if( !scanningTemplate.EnableRubberBand)
 				{
-					bool isDriftCompensationField = scanningTemplate.BlinkerField.IsDriftCompensationField;
+					bool isDriftCompensationField = scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
 					int slideNo = scanningTemplate.BlinkerField.SlideNo-1;
 					int fieldX = scanningTemplate.BlinkerField.FieldX-1;
 					int fieldY = scanningTemplate.BlinkerField.FieldY-1;
@@ -745,7 +745,7 @@ namespace RenvaVel.MatrixApp0
 			{
 				if( !scanningTemplate.EnableRubberBand)
 				{
-					bool isDriftCompensationField = scanningTemplate.BlinkerField.IsDriftCompensationField;
+					bool isDriftCompensationField = scanningTemplate.BlinkerField.IsPumpScanField;
 					int slideNo = scanningTemplate.BlinkerField.SlideNo-1;
 					int fieldX = scanningTemplate.BlinkerField.FieldX-1;
 					int fieldY = scanningTemplate.BlinkerField.FieldY-1;

@@ -739,7 +739,7 @@ namespace RenvaVel.MatrixApp1
         )
         {
             // Same index conversion and toggle rule as for drift compensation. The toggle is
-            // driven by the field's drift compensation flag.
+            // driven by the field's individual AF flag.
             OnBtnIndividualAFPointClick(sender, e);
 
             try
@@ -747,7 +747,7 @@ namespace RenvaVel.MatrixApp1
                 if (!scanningTemplate.EnableRubberBand)
                 {
                     // Set slide at 0 for user automation
-                    bool isManualEntry = scanningTemplate.BlinkerField.IsDriftCompensationField;
+                    bool isManualEntry = scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
                     int slideNo = scanningTemplate.BlinkerField.SlideNo - 1;
                     int fieldNo = scanningTemplate.BlinkerField.FieldX - 1;
                     int fieldCircularNo = scanningTemplate.BlinkerField.FieldY - 1;

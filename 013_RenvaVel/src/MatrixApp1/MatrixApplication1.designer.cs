@@ -247,7 +247,7 @@ namespace RenvaVel.MatrixApp1
 	        {
                 if (scanningTemplate.EnableRubberBand == false)
                 {
-                    var enableAFIndividualPoint = scanningTemplate.BlinkerField.IsDriftCompensationField;
+                    var enableAFIndividualPoint = scanningTemplate.BlinkerField.IsPumpScanField;
                     var slideNo = scanningTemplate.BlinkerField.SlideNo - 1;
                     var fieldX = scanningTemplate.BlinkerField.FieldX - 1;
                     var fieldY = scanningTemplate.BlinkerField.FieldY - 1;

@@ -28,7 +28,7 @@ namespace RenvaVel.MatrixApp2
             {
                 if (!this.scanningTemplate.EnableRubberBand)
                 {
-                    bool pump = this.scanningTemplate.BlinkerField.IsDriftCompensationField;
+                    bool pump = this.scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
                     // BlinkerField coordinates are 1-based and are shifted to 0-based indices
                     // here. Only the slide index is clamped below; well and field indices pass
                     // through as they are.
@@ -274,7 +274,7 @@ namespace RenvaVel.MatrixApp2
             {
                 if (!this.scanningTemplate.EnableRubberBand)
                 {
-                    bool pump = this.scanningTemplate.BlinkerField.IsDriftCompensationField;
+                    bool pump = this.scanningTemplate.BlinkerField.IsPumpScanField;
                     // Same 1-based to 0-based conversion and slide clamp as for individual AF
                     // points.
                     Int32 iSlide = this.scanningTemplate.BlinkerField.SlideNo - 1;

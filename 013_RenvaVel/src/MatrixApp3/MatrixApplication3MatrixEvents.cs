@@ -330,7 +330,7 @@ namespace RenvaVel.MatrixApp3
 			{
 				if (!scanningTemplate.EnableRubberBand)
 				{
-					var isDriftCompensationField = scanningTemplate.BlinkerField.IsDriftCompensationField;
+					var isDriftCompensationField = scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
 
 					var slideNo = scanningTemplate.BlinkerField.SlideNo - 1;
 					var fieldX = scanningTemplate.BlinkerField.FieldX - 1;
@@ -343,8 +343,7 @@ namespace RenvaVel.MatrixApp3
 				        slideNo = 0;
 				    }
 
-				    // The toggle value is the negated drift-compensation flag, not an autofocus
-				    // flag.
+				    // The toggle value is the negated individual autofocus flag.
 				    scanningTemplate.SetIndividualAFToField(slideNo, wellX, wellY, fieldX, fieldY, (!isDriftCompensationField));
 				}
 				else
@@ -555,7 +554,7 @@ namespace RenvaVel.MatrixApp3
 			{
 				if (!scanningTemplate.EnableRubberBand)
 				{
-					var isDriftCompensationField = scanningTemplate.BlinkerField.IsDriftCompensationField;
+					var isDriftCompensationField = scanningTemplate.BlinkerField.IsPumpScanField;
 
 					var slideNo = scanningTemplate.BlinkerField.SlideNo - 1;
 					var fieldX = scanningTemplate.BlinkerField.FieldX - 1;

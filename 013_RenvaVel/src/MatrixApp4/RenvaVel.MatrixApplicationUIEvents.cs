@@ -239,7 +239,7 @@ namespace RenvaVel.MatrixApp4
             {
                 if (! scanningTemplate.EnableRubberBand)   //SetIndividualAFToField
                 {
-                    bool isDriftCompensation = scanningTemplate.BlinkerField.IsDriftCompensationField;
+                    bool isDriftCompensation = scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
                     int slideNo =          scanningTemplate.BlinkerField.SlideNo - 1;
                     int fX =               scanningTemplate.BlinkerField.FieldX - 1;
                     int fY =               scanningTemplate.BlinkerField.FieldY - 1;
@@ -250,8 +250,7 @@ namespace RenvaVel.MatrixApp4
                         slideNo = 0;
                     }
                     
-                     // The toggle value is taken from IsDriftCompensationField, not from an AF
-                     // flag.
+                     // The toggle value is taken from IsIndividualAutofocusScanField.
                      scanningTemplate.SetIndividualAFToField(slideNo, wX, wY, fX, fY, ! isDriftCompensation);                      
                 }
                 else
@@ -276,7 +275,7 @@ namespace RenvaVel.MatrixApp4
             {
                 if (! scanningTemplate.EnableRubberBand)
                 {
-                    bool isDriftCompensation = scanningTemplate.BlinkerField.IsDriftCompensationField;
+                    bool isDriftCompensation = scanningTemplate.BlinkerField.IsPumpScanField;
                     int slideNo =          scanningTemplate.BlinkerField.SlideNo - 1;
                     int fX =               scanningTemplate.BlinkerField.FieldX - 1;
                     int fY =               scanningTemplate.BlinkerField.FieldY - 1;
@@ -288,7 +287,7 @@ namespace RenvaVel.MatrixApp4
                     }
 
                     // As in the AF handler, the pump toggle is the inverse of the
-                    // drift-compensation flag.
+                    // field's pump flag.
                     scanningTemplate.SetPumpToField(slideNo, wX, wY, fX, fY, ! isDriftCompensation);
                 }
                 else

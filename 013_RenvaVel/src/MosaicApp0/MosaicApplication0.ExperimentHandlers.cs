@@ -652,7 +652,7 @@ namespace RenvaVel.MosaicApp0
 				// Same single-field versus selection rule as drift compensation.
 				if (scanningTemplate.EnableRubberBand == false)
 				{
-					bool oldValue = scanningTemplate.BlinkerField.IsDriftCompensationField;
+					bool oldValue = scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
 					int slideNo = scanningTemplate.BlinkerField.SlideNo - 1;
 					int x = scanningTemplate.BlinkerField.FieldX - 1;
 					int y = scanningTemplate.BlinkerField.FieldY - 1;

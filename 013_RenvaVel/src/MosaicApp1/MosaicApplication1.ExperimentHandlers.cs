@@ -857,7 +857,7 @@ namespace RenvaVel.MosaicApp1
                 // OnBtnDriftCompensation.
                 if (scanningTemplate.EnableRubberBand == false)
                 {
-                    bool saveDriftState = scanningTemplate.BlinkerField.IsDriftCompensationField;
+                    bool saveDriftState = scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
 
                     int indexSlide = scanningTemplate.BlinkerField.SlideNo - 1;
                     int indexFieldX = scanningTemplate.BlinkerField.FieldX - 1;

@@ -292,9 +292,9 @@ namespace RenvaVel.MosaicApp2
             {
                 if (this.scanningTemplate.EnableRubberBand == false)
                 {
-                    // The toggle reads IsDriftCompensationField as the current state before
+                    // The toggle reads IsIndividualAutofocusScanField as the current state before
                     // inverting it.
-                    bool    IsAFPointField = this.scanningTemplate.BlinkerField.IsDriftCompensationField;
+                    bool    IsAFPointField = this.scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
                     int    z               = scanningTemplate.BlinkerField.SlideNo  - 1; if (z < 0) {z = 0;}
                     int    x               = scanningTemplate.BlinkerField.FieldX - 1;
                     int    y               = scanningTemplate.BlinkerField.FieldY - 1; 
@@ -570,7 +570,7 @@ namespace RenvaVel.MosaicApp2
             {
                 if (this.scanningTemplate.EnableRubberBand == false)
                 {
-                    bool   IsPumpDataField = scanningTemplate.BlinkerField.IsDriftCompensationField;
+                    bool   IsPumpDataField = scanningTemplate.BlinkerField.IsPumpScanField;
                     int    z               = scanningTemplate.BlinkerField.SlideNo  - 1; if (z < 0) {z = 0;}
                     int    x               = scanningTemplate.BlinkerField.FieldX - 1;
                     int    y               = scanningTemplate.BlinkerField.FieldY - 1; 

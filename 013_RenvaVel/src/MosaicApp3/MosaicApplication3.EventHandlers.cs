@@ -700,10 +700,10 @@ using Enumerations = RenvaVel.Common.Enumerations;
             try
             {
                 // Same 1-based to 0-based mapping as the drift handler. The toggle state is read
-                // from IsDriftCompensationField, not from an autofocus flag.
+                // from IsIndividualAutofocusScanField.
                 if (this.scanningTemplate.EnableRubberBand == false)
                 {
-                    bool act = this.scanningTemplate.BlinkerField.IsDriftCompensationField;
+                    bool act = this.scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
                     int slideNo = this.scanningTemplate.BlinkerField.SlideNo - 1;
                     int fX = this.scanningTemplate.BlinkerField.FieldX - 1;
                     int fY = this.scanningTemplate.BlinkerField.FieldY - 1;

@@ -403,9 +403,9 @@ namespace RenvaVel.MosaicApp4
             {
                 if (!scanningTemplate.EnableRubberBand)
                 {
-                    // The flag that is inverted here is read from the field's drift-compensation
+                    // The flag that is inverted here is read from the field's individual AF
                     // state.
-                    bool selected = scanningTemplate.BlinkerField.IsDriftCompensationField;
+                    bool selected = scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
                     int SlideNo = scanningTemplate.BlinkerField.SlideNo - 1;
                     int fieldX = scanningTemplate.BlinkerField.FieldX - 1;
                     int fieldY = scanningTemplate.BlinkerField.FieldY - 1;
@@ -633,9 +633,8 @@ namespace RenvaVel.MosaicApp4
             {
                 if (!scanningTemplate.EnableRubberBand)
                 {
-                    // The flag that is inverted here is read from the field's drift-compensation
-                    // state, as in the other field handlers.
-                    bool selected = scanningTemplate.BlinkerField.IsDriftCompensationField;
+                    // The flag that is inverted here is read from the field's pump state.
+                    bool selected = scanningTemplate.BlinkerField.IsPumpScanField;
                     int SlideNo = scanningTemplate.BlinkerField.SlideNo - 1;
                     int fieldX = scanningTemplate.BlinkerField.FieldX - 1;
                     int fieldY = scanningTemplate.BlinkerField.FieldY - 1;
