@@ -472,6 +472,52 @@ namespace Tests.VelmeTroTests
 		}
 	}
 
+	public class MultipleTrackBarTests
+	{
+		/// <summary>Value1 after the bottom (left) marker is grabbed at the given distances from its centre and dragged 40 pixels up (left).</summary>
+		private static int DraggedValue1(Orientation orientation, int across, int along)
+		{
+			int value = -1;
+			UiThread.Run(() =>
+			{
+				using (Form form = new Form())
+				{
+					LMSMultipleTrackBar bar = new LMSMultipleTrackBar();
+					bar.Orientation = orientation;
+					bar.Size = orientation == Orientation.Vertical ? new Size(40, 300) : new Size(300, 40);
+					bar.OuterMax1 = 255;
+					bar.OuterMax2 = 255;
+					bar.Value3 = 255;
+					bar.Value1 = 100;
+					form.Size = new Size(400, 400);
+					form.Controls.Add(bar);
+					form.Show();
+					bar.Refresh();
+					Rectangle marker = (Rectangle)typeof(LMSMultipleTrackBar).GetField("LeftMarkerRect", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(bar);
+					Point centre = new Point(marker.Left + marker.Width / 2, marker.Top + marker.Height / 2);
+					Point grab = orientation == Orientation.Vertical ? new Point(centre.X + across, centre.Y + along) : new Point(centre.X + along, centre.Y + across);
+					Point drop = orientation == Orientation.Vertical ? new Point(grab.X, grab.Y - 40) : new Point(grab.X - 40, grab.Y);
+					foreach (string name in new string[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+					{
+						Point at = name == "OnMouseDown" ? grab : drop;
+						typeof(LMSMultipleTrackBar).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new Type[] { typeof(MouseEventArgs) }, null)
+							.Invoke(bar, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+					}
+					value = bar.Value1;
+					form.Close();
+				}
+			});
+			return value;
+		}
+
+		[Fact]
+		public void MarkerDraggedTheSameDistanceEndsAtTheSameValueWhereverItWasGrabbed()
+		{
+			foreach (Orientation orientation in new Orientation[] { Orientation.Vertical, Orientation.Horizontal })
+				Assert.Equal(DraggedValue1(orientation, -3, -2), DraggedValue1(orientation, 3, 2));
+		}
+	}
+
 	public class LinkLabelTests
 	{
 		[Fact]

@@ -580,17 +580,21 @@ namespace VelmeTro.GUI
             {
                 m_bHitLeftMarker = true;
 
-                int x = LeftMarkerRect.Left + LeftMarkerRect.Width / 2;
-                // Offset from the marker centre to the grab point. Mouse-move adds it back, so the
-                // marker doesn't jump to the cursor when dragging starts.
-                offset = e.X - x;
+                // Offset from the grab point to the marker centre along the slider. Mouse-move adds
+                // it back, so the marker doesn't jump to the cursor when dragging starts.
+                if (this.Orientation == Orientation.Horizontal)
+                    offset = LeftMarkerRect.Left + LeftMarkerRect.Width / 2 - e.X;
+                else
+                    offset = LeftMarkerRect.Top + LeftMarkerRect.Height / 2 - e.Y;
             }
             else if (RectRight.Contains(new Point(e.X, e.Y)) && !m_bHideRightMarker && !m_bRightMarkerAutopos)
             {
                 m_bHitRightMarker = true;
 
-                int x = RightMarkerRect.Left + RightMarkerRect.Width / 2;
-                offset = e.X - x;
+                if (this.Orientation == Orientation.Horizontal)
+                    offset = RightMarkerRect.Left + RightMarkerRect.Width / 2 - e.X;
+                else
+                    offset = RightMarkerRect.Top + RightMarkerRect.Height / 2 - e.Y;
             }
 
             // A click away from the tracker and both markers sets Value2 directly. It returns
