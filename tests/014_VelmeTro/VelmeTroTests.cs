@@ -518,6 +518,41 @@ namespace Tests.VelmeTroTests
 		}
 	}
 
+	public class ComboBoxTests
+	{
+		[Fact]
+		public void EditedTextIsTakenWhenFocusMovesOnAndFocusStaysThere()
+		{
+			string text = null;
+			bool otherFocused = false;
+			UiThread.Run(() =>
+			{
+				using (Form form = new Form())
+				{
+					RALVONOComboBox combo = new RALVONOComboBox();
+					combo.ReadOnly = false;
+					TextBox other = new TextBox();
+					other.Top = 60;
+					form.Controls.Add(combo);
+					form.Controls.Add(other);
+					form.Show();
+					form.Activate();
+					combo.Focus();
+					Application.DoEvents();
+					Control box = (Control)typeof(RALVONOComboBox).GetField("textbox", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(combo);
+					box.Text = "Channel 2";
+					other.Focus();
+					Application.DoEvents();
+					text = combo.Text;
+					otherFocused = other.Focused;
+					form.Close();
+				}
+			});
+			Assert.Equal("Channel 2", text);
+			Assert.True(otherFocused);
+		}
+	}
+
 	public class LinkLabelTests
 	{
 		[Fact]

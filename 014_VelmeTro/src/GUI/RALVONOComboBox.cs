@@ -1025,7 +1025,9 @@ namespace VelmeTro.GUI
 			bool bTextFocused = textbox.Focused || label.Focused || this.Focused;
 			if( !bTextFocused )
 			{
+				m_bTextBoxChange = true;
 				Text = textbox.Text;
+				m_bTextBoxChange = false;
 				if( TextSubmitted != null )
 				{
 					System.EventArgs args = new EventArgs();
