@@ -175,13 +175,10 @@ namespace VelmeTro.GUI
 
 		private void lmstxtCellData_TextSubmitted(object sender, EventArgs e)
 		{
-			// This indexes the list before the count check below, so an empty selection list
-			// throws here.
-			RALVONODataElement cs = (RALVONODataElement)m_SelectedItemList[0];
-			cs.Text = lmstxtCellData.Text;
-			
 			if(m_SelectedItemList.Count>0)
 			{
+				RALVONODataElement cs = (RALVONODataElement)m_SelectedItemList[0];
+				cs.Text = lmstxtCellData.Text;
 				lmstxtCellData.Enabled = false;
 				lmstxtCellData.Visible = false;
 			}
