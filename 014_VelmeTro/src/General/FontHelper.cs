@@ -75,9 +75,8 @@
             			IntPtr data = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(byte)) * fontdata.Length);
             			Marshal.Copy(fontdata, 0, data, fontdata.Length);
             			m_PFC.AddMemoryFont(data, fontdata.Length);
-            			// The block is released right after AddMemoryFont, so the collection is
-            			// relied on not to read it again.
-            			Marshal.FreeHGlobal(data);
+            			// The block is never released: the collection reads the font from it for as
+            			// long as it lives.
             			
             			stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("VelmeTro.Resources.Unicb67.ttf");
             			fontdata = new byte[stream.Length];
@@ -85,7 +84,6 @@
             			data = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(byte)) * fontdata.Length);
             			Marshal.Copy(fontdata, 0, data, fontdata.Length);
             			m_PFC.AddMemoryFont(data, fontdata.Length);
-            			Marshal.FreeHGlobal(data);
             		}
 
             		static string m_FontName = "UniversCond";
