@@ -604,10 +604,10 @@ namespace Viewer
 							for (int i = imgDescription.NumberOfDimensions-1; i>=2; i--)
 							{
 								DMDimensionDescription dimDescr = imgDescription.GetDimDescription(i);
+								iDimensionsSize /= (int)dimDescr.NumberOfElements;
 								int iPos = ((int)position / iDimensionsSize);
 								aDimIndex.Add(iPos);
 								position -= iPos*iDimensionsSize;					
-								iDimensionsSize /= (int)dimDescr.NumberOfElements;
 							}
 							aDimIndex.Reverse();
 

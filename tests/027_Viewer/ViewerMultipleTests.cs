@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using CommonDataStructures.LUTs;
 using GUISubject.SubjectNodes;
+using HWServerConnection;
 using SoftwarePatterns;
 using TaldeVel;
 using Tests.ImageProcessingTests;
@@ -171,6 +172,48 @@ namespace Tests.ViewerTests
 				{
 					subject.FilterPlugins.Set(new ImageProcessing.FilterPlugin[0]);
 					subject.ActivePartitionIndex.Set(0);
+					SubjectManager.Update();
+					viewer.Dispose();
+				}
+			});
+		}
+
+		[Fact]
+		public void LiveScanFrameNumberSetsThePositionOfEachDimensionAboveThePlane()
+		{
+			UiThread.Run(() =>
+			{
+				GUISubject.DataManager.Instance.Init();
+				GUISubject.DataManager.Instance.DataContainer.SetTempDirPath(Path.GetTempPath());
+				// 1x1, three z planes at four time points
+				DMImageDescription desc = ImageProcessingFilterTests.MakeImage(1, 1, 3, 1, new byte[3]).GetImageDescription();
+				DMDimensionDescription t = new DMDimensionDescription();
+				t.DimID = EDimIdentifier.eDim_t;
+				t.NumberOfElements = 4;
+				t.MemoryIncrement = new DMMemoryIncrement(3, 0);
+				desc.AddDimDescription(t, true);
+				DMImage image = PutImageIntoAnExperiment(DMImage.CreateNewImage("scan", "", desc));
+
+				ServerStateNode_ScanUpdate scan = ServerStateNode_Root.Instance.Acquire.ScanUpdate;
+				ViewerControlDouble viewer = new ViewerControlDouble(EProcessViewerFlags.eScanEnabled);
+				try
+				{
+					// the viewer already shows frame 7 of the image when the scan reports it
+					DoubleViewerSubjectNode.Instance.InputElementID.Set(image.ElementID);
+					SubjectManager.Update();
+					DoubleViewerSubjectNode.Instance.CurrentImageFrameIndex.Set(7);
+					SubjectManager.Update();
+					((ITSubjectEntry<uint>)scan.CurrentDCImageID).Set((uint)image.ElementID);
+					((ITSubjectEntry<uint>)scan.CurrentFrameNr).Set((uint)7);
+					SubjectManager.Update();
+					// frame 7 is z plane 1 of time point 2, and the viewer stays on it
+					Assert.Equal(new int[] { 1, 2 }, DoubleViewerSubjectNode.Instance.CurrentDimPositions.Value);
+					Assert.Equal(7, DoubleViewerSubjectNode.Instance.CurrentImageFrameIndex.Value);
+				}
+				finally
+				{
+					((ITSubjectEntry<uint>)scan.CurrentDCImageID).Set((uint)0);
+					((ITSubjectEntry<uint>)scan.CurrentFrameNr).Set((uint)0);
 					SubjectManager.Update();
 					viewer.Dispose();
 				}
