@@ -250,7 +250,7 @@ namespace ImageProcessing
                             *((short*)(destFrame + destOffset + destDim0 * dim0DestDesc.MemoryIncrement.BytesInc)) = (short)((*((ushort*)(srcFrame + srcDim1 + destDim0 * dim0SrcDesc.MemoryIncrement.BytesInc)) & 4095) / 16);
                             break;
                         case 6: // 14 bit
-                            *((short*)(destFrame + destOffset + destDim0 * dim0DestDesc.MemoryIncrement.BytesInc)) = (short)((*((ushort*)(srcFrame + srcDim1 + destDim0 * dim0SrcDesc.MemoryIncrement.BytesInc)) & 16383) / 16);
+                            *((short*)(destFrame + destOffset + destDim0 * dim0DestDesc.MemoryIncrement.BytesInc)) = (short)((*((ushort*)(srcFrame + srcDim1 + destDim0 * dim0SrcDesc.MemoryIncrement.BytesInc)) & 16383) / 64);
                             break;
                         // Divides by 256 to keep the top byte, so 65535 becomes 255 and 300
                         // becomes 1.
