@@ -184,6 +184,7 @@ namespace ALRATO.IA
                     try
                     {
                         BinaryFormatter bf = new BinaryFormatter();
+                        bf.Binder = new ImageStackBinder();
                         obj = (IDCList)bf.Deserialize(fs);
                         fs.Close();
                         return true;
@@ -198,5 +199,23 @@ namespace ALRATO.IA
             }
             return false;
         }//end *Deserialize*        
+
+        /// <summary>
+        /// Binds only the types an image stack file holds; any other type is refused
+        /// </summary>
+        private sealed class ImageStackBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type type in new Type[] { typeof(IDCList), typeof(ImageMetaInfo), typeof(ImageMetaInfo[]), typeof(Bitmap), typeof(Bitmap[]) })
+                {
+                    if (type.FullName == typeName && type.Assembly.GetName().Name == new System.Reflection.AssemblyName(assemblyName).Name)
+                    {
+                        return type;
+                    }
+                }
+                throw new System.Runtime.Serialization.SerializationException("Type not allowed in an image stack: " + typeName);
+            }
+        }
     }
 }
