@@ -397,25 +397,23 @@ namespace CommonDataStructures
 							}
 							double range = ( 1L << (int)(m_Chan0.Resolution) ) - 1;
 							Value = m_Chan0.Min + Value / range * ( m_Chan0.Max - m_Chan0.Min );
-							// Min and max tracking runs only for unsigned data. For real data Min
-							// stays 0, so the first emitted point carries 0.
-							if( j == 0 )
+						}
+						if( j == 0 )
+						{
+							Min = Max = Value;
+							MinValueAxis = MaxValueAxis = AxisValue;
+						}
+						else
+						{
+							if( Min > Value )
 							{
-								Min = Max = Value;
-								MinValueAxis = MaxValueAxis = AxisValue;
+								Min = Value;
+								MinValueAxis = AxisValue;
 							}
-							else
+							if( Max < Value )
 							{
-								if( Min > Value )
-								{
-									Min = Value;
-									MinValueAxis = AxisValue;
-								}
-								if( Max < Value )
-								{
-									Max = Value;
-									MaxValueAxis = AxisValue;
-								}
+								Max = Value;
+								MaxValueAxis = AxisValue;
 							}
 						}
 						AccAxisValue += AxisValue;
