@@ -365,11 +365,11 @@ namespace LASAFApplication
             // Shutdown takes precedence over logoff when both are set.
             if (CommonDataStructures.AppEnvironment.ShutDownOnExit)
             {
-                System.Diagnostics.Process.Start("shutdown.exe", "-l");
+                System.Diagnostics.Process.Start("xpepm.exe", "-shutdown");
             }
             else if (CommonDataStructures.AppEnvironment.LogOffOnExit)
             {
-                System.Diagnostics.Process.Start("xpepm.exe", "-shutdown");
+                System.Diagnostics.Process.Start("shutdown.exe", "-l");
             }
 
             // Finalizers get a chance to run, and a short pause is given, before Environment.Exit
