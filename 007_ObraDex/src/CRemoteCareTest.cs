@@ -132,7 +132,7 @@ namespace ObraDex
         public string sNextExecution
         {
             // Gets the next remote care test time as a string.
-            get { return ConvertExecutionTimeToString(m_dtLastExecution); }
+            get { return ConvertExecutionTimeToString(dtNextExecution); }
 
             // Sets the next remote care test time via a string.
             set { m_dtLastExecution = ConvertStringToExecutionTime(value); }

@@ -59,5 +59,13 @@ namespace Tests.ObraDexTests
 			string stored = CRemoteCareTest.ConvertExecutionTimeToString(executed);
 			Assert.Equal(executed.DateTime, CRemoteCareTest.ConvertStringToExecutionTime(stored).DateTime);
 		}
+
+		[Fact]
+		public void NextExecutionStringOfADailyTestIsADayAfterTheLast()
+		{
+			DateTimeOffset executed = new DateTimeOffset(2020, 5, 4, 10, 30, 0, TimeSpan.Zero);
+			CRemoteCareTest test = new CRemoteCareTest("PMT", ERemoteCareTestResult.kSuccess, ERemoteCareEventType.kStartup, 10, executed, ERemoteCareOccurrenceType.kDaily);
+			Assert.Equal(CRemoteCareTest.ConvertExecutionTimeToString(executed.AddDays(1)), test.sNextExecution);
+		}
 	}
 }
