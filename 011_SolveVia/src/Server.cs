@@ -189,7 +189,7 @@ namespace SolveVia
             // The number counts every list slot, including null ones, so it matches the client
             // number given at accept.
             int clientNumber = 1;
-            foreach(Socket  job in  workerSocketList)
+            foreach(Socket  job in  workerSocketList.ToArray())
             {
                 if(job !=null && job.Connected)
                 {

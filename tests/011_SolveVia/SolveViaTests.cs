@@ -57,6 +57,39 @@ namespace Tests.SolveViaTests
 				server.StopListening();
 			}
 		}
+
+		[Fact]
+		public void BroadcastGoesOnWhenAClientConnectsDuringIt()
+		{
+			int port = FreePort();
+			Server server = new Server(port);
+			server.StartListening();
+			Client first = new Client("127.0.0.1", port);
+			Client second = new Client("127.0.0.1", port);
+			try
+			{
+				Assert.True(first.ConnectExt(), first.LastError);
+				for (int i = 0; i < 50 && server.CountOfConnetcedClients() == 0; i++)
+					Thread.Sleep(20);
+				// The second client connects while the broadcast is between two clients.
+				server.SendEvent += (s, e) =>
+				{
+					if (e.Message != "/command:start")
+						return;
+					Assert.True(second.ConnectExt(), second.LastError);
+					for (int i = 0; i < 50 && server.CountOfConnetcedClients() == 1; i++)
+						Thread.Sleep(20);
+				};
+				server.SendMsgToAllClients("/command:start");
+				Assert.Equal(2, server.CountOfConnetcedClients());
+			}
+			finally
+			{
+				first.Release();
+				second.Release();
+				server.StopListening();
+			}
+		}
 	}
 
 	public class XMLHelperTests
