@@ -136,6 +136,36 @@ namespace Tests.GUILogicTests
 			});
 		}
 
+		/// <summary>
+		/// The ATL Capture button with no block selected in the sequence list starts the server's
+		/// current block.
+		/// </summary>
+		[Fact]
+		public void ATLCaptureWithNoSelectedBlockStartsTheCurrentBlock()
+		{
+			ScanButtonLogic logic = null;
+			UiThread.Run(() =>
+			{
+				LicenseLiveTimeChecker.Init();
+				Assert.Equal(EInitServerResult.eOK, ServerInterface.Init());
+				Assert.True(ServerInterface.Instance().InitServerTree());
+				logic = new ScanButtonLogic();
+				logic.SetMasterControler(new ScanButtonMasterControlerDALNELIO());
+				Assert.Null(ServerStateNode_Root.Instance.Acquire.ATL.CurrentSequenceList.SelectedBlock);
+				CurrentScanButtonsSubjectNode.Instance.Capture.OnClick();
+			});
+
+			// The posted run command asks for a running scan.
+			Assert.True(WaitFor(() => ScanStateChecker.Instance.SendChange.Value));
+			UiThread.Run(() =>
+			{
+				ScanStateChecker.Instance.SendStopped();
+				logic.Dispose();
+				ServerInterface.DeInit();
+				LicenseLiveTimeChecker.Exit();
+			});
+		}
+
 		[Fact]
 		public void FLIMWizardHidesStartSeriesAndBestFocusUntilItEnds()
 		{

@@ -26,8 +26,8 @@ namespace GUILogic.ScanButton
 
         protected override void StartJob()
         {
-            // A selected marker block runs itself; for any other type the server's current block
-            // is run.
+            // A selected marker block runs itself; for any other type, or with no block selected,
+            // the server's current block is run.
             var selectedBlock = ServerStateNode_Root.Instance.Acquire.ATL.CurrentSequenceList.SelectedBlock;
 
 
@@ -35,7 +35,7 @@ namespace GUILogic.ScanButton
             {
                 CurrentDCObjectID = ExpTreeSubjectNode.Instance.SelectedElementID.Value,
                 ID =
-                    selectedBlock.Type.Value == (uint) EATLBlockType.ABT_Marker
+                    selectedBlock != null && selectedBlock.Type.Value == (uint) EATLBlockType.ABT_Marker
                         ? selectedBlock.BlockID.Value
                         : ServerStateNode_Root.Instance.Acquire.ATL.CurrentBlock.BlockID.Value
             };
