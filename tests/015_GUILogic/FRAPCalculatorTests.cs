@@ -39,7 +39,7 @@ namespace Tests.GUILogicTests
 				profile.Object = graph;
 
 				CalculatorFRAP calculator = new CalculatorFRAP(collection);
-				ArrayList tables = results.Select(new Hashtable { { "ROIs", "ROI 1" } }, "FRET_SE");
+				ArrayList tables = results.Select(new Hashtable { { "ROIs", "ROI 1" } }, "FRAP");
 				Assert.Single(tables);
 				FRAPTable table = (FRAPTable)((ResultObject)tables[0]).Object;
 				Assert.Equal(90.0, table.Pre.RealValue);
@@ -54,7 +54,7 @@ namespace Tests.GUILogicTests
 				preOnly.Add(new GraphValue { Value = 90, AxisIndex = 1 });
 				profile.Object = preOnly;
 				SoftwarePatterns.SubjectManager.Update();
-				Assert.Empty(results.Select(new Hashtable { { "ROIs", "ROI 1" } }, "FRET_SE"));
+				Assert.Empty(results.Select(new Hashtable { { "ROIs", "ROI 1" } }, "FRAP"));
 				calculator.Dispose();
 			});
 		}

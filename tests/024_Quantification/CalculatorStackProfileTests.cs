@@ -64,7 +64,7 @@ namespace Tests.QuantificationTests
 					QuanificationLogic.Instance.ImageDataCangendEntry.Value++;
 					SubjectManager.Update();
 					CalculatorFRAP frap = new CalculatorFRAP(collection);
-					ArrayList tables = results.Select(new Hashtable { { "ROIs", roi.Name } }, "FRET_SE");
+					ArrayList tables = results.Select(new Hashtable { { "ROIs", roi.Name } }, "FRAP");
 					frap.Dispose();
 					Assert.Single(tables);
 					FRAPTable table = (FRAPTable)((ResultObject)tables[0]).Object;

@@ -130,7 +130,7 @@ namespace GUILogic.Wizard.FRAPWizard {
                     table.LastPost.SetDouble(graph[graph.Count - 1].Value, "");
 
                     if (tableResult == null)
-                        tableResult = results.CreateResultObject(graphResultObject.SelectorMap, "FRET_SE");
+                        tableResult = results.CreateResultObject(graphResultObject.SelectorMap, "FRAP");
 
                     tableResult.Object = table;
 

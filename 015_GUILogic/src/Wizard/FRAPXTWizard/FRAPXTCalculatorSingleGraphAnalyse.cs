@@ -134,7 +134,7 @@ namespace GUILogic.Wizard.FRAPXTWizard
                     {
                         // The table result is created once and then reused, so updates overwrite
                         // its object instead of adding new results.
-                        tableResult = results.CreateResultObject(graphResultObject.SelectorMap, "FRET_SE");
+                        tableResult = results.CreateResultObject(graphResultObject.SelectorMap, "FRAP");
                     }
                     tableResult.Object = fretSe;
                     SubjectManager.Update();
