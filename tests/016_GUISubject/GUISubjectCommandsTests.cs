@@ -127,6 +127,53 @@ namespace Tests.GUISubjectTests
 			});
 		}
 
+		// The stage position an acquisition stores with an image.
+		private class StagePosition : DMAttachment
+		{
+			public double X;
+			public override string Name { get { return "HardwareSettingList"; } }
+			public override string Application { get { return "Tests"; } }
+			public override System.Xml.XmlElement ToXML()
+			{
+				System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+				doc.LoadXml("<Attachment><FilterSetting>" +
+					"<FilterSettingRecord ClassName=\"CXYZStage\" Attribute=\"XPos\" Variant=\"" + X.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"/>" +
+					"<FilterSettingRecord ClassName=\"CXYZStage\" Attribute=\"YPos\" Variant=\"0\"/></FilterSetting></Attachment>");
+				return doc.DocumentElement;
+			}
+			public override bool InitializeFromXML(System.Xml.XmlElement AttachmentNode) { return false; }
+		}
+
+		[Fact]
+		public void TileScanMergeOfAListMergedAgainWithSwappedAxesKeepsTheList()
+		{
+			UiThread.Run(() =>
+			{
+				DataContainer.Connect();
+				// The command keeps its log beside the program's.
+				SoftwarePatterns.DebugSystem.Init(Path.Combine(Path.GetTempPath(), "GUISubjectCommandsTests.log"));
+				DMExperiment exp = NewExperiment();
+				Notificator notificator = new Notificator();
+				CommandTileScanMerge cmd = new CommandTileScanMerge(notificator);
+				cmd.CollectionInfo = new CommandTileScanMerge.CollectionDescription();
+				cmd.CollectionInfo.Name = "Tiles";
+				for (int i = 0; i < 2; i++)
+				{
+					DMImage tile = RgbImage(exp, 10 * i, 1);
+					Assert.True(tile.SetAttachment(new StagePosition { X = 0.001 * i }, true));
+					cmd.CollectionInfo.IdList.Add(tile.ElementID);
+				}
+				cmd.TargetId = exp.ElementID;
+				Assert.True(cmd.Do());
+				cmd.SwapXY = true;
+				Assert.True(cmd.Do());
+				Assert.Empty(notificator.Messages);
+				Assert.Equal(2, cmd.CollectionInfo.IdList.Count);
+				cmd.Dispose();
+				exp.Delete();
+			});
+		}
+
 		[Fact]
 		public void RenameRefusesASiblingsName()
 		{

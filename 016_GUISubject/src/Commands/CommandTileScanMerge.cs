@@ -695,8 +695,9 @@ namespace GUISubject.Commands
         }
 
         /// <summary>
-        /// Reuses one filter across runs. A reset that removes its inputs also clears
-        /// idListLastProcessed, so a failure before this run finishes cannot leave a stale match.
+        /// Reuses one filter across runs. A reset that removes its inputs also drops
+        /// idListLastProcessed (it may be the caller's own list, which is left whole), so a failure
+        /// before this run finishes cannot leave a stale match.
         /// </summary>
         private void CreateOutputImage(List<int> idListVal, bool removeInputImages, List<XYImage> images, bool forNewLASAF, int xDist, int yDist)
         {
@@ -710,8 +711,8 @@ namespace GUISubject.Commands
             else
             {
                 MergeFilter.Reset(removeInputImages);
-                if (removeInputImages && idListLastProcessed != null)
-                    idListLastProcessed.Clear();
+                if (removeInputImages)
+                    idListLastProcessed = null;
             }
 
             // Constructed only to hook the filter progress up to the GUI progress entries.
