@@ -715,14 +715,14 @@ namespace RenvaVel.MatrixApp0
 			{
 				if( !scanningTemplate.EnableRubberBand)
 				{
-					bool isDriftCompensationField = scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
+					bool isIndividualAFField = scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
 					int slideNo = scanningTemplate.BlinkerField.SlideNo-1;
 					int fieldX = scanningTemplate.BlinkerField.FieldX-1;
 					int fieldY = scanningTemplate.BlinkerField.FieldY-1;
 					int wellX = scanningTemplate.BlinkerField.WellX-1;
 					int wellY = scanningTemplate.BlinkerField.WellY-1;
 					if(slideNo<0) slideNo=0; 
-					scanningTemplate.SetIndividualAFToField(slideNo,wellX, wellY, fieldX, fieldY, !isDriftCompensationField);
+					scanningTemplate.SetIndividualAFToField(slideNo,wellX, wellY, fieldX, fieldY, !isIndividualAFField);
 				}
 				else
 				{
@@ -745,14 +745,14 @@ namespace RenvaVel.MatrixApp0
 			{
 				if( !scanningTemplate.EnableRubberBand)
 				{
-					bool isDriftCompensationField = scanningTemplate.BlinkerField.IsPumpScanField;
+					bool isPumpField = scanningTemplate.BlinkerField.IsPumpScanField;
 					int slideNo = scanningTemplate.BlinkerField.SlideNo-1;
 					int fieldX = scanningTemplate.BlinkerField.FieldX-1;
 					int fieldY = scanningTemplate.BlinkerField.FieldY-1;
 					int wellX = scanningTemplate.BlinkerField.WellX-1;
 					int wellY = scanningTemplate.BlinkerField.WellY-1;
 					if(slideNo<0) slideNo=0; 
-					scanningTemplate.SetPumpToField(slideNo,wellX, wellY, fieldX, fieldY, !isDriftCompensationField);
+					scanningTemplate.SetPumpToField(slideNo,wellX, wellY, fieldX, fieldY, !isPumpField);
 				}
 				else
 				{

@@ -247,14 +247,14 @@ namespace RenvaVel.MatrixApp1
 	        {
                 if (scanningTemplate.EnableRubberBand == false)
                 {
-                    var enableAFIndividualPoint = scanningTemplate.BlinkerField.IsPumpScanField;
+                    var isPumpField = scanningTemplate.BlinkerField.IsPumpScanField;
                     var slideNo = scanningTemplate.BlinkerField.SlideNo - 1;
                     var fieldX = scanningTemplate.BlinkerField.FieldX - 1;
                     var fieldY = scanningTemplate.BlinkerField.FieldY - 1;
                     var wellX = scanningTemplate.BlinkerField.WellX - 1;
                     var wellY = scanningTemplate.BlinkerField.WellY - 1;
                     if (slideNo < 0) slideNo = 0;
-                    scanningTemplate.SetPumpToField(slideNo, wellX, wellY, fieldX, fieldY, !enableAFIndividualPoint);
+                    scanningTemplate.SetPumpToField(slideNo, wellX, wellY, fieldX, fieldY, !isPumpField);
                 }
                 else
                 {

@@ -28,7 +28,7 @@ namespace RenvaVel.MatrixApp2
             {
                 if (!this.scanningTemplate.EnableRubberBand)
                 {
-                    bool pump = this.scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
+                    bool isIndividualAF = this.scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
                     // BlinkerField coordinates are 1-based and are shifted to 0-based indices
                     // here. Only the slide index is clamped below; well and field indices pass
                     // through as they are.
@@ -44,7 +44,7 @@ namespace RenvaVel.MatrixApp2
                         iSlide = 0;
                     }
 
-                    this.scanningTemplate.SetIndividualAFToField(iSlide, wx, wy, x, y, !pump);
+                    this.scanningTemplate.SetIndividualAFToField(iSlide, wx, wy, x, y, !isIndividualAF);
                 }
                 else
                 {

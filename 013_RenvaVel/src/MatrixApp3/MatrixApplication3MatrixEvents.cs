@@ -330,7 +330,7 @@ namespace RenvaVel.MatrixApp3
 			{
 				if (!scanningTemplate.EnableRubberBand)
 				{
-					var isDriftCompensationField = scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
+					var isIndividualAFField = scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
 
 					var slideNo = scanningTemplate.BlinkerField.SlideNo - 1;
 					var fieldX = scanningTemplate.BlinkerField.FieldX - 1;
@@ -344,7 +344,7 @@ namespace RenvaVel.MatrixApp3
 				    }
 
 				    // The toggle value is the negated individual autofocus flag.
-				    scanningTemplate.SetIndividualAFToField(slideNo, wellX, wellY, fieldX, fieldY, (!isDriftCompensationField));
+				    scanningTemplate.SetIndividualAFToField(slideNo, wellX, wellY, fieldX, fieldY, (!isIndividualAFField));
 				}
 				else
 					scanningTemplate.AssignIndividualAFToSelectedFields();
@@ -554,7 +554,7 @@ namespace RenvaVel.MatrixApp3
 			{
 				if (!scanningTemplate.EnableRubberBand)
 				{
-					var isDriftCompensationField = scanningTemplate.BlinkerField.IsPumpScanField;
+					var isPumpField = scanningTemplate.BlinkerField.IsPumpScanField;
 
 					var slideNo = scanningTemplate.BlinkerField.SlideNo - 1;
 					var fieldX = scanningTemplate.BlinkerField.FieldX - 1;
@@ -567,7 +567,7 @@ namespace RenvaVel.MatrixApp3
 				        slideNo = 0;
 				    }
 
-				    scanningTemplate.SetPumpToField(slideNo, wellX, wellY, fieldX, fieldY, (!isDriftCompensationField));
+				    scanningTemplate.SetPumpToField(slideNo, wellX, wellY, fieldX, fieldY, (!isPumpField));
 				}
 				else
 					scanningTemplate.AssignPumpDataToSelectedFields();

@@ -239,7 +239,7 @@ namespace RenvaVel.MatrixApp4
             {
                 if (! scanningTemplate.EnableRubberBand)   //SetIndividualAFToField
                 {
-                    bool isDriftCompensation = scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
+                    bool isIndividualAF = scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
                     int slideNo =          scanningTemplate.BlinkerField.SlideNo - 1;
                     int fX =               scanningTemplate.BlinkerField.FieldX - 1;
                     int fY =               scanningTemplate.BlinkerField.FieldY - 1;
@@ -251,7 +251,7 @@ namespace RenvaVel.MatrixApp4
                     }
                     
                      // The toggle value is taken from IsIndividualAutofocusScanField.
-                     scanningTemplate.SetIndividualAFToField(slideNo, wX, wY, fX, fY, ! isDriftCompensation);                      
+                     scanningTemplate.SetIndividualAFToField(slideNo, wX, wY, fX, fY, ! isIndividualAF);                      
                 }
                 else
                 {
@@ -275,7 +275,7 @@ namespace RenvaVel.MatrixApp4
             {
                 if (! scanningTemplate.EnableRubberBand)
                 {
-                    bool isDriftCompensation = scanningTemplate.BlinkerField.IsPumpScanField;
+                    bool isPump = scanningTemplate.BlinkerField.IsPumpScanField;
                     int slideNo =          scanningTemplate.BlinkerField.SlideNo - 1;
                     int fX =               scanningTemplate.BlinkerField.FieldX - 1;
                     int fY =               scanningTemplate.BlinkerField.FieldY - 1;
@@ -288,7 +288,7 @@ namespace RenvaVel.MatrixApp4
 
                     // As in the AF handler, the pump toggle is the inverse of the
                     // field's pump flag.
-                    scanningTemplate.SetPumpToField(slideNo, wX, wY, fX, fY, ! isDriftCompensation);
+                    scanningTemplate.SetPumpToField(slideNo, wX, wY, fX, fY, ! isPump);
                 }
                 else
                 {

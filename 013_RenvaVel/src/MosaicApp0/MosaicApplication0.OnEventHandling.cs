@@ -159,7 +159,7 @@ namespace RenvaVel.MosaicApp0
             {
                 if (!this.scanningTemplate.EnableRubberBand)
                 {
-                    Boolean isDriftFieldPresent = this.scanningTemplate.BlinkerField.IsPumpScanField;
+                    Boolean isPumpFieldPresent = this.scanningTemplate.BlinkerField.IsPumpScanField;
                     // The blinker field is numbered from 1 while SetPumpToField takes indices from
                     // 0. A slide number of 0 is clamped to index 0.
                     Int32 actWell = this.scanningTemplate.BlinkerField.SlideNo - 1;
@@ -170,7 +170,7 @@ namespace RenvaVel.MosaicApp0
                     if (actWell < 0)
                         actWell = 0;
                     // The last argument is false on a pump field.
-                    this.scanningTemplate.SetPumpToField(actWell, wX, wY, actLabTEKX, actLabTEKY, !isDriftFieldPresent);
+                    this.scanningTemplate.SetPumpToField(actWell, wX, wY, actLabTEKX, actLabTEKY, !isPumpFieldPresent);
                 }
                 else
                 {

@@ -857,7 +857,7 @@ namespace RenvaVel.MosaicApp1
                 // OnBtnDriftCompensation.
                 if (scanningTemplate.EnableRubberBand == false)
                 {
-                    bool saveDriftState = scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
+                    bool saveAFState = scanningTemplate.BlinkerField.IsIndividualAutofocusScanField;
 
                     int indexSlide = scanningTemplate.BlinkerField.SlideNo - 1;
                     int indexFieldX = scanningTemplate.BlinkerField.FieldX - 1;
@@ -870,7 +870,7 @@ namespace RenvaVel.MosaicApp1
 						indexSlide = 0;
 					}
 
-                    scanningTemplate.SetIndividualAFToField(indexSlide, indexWellX, indexWellY, indexFieldX, indexFieldY, !saveDriftState);
+                    scanningTemplate.SetIndividualAFToField(indexSlide, indexWellX, indexWellY, indexFieldX, indexFieldY, !saveAFState);
                 }
 
                 else

@@ -174,7 +174,7 @@ namespace RenvaVel.MosaicApp1
 				// only the blinking one.
 				if (!this.scanningTemplate.EnableRubberBand)
 				{
-					bool lIsDriftOrAFField = this.scanningTemplate.BlinkerField.IsPumpScanField;
+					bool lIsPumpField = this.scanningTemplate.BlinkerField.IsPumpScanField;
 					// Field, well and slide numbers from the blinking field are 1-based and
 					// SetPumpToField takes 0-based indices.
 					int lSlideNo = this.scanningTemplate.BlinkerField.SlideNo - 1;
@@ -190,7 +190,7 @@ namespace RenvaVel.MosaicApp1
 					}
 					
 					// The last argument is true only for fields that are not pump fields.
-					this.scanningTemplate.SetPumpToField(lSlideNo, lWellX, lWellY, lFieldX, lFieldY, !lIsDriftOrAFField);
+					this.scanningTemplate.SetPumpToField(lSlideNo, lWellX, lWellY, lFieldX, lFieldY, !lIsPumpField);
 				}
 				else
 				{

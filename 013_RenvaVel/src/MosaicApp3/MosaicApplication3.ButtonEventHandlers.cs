@@ -227,7 +227,7 @@ namespace RenvaVel.MosaicApp3
                 // field gets pump data.
                 if (scanningTemplate.EnableRubberBand == false)
                 {
-                    Boolean isDriftCompensationField = scanningTemplate.BlinkerField.IsPumpScanField;
+                    Boolean isPumpField = scanningTemplate.BlinkerField.IsPumpScanField;
 
                     // The field, well and slide numbers are one-based here, and SetPumpToField
                     // takes zero-based indices. Only the slide index is clamped at zero. A field
@@ -248,7 +248,7 @@ namespace RenvaVel.MosaicApp3
                     scanningTemplate.SetPumpToField(CurrentSlideNumberOnDevice,
                                                     currentWellX, currentWellY,
                                                     currentFieldX, currentFieldY,
-                                                    ! isDriftCompensationField);
+                                                    ! isPumpField);
                 }
                 else
                 {
