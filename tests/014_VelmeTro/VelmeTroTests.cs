@@ -212,6 +212,37 @@ namespace Tests.VelmeTroTests
 			// Dimmed to 110 and half covering white gives about 182; an opaque pixel gives 110.
 			Assert.InRange(drawn.R, 170, 195);
 		}
+
+		[Fact]
+		public void DefaultFontStaysUsableAfterTheSizeChanges()
+		{
+			Font font = FontHelper.GetDefaultFont();
+			FontHelper.IncreaseFontSize();
+			FontHelper.DecreaseFontSize();
+			using (Bitmap bitmap = new Bitmap(10, 10))
+			using (Graphics g = Graphics.FromImage(bitmap))
+				Assert.True(g.MeasureString("Text", font).Width > 0);
+		}
+	}
+
+	public class WorkflowBarTests
+	{
+		[Fact]
+		public void RemovedWorkflowItemLeavesNoGap()
+		{
+			int firstX = 0, secondX = 0;
+			UiThread.Run(() =>
+			{
+				RALVONOWorkflowBar bar = new RALVONOWorkflowBar();
+				WorkflowItem first = new WorkflowItem(), second = new WorkflowItem();
+				bar.WorkflowItems.Add(first);
+				bar.WorkflowItems.Add(second);
+				firstX = first.m_LabelRectangle.X;
+				bar.WorkflowItems.Remove(first);
+				secondX = second.m_LabelRectangle.X;
+			});
+			Assert.Equal(firstX, secondX);
+		}
 	}
 
 	public class TextBoxTests

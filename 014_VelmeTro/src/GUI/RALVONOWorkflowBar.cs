@@ -349,7 +349,7 @@ namespace VelmeTro.GUI
             m_Items = new WorkflowItemCollection(this);
             m_Items.Inserted += new CollectionWithEvents.CollectionChange(OnInsertedItem);
             m_Items.Inserting += new CollectionWithEvents.CollectionChange(OnInsertingItem);
-            m_Items.Removing += new CollectionWithEvents.CollectionChange(OnRemovingItem);
+            m_Items.Removed += new CollectionWithEvents.CollectionChange(OnRemovingItem);
             m_Items.Cleared +=new CollectionWithEvents.CollectionClear(OnClearedItems);
 
 			// Set standard values
@@ -1399,15 +1399,14 @@ namespace VelmeTro.GUI
         }
 
         /// <summary>
-        /// Observer for the removing event of the CollectonWithEvents. Updates 
+        /// Observer for the removed event of the CollectonWithEvents. Updates 
         /// the regions in order to remove the item from the client.
         /// </summary>
         /// <param name="index">Index where an item is removed.</param>
         /// <param name="sender">Only for internal use.</param>
         protected void OnRemovingItem(int index, object sender)
         {
-            // This runs before removal, so the removed item is still part of this layout. No
-            // observer recalculates after the removal.
+            // This runs after the removal, so the remaining items close the gap.
             CalculateItemRegions();
             Invalidate();
         }

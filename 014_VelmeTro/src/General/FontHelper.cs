@@ -145,18 +145,14 @@
             		public static void DecreaseFontSize()
             		{
             			// No lower bound is applied; forty decreases bring the size to zero and
-            			// the Font constructor then throws, after the old font has already been
-            			// disposed.
+            			// the Font constructor then throws. The old font is not disposed, as
+            			// controls may still hold the instance returned by GetDefaultFont.
             			FontSize -= 0.2f;
-            			// Disposing the shared font invalidates any control that still references
-            			// the instance returned by GetDefaultFont.
-            			DynamicFont.Dispose();
             			DynamicFont = new Font(GetFontAtIndex(FontIndex), FontSize);
             		}
             		public static void IncreaseFontSize()
             		{
             			FontSize += 0.2f;
-            			DynamicFont.Dispose();
             			DynamicFont = new Font(GetFontAtIndex(FontIndex), FontSize);
             		}
             		static string GetFontAtIndex(int FontIndex)
@@ -171,7 +167,6 @@
             		{
             			try
             			{
-            				DynamicFont.Dispose();
             				DynamicFont = new Font(GetFontAtIndex(++FontIndex), FontSize);
             			}
             			catch(Exception ex)
@@ -184,7 +179,6 @@
             		{
             			try
             			{
-            				DynamicFont.Dispose();
             				DynamicFont = new Font(GetFontAtIndex(--FontIndex), FontSize);
             			}
             			catch(Exception ex)
