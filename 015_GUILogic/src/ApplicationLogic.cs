@@ -266,7 +266,7 @@ namespace GUILogic
             this.fcsBeamparkROIValidator = SubjectManager.CreateValidator("FCSBeamparkROIValidator");
             this.fcsBeamparkROIValidator.UpdateEvent += new ObserverUpdateHandler(this.OnUpdateFCSBeamparkROIValidator);
             this.fcsBeamparkROIValidator.Register(
-                ServerStateNode_Root.Instance.Confocal.ROIScan.CurrentDCROISetID);
+                ServerStateNode_Root.Instance.Confocal.ROIScan.CurrentDCBleachPointROISetID);
 
             this.cellManipulationROIValidator = SubjectManager.CreateValidator("CellManipulationROIValidator");
             this.cellManipulationROIValidator.UpdateEvent += new ObserverUpdateHandler(this.OnUpdateCellManipulationROIValidator);

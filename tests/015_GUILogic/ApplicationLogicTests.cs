@@ -10,6 +10,7 @@ using GUISubject.Interfaces;
 using GUISubject.SubjectNodes;
 using HWServerConnection;
 using SoftwarePatterns;
+using TaldeVel;
 using Xunit;
 
 namespace Tests.GUILogicTests
@@ -89,6 +90,29 @@ namespace Tests.GUILogicTests
 				finally
 				{
 					set.Clear();
+				}
+			});
+		}
+
+		[Fact]
+		public void FCSBeamparkSetFollowsTheServersBleachPointSet()
+		{
+			OnRunningLogic(() =>
+			{
+				ROISet points = ROIRepository.Instance.CreateROISet(EROIType.Point, EROIAction.All, EROITransformationType.Beampark, EROISetType.Multiple);
+				points.Add(new SingleROI(EROIType.Point, EROIAction.All, EROITransformationType.Beampark));
+				DMROISet dmSet = DMROISet.CreateNewROISet("Bleach points", new DMROISetDescription(true));
+				using (new ROIToDataContainerManager(points, dmSet))
+				{
+					SubjectManager.Update();
+					ServerStateNode_Root.Instance.Confocal.ROIScan.CurrentDCBleachPointROISetID.Set((uint)dmSet.ElementID);
+					SubjectManager.Update();
+					Assert.Single(ROIRepository.Instance.GetROISet(ROIRepository.ROISetID_FCSBeamparkROIScan));
+					// The selection the beampark set made is dropped for the tests after this one.
+					ROIRepository.Instance.GetROISet(ROIRepository.ROISetID_BeamparkROIScan).Clear();
+					SubjectManager.Update();
+					GUISubjectNode.Instance.SelectedRoiName.Set("");
+					SubjectManager.Update();
 				}
 			});
 		}
