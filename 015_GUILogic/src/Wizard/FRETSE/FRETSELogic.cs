@@ -788,6 +788,9 @@ namespace GUILogic.Wizard.FRETSE
         /// </summary>
         private void CalculateMeanIntensity()
         {
+            // Both images are disposed in the finally block, on every path.
+            DMImage shadingMatrix = null;
+            IImage image = null;
             try
             {                                
                 FRETSESubjectNode.Instance.ROIValueChannel1.Set(0.0);
@@ -800,12 +803,12 @@ namespace GUILogic.Wizard.FRETSE
                 // Only the first ROI in the set is measured.
                 ROI roi = currentROISet.Count > 0 ? (ROI)currentROISet[0] : null;
                 int shadingImageId = FRETSESubjectNode.Instance.ShadingImageMatrixId.Value;
-                DMImage shadingMatrix = shadingImageId != 0 ? DataManager.RetrieveImage(shadingImageId) : null;
+                shadingMatrix = shadingImageId != 0 ? DataManager.RetrieveImage(shadingImageId) : null;
 
                 if (roi == null)
                     return;
 
-                 IImage image = CreateSubImage();
+                 image = CreateSubImage();
                  if (image == null)
                     return;
 
@@ -852,6 +855,13 @@ namespace GUILogic.Wizard.FRETSE
                 DebugTracer tracer = new DebugTracer();
                 tracer.Write(ex);
                 tracer.Trace();
+            }
+            finally
+            {
+                if (shadingMatrix != null)
+                    shadingMatrix.Dispose();
+                if (image is IDisposable)
+                    ((IDisposable)image).Dispose();
             }
         }
 
