@@ -172,21 +172,23 @@ namespace ImageConversion
                     binaryStream.Write((short)0x100);//ElementNumber
                     UintLength              = (uint)sizeof(ushort);
                     binaryStream.Write(UintLength);
-                    // Bits Allocated is taken from the resolution of channel 0 for every channel
-                    // written, so all channels are assumed to share one bit depth.
-                    binaryStream.Write((ushort)imageDescription.GetChannelDescription(0).Resolution);
+                    // Bits Allocated follows the resolution of channel 0 for every channel
+                    // written, so all channels are assumed to share one bit depth. Pixels take 2
+                    // bytes once the resolution exceeds 8 bits, so 12 bits give 16.
+                    uint bytesPerPixel = imageDescription.GetChannelDescription(0).Resolution > 8 ? 2u : 1u;
+                    binaryStream.Write((ushort)(8 * bytesPerPixel));
 
                     binaryStream.Write((short)0x7FE0);//GroupNumber
                     binaryStream.Write((short)0);//ElementNumber
                     UintLength              = (uint)sizeof(uint);
                     binaryStream.Write(UintLength);
-                    // The pixel length is width × height × frames and does not include the 2-byte
-                    // factor applied below for resolutions above 8 bits. Example: 512×512 with 10
-                    // frames gives 2,621,440, and 2,621,448 once the 8 header bytes are added.
-                    binaryStream.Write((uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber)+8);
+                    // The pixel length is width × height × frames × bytes per pixel. Example:
+                    // 512×512 with 10 frames at 8 bits gives 2,621,440, and 2,621,448 once the 8
+                    // header bytes are added.
+                    binaryStream.Write((uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber * bytesPerPixel)+8);
                     binaryStream.Write((short)0x7FE0);//GroupNumber
                     binaryStream.Write((short)(0x10));//ElementNumber
-                    UintLength              = (uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber);
+                    UintLength              = (uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber * bytesPerPixel);
                     binaryStream.Write(UintLength);
                     
                     FrameFilter frameFilter = new FrameFilter();

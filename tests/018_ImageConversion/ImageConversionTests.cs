@@ -144,6 +144,28 @@ namespace Tests.ImageConversionTests
 		}
 
 		[Fact]
+		public void DicomExportOfATwelveBitImageDeclaresTwoBytesPerPixel()
+		{
+			DMImageDescription desc = new DMImageDescription();
+			desc.AddDimDescription(MakeDim(EDimIdentifier.eDim_x, 4, 2), true);
+			desc.AddDimDescription(MakeDim(EDimIdentifier.eDim_y, 3, 8), true);
+			DMChannelDescription ch = new DMChannelDescription();
+			ch.Resolution = 12;
+			ch.LUTName = "Gray";
+			desc.AddChannelDescription(ch, true);
+			DICOMExportFilter filter = new DICOMExportFilter(m_Folder, "");
+			filter.UseOverlay = false;
+			filter.ImageSource = DMImage.CreateNewImage("test", "", desc);
+			Save(filter);
+
+			byte[] bytes = File.ReadAllBytes(Directory.GetFiles(m_Folder, "*_ch00.dcm")[0]);
+			// Bits Allocated (0028,0100) and the length of the pixel data (7FE0,0010) that ends the file.
+			Assert.Equal(16, BitConverter.ToUInt16(bytes, 119));
+			Assert.Equal(24, BitConverter.ToInt32(bytes, 137));
+			Assert.Equal(141 + 24, bytes.Length);
+		}
+
+		[Fact]
 		public void RawExportWritesTheChannelBytes()
 		{
 			RawExportFilter filter = new RawExportFilter(m_Folder, "raw");
