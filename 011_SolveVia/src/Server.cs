@@ -393,8 +393,8 @@ namespace SolveVia
                 // Since the main Socket is now free, it can go back and wait for
                 // other clients who are attempting to connect
                 WaitForData(workerSocket, clientCount);
-                // If anything before this line throws, no further accept is posted and the server
-                // stops taking clients.
+                // A socket error before this line, such as a client that resets at once, posts
+                // the accept in the catch below, so the server goes on taking clients.
                 mainSocket.BeginAccept(new AsyncCallback(OnClientConnect), null);
             }
             catch (ObjectDisposedException )
@@ -404,6 +404,7 @@ namespace SolveVia
             catch (SocketException se)
             {
                 log.Write(se);
+                mainSocket.BeginAccept(new AsyncCallback(OnClientConnect), null);
             }
 
         }
