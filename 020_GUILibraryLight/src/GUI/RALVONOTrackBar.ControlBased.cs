@@ -580,9 +580,8 @@ namespace GUILibraryLight.GUI
 			}
 			else
 			{
-				// The vertical position is computed from Max, not from the distance between the
-				// value and Min.
-				m_TrackerPosition = m_RectRange.Bottom - (int)((m_tagParams.Max - (m_tagParams.m_fCurValue - m_tagParams.Min)) * m_MinorStep + 0.5f);
+				// Vertically Min is at the bottom, as in GetRangeValue.
+				m_TrackerPosition = m_RectRange.Bottom - (int)((m_tagParams.m_fCurValue - m_tagParams.Min) * m_MinorStep + 0.5f);
 				Invalidate();
 			}
 		}
