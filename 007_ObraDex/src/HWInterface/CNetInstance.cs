@@ -1698,12 +1698,13 @@ namespace ObraDex.HWInterface
                 // request asks for CountSamples*2 values.
                 Buffer = new byte[CountSamples * 8];
 
-                // Repeats the request for as long as the reply wait times out (a return of 0). If
-                // the device never answers, this loop does not end.
+                // Repeats the request while the reply wait times out (a return of 0), at most
+                // nRetries more times; if the device never answers, the result is -1.
+                int nRetries = 2;
                 do
                 {
                     ret = ReceiveBytesAsync("GPSD " + (CountSamples * 2) + "\r\n", ref Buffer);
-                } while (ret == 0);
+                } while ((ret == 0) && (nRetries-- > 0));
                 if (ret > 0)
                 {
                     ind = 0;
