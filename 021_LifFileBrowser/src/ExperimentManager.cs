@@ -711,6 +711,7 @@ namespace LifFileBrowser
                         {
                             if (Info.FileName.CompareTo(FileName) == 0)
                             {
+                                Info.RemoveParentFolder();
                                 m_List.Remove(Info);
                                 break;
                             }

@@ -162,6 +162,17 @@ namespace Tests.LifFileBrowserTests
 					selection.SubFolder.Value = sub.CompleteFolder;
 					Assert.True(selection.CheckExperiment(sub.Experiments[0]));
 				});
+
+				// a file deleted after the index was written leaves the tree on the next scan
+				string index = Path.Combine(folder, "index.xml");
+				Func<bool> indexHoldsFile = () => { try { return File.ReadAllText(index).Contains("Exp5"); } catch (IOException) { return false; } };
+				for (int i = 0; i < 100 && !indexHoldsFile(); i++)
+					Thread.Sleep(100);
+				File.Delete(file);
+				UiThread.Run(() => manager.Create(FolderInfo.AssureTrailingSeparator(folder), index));
+				for (int i = 0; i < 100 && (!File.Exists(index) || indexHoldsFile()); i++)
+					Thread.Sleep(100);
+				Assert.Empty(manager.RootFolderInfo.ChildFolders[0].Experiments);
 			}
 			finally
 			{
