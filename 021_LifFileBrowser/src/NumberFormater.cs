@@ -537,7 +537,11 @@ namespace LifFileBrowser
 
             EnumSIPotentials eWantedPotenz = (EnumSIPotentials)RALVONOUnits.GetNextPotential(normed.Exponent);
 
-            return CreateFullSIString(eWantedPotenz, nPrecision);
+            double storedValue = m_Value;
+            m_Value = val;
+            string retString = CreateFullSIString(eWantedPotenz, nPrecision);
+            m_Value = storedValue;
+            return retString;
 
         }
         public string GetNiceValueMantisse(EnumSIPotentials eWantedPotenz, int nPrecision)

@@ -224,6 +224,14 @@ namespace Tests.LifFileBrowserTests
 		}
 
 		[Fact]
+		public void AFullStringShowsThePassedValue()
+		{
+			RALVONOQuantity quantity = new RALVONOQuantity(1, "m");
+			Assert.Equal("5 mm", quantity.CreateFullString(0.005, 0));
+			Assert.Equal(1, quantity.Value);
+		}
+
+		[Fact]
 		public void ImageSizeRuleAcceptsSmallAndRejectsLargeImages()
 		{
 			Start();
