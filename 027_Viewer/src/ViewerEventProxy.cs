@@ -213,7 +213,8 @@ namespace Viewer
     }
 
     /// <summary>
-    /// Removing a decorator that is not registered has no effect on the lists or the lock table.
+    /// Removing a decorator that is not registered has no effect on the lists. Any event the
+    /// decorator has locked is released.
     /// </summary>
     public void Unregister(Viewer.Decorator.BDecorator decorator)
     {
@@ -221,7 +222,7 @@ namespace Viewer
         ((ArrayList)(m_EventSetListeners[iEventSetID])).Remove(decorator);
 
       decorator.Disposed -= new EventHandler(OnDecoratorDisposed);
-      m_ExclusiveEventListeners.Remove(decorator);
+      UnlockEvents(decorator);
     }
 
     /*

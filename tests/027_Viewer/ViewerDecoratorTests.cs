@@ -62,5 +62,36 @@ namespace Tests.ViewerTests
 				}
 			});
 		}
+
+		private class CountingDecorator : BDecorator
+		{
+			public int MouseUps;
+
+			public CountingDecorator(Control control) : base(control) { }
+
+			public override void OnMouseUp(object sender, MouseEventArgs e) { MouseUps++; }
+		}
+
+		[Fact]
+		public void UnregisteredDecoratorNoLongerHoldsTheEventsItLocked()
+		{
+			UiThread.Run(() =>
+			{
+				using (TestDisplay display = new TestDisplay())
+				{
+					CountingDecorator locker = new CountingDecorator(display);
+					CountingDecorator other = new CountingDecorator(display);
+					display.EventProxy.RegisterDecoratorWithEventSet(locker, EDecoratorEventSet.eMouse);
+					display.EventProxy.RegisterDecoratorWithEventSet(other, EDecoratorEventSet.eMouse);
+					display.EventProxy.LockEvents(EDecoratorEvent.eMouseUp, locker);
+
+					display.EventProxy.Unregister(locker);
+					display.Mouse("up", 10, 10);
+
+					Assert.Equal(0, locker.MouseUps);
+					Assert.Equal(1, other.MouseUps);
+				}
+			});
+		}
 	}
 }
