@@ -63,6 +63,50 @@ namespace Tests.ViewerTests
 			});
 		}
 
+		[Fact]
+		public void CancelledDateDialogLeavesTheAnnotationSetAsItWas()
+		{
+			UiThread.Run(() =>
+			{
+				ROISet set = ROIRepository.Instance.CreateROISet(EROIType.Annotation, EROIAction.All, EROITransformationType.None, EROISetType.Single);
+				AnnotationROI existing = new AnnotationROI(EROIType.Annotation, EROIAction.All, EROITransformationType.None);
+				set.Add(existing);
+				ScaleTransform transform = new ScaleTransform();
+				transform.DrawingArea = new RectangleF(0, 0, 100, 100);
+				transform.WorldCoordinates = new RectangleF(0, 0, 10, 10);
+				ITSubjectEntry<EViewerROIMode> mode = GUISubject.SubjectNodes.MultipleViewerSubjectNode.Instance.RoiButtons.CurrentRoiAction;
+
+				using (TestDisplay display = new TestDisplay())
+				using (Timer timer = new Timer())
+				{
+					display.Size = new Size(100, 100);
+					CreatorAnnotationDate creator = new CreatorAnnotationDate(display, transform, set.ID, mode);
+					display.EventProxy.RegisterDecoratorWithEventSet(creator, EDecoratorEventSet.eMouse);
+					// the user cancels the date dialog as soon as it shows
+					timer.Interval = 50;
+					timer.Tick += delegate
+					{
+						foreach (Form open in Application.OpenForms)
+						{
+							if (open is Viewer.Forms.FormAnnDate && open.Visible)
+							{
+								timer.Stop();
+								open.DialogResult = DialogResult.Cancel;
+								return;
+							}
+						}
+					};
+					timer.Start();
+
+					display.Mouse("down", 20, 20);
+					display.Mouse("up", 20, 20);
+
+					Assert.Equal(1, set.Count);
+					Assert.Same(existing, set[0]);
+				}
+			});
+		}
+
 		private class CountingDecorator : BDecorator
 		{
 			public int MouseUps;

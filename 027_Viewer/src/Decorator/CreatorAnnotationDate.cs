@@ -65,21 +65,21 @@ namespace Viewer.Decorator
             {
                 m_NewROI = new AnnotationROI( EROIType.Annotation, EROIAction.All, m_RoiSet.ROITransformType );
                 // Must run before Vertices is set, since it recomputes m_WorldPoints to the final
-                // text size.
-                GetDateInput();
+                // text size. A cancelled dialog adds nothing.
+                if ( GetDateInput() ) {
+                    m_NewROI.Vertices = m_WorldPoints;
 
-                m_NewROI.Vertices = m_WorldPoints;
-
-                // A single-item set keeps at most one annotation, so an existing one is replaced
-                // instead of added to.
-                if ( m_RoiSet.ROISetType.Equals( EROISetType.Multiple ) ) {
-                    m_RoiSet.Add( m_NewROI );
-                } else {
-                    if (m_RoiSet.Count == 1) {
-                        m_RoiSet.RemoveAt(0);
+                    // A single-item set keeps at most one annotation, so an existing one is replaced
+                    // instead of added to.
+                    if ( m_RoiSet.ROISetType.Equals( EROISetType.Multiple ) ) {
                         m_RoiSet.Add( m_NewROI );
                     } else {
-                        m_RoiSet.Add( m_NewROI );
+                        if (m_RoiSet.Count == 1) {
+                            m_RoiSet.RemoveAt(0);
+                            m_RoiSet.Add( m_NewROI );
+                        } else {
+                            m_RoiSet.Add( m_NewROI );
+                        }
                     }
                 }
             }
@@ -141,7 +141,7 @@ namespace Viewer.Decorator
             return null;
         }
 
-        private void GetDateInput(  )
+        private bool GetDateInput(  )
         {
             DateTime currDateTime = GetImageDateTime();
 
@@ -162,7 +162,8 @@ namespace Viewer.Decorator
             Rectangle screenRect = m_AssociatedControl.RectangleToScreen( winRect );
             inputDialog.Location = new Point( screenRect.Left, screenRect.Top );
             
-            if ( inputDialog.ShowDialog() == DialogResult.OK ) {
+            bool ok = inputDialog.ShowDialog() == DialogResult.OK;
+            if ( ok ) {
                 string newDateTimeString = inputDialog.DateTimeString;
                 
                 m_NewROI.AnnText = newDateTimeString;
@@ -174,9 +175,8 @@ namespace Viewer.Decorator
                 
             }
             
-            // If the dialog is cancelled, width stays 400 and height 0, so the annotation is still
-            // stored with a flat rectangle and no entered text.
             CreateRectPoints( m_First, new PointF( m_RoiPoints[ 0 ].X + width, m_RoiPoints[ 0 ].Y + height ) );
+            return ok;
         }
 
         private DateTime GetImageDateTime()
