@@ -175,6 +175,40 @@ namespace Tests.GUISubjectTests
 		}
 
 		[Fact]
+		public void TileScanMergeOfAnImageWithWellsLoadsItsOwnWells()
+		{
+			UiThread.Run(() =>
+			{
+				DataContainer.Connect();
+				SoftwarePatterns.DebugSystem.Init(Path.Combine(Path.GetTempPath(), "GUISubjectCommandsWellTests.log"));
+				DMExperiment exp = NewExperiment();
+				// Two wells, no tiles, at one stage position; the next element lies elsewhere.
+				DMImage wells = ImageTests.MakeImage(4, 3, 2, 1, new byte[24]);
+				DMImageDescription desc = wells.GetImageDescription();
+				DMDimensionDescription well = desc.GetDimDescription(EDimIdentifier.eDim_z);
+				desc.RemoveDimDescription(EDimIdentifier.eDim_z);
+				well.DimID = EDimIdentifier.EDimWellID;
+				desc.AddDimDescription(well, true);
+				wells.SetImageDescription(desc);
+				exp.AddChild(wells);
+				Assert.True(wells.SetAttachment(new StagePosition { X = 0 }, true));
+				DMImage next = RgbImage(exp, 0, 1);
+				Assert.Equal(wells.ElementID + 1, next.ElementID);
+				Assert.True(next.SetAttachment(new StagePosition { X = 0.001 }, true));
+				Notificator notificator = new Notificator();
+				CommandTileScanMerge cmd = new CommandTileScanMerge(notificator);
+				cmd.CollectionInfo = new CommandTileScanMerge.CollectionDescription();
+				cmd.CollectionInfo.IdList.Add(wells.ElementID);
+				cmd.TargetId = exp.ElementID;
+				// Both wells share the image's stage position, so nothing is stitched.
+				Assert.False(cmd.Do());
+				Assert.Contains("No valid stage positions", Assert.Single(notificator.Messages));
+				cmd.Dispose();
+				exp.Delete();
+			});
+		}
+
+		[Fact]
 		public void RenameRefusesASiblingsName()
 		{
 			UiThread.Run(() =>

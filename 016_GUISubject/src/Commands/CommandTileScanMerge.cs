@@ -898,10 +898,11 @@ namespace GUISubject.Commands
                 if (newSubVolumeDim != EDimIdentifier.EDimNotUsed)
                 {
                     List<int> newIdListVal = new List<int>();
-                    // Expands a multi-volume image into consecutive pseudo IDs, so that a
-                    // recursive call can address its volumes.
+                    // Expands a multi-volume image into pseudo IDs (consecutive for tiles, encoded
+                    // through _LoopMultiplier for wells), so that a recursive call can address its
+                    // volumes.
                     for (int i = 0; i < (int)GetVolumeCount(data.Image, newSubVolumeDim); i++)
-                        newIdListVal.Add(tempId + i);
+                        newIdListVal.Add(newSubVolumeDim == EDimIdentifier.EDimWellID ? i * _LoopMultiplier + tempId : tempId + i);
 
                     MergeCollection(newIdListVal, obj.GetName(), newSubVolumeDim, resultImageList);
                     hasChildCollections = true;
