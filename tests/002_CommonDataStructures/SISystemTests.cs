@@ -14,6 +14,7 @@ namespace Tests.CommonDataStructuresTests
 			LMSQuantity q = new LMSQuantity(0.0000025, "m");
 			Assert.Equal("2.5 \u00b5m", q.ToString(EnumDataFormat.eSI));
 			Assert.Equal(-6, q.MagExponent);
+			Assert.Equal("5 mm", q.CreateFullString(0.005, 0));
 		}
 
 		[Fact]

@@ -582,7 +582,11 @@ namespace CommonDataStructures.SISystem
         {
             NormedDouble tmp = NormalizeDoubleValue( val , 0);
             EnumSIPotentials eWantedPotenz = (EnumSIPotentials) LMSUnits.GetNextPotential( tmp.Exponent );
-            return CreateFullSIString( eWantedPotenz, nPrecision );
+            double storedValue = m_Value;
+            m_Value = val;
+            String sRetVal = CreateFullSIString( eWantedPotenz, nPrecision );
+            m_Value = storedValue;
+            return sRetVal;
         }
         
         public String GetNiceValueMantisse(EnumSIPotentials eWantedPotenz , Int32 nPrecision)
