@@ -106,13 +106,23 @@ namespace Tests.GUILogicTests
 				{
 					SubjectManager.Update();
 					ServerStateNode_Root.Instance.Confocal.ROIScan.CurrentDCBleachPointROISetID.Set((uint)dmSet.ElementID);
-					SubjectManager.Update();
-					Assert.Single(ROIRepository.Instance.GetROISet(ROIRepository.ROISetID_FCSBeamparkROIScan));
-					// The selection the beampark set made is dropped for the tests after this one.
-					ROIRepository.Instance.GetROISet(ROIRepository.ROISetID_BeamparkROIScan).Clear();
-					SubjectManager.Update();
-					GUISubjectNode.Instance.SelectedRoiName.Set("");
-					SubjectManager.Update();
+					try
+					{
+						SubjectManager.Update();
+						Assert.Single(ROIRepository.Instance.GetROISet(ROIRepository.ROISetID_FCSBeamparkROIScan));
+					}
+					finally
+					{
+						// The server state outlives the data container: the set ID, the sets bound to
+						// it and the selection they made are dropped for the tests after this one.
+						ServerStateNode_Root.Instance.Confocal.ROIScan.CurrentDCBleachPointROISetID.Set(0);
+						SubjectManager.Update();
+						ROIRepository.Instance.GetROISet(ROIRepository.ROISetID_BeamparkROIScan).Clear();
+						ROIRepository.Instance.GetROISet(ROIRepository.ROISetID_FCSBeamparkROIScan).Clear();
+						SubjectManager.Update();
+						GUISubjectNode.Instance.SelectedRoiName.Set("");
+						SubjectManager.Update();
+					}
 				}
 			});
 		}
