@@ -184,8 +184,7 @@ namespace SolveVia
         [IsTested]
         public void SendMsgToAllClients(string msg)
         {
-            // ASCII turns characters outside 0–127 into '?', while receivers decode as UTF-8.
-            byte[] byData = System.Text.Encoding.ASCII.GetBytes(msg);
+            byte[] byData = System.Text.Encoding.UTF8.GetBytes(msg);
             // The number counts every list slot, including null ones, so it matches the client
             // number given at accept.
             int clientNumber = 1;
@@ -211,7 +210,7 @@ namespace SolveVia
         [IsTested]
         public void SendMsgToClient(string msg,int clientNumber)
         {
-            byte[] byData = System.Text.Encoding.ASCII.GetBytes(msg);
+            byte[] byData = System.Text.Encoding.UTF8.GetBytes(msg);
             // clientNumber is 1-based. Zero or a number past the count throws
             // ArgumentOutOfRangeException.
             Socket job = (Socket)workerSocketList[clientNumber-1 ];

@@ -59,6 +59,34 @@ namespace Tests.SolveViaTests
 		}
 
 		[Fact]
+		public void TextWithNonAsciiCharactersReachesTheClientIntact()
+		{
+			int port = FreePort();
+			Server server = new Server(port);
+			server.StartListening();
+			Client client = new Client("127.0.0.1", port);
+			string received = "";
+			client.ReceiveEvent += (s, e) => received += e.Message;
+			try
+			{
+				Assert.True(client.ConnectExt(), client.LastError);
+				for (int i = 0; i < 50 && server.CountOfConnetcedClients() == 0; i++)
+					Thread.Sleep(20);
+				server.SendMsgToAllClients("/relpath:Zelle_5µm_ä.xml");
+				server.SendMsgToClient("/name:Größe", 1);
+				for (int i = 0; i < 250 && !received.Contains("Größe"); i++)
+					Thread.Sleep(20);
+				Assert.Contains("/relpath:Zelle_5µm_ä.xml", received);
+				Assert.Contains("/name:Größe", received);
+			}
+			finally
+			{
+				client.Release();
+				server.StopListening();
+			}
+		}
+
+		[Fact]
 		public void BroadcastGoesOnWhenAClientConnectsDuringIt()
 		{
 			int port = FreePort();
