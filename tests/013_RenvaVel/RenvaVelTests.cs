@@ -67,6 +67,21 @@ namespace Tests.RenvaVelTests
 		{
 			Assert.Equal("abcdef ...", RenvaDex.MatchStringLength("abcdefghi jkl", 10));
 		}
+
+		/// <summary>
+		/// Saving a list whose item holds no ScanWell, such as a scan point list, reports failure.
+		/// </summary>
+		[Fact]
+		public void SaveMosaicListViewToXMLReportsAnItemWithoutScanWell()
+		{
+			string file = System.IO.Path.GetTempFileName();
+			var list = new System.Windows.Forms.ListView();
+			list.Items.Add("0").Tag = new ScanWell();
+			Assert.True(MatrixHelper.SaveMosaicListViewToXML(list, file));
+			list.Items.Add("1").Tag = new ScanField();
+			Assert.False(MatrixHelper.SaveMosaicListViewToXML(list, file));
+			System.IO.File.Delete(file);
+		}
 	}
 
 	public class ApplicationTests

@@ -112,9 +112,10 @@ namespace RenvaVel.Common
 		/// <summary>
 		/// This method saves the Mosaic Listview items to an xml file on the specified path
 		/// </summary>
+		/// <returns>false if the file could not be written whole</returns>
 		[IsTested]
         [Author("John Doe", Version = 1, Date = "12.08.2009")]
-        public static void SaveMosaicListViewToXML(ListView lstView, string fileName)
+        public static bool SaveMosaicListViewToXML(ListView lstView, string fileName)
 		{
 			string tempString = fileName;
 			try
@@ -140,8 +141,8 @@ namespace RenvaVel.Common
 						for (int i = 0; i < lstView.Items.Count; i++)
 						{
 							// Every item's Tag must hold a ScanWell. Any other object throws
-							// InvalidCastException, which the catch below absorbs, and the file
-							// may then stop part way through.
+							// InvalidCastException, which the catch below turns into false, and
+							// the file may then stop part way through.
 							ScanWell currWell = (ScanWell)lstView.Items[i].Tag;
 							writer.WriteStartElement("MosaicSection");
 
@@ -160,12 +161,14 @@ namespace RenvaVel.Common
 						writer.WriteEndDocument();
 					}
 				}
+				return true;
 			}
 			catch (Exception ex)
 			{
-				// Any failure, such as a bad path, denied access or a bad Tag, only reaches the
-				// console. The caller gets no result or exception.
+				// Any failure, such as a bad path, denied access or a bad Tag, reaches the
+				// console and the caller gets false.
 				Console.WriteLine(ex.ToString());
+				return false;
 			}
 		}
 		#endregion
