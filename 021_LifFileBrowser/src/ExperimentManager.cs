@@ -755,12 +755,22 @@ namespace LifFileBrowser
                             writer.WriteEndElement();
                             writer.Close();
 
-                            if (File.Exists(m_DataBaseFilePath))
+                            // An index that cannot be replaced (read-only or locked) is reported below,
+                            // and the temporary file is removed.
+                            try
                             {
-                                File.Delete(m_DataBaseFilePath);
-                            }
+                                if (File.Exists(m_DataBaseFilePath))
+                                {
+                                    File.Delete(m_DataBaseFilePath);
+                                }
 
-                            File.Move(TempFileName, m_DataBaseFilePath);
+                                File.Move(TempFileName, m_DataBaseFilePath);
+                            }
+                            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+                            {
+                                ErrorMessage = e.Message;
+                                File.Delete(TempFileName);
+                            }
                      }
                 }
             }

@@ -9,6 +9,7 @@ using CommonlLifeToolStuctures;
 using LifFileBrowser;
 using LifFileReader;
 using TaldeVel;
+using VelmeTro.GUI;
 using Xunit;
 
 namespace Tests.LifFileBrowserTests
@@ -173,6 +174,33 @@ namespace Tests.LifFileBrowserTests
 				for (int i = 0; i < 100 && (!File.Exists(index) || indexHoldsFile()); i++)
 					Thread.Sleep(100);
 				Assert.Empty(manager.RootFolderInfo.ChildFolders[0].Experiments);
+			}
+			finally
+			{
+				manager.Reset();
+				Directory.Delete(folder, true);
+			}
+		}
+
+		[Fact]
+		public void AnIndexThatCannotBeWrittenIsReported()
+		{
+			string folder = NewFolder();
+			ExperimentManager manager = new ExperimentManager();
+			try
+			{
+				// the index's folder is gone, so the written index cannot be moved into place
+				UiThread.Run(() => manager.Create(FolderInfo.AssureTrailingSeparator(folder), Path.Combine(folder, "gone", "index.xml")));
+				LMSMessageBox box = null;
+				for (int i = 0; i < 100 && box == null; i++)
+				{
+					Thread.Sleep(100);
+					foreach (Form open in Application.OpenForms)
+						if (open is LMSMessageBox && open.Visible)
+							box = (LMSMessageBox)open;
+				}
+				Assert.NotNull(box);
+				box.Invoke((MethodInvoker)box.Close);
 			}
 			finally
 			{
