@@ -547,6 +547,26 @@ namespace Tests.VelmeTroTests
 			foreach (Orientation orientation in new Orientation[] { Orientation.Vertical, Orientation.Horizontal })
 				Assert.Equal(DraggedValue1(orientation, -3, -2), DraggedValue1(orientation, 3, 2));
 		}
+
+		[Fact]
+		public void Value1SetBeforeValue3OnAFreshBarIsKept()
+		{
+			int value1 = -1, value3 = -1;
+			UiThread.Run(() =>
+			{
+				using (LMSMultipleTrackBar bar = new LMSMultipleTrackBar())
+				{
+					bar.OuterMax1 = 255;
+					bar.OuterMax2 = 255;
+					bar.Value1 = 10;
+					bar.Value3 = 200;
+					value1 = bar.Value1;
+					value3 = bar.Value3;
+				}
+			});
+			Assert.Equal(10, value1);
+			Assert.Equal(200, value3);
+		}
 	}
 
 	public class ComboBoxTests

@@ -35,6 +35,7 @@ namespace VelmeTro.GUI
         protected bool m_bLeftMarkerAutopos = false;
         protected bool m_bRightMarkerAutopos = false;
         protected bool m_bHideRightMarker = false;
+        protected bool m_bValue3Set = false;
 
         protected int nHeight = 12;
 
@@ -1316,7 +1317,12 @@ namespace VelmeTro.GUI
                 int nOldValue = m_Value1;
 
                 this.m_Value1 = Math.Min(Math.Max(this.OuterMin1, value), this.OuterMax1);
-                this.m_Value1 = Math.Min(this.m_Value1, this.m_Value3);
+                // Until Value3 is first set, it follows Value1 up instead of clamping it, so a
+                // Value1 set before Value3 (as designer code does) is kept.
+                if (m_bValue3Set)
+                    this.m_Value1 = Math.Min(this.m_Value1, this.m_Value3);
+                else
+                    this.m_Value3 = Math.Max(this.m_Value3, this.m_Value1);
 
                 CalcStepSizeForValue_1();
                 SetValue1PixelPos(this.m_Value1);
@@ -1393,6 +1399,7 @@ namespace VelmeTro.GUI
             set
             {
                 int nOldValue = m_Value3;
+                m_bValue3Set = true;
 
                 // Clamped to the second outer range, then raised to at least Value1.
                 this.m_Value3 = Math.Min(Math.Max(this.OuterMin2, value), this.OuterMax2);

@@ -30,6 +30,7 @@ namespace GUILibraryLight.GUI
 	protected bool						m_bLeftMarkerAutopos;
 	protected bool						m_bRightMarkerAutopos;
 	protected bool						m_bHideRightMarker;
+	protected bool						m_bValue3Set;
 
 	// member vars
 	protected	int						nHeight;
@@ -770,9 +771,13 @@ namespace GUILibraryLight.GUI
 			m_Value1 = value;
 
 			// Value1 is clamped to the outer range and then to no more than Value3: with an outer
-			// range of 0 to 100 and Value3 at 40, setting 70 gives 40.
+			// range of 0 to 100 and Value3 at 40, setting 70 gives 40. Until Value3 is first set,
+			// it follows Value1 up instead, so a Value1 set before Value3 (as designer code does) is kept.
 			m_Value1 = Math.Min(Math.Max(OuterMin1, m_Value1), OuterMax1);
-			m_Value1 = Math.Min(m_Value1, m_Value3);
+			if(m_bValue3Set)
+				m_Value1 = Math.Min(m_Value1, m_Value3);
+			else
+				m_Value3 = Math.Max(m_Value3, m_Value1);
 			CalcStepSizeForValue_1();
 			SetValue1PixelPos(m_Value1);
 
@@ -846,6 +851,7 @@ namespace GUILibraryLight.GUI
 		{
 			int current = m_Value3;
 			m_Value3 = value;
+			m_bValue3Set = true;
 
 			// Value3 is clamped to the outer range and then kept at least Value1, which preserves
 			// Value1 <= Value3.
