@@ -436,12 +436,12 @@ namespace ObraDex.HWInterface
         /// <returns>Number of bytes received</returns>
         public int ReceiveSync(ref byte[] buf, int len, int msTimeOut)
         {
+            // A receive that gets no datagram within msTimeOut throws, which ends the worker; the
+            // caller waits for that end, so no worker is left to take a later datagram into buf.
+            so.ReceiveTimeout = msTimeOut;
             cReceiveSync rcvSync = new cReceiveSync(ref remEP, so);
             rcvSync.ReceiveSync(ref buf, len);
-            // The wait result is ignored. If the worker has not finished within msTimeOut, result
-            // is still 0, which the caller sees as zero bytes received. The worker thread keeps
-            // running and may still write into buf afterwards.
-            rcvSync.receiveSyncDone.WaitOne(msTimeOut, true);
+            rcvSync.receiveSyncDone.WaitOne();
             rcvSync.receiveSyncDone.Reset();
             return rcvSync.result;
         }
@@ -454,7 +454,7 @@ namespace ObraDex.HWInterface
         /// <returns></returns>
         public int ReceiveSync(ref byte[] buf, int len)
         {
-            // This overload still waits at most 60000 ms (one minute).
+            // This overload still gives up after 60000 ms (one minute) without data.
             return ReceiveSync(ref buf, len, 60000);
         }
         /// <summary>
