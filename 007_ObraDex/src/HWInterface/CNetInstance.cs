@@ -1152,6 +1152,8 @@ namespace ObraDex.HWInterface
         #region Stepper device methods
 
         const int AddrOffsetStepperPage = 16;
+        // False when the last GetStepperPage got no valid reply and returned 0 in its place.
+        private static bool m_bStepperPageRead = false;
 
         public static string GetStepperOneWireID(int device)
         //------------------------
@@ -1281,10 +1283,12 @@ namespace ObraDex.HWInterface
 
 
                 iRetVal = Convert.ToUInt64(value, 16);
+                m_bStepperPageRead = true;
             }
             catch
             {
                 iRetVal = 0;
+                m_bStepperPageRead = false;
             }
             return iRetVal;
         }
@@ -1483,10 +1487,12 @@ namespace ObraDex.HWInterface
         //------------------------
         {
             // Read-modify-write: the whole scratch pad B of device 40 is read first so the other
-            // slider position packed in the same 64-bit word is kept. If the read fails it returns
-            // 0, and that 0 is written back.
+            // slider position packed in the same 64-bit word is kept. If the read fails nothing
+            // is written and false is returned.
             UnionGalvoSlider Pos = new UnionGalvoSlider();
             Pos.ScratchPadB = GetStepperScratchPadB(40);
+            if (!m_bStepperPageRead)
+                return false;
             switch (mode)
             {
                 case CEnums.eGalvoSliderMode.eResonant:
@@ -1528,6 +1534,8 @@ namespace ObraDex.HWInterface
             // writes the read value back unchanged.
             UnionGalvoPan Pos = new UnionGalvoPan();
             Pos.ScratchPadB = GetStepperScratchPadB(44);
+            if (!m_bStepperPageRead)
+                return false;
             switch (mode)
             {
                 case CEnums.eGalvoPanMode.eCenter:
