@@ -270,7 +270,7 @@ namespace ObraDex.HWInterface
                     return "";
                 }
 
-                datalen = callbackargs.Data.Length;
+                datalen = callbackargs.Message.Length;
                 for (int i = 0; i < datalen - 2; i++)
                 {
                     szRet += Convert.ToChar(callbackargs.Data[i]);
