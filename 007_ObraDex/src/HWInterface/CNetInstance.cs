@@ -421,10 +421,9 @@ namespace ObraDex.HWInterface
         {
             try
             {
-                // The reply is not checked; the result only reflects whether an exception was
-                // thrown. The value is sent as hex.
+                // The value is sent as hex.
                 string ret = ReceiveValue(String.Format("owwrite " + Channel + ", " + DataSize + ", " + StartAddress + ", " + String.Format("{0:x}", DataValue) + "\r\n"));
-                return true;
+                return (ret == sRecvOK) || (ret == "O.K.");
             }
             catch
             {
@@ -955,7 +954,7 @@ namespace ObraDex.HWInterface
             try
             {
                 string ret = ReceiveValue(String.Format("owwrite " + Channel + ",16,0," + String.Format("{0:x}", PreampValue) + "\r\n"));
-                return true;
+                return (ret == sRecvOK) || (ret == "O.K.");
             }
             catch
             {
@@ -995,7 +994,7 @@ namespace ObraDex.HWInterface
             try
             {
                 string ret = ReceiveValue(String.Format("owwrite " + Channel + ",32," + (2 + Mode * 4) + "," + String.Format("{0:x}", u.IntValue) + "\r\n"));
-                return true;
+                return (ret == sRecvOK) || (ret == "O.K.");
             }
             catch
             {
@@ -1104,10 +1103,9 @@ namespace ObraDex.HWInterface
         {
             try
             {
-                // ControlValue is formatted with the invariant culture as well. The reply is
-                // ignored, so true only means no exception was thrown.
+                // ControlValue is formatted with the invariant culture as well.
                 string ret = ReceiveValue(String.Format("sgalvoctrl " + Channel + "," + Mode + "," + ControlValue.ToString(CultureInfo.InvariantCulture) + "\r\n"));
-                return true;
+                return (ret == sRecvOK) || (ret == "O.K.");
             }
             catch
             {
@@ -1121,7 +1119,7 @@ namespace ObraDex.HWInterface
             try
             {
                 string ret = ReceiveValue(String.Format("setlut " + Channel + "," + Type + "," + Amplitude + "," + Start + "," + Image + "," + Stop + "\r\n"));
-                return true;
+                return (ret == sRecvOK) || (ret == "O.K.");
             }
             catch
             {
@@ -1175,7 +1173,7 @@ namespace ObraDex.HWInterface
             try
             {
                 string ret = ReceiveValue(String.Format("stepperhome " + device + ",-1\r\n"));
-                return true;
+                return (ret == sRecvOK) || (ret == "O.K.");
             }
             catch
             {
@@ -1189,7 +1187,7 @@ namespace ObraDex.HWInterface
             try
             {
                 string ret = ReceiveValue(String.Format("stepperhalt " + device + ",-1\r\n"));
-                return true;
+                return (ret == sRecvOK) || (ret == "O.K.");
             }
             catch
             {
@@ -1230,7 +1228,7 @@ namespace ObraDex.HWInterface
             try
             {
                 string ret = ReceiveValue(String.Format("stepperspos " + device + ",-1," + position + "\r\n"));
-                return true;
+                return (ret == sRecvOK) || (ret == "O.K.");
             }
             catch
             {
@@ -1326,7 +1324,7 @@ namespace ObraDex.HWInterface
                 sData1 = new string('0', 8 - sData1.Length) + sData1;
 
                 string value = ReceiveValue(String.Format("stepperwrpg " + device + ",-1," + off_value + "," + sData0 + sData1 + "\r\n"));
-                return true;
+                return (value == sRecvOK) || (value == "O.K.");
             }
             catch
             {
@@ -1460,7 +1458,7 @@ namespace ObraDex.HWInterface
             try
             {
                 string sx = ReceiveValue(String.Format("steppershomepar " + FunctionCode + ",-1," + param.Max_Steps + ", " + param.Strategy + "\r\n"));
-                return true;
+                return (sx == sRecvOK) || (sx == "O.K.");
             }
             catch
             {
@@ -1475,7 +1473,7 @@ namespace ObraDex.HWInterface
             {
                 string ret = ReceiveValue(String.Format("steppersprofile " + FunctionCode + ",-1," +
                                     param.dMin + ", " + param.dMax + ", " + param.nAccel + ", " + param.Ampl_H + ", " + param.Ampl_L + ", " + Convert.ToInt32(param.bReversedDirection) + "\r\n"));
-                return true;
+                return (ret == sRecvOK) || (ret == "O.K.");
             }
             catch
             {
