@@ -444,6 +444,9 @@ namespace ImageConversion
             {
                 string message = ex.Message;
                 DebugSystem.Trace(message);
+                // A failed copy discards the partly written output image and hands the failure on.
+                imOut.Delete();
+                throw;
             }
         }
 

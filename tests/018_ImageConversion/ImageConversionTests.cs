@@ -291,6 +291,35 @@ namespace Tests.ImageConversionTests
 		}
 
 		[Fact]
+		public void CropOfA32BitImageFailsInsteadOfGivingAnImage()
+		{
+			DMImageDescription desc = new DMImageDescription();
+			desc.AddDimDescription(MakeDim(EDimIdentifier.eDim_x, 4, 4), true);
+			desc.AddDimDescription(MakeDim(EDimIdentifier.eDim_y, 3, 16), true);
+			DMChannelDescription ch = new DMChannelDescription();
+			ch.Resolution = 32;
+			ch.LUTName = "Gray";
+			desc.AddChannelDescription(ch, true);
+			DMImage image = DMImage.CreateNewImage("test", "", desc);
+			Exception error = null;
+			IImage output = null;
+			UiThread.Run(() =>
+			{
+				CropTool crop = new CropTool(null);
+				crop.InputImage = image;
+				crop.ParamSet.UseChannel = new bool[] { true };
+				crop.ParamSet.StartDim = new ulong[] { 1, 1 };
+				crop.ParamSet.StopDim = new ulong[] { 2, 2 };
+				crop.ParamSet.EveryDim = new ulong[] { 1, 1 };
+				crop.ParamSet.UseEveryDim = new bool[] { false, false };
+				error = Record.Exception(() => crop.GenerateOutputData());
+				output = crop.OutputImage;
+			});
+			Assert.NotNull(error);
+			Assert.Null(output);
+		}
+
+		[Fact]
 		public void ResizeGivesTheNewSize()
 		{
 			DMImage image = MakeTestImage(1);
