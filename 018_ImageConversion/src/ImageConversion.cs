@@ -119,15 +119,16 @@ namespace ImageConversion
                     binaryStream.Write((short)0);
                     uint UintLength         = (uint)sizeof(uint);
                     binaryStream.Write(UintLength);
-                    binaryStream.Write((uint)28);
+                    binaryStream.Write((uint)26);
                     binaryStream.Write((short)2);//GroupNumber
                     binaryStream.Write((short)0x10);//ElementNumber
-                    UintLength              = 20;
+                    UintLength              = 18;
                     binaryStream.Write(UintLength);
-                    // The UID text is padded with a trailing '.' to an even length of 20, because
-                    // DICOM element values must have even length. BinaryWriter writes these chars
-                    // as single bytes in its default UTF-8 encoding.
-                    binaryStream.Write("1.2.840.10008.1.2.1.".ToCharArray());
+                    // The UID of implicit VR little endian, as the elements are written without
+                    // VR, is padded with a null to an even length of 18, because DICOM element
+                    // values must have even length. BinaryWriter writes these chars as single
+                    // bytes in its default UTF-8 encoding.
+                    binaryStream.Write("1.2.840.10008.1.2\0".ToCharArray());
 
                     binaryStream.Write((short)0x28);//GroupNumber
                     binaryStream.Write((short)0);//ElementNumber
@@ -225,7 +226,7 @@ namespace ImageConversion
                             byte* pImage =(byte*) memoryAccess.GetMemoryPtr();
                             // The bytes are written one at a time from unmanaged memory in native
                             // byte order, which on Windows is little-endian. This matches the
-                            // explicit little-endian transfer syntax named in the header.
+                            // implicit VR little-endian transfer syntax named in the header.
                             for(uint count=0;count<NumberOfElementsInBytes;count++)
                             {
                                 binaryStream.Write(pImage[count]);
@@ -334,12 +335,12 @@ namespace ImageConversion
                 binaryStream.Write((short)0);
                 uint UintLength         = (uint)sizeof(uint);
                 binaryStream.Write(UintLength);
-                binaryStream.Write((uint)28);
+                binaryStream.Write((uint)26);
                 binaryStream.Write((short)2);//GroupNumber
                 binaryStream.Write((short)0x10);//ElementNumber
-                UintLength              = 20;
+                UintLength              = 18;
                 binaryStream.Write(UintLength);
-                binaryStream.Write("1.2.840.10008.1.2.1.".ToCharArray());
+                binaryStream.Write("1.2.840.10008.1.2\0".ToCharArray());
 
                 binaryStream.Write((short)0x28);//GroupNumber
                 binaryStream.Write((short)0);//ElementNumber
@@ -454,12 +455,12 @@ namespace ImageConversion
                     binaryStream.Write((short)0);
                     uint UintLength = (uint)sizeof(uint);
                     binaryStream.Write(UintLength);
-                    binaryStream.Write((uint)28);
+                    binaryStream.Write((uint)26);
                     binaryStream.Write((short)2);//GroupNumber
                     binaryStream.Write((short)0x10);//ElementNumber
-                    UintLength = 20;
+                    UintLength = 18;
                     binaryStream.Write(UintLength);
-                    binaryStream.Write("1.2.840.10008.1.2.1.".ToCharArray());
+                    binaryStream.Write("1.2.840.10008.1.2\0".ToCharArray());
 
                     binaryStream.Write((short)0x28);//GroupNumber
                     binaryStream.Write((short)0);//ElementNumber

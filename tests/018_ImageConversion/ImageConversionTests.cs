@@ -144,7 +144,7 @@ namespace Tests.ImageConversionTests
 		}
 
 		[Fact]
-		public void DicomExportOfATwelveBitImageDeclaresTwoBytesPerPixel()
+		public void DicomExportOfATwelveBitImageDeclaresItsTransferSyntaxAndTwoBytesPerPixel()
 		{
 			DMImageDescription desc = new DMImageDescription();
 			desc.AddDimDescription(MakeDim(EDimIdentifier.eDim_x, 4, 2), true);
@@ -160,9 +160,13 @@ namespace Tests.ImageConversionTests
 
 			byte[] bytes = File.ReadAllBytes(Directory.GetFiles(m_Folder, "*_ch00.dcm")[0]);
 			// Bits Allocated (0028,0100) and the length of the pixel data (7FE0,0010) that ends the file.
-			Assert.Equal(16, BitConverter.ToUInt16(bytes, 119));
-			Assert.Equal(24, BitConverter.ToInt32(bytes, 137));
-			Assert.Equal(141 + 24, bytes.Length);
+			Assert.Equal(16, BitConverter.ToUInt16(bytes, 117));
+			Assert.Equal(24, BitConverter.ToInt32(bytes, 135));
+			Assert.Equal(139 + 24, bytes.Length);
+			// Group length (0002,0000), then the transfer syntax UID (0002,0010) with its length.
+			Assert.Equal(26, BitConverter.ToInt32(bytes, 8));
+			Assert.Equal(18, BitConverter.ToInt32(bytes, 16));
+			Assert.Equal("1.2.840.10008.1.2\0", System.Text.Encoding.ASCII.GetString(bytes, 20, 18));
 		}
 
 		[Fact]
