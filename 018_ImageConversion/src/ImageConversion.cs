@@ -346,7 +346,9 @@ namespace ImageConversion
                 binaryStream.Write((short)0);//ElementNumber
                 UintLength              = (uint)sizeof(uint);
                 binaryStream.Write(UintLength);
-                binaryStream.Write((uint)(68 + frameNumber.ToString().ToCharArray().Length));
+                // "RGB " takes 8 bytes fewer than "MONOCHROME2 ", so the group length is 60 plus
+                // the characters of the frame count.
+                binaryStream.Write((uint)(60 + frameNumber.ToString().ToCharArray().Length));
                 binaryStream.Write((short)0x28);//GroupNumber
                 binaryStream.Write((short)0x2);//ElementNumber
                 UintLength              = (uint)sizeof(ushort);
@@ -384,12 +386,12 @@ namespace ImageConversion
                 binaryStream.Write((short)0);//ElementNumber
                 UintLength              = (uint)sizeof(uint);
                 binaryStream.Write(UintLength);
-                // The pixel length written here is width × height × frames, without the ×3 for the
-                // RGB samples that are actually streamed below.
-                binaryStream.Write((uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber)+8);
+                // The pixel length written here is width × height × frames × 3 for the RGB
+                // samples that are streamed below.
+                binaryStream.Write((uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber * 3)+8);
                 binaryStream.Write((short)0x7FE0);//GroupNumber
                 binaryStream.Write((short)(0x10));//ElementNumber
-                UintLength              = (uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber);
+                UintLength              = (uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber * 3);
                 binaryStream.Write(UintLength);
 
                 FrameFilter frameFilter = new FrameFilter();
@@ -399,23 +401,32 @@ namespace ImageConversion
                     ((ImageFilter)m_bitmapConverter).InputImage    = frameFilter.GetFrame(frame);
 
                     CalculateBitmap(0, frame, ((ImageFilter)m_bitmapConverter).InputImage);
+                    if (m_bitmap == null)
+                    {
+                        // The message has been shown; the partly written file is closed and removed.
+                        stream.Close();
+                        File.Delete(imageName);
+                        return;
+                    }
 
-                    // The byte count comes from the image description, not from the bitmap stride.
-                    // The loop therefore assumes that the rendered bitmap has the same size and
-                    // that rows are packed without padding.
+                    // The byte count comes from the image description, not from the bitmap size.
+                    // The loop therefore assumes that the rendered bitmap has the same size; its
+                    // rows are padded to the stride, so each pixel is found by row and column.
                     uint NumberOfElementsInBytes    = (uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements);
                     NumberOfElementsInBytes         *= 3;
                     
                     Rectangle rect  = new Rectangle(0, 0, m_bitmap.Width, m_bitmap.Height);
                     BitmapData bmpData = m_bitmap.LockBits(rect, ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                     byte* pBitmap = (byte*) (void*)bmpData.Scan0;
+                    uint rowBytes = (uint)bmpData.Width * 3;
                     // The locked 24bpp data is stored as B,G,R. The bytes are written in reverse
                     // order so the file holds R,G,B.
                     for (uint count = 0; count < NumberOfElementsInBytes; count+=3)
                     {
-                        binaryStream.Write(*(pBitmap + count + 2));
-                        binaryStream.Write(*(pBitmap + count + 1));
-                        binaryStream.Write(pBitmap[count]);
+                        byte* pPixel = pBitmap + count / rowBytes * bmpData.Stride + count % rowBytes;
+                        binaryStream.Write(pPixel[2]);
+                        binaryStream.Write(pPixel[1]);
+                        binaryStream.Write(pPixel[0]);
                     }
                     m_ManagedProgress += m_ManagedProgressStep;
                     ((ISubjectEntry)m_progressDisplay).Set(((int)(m_ManagedProgress * 100 + .5))/100.0);
@@ -466,7 +477,7 @@ namespace ImageConversion
                     binaryStream.Write((short)0);//ElementNumber
                     UintLength = (uint)sizeof(uint);
                     binaryStream.Write(UintLength);
-                    binaryStream.Write((uint)(68 + frameNumber.ToString().ToCharArray().Length));
+                    binaryStream.Write((uint)(60 + frameNumber.ToString().ToCharArray().Length));
                     binaryStream.Write((short)0x28);//GroupNumber
                     binaryStream.Write((short)0x2);//ElementNumber
                     UintLength = (uint)sizeof(ushort);
@@ -502,10 +513,10 @@ namespace ImageConversion
                     binaryStream.Write((short)0);//ElementNumber
                     UintLength = (uint)sizeof(uint);
                     binaryStream.Write(UintLength);
-                    binaryStream.Write((uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber) + 8);
+                    binaryStream.Write((uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber * 3) + 8);
                     binaryStream.Write((short)0x7FE0);//GroupNumber
                     binaryStream.Write((short)(0x10));//ElementNumber
-                    UintLength = (uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber);
+                    UintLength = (uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements * (ulong)frameNumber * 3);
                     binaryStream.Write(UintLength);
 
                     BitmapFilter.ParameterSet p = new BitmapFilter.ParameterSet();
@@ -521,6 +532,12 @@ namespace ImageConversion
                         ((ImageFilter)m_bitmapConverter).InputImage = frameFilter.GetFrame(frame);
 
                         CalculateBitmap(channel, frame, ((ImageFilter)m_bitmapConverter).InputImage);
+                        if (m_bitmap == null)
+                        {
+                            stream.Close();
+                            File.Delete(imageName);
+                            return;
+                        }
 
                         uint NumberOfElementsInBytes = (uint)(imageDescription.GetDimDescription(0).NumberOfElements * imageDescription.GetDimDescription(1).NumberOfElements);
                         NumberOfElementsInBytes *= 3;
@@ -528,11 +545,13 @@ namespace ImageConversion
                         Rectangle rect      = new Rectangle(0, 0, m_bitmap.Width, m_bitmap.Height);
                         BitmapData bmpData  = m_bitmap.LockBits(rect, ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                         byte* pBitmap       = (byte*)(void*)bmpData.Scan0;
+                        uint rowBytes       = (uint)bmpData.Width * 3;
                         for (uint count = 0; count < NumberOfElementsInBytes; count += 3)
                         {
-                            binaryStream.Write(*(pBitmap + count + 2));
-                            binaryStream.Write(*(pBitmap + count + 1));
-                            binaryStream.Write(pBitmap[count]);
+                            byte* pPixel    = pBitmap + count / rowBytes * bmpData.Stride + count % rowBytes;
+                            binaryStream.Write(pPixel[2]);
+                            binaryStream.Write(pPixel[1]);
+                            binaryStream.Write(pPixel[0]);
                         }
                         m_ManagedProgress += m_ManagedProgressStep / imageDescription.NumberOfChannels;
                         ((ISubjectEntry)m_progressDisplay).Set(((int)(m_ManagedProgress * 100 + .5)) / 100.0);

@@ -170,6 +170,42 @@ namespace Tests.ImageConversionTests
 		}
 
 		[Fact]
+		public void DicomOverlayExportOfAnOddWidthImageWritesEachRowsPixels()
+		{
+			// 5 x 3 pixels, 8 bits: bitmap rows of 15 bytes are padded to 16.
+			DMImageDescription desc = new DMImageDescription();
+			desc.AddDimDescription(MakeDim(EDimIdentifier.eDim_x, 5, 1), true);
+			desc.AddDimDescription(MakeDim(EDimIdentifier.eDim_y, 3, 5), true);
+			DMChannelDescription ch = new DMChannelDescription();
+			ch.Resolution = 8;
+			ch.LUTName = "Gray";
+			desc.AddChannelDescription(ch, true);
+			DMImage image = DMImage.CreateNewImage("test", "", desc);
+			byte[] data = new byte[15];
+			for (int i = 0; i < 15; i++)
+				data[i] = (byte)(10 * i);
+			ImageTests.Write(image, data);
+			DICOMExportFilter filter = new DICOMExportFilter(m_Folder, "");
+			filter.UseOverlay = true;
+			filter.ImageSource = image;
+			Save(filter);
+
+			byte[] bytes = File.ReadAllBytes(Directory.GetFiles(m_Folder, "*.dcm")[0]);
+			// Group length (0028,0000): its elements with "RGB " and a 1-digit frame count.
+			Assert.Equal(61, BitConverter.ToInt32(bytes, 46));
+			// The pixel data (7FE0,0010) ends the file, 3 bytes R, G, B per pixel.
+			int start = bytes.Length - 45;
+			Assert.Equal(45, BitConverter.ToInt32(bytes, start - 4));
+			CommonDataStructures.LUTs.RGBColor[] gray = CommonDataStructures.LUTs.LUTRepository.Instance.GetLUT("Gray").GetRGBArray(8);
+			for (int i = 0; i < 15; i++)
+			{
+				Assert.Equal(gray[data[i]].R, bytes[start + 3 * i]);
+				Assert.Equal(gray[data[i]].G, bytes[start + 3 * i + 1]);
+				Assert.Equal(gray[data[i]].B, bytes[start + 3 * i + 2]);
+			}
+		}
+
+		[Fact]
 		public void RawExportWritesTheChannelBytes()
 		{
 			RawExportFilter filter = new RawExportFilter(m_Folder, "raw");
